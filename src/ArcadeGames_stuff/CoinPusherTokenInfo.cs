@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class CoinPusherTokenInfo : MonoBehaviour
+{
+    public int quantity = 1;
+    public string itemName = "";
+}

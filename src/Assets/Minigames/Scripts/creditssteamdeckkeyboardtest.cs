@@ -1,0 +1,7 @@
+using UnityEngine;
+using UnityEngine.UIElements;
+
+public class creditssteamdeckkeyboardtest : MonoBehaviour
+{
+    
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class NGUICustomButtonPresses : MonoBehaviour
+{
+    public void pressedCloseButton()
+    {
+    }
+}

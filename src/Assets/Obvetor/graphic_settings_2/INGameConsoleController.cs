@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System;
+using UnityEngine;
+using TMPro;
+
+
+
+public class INGameConsoleController : MonoBehaviour
+{
+    [SerializeField] TextMeshProUGUI GameID;
+    int gameID;
+}
+
+public static class InGameUitility
+{
+
+    public static saveConsoleData loadConsoleData()
+    {
+        var data = new saveConsoleData();
+        return data;
+    }
+}
+
+
+[Serializable]
+public class saveConsoleData
+{
+    public int gameID;
+    public List<int> usedCodes = new List<int>();
+}

@@ -1,0 +1,7 @@
+public enum InputDeviceType
+{
+    KeyboardMouse =0,
+    Android = 1,
+    SteamDeck = 2,
+    GamePad = 3,
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+
+public enum ScaleType
+{
+    SidePopup,
+    QuestCard,
+    HoveringUI,
+    SideControllerSprite
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CameraMovement : MonoBehaviour
+{
+    float movementSpeed = 0.0001f;
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class Fixture : MonoBehaviour
+{
+    private void OnMouseDown()
+    {
+
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+using StarterAssets;
+using AdvancedPeopleSystem;
+
+public class SaveGame : MonoBehaviour
+{
+    //Make sure when adding variables that are public + class:
+    //[System.Serializable] Must exist!!!!
+
+}

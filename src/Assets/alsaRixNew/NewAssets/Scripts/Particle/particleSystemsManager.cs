@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class particleSystemsManager : MonoBehaviour
+{
+   [SerializeField] private ParticleSystem[] ParticleSystems;
+
+   
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class SnowboardingManager : MonoBehaviour
+{
+    public SpriteRenderer PlayerSpriteRef;
+
+    public SnowboardingLogic SnowboardingLogicRef;
+}

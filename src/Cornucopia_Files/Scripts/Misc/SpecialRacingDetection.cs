@@ -1,0 +1,9 @@
+using UnityEngine;
+using TMPro;
+using UnityEngine.UI;
+using Aura2API;
+
+public class SpecialRacingDetection : MonoBehaviour
+{
+    
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class ParallaxMountains : MonoBehaviour
+{
+    public Transform cameraTransform;
+    public float speed = 0.5f; // Adjust this value to control the parallax speed.
+
+    private Vector3 startPos;
+
+    void Start()
+    {
+        cameraTransform = Camera.main.transform;
+        startPos = transform.position;
+    }
+
+    void Update()
+    {
+        float movementAmount = (cameraTransform.position.x - transform.position.x);
+
+        transform.position = startPos + Vector3.left * movementAmount * speed;
+    }
+}

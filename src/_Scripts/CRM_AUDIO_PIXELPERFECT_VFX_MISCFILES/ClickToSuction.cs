@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ClickToSuction : MonoBehaviour
+{
+    public bool inShopCanBuy = false;
+}

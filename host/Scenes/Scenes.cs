@@ -1,0 +1,42 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    /// <summary>The game's scenes, built in code where Unity would load them from scene files.</summary>
+    public static partial class Scenes
+    {
+        public static readonly string[] Names = { "Boot", "Game" };
+
+        public static void Build(string name)
+        {
+            switch (name)
+            {
+                case "Boot": Boot(); break;
+                case "Game": break;
+                default: throw new ArgumentException("no scene " + name);
+            }
+        }
+
+        /// <summary>A UI object under a parent, with a RectTransform.</summary>
+        internal static GameObject UI(string name, Transform parent, params Type[] components)
+        {
+            var go = new GameObject(name, typeof(RectTransform));
+            go.transform.SetParent(parent, false);
+            foreach (var c in components) go.AddComponent(c);
+            return go;
+        }
+
+        internal static T Add<T>(GameObject go) where T : Component => go.AddComponent<T>();
+
+        internal static Canvas Canvas(string name)
+        {
+            var go = UI(name, null, typeof(Canvas), typeof(CanvasScaler));
+            var rt = (RectTransform)go.transform;
+            rt.sizeDelta = new Vector2(UnityEngine.Screen.width, UnityEngine.Screen.height);
+            rt.position = new Vector3(UnityEngine.Screen.width / 2f, UnityEngine.Screen.height / 2f, 0);
+            return go.GetComponent<Canvas>();
+        }
+    }
+}

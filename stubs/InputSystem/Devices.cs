@@ -19,7 +19,7 @@ namespace UnityEngine.InputSystem
         F1, F2, F3, F4, F5, F6, F7, F8, F9, F10, F11, F12,
     }
 
-    public abstract class InputControl
+    public abstract partial class InputControl
     {
         public string name { get; internal set; } = "";
         public string displayName => name;
@@ -28,13 +28,13 @@ namespace UnityEngine.InputSystem
         public abstract object ReadValueAsObject();
         public override string ToString() => path;
     }
-    public abstract class InputControl<TValue> : InputControl where TValue : struct
+    public abstract partial class InputControl<TValue> : InputControl where TValue : struct
     {
         public abstract TValue ReadValue();
         public override object ReadValueAsObject() => ReadValue();
     }
 
-    public class InputDevice : InputControl<float>
+    public partial class InputDevice : InputControl<float>
     {
         public bool added => true;
         public bool enabled => true;
@@ -47,12 +47,12 @@ namespace UnityEngine.InputSystem
 
 namespace UnityEngine.InputSystem.Controls
 {
-    public class AxisControl : InputControl<float>
+    public partial class AxisControl : InputControl<float>
     {
         internal Func<float> read = () => 0;
         public override float ReadValue() => read();
     }
-    public class ButtonControl : AxisControl
+    public partial class ButtonControl : AxisControl
     {
         internal Func<bool> held = () => false, down = () => false, up = () => false;
         public ButtonControl() { read = () => held() ? 1 : 0; }
@@ -61,18 +61,18 @@ namespace UnityEngine.InputSystem.Controls
         public bool wasReleasedThisFrame => up();
         public float pressPoint = 0.5f;
     }
-    public class KeyControl : ButtonControl
+    public partial class KeyControl : ButtonControl
     {
         public Key keyCode { get; internal set; }
     }
-    public class Vector2Control : InputControl<Vector2>
+    public partial class Vector2Control : InputControl<Vector2>
     {
         internal Func<Vector2> read = () => Vector2.zero;
         public override Vector2 ReadValue() => read();
         public AxisControl x => new AxisControl { read = () => read().x };
         public AxisControl y => new AxisControl { read = () => read().y };
     }
-    public class StickControl : Vector2Control
+    public partial class StickControl : Vector2Control
     {
         internal Func<string, ButtonControl> button;
         public ButtonControl up => button("up");
@@ -80,12 +80,12 @@ namespace UnityEngine.InputSystem.Controls
         public ButtonControl left => button("left");
         public ButtonControl right => button("right");
     }
-    public class DpadControl : StickControl { }
+    public partial class DpadControl : StickControl { }
 }
 
 namespace UnityEngine.InputSystem
 {
-    public class Keyboard : InputDevice
+    public partial class Keyboard : InputDevice
     {
         static readonly Keyboard instance = new Keyboard { name = "Keyboard" };
         public static Keyboard current => instance;
@@ -155,7 +155,7 @@ namespace UnityEngine.InputSystem
         public event Action<char> onTextInput { add => S.TextInput += value; remove => S.TextInput -= value; }
     }
 
-    public class Mouse : InputDevice
+    public partial class Mouse : InputDevice
     {
         static readonly Mouse instance = new Mouse { name = "Mouse" };
         public static Mouse current => instance;
@@ -170,7 +170,7 @@ namespace UnityEngine.InputSystem
         public void WarpCursorPosition(Vector2 position) => S.MoveMouse(position);
     }
 
-    public class Gamepad : InputDevice
+    public partial class Gamepad : InputDevice
     {
         static readonly Gamepad instance = new Gamepad { name = "Gamepad" };
         /// <summary>Null until the start has used a gamepad button: no pad is plugged in before that.</summary>

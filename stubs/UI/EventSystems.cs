@@ -30,7 +30,7 @@ namespace UnityEngine.EventSystems
 
     public enum MoveDirection { Left, Up, Right, Down, None }
 
-    public class BaseEventData
+    public partial class BaseEventData
     {
         public BaseEventData(EventSystem eventSystem) { currentInputModule = null; }
         public BaseInputModule currentInputModule { get; }
@@ -40,14 +40,14 @@ namespace UnityEngine.EventSystems
         public void Reset() => used = false;
     }
 
-    public class AxisEventData : BaseEventData
+    public partial class AxisEventData : BaseEventData
     {
         public AxisEventData(EventSystem es) : base(es) { }
         public Vector2 moveVector { get; set; }
         public MoveDirection moveDir { get; set; }
     }
 
-    public struct RaycastResult
+    public partial struct RaycastResult
     {
         public GameObject gameObject;
         public BaseRaycaster module;
@@ -59,7 +59,7 @@ namespace UnityEngine.EventSystems
         public void Clear() => this = default;
     }
 
-    public class PointerEventData : BaseEventData
+    public partial class PointerEventData : BaseEventData
     {
         public enum InputButton { Left, Right, Middle }
         public enum FramePressState { Pressed, Released, PressedAndReleased, NotChanged }
@@ -89,13 +89,13 @@ namespace UnityEngine.EventSystems
         public bool IsPointerMoving() => delta.sqrMagnitude > 0;
     }
 
-    public abstract class BaseInputModule : UIBehaviour { }
-    public class StandaloneInputModule : BaseInputModule { }
-    public abstract class BaseRaycaster : UIBehaviour { }
-    public class PhysicsRaycaster : BaseRaycaster { }
-    public class Physics2DRaycaster : PhysicsRaycaster { }
+    public abstract partial class BaseInputModule : UIBehaviour { }
+    public partial class StandaloneInputModule : BaseInputModule { }
+    public abstract partial class BaseRaycaster : UIBehaviour { }
+    public partial class PhysicsRaycaster : BaseRaycaster { }
+    public partial class Physics2DRaycaster : PhysicsRaycaster { }
 
-    public static class ExecuteEvents
+    public static partial class ExecuteEvents
     {
         public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
         public static EventFunction<IPointerEnterHandler> pointerEnterHandler => (h, e) => h.OnPointerEnter((PointerEventData)e);
@@ -139,7 +139,7 @@ namespace UnityEngine.EventSystems
         }
     }
 
-    public class EventSystem : UIBehaviour
+    public partial class EventSystem : UIBehaviour
     {
         static readonly List<EventSystem> systems = new List<EventSystem>();
         public static EventSystem current { get => systems.FirstOrDefault(s => s != null && s.isActiveAndEnabled) ?? systems.FirstOrDefault(s => s != null); set { if (value != null) { systems.Remove(value); systems.Insert(0, value); } } }
@@ -200,7 +200,7 @@ namespace UnityEngine.StandIn
     using UnityEngine.EventSystems;
 
     /// <summary>The pointer's side of the EventSystem: the start calls these when the mouse moves or clicks.</summary>
-    public static class Pointer
+    public static partial class Pointer
     {
         static GameObject entered, pressed;
         static PointerEventData Data(int button) => new PointerEventData(EventSystem.current)

@@ -11,7 +11,7 @@ namespace UnityEngine
 {
     public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
 
-    public class Canvas : Behaviour
+    public partial class Canvas : Behaviour
     {
         public RenderMode renderMode;
         public Camera worldCamera;
@@ -25,7 +25,7 @@ namespace UnityEngine
         public static void ForceUpdateCanvases() { }
     }
 
-    public class CanvasGroup : Behaviour
+    public partial class CanvasGroup : Behaviour
     {
         public float alpha = 1f;
         public bool interactable = true;
@@ -33,7 +33,7 @@ namespace UnityEngine
         public bool ignoreParentGroups;
     }
 
-    public class CanvasRenderer : Component
+    public partial class CanvasRenderer : Component
     {
         [NonSerialized] float alphaValue = 1f;
         public Color color { get; set; } = Color.white;
@@ -45,7 +45,7 @@ namespace UnityEngine
         public void Clear() { }
     }
 
-    public static class RectTransformUtility
+    public static partial class RectTransformUtility
     {
         public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint) => rect.Contains(screenPoint);
         public static bool RectangleContainsScreenPoint(RectTransform rect, Vector2 screenPoint, Camera cam) => rect.Contains(cam == null ? (Vector3)screenPoint : cam.ScreenToWorldPoint(screenPoint));
@@ -65,7 +65,7 @@ namespace UnityEngine
 
 namespace UnityEngine.EventSystems
 {
-    public abstract class UIBehaviour : MonoBehaviour
+    public abstract partial class UIBehaviour : MonoBehaviour
     {
         public virtual bool IsActive() => isActiveAndEnabled;
         public bool IsDestroyed() => this == null;
@@ -74,7 +74,7 @@ namespace UnityEngine.EventSystems
 
 namespace UnityEngine.UI
 {
-    public abstract class Graphic : UIBehaviour, INativeLifecycle
+    public abstract partial class Graphic : UIBehaviour, INativeLifecycle
     {
         [SerializeField] Color m_Color = Color.white;
         public bool raycastTarget = true;
@@ -123,13 +123,13 @@ namespace UnityEngine.UI
         static Graphic() { Engine.FrameStart += () => { foreach (var g in fading.ToArray()) { if (g == null || g.fadeDuration < 0) fading.Remove(g); else if (g.isActiveAndEnabled) g.StepFade(); } }; }
     }
 
-    public abstract class MaskableGraphic : Graphic
+    public abstract partial class MaskableGraphic : Graphic
     {
         public bool maskable = true;
         public bool isMaskingGraphic;
     }
 
-    public class Image : MaskableGraphic
+    public partial class Image : MaskableGraphic
     {
         public enum Type { Simple, Sliced, Tiled, Filled }
         public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
@@ -150,7 +150,7 @@ namespace UnityEngine.UI
         public override Texture mainTexture => sprite?.texture;
     }
 
-    public class RawImage : MaskableGraphic
+    public partial class RawImage : MaskableGraphic
     {
         public Texture texture;
         public Rect uvRect = new Rect(0, 0, 1, 1);
@@ -162,7 +162,7 @@ namespace UnityEngine.UI
     public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
     public enum VerticalWrapMode { Truncate, Overflow }
 
-    public class Text : MaskableGraphic
+    public partial class Text : MaskableGraphic
     {
         [SerializeField] string m_Text = "";
         public virtual string text { get => m_Text; set => m_Text = value ?? ""; }
@@ -179,7 +179,7 @@ namespace UnityEngine.UI
         public float preferredHeight => fontSize;
     }
 
-    public class Selectable : UIBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler, ISelectHandler, IDeselectHandler, IMoveHandler
+    public partial class Selectable : UIBehaviour, IPointerEnterHandler, IPointerExitHandler, IPointerDownHandler, IPointerUpHandler, ISelectHandler, IDeselectHandler, IMoveHandler
     {
         public enum Transition { None, ColorTint, SpriteSwap, Animation }
         [SerializeField] bool m_Interactable = true;
@@ -216,7 +216,7 @@ namespace UnityEngine.UI
     }
 
     [Serializable]
-    public struct ColorBlock
+    public partial struct ColorBlock
     {
         public Color normalColor, highlightedColor, pressedColor, selectedColor, disabledColor;
         public float colorMultiplier, fadeDuration;
@@ -225,7 +225,7 @@ namespace UnityEngine.UI
     [Serializable] public struct SpriteState { public Sprite highlightedSprite, pressedSprite, selectedSprite, disabledSprite; }
     [Serializable] public class AnimationTriggers { public string normalTrigger = "Normal", highlightedTrigger = "Highlighted", pressedTrigger = "Pressed", selectedTrigger = "Selected", disabledTrigger = "Disabled"; }
     [Serializable]
-    public struct Navigation
+    public partial struct Navigation
     {
         public enum Mode { None = 0, Horizontal = 1, Vertical = 2, Automatic = 3, Explicit = 4 }
         public Mode mode;
@@ -234,7 +234,7 @@ namespace UnityEngine.UI
         public static Navigation defaultNavigation => new Navigation { mode = Mode.Automatic };
     }
 
-    public class Button : Selectable, IPointerClickHandler, ISubmitHandler
+    public partial class Button : Selectable, IPointerClickHandler, ISubmitHandler
     {
         [Serializable] public class ButtonClickedEvent : UnityEvent { }
         [SerializeField] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
@@ -244,7 +244,7 @@ namespace UnityEngine.UI
         public virtual void OnSubmit(BaseEventData e) => Press();
     }
 
-    public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
+    public partial class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
     {
         public enum ToggleTransition { None, Fade }
         [Serializable] public class ToggleEvent : UnityEvent<bool> { }
@@ -267,7 +267,7 @@ namespace UnityEngine.UI
         public virtual void OnSubmit(BaseEventData e) { if (IsActive() && IsInteractable()) isOn = !isOn; }
     }
 
-    public class ToggleGroup : UIBehaviour
+    public partial class ToggleGroup : UIBehaviour
     {
         public bool allowSwitchOff;
         [NonSerialized] readonly List<Toggle> toggles = new List<Toggle>();
@@ -280,7 +280,7 @@ namespace UnityEngine.UI
         public void UnregisterToggle(Toggle t) => toggles.Remove(t);
     }
 
-    public class Slider : Selectable, IDragHandler
+    public partial class Slider : Selectable, IDragHandler
     {
         public enum Direction { LeftToRight, RightToLeft, BottomToTop, TopToBottom }
         [Serializable] public class SliderEvent : UnityEvent<float> { }
@@ -309,7 +309,7 @@ namespace UnityEngine.UI
 
 namespace UnityEngine.UI
 {
-    public class CanvasScaler : UIBehaviour
+    public partial class CanvasScaler : UIBehaviour
     {
         public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
         public enum ScreenMatchMode { MatchWidthOrHeight, Expand, Shrink }
@@ -320,7 +320,7 @@ namespace UnityEngine.UI
         public float scaleFactor = 1;
         public float referencePixelsPerUnit = 100;
     }
-    public class GraphicRaycaster : BaseRaycaster
+    public partial class GraphicRaycaster : BaseRaycaster
     {
         public bool ignoreReversedGraphics = true;
         public void Raycast(PointerEventData data, System.Collections.Generic.List<RaycastResult> results) => EventSystem.current?.RaycastAll(data, results);

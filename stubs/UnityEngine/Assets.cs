@@ -11,7 +11,7 @@ namespace UnityEngine
     public enum TextureFormat { Alpha8 = 1, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, R16 = 9, DXT1 = 10, DXT5 = 12, RGBAFloat = 20 }
     public enum SpriteMeshType { FullRect, Tight }
 
-    public class Texture : Object
+    public partial class Texture : Object
     {
         public virtual int width { get; set; } = 1;
         public virtual int height { get; set; } = 1;
@@ -20,7 +20,7 @@ namespace UnityEngine
         public int anisoLevel { get; set; }
     }
 
-    public class Texture2D : Texture
+    public partial class Texture2D : Texture
     {
         Color[] pixels;
         public TextureFormat format { get; }
@@ -54,7 +54,7 @@ namespace UnityEngine
         public bool LoadImage(byte[] data) => true;
     }
 
-    public class RenderTexture : Texture
+    public partial class RenderTexture : Texture
     {
         public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
         public static RenderTexture active { get; set; }
@@ -62,7 +62,7 @@ namespace UnityEngine
         public void Release() { }
     }
 
-    public class Sprite : Object
+    public partial class Sprite : Object
     {
         public Texture2D texture { get; private set; } = new Texture2D(1, 1);
         public Rect rect { get; private set; } = new Rect(0, 0, 1, 1);
@@ -81,13 +81,13 @@ namespace UnityEngine
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border) => Create(texture, rect, pivot, pixelsPerUnit);
     }
 
-    public class Shader : Object
+    public partial class Shader : Object
     {
         public static Shader Find(string name) => new Shader { name = name };
         public static int PropertyToID(string name) => name.GetHashCode();
     }
 
-    public class Material : Object
+    public partial class Material : Object
     {
         readonly Dictionary<string, object> props = new Dictionary<string, object>();
         readonly HashSet<string> keywords = new HashSet<string>();
@@ -125,9 +125,9 @@ namespace UnityEngine
         public void CopyPropertiesFromMaterial(Material m) { foreach (var p in m.props) props[p.Key] = p.Value; }
     }
 
-    public class Font : Object { }
+    public partial class Font : Object { }
 
-    public class Mesh : Object
+    public partial class Mesh : Object
     {
         public Vector3[] vertices { get; set; } = new Vector3[0];
         public Vector3[] normals { get; set; } = new Vector3[0];
@@ -151,7 +151,7 @@ namespace UnityEngine
         public void MarkDynamic() { }
     }
 
-    public class AudioClip : Object
+    public partial class AudioClip : Object
     {
         public float length { get; internal set; } = 1f;
         public int samples => (int)(length * frequency);
@@ -161,7 +161,7 @@ namespace UnityEngine
     }
 
 
-    public class Renderer : Component
+    public partial class Renderer : Component
     {
         [NonSerialized] bool enabledValue = true;
         public bool enabled { get => enabledValue; set => enabledValue = value; }
@@ -179,7 +179,7 @@ namespace UnityEngine
         public void GetPropertyBlock(MaterialPropertyBlock block) { }
         public void SetPropertyBlock(MaterialPropertyBlock block) { }
     }
-    public class MaterialPropertyBlock
+    public partial class MaterialPropertyBlock
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public void SetColor(string n, Color c) => values[n] = c;
@@ -189,7 +189,7 @@ namespace UnityEngine
     }
     public enum SpriteDrawMode { Simple, Sliced, Tiled }
     public enum SpriteMaskInteraction { None, VisibleInsideMask, VisibleOutsideMask }
-    public class SpriteRenderer : Renderer
+    public partial class SpriteRenderer : Renderer
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
@@ -199,9 +199,9 @@ namespace UnityEngine
         public SpriteDrawMode drawMode { get; set; }
         public SpriteMaskInteraction maskInteraction { get; set; }
     }
-    public class MeshRenderer : Renderer { }
-    public class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh { get; set; } }
-    public class LineRenderer : Renderer
+    public partial class MeshRenderer : Renderer { }
+    public partial class SkinnedMeshRenderer : Renderer { public Mesh sharedMesh { get; set; } }
+    public partial class LineRenderer : Renderer
     {
         Vector3[] points = new Vector3[0];
         public int positionCount { get => points.Length; set => Array.Resize(ref points, value); }
@@ -215,8 +215,8 @@ namespace UnityEngine
         public bool useWorldSpace { get; set; } = true;
         public float widthMultiplier { get; set; } = 1;
     }
-    public class TrailRenderer : Renderer { public float time { get; set; } = 5; public bool emitting { get; set; } = true; public void Clear() { } }
-    public class MeshFilter : Component { public Mesh mesh { get; set; } = new Mesh(); public Mesh sharedMesh { get => mesh; set => mesh = value; } }
+    public partial class TrailRenderer : Renderer { public float time { get; set; } = 5; public bool emitting { get; set; } = true; public void Clear() { } }
+    public partial class MeshFilter : Component { public Mesh mesh { get; set; } = new Mesh(); public Mesh sharedMesh { get => mesh; set => mesh = value; } }
 }
 
 namespace UnityEngine.Rendering

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
-    public class Camera : Behaviour
+    public partial class Camera : Behaviour
     {
         public bool orthographic = true;
         public float orthographicSize = 5f;
@@ -61,7 +61,7 @@ namespace UnityEngine
         public void Render() { }
     }
 
-    public class AudioListener : Behaviour
+    public partial class AudioListener : Behaviour
     {
         public static float volume { get; set; } = 1f;
         public static bool pause { get; set; }
@@ -69,7 +69,7 @@ namespace UnityEngine
 
     public enum AudioRolloffMode { Logarithmic, Linear, Custom }
 
-    public class AudioSource : Behaviour, INativeLifecycle
+    public partial class AudioSource : Behaviour, INativeLifecycle
     {
         public AudioClip clip;
         public float volume = 1f;
@@ -111,8 +111,8 @@ namespace UnityEngine
     public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
     public enum AnimatorCullingMode { AlwaysAnimate, CullUpdateTransforms, CullCompletely }
     public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
-    public class RuntimeAnimatorController : Object { public AnimationClip[] animationClips => new AnimationClip[0]; }
-    public class AnimatorOverrideController : RuntimeAnimatorController
+    public partial class RuntimeAnimatorController : Object { public AnimationClip[] animationClips => new AnimationClip[0]; }
+    public partial class AnimatorOverrideController : RuntimeAnimatorController
     {
         public AnimatorOverrideController() { }
         public AnimatorOverrideController(RuntimeAnimatorController c) { runtimeAnimatorController = c; }
@@ -120,8 +120,8 @@ namespace UnityEngine
         readonly Dictionary<string, AnimationClip> overrides = new Dictionary<string, AnimationClip>();
         public AnimationClip this[string name] { get => overrides.TryGetValue(name, out var c) ? c : null; set => overrides[name] = value; }
     }
-    public class AnimationClip : Object { public float length { get; set; } = 1; public float frameRate { get; set; } = 60; public bool legacy { get; set; } }
-    public struct AnimatorStateInfo
+    public partial class AnimationClip : Object { public float length { get; set; } = 1; public float frameRate { get; set; } = 60; public bool legacy { get; set; } }
+    public partial struct AnimatorStateInfo
     {
         internal int hash; internal float start, len;
         public bool IsName(string name) => hash == Animator.StringToHash(name);
@@ -132,9 +132,9 @@ namespace UnityEngine
         public bool loop => false;
         public float speed => 1;
     }
-    public struct AnimatorClipInfo { public AnimationClip clip; public float weight; }
+    public partial struct AnimatorClipInfo { public AnimationClip clip; public float weight; }
 
-    public class Animator : Behaviour
+    public partial class Animator : Behaviour
     {
         public RuntimeAnimatorController runtimeAnimatorController;
         public float speed = 1f;
@@ -187,8 +187,8 @@ namespace UnityEngine
         public void StopPlayback() { }
         public void StartPlayback() { }
     }
-    public class Avatar : Object { }
-    public class Animation : Behaviour
+    public partial class Avatar : Object { }
+    public partial class Animation : Behaviour
     {
         public AnimationClip clip;
         public bool playAutomatically = true;
@@ -204,12 +204,12 @@ namespace UnityEngine
 
 namespace UnityEngine.Audio
 {
-    public class AudioMixer : Object
+    public partial class AudioMixer : Object
     {
         readonly Dictionary<string, float> values = new Dictionary<string, float>();
         public bool SetFloat(string name, float value) { values[name] = value; return true; }
         public bool GetFloat(string name, out float value) => values.TryGetValue(name, out value);
         public AudioMixerGroup[] FindMatchingGroups(string path) => new AudioMixerGroup[0];
     }
-    public class AudioMixerGroup : Object { public AudioMixer audioMixer { get; set; } }
+    public partial class AudioMixerGroup : Object { public AudioMixer audioMixer { get; set; } }
 }

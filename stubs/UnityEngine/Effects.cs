@@ -8,7 +8,7 @@ namespace UnityEngine
     public enum ParticleSystemSimulationSpace { Local, World, Custom }
 
     [Serializable]
-    public struct MinMaxCurve
+    public partial struct MinMaxCurve
     {
         public float constant, constantMin, constantMax;
         public MinMaxCurve(float c) { constant = constantMin = constantMax = c; }
@@ -16,7 +16,7 @@ namespace UnityEngine
         public static implicit operator MinMaxCurve(float c) => new MinMaxCurve(c);
     }
     [Serializable]
-    public struct MinMaxGradient
+    public partial struct MinMaxGradient
     {
         public Color color, colorMin, colorMax;
         public Gradient gradient;
@@ -26,11 +26,11 @@ namespace UnityEngine
         public static implicit operator MinMaxGradient(Gradient g) => new MinMaxGradient(g);
     }
 
-    public class ParticleSystem : Component
+    public partial class ParticleSystem : Component
     {
-        public class Settings { public MinMaxCurve startLifetime = 5, startSpeed = 5, startSize = 1, startRotation, gravityModifier, rateOverTime = 10; public MinMaxGradient startColor = Color.white, color = Color.white; public float duration = 5, simulationSpeed = 1; public bool loop = true, playOnAwake = true, enabled = true; public int maxParticles = 1000; public ParticleSystemStopAction stopAction; public ParticleSystemSimulationSpace simulationSpace; }
+        public partial class Settings { public MinMaxCurve startLifetime = 5, startSpeed = 5, startSize = 1, startRotation, gravityModifier, rateOverTime = 10; public MinMaxGradient startColor = Color.white, color = Color.white; public float duration = 5, simulationSpeed = 1; public bool loop = true, playOnAwake = true, enabled = true; public int maxParticles = 1000; public ParticleSystemStopAction stopAction; public ParticleSystemSimulationSpace simulationSpace; }
         [NonSerialized] internal Settings settings = new Settings();
-        public struct MainModule
+        public partial struct MainModule
         {
             internal Settings s;
             public MinMaxCurve startLifetime { get => s.startLifetime; set => s.startLifetime = value; }
@@ -47,20 +47,20 @@ namespace UnityEngine
             public ParticleSystemStopAction stopAction { get => s.stopAction; set => s.stopAction = value; }
             public ParticleSystemSimulationSpace simulationSpace { get => s.simulationSpace; set => s.simulationSpace = value; }
         }
-        public struct EmissionModule
+        public partial struct EmissionModule
         {
             internal Settings s;
             public bool enabled { get => s.enabled; set => s.enabled = value; }
             public MinMaxCurve rateOverTime { get => s.rateOverTime; set => s.rateOverTime = value; }
             public float rateOverTimeMultiplier { get => s.rateOverTime.constant; set => s.rateOverTime = value; }
         }
-        public struct ColorOverLifetimeModule
+        public partial struct ColorOverLifetimeModule
         {
             internal Settings s;
             public bool enabled { get => s.enabled; set => s.enabled = value; }
             public MinMaxGradient color { get => s.color; set => s.color = value; }
         }
-        public struct EmitParams { public Vector3 position, velocity; public Color32 startColor; public float startSize, startLifetime; }
+        public partial struct EmitParams { public Vector3 position, velocity; public Color32 startColor; public float startSize, startLifetime; }
         public MainModule main => new MainModule { s = settings };
         public EmissionModule emission => new EmissionModule { s = settings };
         public ColorOverLifetimeModule colorOverLifetime => new ColorOverLifetimeModule { s = settings };
@@ -83,10 +83,10 @@ namespace UnityEngine
         public void Simulate(float t, bool withChildren = true, bool restart = true) { }
         public bool IsAlive(bool withChildren = true) => isPlaying;
     }
-    public class ParticleSystemRenderer : Renderer { }
+    public partial class ParticleSystemRenderer : Renderer { }
 
     [Serializable]
-    public class Gradient
+    public partial class Gradient
     {
         public GradientColorKey[] colorKeys = { new GradientColorKey(Color.white, 0), new GradientColorKey(Color.white, 1) };
         public GradientAlphaKey[] alphaKeys = { new GradientAlphaKey(1, 0), new GradientAlphaKey(1, 1) };
@@ -116,7 +116,7 @@ namespace UnityEngine
     [Serializable] public struct GradientAlphaKey { public float alpha, time; public GradientAlphaKey(float a, float t) { alpha = a; time = t; } }
 
     [Serializable]
-    public class AnimationCurve
+    public partial class AnimationCurve
     {
         public Keyframe[] keys = new Keyframe[0];
         public AnimationCurve() { }
@@ -143,7 +143,7 @@ namespace UnityEngine
         }
     }
     [Serializable]
-    public struct Keyframe
+    public partial struct Keyframe
     {
         public float time, value, inTangent, outTangent;
         public Keyframe(float time, float value) { this.time = time; this.value = value; inTangent = outTangent = 0; }
@@ -152,7 +152,7 @@ namespace UnityEngine
 
     public enum LightType { Spot, Directional, Point, Area }
     public enum LightShadows { None, Hard, Soft }
-    public class Light : Behaviour
+    public partial class Light : Behaviour
     {
         public LightType type = LightType.Point;
         public Color color = Color.white;
@@ -163,7 +163,7 @@ namespace UnityEngine
 
     public enum AmbientMode { Skybox, Trilight, Flat = 3, Custom = 4 }
     public enum FogMode { Linear = 1, Exponential, ExponentialSquared }
-    public static class RenderSettings
+    public static partial class RenderSettings
     {
         public static Color ambientLight { get; set; } = Color.gray;
         public static Color ambientSkyColor { get; set; } = Color.gray;

@@ -10,7 +10,7 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine.StandIn
 {
-    public static class Engine
+    public static partial class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Behaviour> behaviours = new List<Behaviour>();
@@ -402,7 +402,7 @@ namespace UnityEngine.StandIn
         void OnNativeUpdate();
     }
 
-    public static class Coroutines
+    public static partial class Coroutines
     {
         internal enum Phase { Update, Fixed, EndOfFrame }
         internal static readonly List<Coroutine> all = new List<Coroutine>();

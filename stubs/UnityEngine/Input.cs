@@ -29,9 +29,9 @@ namespace UnityEngine
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public struct Touch { public Vector2 position; public TouchPhase phase; public int fingerId; public Vector2 deltaPosition; }
+    public partial struct Touch { public Vector2 position; public TouchPhase phase; public int fingerId; public Vector2 deltaPosition; }
 
-    public static class Input
+    public static partial class Input
     {
         static StandIn.InputState S => StandIn.InputState.Current;
         public static bool GetKey(KeyCode key) => S.Held(key);
@@ -92,7 +92,7 @@ namespace UnityEngine
 namespace UnityEngine.StandIn
 {
     /// <summary>The one device state: what is held, what went down or up this frame, the pointer, the sticks.</summary>
-    public class InputState
+    public partial class InputState
     {
         public static InputState Current = new InputState();
         internal readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();

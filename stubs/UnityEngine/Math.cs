@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 namespace UnityEngine
 {
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Vector2 : IEquatable<Vector2>
+    public partial struct Vector2 : IEquatable<Vector2>
     {
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
@@ -63,7 +63,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Vector3 : IEquatable<Vector3>
+    public partial struct Vector3 : IEquatable<Vector3>
     {
         public float x, y, z;
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
@@ -127,7 +127,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Vector4 : IEquatable<Vector4>
+    public partial struct Vector4 : IEquatable<Vector4>
     {
         public float x, y, z, w;
         public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
@@ -153,7 +153,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Vector2Int : IEquatable<Vector2Int>
+    public partial struct Vector2Int : IEquatable<Vector2Int>
     {
         public int x, y;
         public Vector2Int(int x, int y) { this.x = x; this.y = y; }
@@ -181,7 +181,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Vector3Int : IEquatable<Vector3Int>
+    public partial struct Vector3Int : IEquatable<Vector3Int>
     {
         public int x, y, z;
         public Vector3Int(int x, int y, int z) { this.x = x; this.y = y; this.z = z; }
@@ -203,7 +203,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Quaternion : IEquatable<Quaternion>
+    public partial struct Quaternion : IEquatable<Quaternion>
     {
         public float x, y, z, w;
         public Quaternion(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
@@ -311,7 +311,7 @@ namespace UnityEngine
     }
 
     [Serializable]
-    public struct Matrix4x4
+    public partial struct Matrix4x4
     {
         public float m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33;
         public float this[int r, int c]
@@ -374,7 +374,7 @@ namespace UnityEngine
         };
     }
 
-    public static class Mathf
+    public static partial class Mathf
     {
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = PI / 180f;
@@ -458,7 +458,7 @@ namespace UnityEngine
             SmoothDamp(cur, cur + DeltaAngle(cur, target), ref vel, smoothTime, maxSpeed, deltaTime);
     }
 
-    public static class Random
+    public static partial class Random
     {
         static System.Random rng = new System.Random();
         [Serializable] public struct State { public int s0; }
@@ -478,7 +478,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Color : IEquatable<Color>
+    public partial struct Color : IEquatable<Color>
     {
         public float r, g, b, a;
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
@@ -534,7 +534,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Color32
+    public partial struct Color32
     {
         public byte r, g, b, a;
         public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
@@ -546,7 +546,7 @@ namespace UnityEngine
     }
 
     [Serializable, JsonObject(MemberSerialization.Fields)]
-    public struct Rect : IEquatable<Rect>
+    public partial struct Rect : IEquatable<Rect>
     {
         public float x, y, width, height;
         public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
@@ -573,7 +573,7 @@ namespace UnityEngine
     }
 
     [Serializable]
-    public struct Bounds
+    public partial struct Bounds
     {
         public Vector3 center, extents;
         public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size * 0.5f; }
@@ -604,7 +604,7 @@ namespace UnityEngine
         public override string ToString() => $"Center: {center}, Extents: {extents}";
     }
 
-    public struct Ray
+    public partial struct Ray
     {
         Vector3 dir;
         public Vector3 origin;
@@ -614,7 +614,7 @@ namespace UnityEngine
         public override string ToString() => $"Origin: {origin}, Dir: {dir}";
     }
 
-    public struct Ray2D
+    public partial struct Ray2D
     {
         Vector2 dir;
         public Vector2 origin;
@@ -623,7 +623,7 @@ namespace UnityEngine
         public Vector2 GetPoint(float d) => origin + dir * d;
     }
 
-    public struct Plane
+    public partial struct Plane
     {
         public Vector3 normal; public float distance;
         public Plane(Vector3 inNormal, Vector3 inPoint) { normal = inNormal.normalized; distance = -Vector3.Dot(normal, inPoint); }

@@ -15,7 +15,7 @@ namespace UnityEngine
     public enum FindObjectsInactive { Exclude, Include }
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
-    public class Object
+    public partial class Object
     {
         static int nextId;
         [NonSerialized] internal int instanceId = ++nextId;
@@ -75,7 +75,7 @@ namespace UnityEngine
         public static T[] FindObjectsByType<T>(FindObjectsInactive inactive, FindObjectsSortMode sortMode) where T : Object => FindObjectsOfType<T>(inactive == FindObjectsInactive.Include);
     }
 
-    public sealed class GameObject : Object
+    public sealed partial class GameObject : Object
     {
         [NonSerialized] internal readonly List<Component> components = new List<Component>();
         [NonSerialized] internal bool activeSelfState = true;
@@ -204,7 +204,7 @@ namespace UnityEngine
 
     public enum PrimitiveType { Sphere, Capsule, Cylinder, Cube, Plane, Quad }
 
-    public class Component : Object
+    public partial class Component : Object
     {
         [NonSerialized] internal GameObject gameObjectRef;
         public GameObject gameObject => gameObjectRef;
@@ -240,7 +240,7 @@ namespace UnityEngine
         public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) => gameObject.BroadcastMessage(methodName, parameter, options);
     }
 
-    public class Behaviour : Component
+    public partial class Behaviour : Component
     {
         [NonSerialized] internal bool enabledState = true;
         [NonSerialized] internal bool awoken, started, onEnableCalled;
@@ -252,7 +252,7 @@ namespace UnityEngine
         public bool isActiveAndEnabled => enabledState && !destroyed && gameObject != null && gameObject.activeInHierarchy;
     }
 
-    public class MonoBehaviour : Behaviour
+    public partial class MonoBehaviour : Behaviour
     {
         [NonSerialized] internal readonly List<Coroutine> coroutines = new List<Coroutine>();
         public bool useGUILayout = true;
@@ -291,7 +291,7 @@ namespace UnityEngine
         public static void print(object message) => Debug.Log(message);
     }
 
-    public class ScriptableObject : Object
+    public partial class ScriptableObject : Object
     {
         public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
         public static ScriptableObject CreateInstance(Type type)

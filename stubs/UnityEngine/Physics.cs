@@ -20,7 +20,7 @@ namespace UnityEngine
     [Flags] public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
 
     [Serializable]
-    public struct LayerMask
+    public partial struct LayerMask
     {
         [SerializeField] int m_Mask;
         public int value { get => m_Mask; set => m_Mask = value; }
@@ -40,10 +40,10 @@ namespace UnityEngine
         public static int GetMask(params string[] layerNames) { int m = 0; foreach (var n in layerNames) { var l = NameToLayer(n); if (l >= 0) m |= 1 << l; } return m; }
     }
 
-    public class PhysicMaterial : Object { public float bounciness, dynamicFriction, staticFriction; }
-    public class PhysicsMaterial2D : Object { public float bounciness, friction; }
+    public partial class PhysicMaterial : Object { public float bounciness, dynamicFriction, staticFriction; }
+    public partial class PhysicsMaterial2D : Object { public float bounciness, friction; }
 
-    public class Collider : Component
+    public partial class Collider : Component
     {
         [NonSerialized] bool enabledValue = true;
         public bool enabled { get => enabledValue; set => enabledValue = value; }
@@ -65,13 +65,13 @@ namespace UnityEngine
             return true;
         }
     }
-    public class BoxCollider : Collider
+    public partial class BoxCollider : Collider
     {
         public Vector3 size = Vector3.one;
         public override Bounds bounds => new Bounds(transform.TransformPoint(center), Abs(Vector3.Scale(transform.lossyScale, size)));
         internal static Vector3 Abs(Vector3 v) => new Vector3(Math.Abs(v.x), Math.Abs(v.y), Math.Abs(v.z));
     }
-    public class SphereCollider : Collider
+    public partial class SphereCollider : Collider
     {
         public float radius = 0.5f;
         float WorldRadius { get { var s = BoxCollider.Abs(transform.lossyScale); return radius * Math.Max(s.x, Math.Max(s.y, s.z)); } }
@@ -88,20 +88,20 @@ namespace UnityEngine
         }
         internal override bool OverlapsSphere(Vector3 c, float r) => (transform.TransformPoint(center) - c).magnitude <= r + WorldRadius;
     }
-    public class CapsuleCollider : Collider
+    public partial class CapsuleCollider : Collider
     {
         public float radius = 0.5f, height = 2f;
         public int direction = 1;
         public override Bounds bounds { get { var s = new Vector3(radius * 2, radius * 2, radius * 2); s[direction] = Math.Max(height, radius * 2); return new Bounds(transform.TransformPoint(center), BoxCollider.Abs(Vector3.Scale(transform.lossyScale, s))); } }
     }
-    public class MeshCollider : Collider
+    public partial class MeshCollider : Collider
     {
         public Mesh sharedMesh;
         public bool convex;
         public override Bounds bounds => sharedMesh == null || sharedMesh.vertexCount == 0 ? base.bounds : new Bounds(transform.TransformPoint(sharedMesh.bounds.center), BoxCollider.Abs(Vector3.Scale(transform.lossyScale, sharedMesh.bounds.size)));
     }
-    public class TerrainCollider : Collider { }
-    public class CharacterController : Collider
+    public partial class TerrainCollider : Collider { }
+    public partial class CharacterController : Collider
     {
         public float radius = 0.5f, height = 2f, slopeLimit = 45, stepOffset = 0.3f, skinWidth = 0.08f;
         public Vector3 velocity { get; private set; }
@@ -111,7 +111,7 @@ namespace UnityEngine
     }
     [Flags] public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
 
-    public class Rigidbody : Component
+    public partial class Rigidbody : Component
     {
         public Vector3 velocity;
         public Vector3 angularVelocity;
@@ -159,7 +159,7 @@ namespace UnityEngine
         }
     }
 
-    public struct RaycastHit
+    public partial struct RaycastHit
     {
         internal Collider col;
         public Vector3 point, normal;
@@ -171,10 +171,10 @@ namespace UnityEngine
         public Rigidbody rigidbody => col?.attachedRigidbody;
         public ArticulationBody articulationBody => null;
     }
-    public class ArticulationBody : Component { }
+    public partial class ArticulationBody : Component { }
 
-    public struct ContactPoint { public Vector3 point, normal; public Collider thisCollider, otherCollider; public float separation; }
-    public class Collision
+    public partial struct ContactPoint { public Vector3 point, normal; public Collider thisCollider, otherCollider; public float separation; }
+    public partial class Collision
     {
         internal Collider self, other;
         public Collider collider => other;
@@ -188,7 +188,7 @@ namespace UnityEngine
         public ContactPoint GetContact(int i) { var p = other.ClosestPoint(self.bounds.center); return new ContactPoint { point = p, normal = (self.bounds.center - p).normalized, thisCollider = self, otherCollider = other }; }
     }
 
-    public static class Physics
+    public static partial class Physics
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
         public const int AllLayers = -1;
@@ -268,7 +268,7 @@ namespace UnityEngine
 namespace UnityEngine.StandIn
 {
     /// <summary>The fixed step's physics: bodies move by velocity, then overlaps send trigger and collision messages.</summary>
-    public static class PhysicsWorld
+    public static partial class PhysicsWorld
     {
         static readonly HashSet<(Component, Component)> touching3D = new HashSet<(Component, Component)>();
         static readonly HashSet<(Component, Component)> touching2D = new HashSet<(Component, Component)>();

@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class Collider2D : Behaviour
+    public partial class Collider2D : Behaviour
     {
         public bool isTrigger;
         public Vector2 offset;
@@ -30,14 +30,14 @@ namespace UnityEngine
         public Vector2 ClosestPoint(Vector2 p) => bounds.ClosestPoint(p);
         public float Distance2D(Vector2 p) => (ClosestPoint(p) - p).magnitude;
     }
-    public class BoxCollider2D : Collider2D
+    public partial class BoxCollider2D : Collider2D
     {
         public Vector2 size = Vector2.one;
         public float edgeRadius;
         public bool autoTiling;
         internal override Vector2 LocalSize => size;
     }
-    public class CircleCollider2D : Collider2D
+    public partial class CircleCollider2D : Collider2D
     {
         public float radius = 0.5f;
         internal override Vector2 LocalSize => Vector2.one * radius * 2;
@@ -48,13 +48,13 @@ namespace UnityEngine
             : o.Distance2D(transform.TransformPoint(offset)) <= WorldRadius;
     }
     public enum CapsuleDirection2D { Vertical, Horizontal }
-    public class CapsuleCollider2D : Collider2D
+    public partial class CapsuleCollider2D : Collider2D
     {
         public Vector2 size = Vector2.one;
         public CapsuleDirection2D direction;
         internal override Vector2 LocalSize => size;
     }
-    public class PolygonCollider2D : Collider2D
+    public partial class PolygonCollider2D : Collider2D
     {
         public Vector2[] points = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
         public int pathCount { get => 1; set { } }
@@ -81,14 +81,14 @@ namespace UnityEngine
             return inside;
         }
     }
-    public class EdgeCollider2D : Collider2D
+    public partial class EdgeCollider2D : Collider2D
     {
         public Vector2[] points = { new Vector2(-0.5f, 0), new Vector2(0.5f, 0) };
         internal override Vector2 LocalSize { get { if (points.Length == 0) return Vector2.zero; var mn = points.Aggregate(Vector2.Min); var mx = points.Aggregate(Vector2.Max); return mx - mn; } }
     }
-    public class CompositeCollider2D : Collider2D { }
+    public partial class CompositeCollider2D : Collider2D { }
 
-    public class Rigidbody2D : Component
+    public partial class Rigidbody2D : Component
     {
         public Vector2 velocity;
         public float angularVelocity;
@@ -120,7 +120,7 @@ namespace UnityEngine
         }
     }
 
-    public struct RaycastHit2D
+    public partial struct RaycastHit2D
     {
         internal Collider2D col;
         public Vector2 point, normal, centroid;
@@ -130,7 +130,7 @@ namespace UnityEngine
         public Rigidbody2D rigidbody => col?.attachedRigidbody;
         public static implicit operator bool(RaycastHit2D h) => h.col != null;
     }
-    public class Collision2D
+    public partial class Collision2D
     {
         internal Collider2D self, other;
         public Collider2D collider => other;
@@ -143,10 +143,10 @@ namespace UnityEngine
         public ContactPoint2D GetContact(int i) { var p = other.ClosestPoint(self.bounds.center); return new ContactPoint2D { point = p, normal = ((Vector2)self.bounds.center - p).normalized }; }
         public ContactPoint2D[] contacts => new[] { GetContact(0) };
     }
-    public struct ContactPoint2D { public Vector2 point, normal; public float separation; }
-    public struct ContactFilter2D { public bool useTriggers, useLayerMask; public LayerMask layerMask; public ContactFilter2D NoFilter() => new ContactFilter2D { useTriggers = true }; public void SetLayerMask(LayerMask m) { layerMask = m; useLayerMask = true; } }
+    public partial struct ContactPoint2D { public Vector2 point, normal; public float separation; }
+    public partial struct ContactFilter2D { public bool useTriggers, useLayerMask; public LayerMask layerMask; public ContactFilter2D NoFilter() => new ContactFilter2D { useTriggers = true }; public void SetLayerMask(LayerMask m) { layerMask = m; useLayerMask = true; } }
 
-    public static class Physics2D
+    public static partial class Physics2D
     {
         public const int DefaultRaycastLayers = ~(1 << 2);
         public const int AllLayers = -1;

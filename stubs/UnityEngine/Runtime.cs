@@ -13,7 +13,7 @@ using UnityEngine.StandIn;
 
 namespace UnityEngine
 {
-    public static class Time
+    public static partial class Time
     {
         public static float time, deltaTime, unscaledTime, unscaledDeltaTime, fixedTime, realtimeSinceStartup, timeSinceLevelLoad, smoothDeltaTime;
         public static double timeAsDouble => time;
@@ -45,7 +45,7 @@ namespace UnityEngine
     public interface ILogger { void Log(object message); bool logEnabled { get; set; } }
     class ConsoleLogger : ILogger { public bool logEnabled { get; set; } = true; public void Log(object message) => Debug.Log(message); }
 
-    public static class Debug
+    public static partial class Debug
     {
         /// <summary>Where log lines go; the start points it at its output.</summary>
         public static Action<LogType, string> Sink = (type, msg) => Console.WriteLine(msg);
@@ -81,14 +81,14 @@ namespace UnityEngine
         public static void ClearDeveloperConsole() { }
     }
 
-    public class UnityException : Exception { public UnityException() { } public UnityException(string message) : base(message) { } }
-    public class MissingReferenceException : Exception { public MissingReferenceException(string message) : base(message) { } }
-    public class MissingComponentException : Exception { public MissingComponentException(string message) : base(message) { } }
+    public partial class UnityException : Exception { public UnityException() { } public UnityException(string message) : base(message) { } }
+    public partial class MissingReferenceException : Exception { public MissingReferenceException(string message) : base(message) { } }
+    public partial class MissingComponentException : Exception { public MissingComponentException(string message) : base(message) { } }
 
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17, PS4 = 25, XboxOne = 27, Switch = 32 }
     public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
 
-    public static class Application
+    public static partial class Application
     {
         /// <summary>The data folder; the start chooses it.</summary>
         public static string persistentDataPath { get; set; } = Path.Combine(Directory.GetCurrentDirectory(), "data");
@@ -131,16 +131,16 @@ namespace UnityEngine
 
     public enum FullScreenMode { ExclusiveFullScreen, FullScreenWindow, MaximizedWindow, Windowed }
     public enum ScreenOrientation { Portrait = 1, PortraitUpsideDown = 2, LandscapeLeft = 3, LandscapeRight = 4, AutoRotation = 5 }
-    public struct Resolution
+    public partial struct Resolution
     {
         public int width, height;
         public RefreshRate refreshRateRatio;
         public int refreshRate { get => (int)refreshRateRatio.value; set => refreshRateRatio = new RefreshRate { numerator = (uint)value, denominator = 1 }; }
         public override string ToString() => $"{width} x {height} @ {refreshRate}Hz";
     }
-    public struct RefreshRate { public uint numerator, denominator; public double value => denominator == 0 ? 0 : (double)numerator / denominator; }
+    public partial struct RefreshRate { public uint numerator, denominator; public double value => denominator == 0 ? 0 : (double)numerator / denominator; }
 
-    public static class Screen
+    public static partial class Screen
     {
         public static int width { get; private set; } = 1920;
         public static int height { get; private set; } = 1080;
@@ -158,14 +158,14 @@ namespace UnityEngine
 
     public enum CursorLockMode { None, Locked, Confined }
     public enum CursorMode { Auto, ForceSoftware }
-    public static class Cursor
+    public static partial class Cursor
     {
         public static bool visible { get; set; } = true;
         public static CursorLockMode lockState { get; set; }
         public static void SetCursor(Texture2D texture, Vector2 hotspot, CursorMode mode) { }
     }
 
-    public static class PlayerPrefs
+    public static partial class PlayerPrefs
     {
         static Dictionary<string, object> values;
         static string FilePath => Path.Combine(Application.persistentDataPath, "PlayerPrefs.json");
@@ -197,7 +197,7 @@ namespace UnityEngine
         }
     }
 
-    public static class JsonUtility
+    public static partial class JsonUtility
     {
         static readonly JsonSerializerSettings settings = new JsonSerializerSettings
         {
@@ -232,7 +232,7 @@ namespace UnityEngine
         }
     }
 
-    public static class Resources
+    public static partial class Resources
     {
         public static T Load<T>(string path) where T : Object => (T)Load(path, typeof(T));
         public static Object Load(string path) => Load(path, typeof(GameObject));
@@ -256,44 +256,44 @@ namespace UnityEngine
         public static T[] FindObjectsOfTypeAll<T>() where T : Object => Engine.FindObjects(typeof(T), true).Cast<T>().ToArray();
     }
 
-    public class ResourceRequest : AsyncOperation
+    public partial class ResourceRequest : AsyncOperation
     {
         public Object asset;
         public ResourceRequest() { done = true; }
     }
 
     // ---- yield instructions ----
-    public class YieldInstruction { }
-    public sealed class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-    public abstract class CustomYieldInstruction : IEnumerator
+    public partial class YieldInstruction { }
+    public sealed partial class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
+    public sealed partial class WaitForFixedUpdate : YieldInstruction { }
+    public sealed partial class WaitForEndOfFrame : YieldInstruction { }
+    public abstract partial class CustomYieldInstruction : IEnumerator
     {
         public abstract bool keepWaiting { get; }
         public object Current => null;
         public bool MoveNext() => keepWaiting;
         public virtual void Reset() { }
     }
-    public class WaitForSecondsRealtime : CustomYieldInstruction
+    public partial class WaitForSecondsRealtime : CustomYieldInstruction
     {
         float until = -1;
         public float waitTime { get; set; }
         public WaitForSecondsRealtime(float time) { waitTime = time; }
         public override bool keepWaiting { get { if (until < 0) until = Time.realtimeSinceStartup + waitTime; if (Time.realtimeSinceStartup < until) return true; until = -1; return false; } }
     }
-    public sealed class WaitUntil : CustomYieldInstruction
+    public sealed partial class WaitUntil : CustomYieldInstruction
     {
         readonly Func<bool> predicate;
         public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
         public override bool keepWaiting => !predicate();
     }
-    public sealed class WaitWhile : CustomYieldInstruction
+    public sealed partial class WaitWhile : CustomYieldInstruction
     {
         readonly Func<bool> predicate;
         public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
         public override bool keepWaiting => predicate();
     }
-    public sealed class Coroutine : YieldInstruction
+    public sealed partial class Coroutine : YieldInstruction
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
@@ -305,7 +305,7 @@ namespace UnityEngine
         internal Coroutines.Phase phase;
         internal void Stop() => Coroutines.Stop(this);
     }
-    public class AsyncOperation : YieldInstruction
+    public partial class AsyncOperation : YieldInstruction
     {
         internal bool done;
         public bool isDone => done;
@@ -321,16 +321,16 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeReference : Attribute { }
     [AttributeUsage(AttributeTargets.Field)] public sealed class HideInInspector : Attribute { }
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class PropertyAttribute : Attribute { }
-    public sealed class HeaderAttribute : PropertyAttribute { public HeaderAttribute(string header) { } }
-    public sealed class TooltipAttribute : PropertyAttribute { public TooltipAttribute(string tooltip) { } }
-    public sealed class SpaceAttribute : PropertyAttribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
-    public sealed class RangeAttribute : PropertyAttribute { public RangeAttribute(float min, float max) { } }
-    public sealed class MinAttribute : PropertyAttribute { public MinAttribute(float min) { } }
-    public sealed class TextAreaAttribute : PropertyAttribute { public TextAreaAttribute() { } public TextAreaAttribute(int minLines, int maxLines) { } }
-    public sealed class MultilineAttribute : PropertyAttribute { public MultilineAttribute() { } public MultilineAttribute(int lines) { } }
-    public sealed class ColorUsageAttribute : PropertyAttribute { public ColorUsageAttribute(bool showAlpha) { } public ColorUsageAttribute(bool showAlpha, bool hdr) { } }
-    public sealed class GradientUsageAttribute : PropertyAttribute { public GradientUsageAttribute(bool hdr) { } }
-    public sealed class DelayedAttribute : PropertyAttribute { }
+    public sealed partial class HeaderAttribute : PropertyAttribute { public HeaderAttribute(string header) { } }
+    public sealed partial class TooltipAttribute : PropertyAttribute { public TooltipAttribute(string tooltip) { } }
+    public sealed partial class SpaceAttribute : PropertyAttribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
+    public sealed partial class RangeAttribute : PropertyAttribute { public RangeAttribute(float min, float max) { } }
+    public sealed partial class MinAttribute : PropertyAttribute { public MinAttribute(float min) { } }
+    public sealed partial class TextAreaAttribute : PropertyAttribute { public TextAreaAttribute() { } public TextAreaAttribute(int minLines, int maxLines) { } }
+    public sealed partial class MultilineAttribute : PropertyAttribute { public MultilineAttribute() { } public MultilineAttribute(int lines) { } }
+    public sealed partial class ColorUsageAttribute : PropertyAttribute { public ColorUsageAttribute(bool showAlpha) { } public ColorUsageAttribute(bool showAlpha, bool hdr) { } }
+    public sealed partial class GradientUsageAttribute : PropertyAttribute { public GradientUsageAttribute(bool hdr) { } }
+    public sealed partial class DelayedAttribute : PropertyAttribute { }
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public sealed class RequireComponent : Attribute { public RequireComponent(Type a) { } public RequireComponent(Type a, Type b) { } public RequireComponent(Type a, Type b, Type c) { } }
     [AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
     [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
@@ -355,7 +355,7 @@ namespace UnityEngine.Serialization
 namespace UnityEngine.StandIn
 {
     /// <summary>The start's side of scenes and prefabs: it builds in code what Unity would load from files.</summary>
-    public static class SceneHost
+    public static partial class SceneHost
     {
         /// <summary>Scene names by build index.</summary>
         public static string[] SceneNames = new string[0];
@@ -376,7 +376,7 @@ namespace UnityEngine.StandIn
     }
 
     /// <summary>Blank placeholder art: an object of the asked type, named after its path.</summary>
-    public static class Placeholder
+    public static partial class Placeholder
     {
         public static Object Make(Type type, string path)
         {
@@ -388,7 +388,7 @@ namespace UnityEngine.StandIn
     }
 
     /// <summary>Unity's serialization rules: which fields it keeps, what it gives unassigned ones, and how it copies them.</summary>
-    public static class SerializationRules
+    public static partial class SerializationRules
     {
         static readonly Dictionary<Type, FieldInfo[]> cache = new Dictionary<Type, FieldInfo[]>();
         static bool StandInType(Type t) => t.Assembly == typeof(SerializationRules).Assembly;

@@ -10,7 +10,7 @@ namespace UnityEngine.SceneManagement
     public enum LoadSceneMode { Single, Additive }
     public enum UnloadSceneOptions { None, UnloadAllEmbeddedSceneObjects }
 
-    public struct Scene : IEquatable<Scene>
+    public partial struct Scene : IEquatable<Scene>
     {
         internal int handleValue;
         public string name { get; internal set; }
@@ -29,7 +29,7 @@ namespace UnityEngine.SceneManagement
         public static bool operator !=(Scene a, Scene b) => a.handleValue != b.handleValue;
     }
 
-    public static class SceneManager
+    public static partial class SceneManager
     {
         internal static readonly List<Scene> loaded = new List<Scene>();
         static Scene active;

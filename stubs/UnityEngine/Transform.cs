@@ -9,7 +9,7 @@ namespace UnityEngine
 {
     public enum Space { World, Self }
 
-    public class Transform : Component, IEnumerable
+    public partial class Transform : Component, IEnumerable
     {
         [NonSerialized] internal readonly List<Transform> children = new List<Transform>();
         [NonSerialized] Transform parentRef;
@@ -158,7 +158,7 @@ namespace UnityEngine
         public void DetachChildren() { foreach (var c in children.ToArray()) c.SetParent(null); }
     }
 
-    public class RectTransform : Transform
+    public partial class RectTransform : Transform
     {
         public enum Edge { Left, Right, Top, Bottom }
         public enum Axis { Horizontal, Vertical }

@@ -6,70 +6,33 @@ using UnityEngine.UI;
 public partial class Inventory : MonoBehaviour
 
 {
-    public TranslationManager TRRef;
-    public GameObject[] LoadingImageOptions;
 
-    public GameObject titleScreenObjects;
-    public groundGrid groundGridReference;
-    public GameObject t;
     private int inSettingsMenuState;
-    public GameObject LoadLoadingScreenRef;
     public GameObject SettingsMenu_OnlyForInGame2Ref;
-    public GameObject referenceToQuestDisplay;
-    public GameObject BarnRef;
     public Image ControllerCursor_ImageRef;
     public mouseCursor ControllerCursor_Script_MouseCursorRef;
     public Image MainMouseCursor_ImageRef;
-    public bool currentlyDoingIntro;
-    public GameObject creaturesInSceneReference;
 
-    public LayerMask terrainMask;
 
-    public GameObject referenceToSceneData;
 
     public GameObject SettingsMenu_OnlyForInTitle;
-    [Header("Light References")]
-    public Light sunLightReference;
-    public LayerMask tillableSoilMask;
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
-    public GameObject referenceTo_ScalableInventory;
 
     public GameObject refTo_TitleScreen;
     [Header("Crafting")]
     public GameObject craftingMenuReference;
 
-    public bool DestroyingAllGameData;
-    public GameObject LoadingMenuRef;
     public AstarPath referenceToAstarPath;
-    public GameObject GrandpasJournalReference;
-    public GameObject CardsMenuReference;
 
-    public int CardBonus_HoeFindMoreWorms;
-    public int CardBonus_HoeFindMoreInsects;
-    public int CardBonus_HoeMoreBeetles;
-    public int CardBonus_HoeMoreFossils;
 
-    public int CardBonus_BottleOfLuck;
 
-    [Header("Inventory Shortcuts")]
-    public GameObject referenceToCalendar;
     public GameObject EscapeSettingsMenuReference;
     public GameObject referenceToScratchCardMenu;
-    public GameObject referenceToPlayerGUI;
-    public int questToDisplay;
     public int specialAmtQuestReq1;
     public bool craftingMenuOpen;
     public bool scratchCardMenuOpen;
 
-    public Torvatra.WelroRex.DecalManager refDecalManager;
 
-    public Ray ray;
-    public RaycastHit Cachedhit;
-    public Vector3 tempV3;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
     public void SpawnPetDebugAtPos_ChickenCoopCutscene(string name, float tempyX, float tempyY, float tempyZ)
     {

@@ -3,20 +3,11 @@ using Random = UnityEngine.Random;
 
 public partial class Inventory : MonoBehaviour
 {
-    public groundGrid groundGridReference;
-    public GameObject t;
 
     //objects in scene
-    public GameObject[] ZoneReferences;
-    public GameObject creaturesInSceneReference;
 
 
-    public int currentZoneNumber;
-    public GameObject Current_ZoneReference;
-    public GameObject referenceToSceneData;
 
-    [Header ("Misc References")]
-    public GameManager gameManagerReference;
 
     #region New Game Creating Zone Stuff
     public void NewGame_Create_JunctionZone ()

@@ -5,33 +5,22 @@ using MoreMountains.Feedbacks;
 using Torvatra.WelroRex;
 
 public partial class Inventory : MonoBehaviour {
-    public groundGrid groundGridReference;
-    public GameObject t;
 
-    GameObject refToLastSpawnedNPC;
-    public GameObject[] ZoneReferences;
     public GameObject[] NPCHomes2Zone_ObjectsInRoomListOfGameObjects;
 
     public GameObject Starting3D_Tier1HomeRef;
     public GameObject Starting3D_ChickenCoopRef;
 
-    public GameObject creaturesInSceneReference;
 
-    public GameObject ThreeDInSceneReference;
 
     
-    public int currentZoneNumber;
-    public GameObject Current_ZoneReference;//Used to hold the current zone being loaded 
 
-    public GameObject referenceToSceneData;
 
 
     
 
     #region Miscellaneous Prefab References
     //Header: Misc Prefab References
-    [Header("Misc References")]
-    public GameManager gameManagerReference;
     #endregion//End of regions: Misc prefabs references
 
 

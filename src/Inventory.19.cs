@@ -13,7 +13,6 @@ using UnityEngine.InputSystem;
 public partial class Inventory : MonoBehaviour
 {
     Vector3 V3Location_MrMochiBedroom;
-    public int timeDay;
     float RequiredHeartLevel_ToMoveDecorateRoom;
     Vector3 V3Location_NaomiBedroom;
     Vector3 V3Location_ThomasBedroom;
@@ -66,8 +65,6 @@ public partial class Inventory : MonoBehaviour
     Vector3 V3Location_AderlyBedroom;
     Vector3 V3Location_SnailCaveBedroom;
 
-    public int currentZoneNumber;
-    public GameObject playerReference;
 
     public bool ReturnTrueIfIndoors() {
         if (currentZoneNumber >= 200 || currentZoneNumber == 3 || currentZoneNumber == 8

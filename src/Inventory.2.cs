@@ -12,9 +12,7 @@ using static CreatureStats;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef; // Reference to TRRef component
 
-    float savedTrainContinueXSpeed;
 
     //-- New Texture And Image Storage Variables: Used For Swapping Character Textures, And Storing Textures in Arrays Or Lists For Optimization
     public string[] HorseTexturePaths; //Has All The File Paths For Textures, Stored As Strings
@@ -22,9 +20,6 @@ public partial class Inventory : MonoBehaviour
 
     public GameObject NPCsForTrainHolder_TitleScreen;
     public GameObject NPCPositionsOnTrainHolder_TitleScreen;
-    public GameObject RoadZone_EntireSteamTrainRef;
-    public Sprite[] FruitTreesSprites_TitleScreen;
-    public Sprite[] VegetablePlantGrowthStagesSprites_TitleScreen;
 
     int gs; //Stores Gamestate As Int.
     public GameObject[] AllReferencesTo_SteamTrainLogic;
@@ -50,35 +45,17 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    public bool completed_Cutscene_AfterAuctionKerrin;
     public int Temp_FishingCompetition_Weight;
     public int Temp_FishingCompetition_Length;
 
     public bool mountedPet; 
     public int mountedPetType; // 0 = Cow, 1 = Chicken, 2 = Horse
 
-    public int MaleCustomizationOutfitPageType;
-    public int FemaleCustomizationOutfitPageType;
     public GameObject CharacterCustomizationTabsButtons;
-    public bool InACutscene;
-    public GameObject StorageBin_InventorySlotsRef;
-    public GameObject titleScreenObjects;
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
-    public bool dontTryToSwitchNPCLocation_AfterNextCutscene;
     public GameObject Switch_MaleCustomizationOutfitPageTypeRef;
     public GameObject Switch_FemaleCustomizationOutfitPageTypeRef;
-    public GameObject Fridge_InventorySlotsRef;
-    public GameObject SkipCutsceneButtonRef;
-    public GameObject referenceTo_InventorySlots;
-    public GameObject ShippingBin_InventorySlotsRef;
-    public GameObject petsReference;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    public CharAnimation playerAnimationReference;
 
     public void HorseLoadAllTextures_Setup()
     {

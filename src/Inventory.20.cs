@@ -5,11 +5,8 @@ using TMPro;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
     public GameObject HealingSpecialEffect;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
     public GameObject sparkleEffectPrefab;
 
 

@@ -16,10 +16,7 @@ using System.Security.Cryptography;
 
 public partial class Inventory : MonoBehaviour
 {
-  public TranslationManager TRRef;
 
-  public int tillingSkillLevel;
-  public int scytheSkillLevel;
 
 
 
@@ -315,7 +312,6 @@ public partial class Inventory : MonoBehaviour
 
 
 
-  public int hotbarLocation;
 
 
 
@@ -323,15 +319,9 @@ public partial class Inventory : MonoBehaviour
   /// AUDIO
   /// </summary>
 
-  [Header("Audio")]
-  public AudioScript referenceAudioScript;
 
 
 
-  public GameObject playerReference;
-  public playerStats playerStatsReference;
-  public CharAnimation playerAnimationReference;
-  public GameObject referenceTo_InventorySlots;
 
   public Vector3 waterHitPoint;
 
@@ -345,19 +335,11 @@ public partial class Inventory : MonoBehaviour
     this.playerStatsReference.loseEnergyTick();
   }
 
-  public GameObject sparkleEffectPrefab;
-  public GameObject miningSparkleClickEffectPrefab;
   public GameObject loggingBitsClickEffectPrefab;
   public GameObject moundBitsClickEffectPrefab;
 
 
 
-  public struct RecipeDictionaryInfo // Define the structure of the values using a struct
-  {
-    public string item2;
-    public string itemResult;
-    public string description;
-  }
 
   public Dictionary<string, RecipeDictionaryInfo> recipeDictionary = new Dictionary<string, RecipeDictionaryInfo>();
 
@@ -371,8 +353,6 @@ public partial class Inventory : MonoBehaviour
 
 
 
-  public GameObject savedInteractionGameObject;
-  public Vector3 savedInteractionV3;
 
 
   public void PlayerClickedOnMound(int hitAmt = 1, bool tempHitCriticalHit = false, bool wasSpecial = false) {
@@ -636,7 +616,6 @@ public partial class Inventory : MonoBehaviour
     }
   }
 
-  public GameObject savedInteractionGameObject_Combat;
 
 
 

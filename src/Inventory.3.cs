@@ -17,37 +17,18 @@ using Newtonsoft.Json;
 
 public partial class Inventory : MonoBehaviour
 {
-	public int PlayerStorageShedTierLevel = 0;
-	public GameObject StorageBin_InventorySlotsRef_Tab2;
-	public GameObject StorageBin_InventorySlotsRef_Tab3;
-	public GameObject StorageBin_InventorySlotsRef_Tab4;
-	public GameObject StorageBin_InventorySlotsRef_Tab5;
-	public GameObject StorageBin_InventorySlotsRef_Tab6;
 
 	public int MaleCustomizationHairPageType = 0;
 	public int FemaleCustomizationHairPageType = 0;
 
-	public Slider refToSkinColorSlider;
 	public int MaleCustomizationOutfitPageType = 0;
-	public Slider refToHairColorSlider;
 	public int FemaleCustomizationOutfitPageType = 0;
-	public Slider refToShirtColorSlider;
-	public Slider refToPantsColorSlider;
 	public Slider refToShoesColorSlider;
 
-	public Slider refToSkinSaturationColorSlider;
-	public Slider refToHairSaturationColorSlider;
-	public Slider refToShirtSaturationColorSlider;
-	public Slider refToPantsSaturationColorSlider;
 	public Slider refToShoesSaturationColorSlider;
 
-	public Slider refToSkinLightColorSlider;
-	public Slider refToHairLightColorSlider;
-	public Slider refToShirtLightColorSlider;
-	public Slider refToPantsLightColorSlider;
 	public Slider refToShoesLightColorSlider;
 
-	public GameObject CharacterCustomizationTabsButtons;
 
 	public GameObject ChangeOutfitCard_EyeColor_NotCard_Ref;
 	public GameObject ChangeOutfitCard_EyeColor_Card_Ref;
@@ -62,8 +43,6 @@ public partial class Inventory : MonoBehaviour
 	public GameObject ChangeOutfitCard_StartButton_Ref;
 	public GameObject ChangeOutfitCard_ChangeOutfitButton_Ref;
 
-	public GameObject StorageBinInventoryRef;
-	public GameObject StorageBin_InventorySlotsRef;
 
 	public bool YouHaveTemporaryHairstyle = false;
 	public int savedDefaultHairstyleNumber = 0;
@@ -389,19 +368,12 @@ public partial class Inventory : MonoBehaviour
 		Close_ChooseBuffMenu();
 		ActivateBuff_Step1(1);
 	}
-	private int inSettingsMenuState;
-	public GameObject referenceToQuestDisplay, referenceToQuestDisplayParent;
 
-	public Image ControllerCursor_ImageRef;
-	public mouseCursor ControllerCursor_Script_MouseCursorRef;
-	public Image MainMouseCursor_ImageRef;
 
 	public GameObject ArrowFemale;
 	public GameObject ArrowMale;
 	public GameObject ArrowOther;
 
-	public GameObject Switch_MaleCustomizationOutfitPageTypeRef;
-	public GameObject Switch_FemaleCustomizationOutfitPageTypeRef;
 	public GameObject Switch_MaleCustomizationHairPageTypeRef;
 	public GameObject Switch_FemaleCustomizationHairPageTypeRef;
 	public GameObject MaleHairBGParentRef;
@@ -409,31 +381,14 @@ public partial class Inventory : MonoBehaviour
 	public GameObject[] CharacterCustomization_HairTypeButtons;
 
 	public GameObject InventoryItemHoldingGameObject; // holds items while switching positions
-	public GameObject playerTorchRef;
 
 	public GameObject FridgeInventoryRef;
-	public GameObject Fridge_InventorySlotsRef;
 
-	[Header("Pet GUI")]
-	public GameObject petGUIReference;
-	public GameObject referenceTo_ScalableInventory;
-	public GameObject referenceTo_InventorySlots;
-	public int hotbarLocation = 0;
 
-	public GameObject ShippingBinInventoryRef;
-	public GameObject ShippingBin_InventorySlotsRef;
 
-	public GameObject petsReference;
-	public GameObject referenceToPlayerGUI;
 
-	[Header("Character Selection Screen")]
-	public GameObject referenceToCharacterSelectionScreen;
 
-	[Header("Audio")]
-	public AudioScript referenceAudioScript;
 
-	public GameObject playerReference;
-	public playerStats playerStatsReference;
 
 	public void TabToSwitchBetweenHotbarInventoryRowsBackwards()
 	{
@@ -567,7 +522,6 @@ public partial class Inventory : MonoBehaviour
 	}
 
 
-	public GameObject characterCustomizationScreenObjects;
 
 	public Vector3 ConvertRGBToHSV(float r, float g, float b)
 	{

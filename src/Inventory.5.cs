@@ -29,26 +29,20 @@ using Aura2API;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
 
     #region Screens
 
-    public GameObject titleScreenObjects, t;
 
-    int inSettingsMenuState;
 
     #endregion
 
     #region Title screen animation
 
-    public GameObject referenceToQuestDisplay;
-    public string PlayerName;
 
     #endregion
 
     #region Settings
 
-    public GameObject referenceTo_DialogCanvas_GotoNextDialogImage;
 
     public bool SettingsOption_textEffects;
 
@@ -56,17 +50,10 @@ public partial class Inventory : MonoBehaviour
 
     #region Misc
 
-    public int nextSongNumber;
 
     public GameObject introCutsceneTruckRef;
 
-    public List<GameObject> ListOf_MinesModules;
-    public List<int> ListOf_MinesModules_ZoneNumber;
-    public List<int> ListOf_MinesModules_ModuleNumber;
-    public List<float> ListOf_MinesModules_XPos;
-    public List<float> ListOf_MinesModules_ZPos;
 
-    public bool doingCutsceneStopUpdatingNPCs;
     public GameObject PlayerMailboxRef_HasMail, PlayerMailboxRef_NoMail;
 
     public GameObject ConfirmGotoTitleScreenFromSettingsMenuRef;
@@ -382,7 +369,7 @@ public partial class Inventory : MonoBehaviour
         StartCoroutine(IE_Fade_IntroDialogue_Popups());
     }
 
-    public GameObject IntroCowRef, IntroCowRef2;
+    public GameObject IntroCowRef;
 
     public IEnumerator IE_Fade_IntroDialogue_Popups()
     {
@@ -569,7 +556,6 @@ public partial class Inventory : MonoBehaviour
 
     #region MUTE OPENING CARD SFX (Update City Sound)
 
-    bool muteOpeningCardSFX;
 
     public IEnumerator IE_muteOpeningCardSFX()
     {
@@ -697,7 +683,6 @@ public partial class Inventory : MonoBehaviour
 
     #region Mail Box Related
 
-    public List<string> ListOfMailInPlayerMailBox;
 
     public void SetMailBoxState()
     {
@@ -717,38 +702,25 @@ public partial class Inventory : MonoBehaviour
 
     #region Misc
 
-    public GameObject creaturesInSceneReference;
-
-    public int avalancheCounter, avalancheCounterLength, avalancheStrength, avalancheType;
-    public bool avalancheIsOn;
-
-    public int currentZoneNumber;
-
-    public GameObject referenceToSceneData;
 
 
-    public SpriteRenderer FrozenCharacterSpriteRendererRef;
+
+
+
     #endregion
 
     #region PetGUI
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
     #endregion
 
     #region Scrollables
 
-    public GameObject referenceTo_ScalableInventory;
 
     #endregion
 
-    public GameObject refTo_TitleScreen;
 
-    public GameObject referenceToPlayerGUI;
 
 
     #region Audio
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
 
     #endregion
@@ -757,9 +729,6 @@ public partial class Inventory : MonoBehaviour
 
 
     #region References
-    public GameObject playerReference;
 
-    public playerStats playerStatsReference;
-    public CharAnimation playerAnimationReference;
     #endregion
 }

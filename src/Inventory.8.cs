@@ -12,10 +12,6 @@ using UnityEngine.SceneManagement;
 
 public partial class Inventory : MonoBehaviour
 {
-    public int rHour;
-    public int rMin;
-    public int timeDay;
-    public int currentSeason;
 
     Vector3 Path_NearDoor_Inside_KyuriBedroom = new Vector3(-29.738f, -0.913f, 33.393f);
     Vector3 Path_NearDoor_Inside_QuinnBedroom = new Vector3(-43.533f, -0.372f, 30.853f);
@@ -40,7 +36,6 @@ public partial class Inventory : MonoBehaviour
     Vector3 Path_Inside_KappaHome_ToGatherPointB_Quinn = new Vector3(-24.851f, 2.371f, -11.94f);
     Vector3 Path_Inside_KappaHome_ToGatherPointC_Boo = new Vector3(-25.724f, -0.114f, -9.431f);
 
-    int typeOfDay;
     int ForSettingNPCLocationEvents_SeasonToSetTo;
 
     List<string> ListOf_NPCNames_PathingInsideBedrooms = new List<string> { "Kyuri", "Quinn", "Boo", "Twins", "Amu", "Sayaka", "Hanako" };

@@ -31,21 +31,15 @@ using Pathfinding.Graphs.Grid;
 public partial class Inventory : MonoBehaviour
 {
     public GameObject NPCFullBodyGUIPrefab;
-    public GameObject t;
 
     public string CustomName_ForYourDog = "";
     public string CustomName_ForYourBaby = "";
-    public GameObject[] npcReferencesArray;
 
-    public GameObject PlayerOnMapRef;
     public GameObject FollowingPetOnMapRef;
     public GameObject FollowingPetOnMap2Ref;
     public GameObject FollowingPetOnMap3Ref;
 
-    public GameObject referenceToQuestDisplay;
-    public bool currentlyDoingIntro = false;
 
-    public GameObject GrandpasOldJournal_TabsRef;
     public GameObject GrandpasOldJournal_TabButtonsRef;
     public Sprite[] GrandpasOldJournal_TabButtonSprites;
     public ScrollRect CollectionistScrollRectRef;
@@ -55,20 +49,9 @@ public partial class Inventory : MonoBehaviour
 
     private int currentGrandpasOldJournalTabOpen = 0;
 
-    public Dictionary<string, ItemDictionaryInfo> itemDictionary;
 
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
-    public GameObject referenceToPlayerGUI;
-    public GameObject referenceTo_ScalableInventory;
 
-    [Header("Crafting")]
-    public GameObject craftingMenuReference;
-    public GameObject petsReference;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public CharAnimation playerAnimationReference;
     public bool mapOpen = false;
 
     public void ClickOnGrandpasOldJournalTabButton(int tabNumber)

@@ -12,42 +12,24 @@ using System;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
     private int numberOfStackAmtAvailable;
     private int numberOfItemsThatWereTheSame;
     private int numberOfItemsThatWereTheSame_WithStackRoom;
     private int numberOfItemsThatWereTheSame_WithNoStackRoom;
 
-    public GameObject StorageBin_InventorySlotsRef_Tab2, StorageBin_InventorySlotsRef_Tab3, StorageBin_InventorySlotsRef_Tab4, StorageBin_InventorySlotsRef_Tab5, StorageBin_InventorySlotsRef_Tab6;
 
-    public int AddingItemToInventoryVariation; // 0 = Adding to normal inventory.  1 = Adding to Shipping Bin  2 = Adding to Fridge  3 = Adding to Storage Shed
 
-    public GameObject StorageBin_InventorySlotsRef;
 
-    public NPCDialog NPCDialogRef;
 
-    public GameObject t;
 
-    public string PlayerName;
 
-    public int timeHour;
 
-    public GameObject Fridge_InventorySlotsRef;
 
-    [Header("Inventory")]
+
+
+
     
-    public bool itemIsPickedUp;
 
-    public GameObject referenceTo_InventorySlots;
-
-    public ItemData selectedInventoryItemReference;
-
-    public int clickDelayCounterDelay;
-    
-    public GameObject ShippingBin_InventorySlotsRef;
-
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
     #region NPC DialogEvents
 

@@ -13,7 +13,6 @@ using Application = UnityEngine.Application;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
 
  public int PlayerStorageShedTierLevel = 1; //1=Storage Box with 1 Tab (Basic Inventory), 2=Storage Shed with 6 Tabs
     public GameObject ClickAnywhereToCloseStorageShedTier1OnlyRef;
@@ -195,13 +194,11 @@ public GameObject Fridge_InventorySlotsRef;
    public int clickDelayCounterDelay = 10;
 
     public GameObject ShippingBin_InventorySlotsRef;
-    public bool ShippingBinRepaired;
     public GameObject referenceToPlayerGUI;
 
     [Header("Audio")]
     public AudioScript referenceAudioScript;
     public float inventoryItemRescaledSize;
-    public bool IsNotAlowedToOpenSettings;
 
     private GameObject FindStackableSlot(ItemData item, int amountToAdd) {
         // list every bin we care about; order matters only if you want them preferred.

@@ -15,54 +15,27 @@ using Aura_Namespace;
 
 public partial class Inventory : MonoBehaviour
 {
-    public bool CurrentlyWithinOptionalCutsceneRange;
     public GameObject OptionalCutscene_StartGUI_IndicatorRef;
-    public CutsceneTrigger Last_CutsceneTrigger_Ref;
-    public groundGrid groundGridReference;
-    public GameObject t;
-    public GameObject[] ZoneReferences;
     public GameObject[] listOfInteriorGameObjects;
     [Header("3D Object Placement")]
     public Torvatra.WelroRex.ObjectPlacement referenceTo_ObjectPlacement;
-    public int timeMinute;  // 60   || starts at minute 30 || game clock - updated every actual second and displayed as base-10 and base-6 grammar
-    public int timeHour; // 24 || starts at hour 04 || game clock - updated for displayed as base-10 and base-6 grammar based upon passing of each minute and displayed as base-10 and base-6 grammar
-    public int timeDay; // 32 || starts at day 01 || game clock - updated at the end of each day
     public int timeYear; // 5 || this value should start at 0; each value here is a part of the island lore timeline.  Depending on the player save file made, a season can start on any of the three default day starts
-    public int currentSeason; // 4 || 0 - spring, 1 = summer, 2 =  autumn, 3 = winter - EXTENSION - indoor is seperate from outdoor
     public float inWaterPlayerWalkingSpeedMultiplier;
     public bool inLava;
-    public GameObject creaturesInSceneReference;
-    public GameObject enemiesInSceneReference;
     public GameObject toBeDestroyedReference;
     public GameObject ThreeDInSceneReference;
     public GameObject npcsInSceneReference;
     public GameObject decalsReference;
 
-    public int currentZoneNumber;
-    public GameObject Current_ZoneReference;
 
-    public GameObject referenceToSceneData;
     public GameObject referenceToSceneDecorations;
     private GameObject occupyTilesInSceneRef;
 
-    public GameObject petsReference;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
     public bool add_DebuggingItems;
-    public GameObject playerReference;
 
     public DecalManager refDecalManager;
-    public Vector3 tempV3;
-    public struct SavedTimeSinceInScene
-    {
-        public int timeMinuteSavedCurrent;
-        public int timeHourSavedCurrent;
-        public int timeDaySavedCurrent;
-        public int timeSeasonSavedCurrent;
-        public int timeYearSavedCurrent;
-    }
     [Header("Zones")]
     public SavedTimeSinceInScene[] SavedTimeSinceInSceneArray;
 

@@ -9,11 +9,9 @@ using TMPro;
 public partial class Inventory : MonoBehaviour
 {
     // 存储本地语言
-    public TranslationManager TRRef;
 
     public Sprite[] cardSprites; // 卡牌图片数组，Inspector指定顺序和数量必须对应
 
-    private List<string> ListOf_NPCNames2 = new List<string>(); // NPC名称列表
 
     public Image BaitSlotBG_ImageRef; // 鱼饵背景图片
     public Sprite[] BaitSlotBGs; // 鱼饵背景数组，Inspector手动赋值
@@ -22,30 +20,19 @@ public partial class Inventory : MonoBehaviour
     public GameObject BaitSlotRef; // 鱼饵槽引用
     public GameObject PickedUpPopupsReference;
 
-    public Sprite[] abilityIconsAtlas; // 能力图标集合,load and use at runtime
 
-    public System.Collections.Generic.Dictionary<string, ItemDictionaryInfo> itemDictionary; // 物品字典
 
     public Sprite[] referenceIconAtlas_otherIcons; // 额外图标集合,Inspector Sprites
 
-    [Header("Inventory")]
-    public bool itemIsPickedUp = false;// bool to determine if item is picked up or not when in inventory/backpack
 
-    public GameObject referenceTo_InventorySlots;
 
-    public ItemData selectedInventoryItemReference; // Every time user clicks on an item with the inventory open, it gets stored here (at runtime).
 
-    public int clickDelayCounterDelay = 8;// can only pickup/store an item on a click every X frames.
 
     public int CardBonus_LessChanceLosingBait = 0; // 卡牌加成：减少鱼饵消耗概率
     public int CardBonus_BombAsBait = 0; // 卡牌卡牌加成：允许炸弹作为鱼饵
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
     public GameObject tempPopupNPCRef; // temporary reference, holds the reference item
-    public GameObject playerReference;
     public Sprite tempSprite;
-    private List<string> ListOf_Bombs = new List<string>(); // 炸弹列表
 
     /* 创建新弹出项 - 基于库存管理系统的物品捡起通知核心功能实现
  * 包含本地化、图标显示、特殊情况处理和卡牌特殊逻辑

@@ -11,9 +11,7 @@ using UnityEngine.UI;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
 
-    public int AddingItemToInventoryVariation;
     public int miningSkillLevel = 0;
     public int loggingSkillLevel = 0;
     public int tillingSkillLevel = 0;
@@ -27,7 +25,6 @@ public partial class Inventory : MonoBehaviour
 
     private bool GlobalGameInformationHasChanged;
     
-    public GameObject t;
     
     public int miningSkillTick = 0;
     public int loggingSkillTick = 0;
@@ -40,12 +37,10 @@ public partial class Inventory : MonoBehaviour
     public int bombSkillTick = 0;
     public int gardeningSkillTick = 0;
 
-    public GameObject referenceToQuestDisplay;
 
     public GameObject ShippingBinLidRef;
     public GameObject ShippingBinLidRef2;
 
-    private double ratio;
     public int resWidth;
     public int resHeight;
 
@@ -345,7 +340,6 @@ public partial class Inventory : MonoBehaviour
          shaking = false;
     }
 
-    private Vector3 Stored_PickedUpPopupsPosition_SlotMachine;
     public Vector3 ReturnStored_PickedUpPopupsPosition_SlotMachine()
     {
         return Stored_PickedUpPopupsPosition_SlotMachine;
@@ -380,7 +374,6 @@ public partial class Inventory : MonoBehaviour
         DoIt2();       
     }
 
-    public bool FurnitureEditMode;
     
         
         private void OnScreenResize (int newWidth, int newHeight) 
@@ -402,18 +395,11 @@ public partial class Inventory : MonoBehaviour
 
         
         
-        public bool GumaWontLetYouUseShippingBin = false;
 
     
 
-    public GameObject referenceToSceneData;
 
-    [Header("Pet GUI")]
-    public GameObject petGUIReference; 
-    public GameObject referenceTo_ScalableInventory;
     
-    [Header("Camera")]
-    public Camera cam;
     public int cameraAngleType;
 
     public GameObject ShippingBinInventoryRef; 
@@ -512,13 +498,9 @@ public partial class Inventory : MonoBehaviour
     private float linearGrowthRate;
     private int baseExperienceNeeded;
     
-    public GameObject referenceToPlayerGUI;
     public GameObject NameYourPetGUIRef;
     
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public playerStats playerStatsReference;
     [Header(" ---------------------   find   ----------------------")]
     public TMP_Dropdown ScreenResolutionDropDownRef;
     

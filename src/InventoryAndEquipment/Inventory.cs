@@ -7,17 +7,13 @@ using UnityEngine.UI;
 public partial class Inventory : MonoBehaviour
 
 {
-    public TranslationManager TRRef;
 
-    public bool InACutscene;
 
 	
     public GameObject SkillLevelUpBuffButtonRef;
     public GameObject BG_SkillLevelUpBuffButtonRef;
     public int amountOfSkillLevelUpBuffsReadyToSpend;
 
-    public bool CurrentlyWithinOptionalCutsceneRange;
-    public CutsceneTrigger Last_CutsceneTrigger_Ref;
 
     public Toggle SettingsOption_CharacterCustomizationAdditionalSliderText_SettingsMenu;
     public bool SettingsOption_CharacterCustomizationAdditionalSliderText;
@@ -446,21 +442,7 @@ public partial class Inventory : MonoBehaviour
     // CUTSCENES
     // ==============================================
 
-    public NPCDialog NPCDialogRef;
-    public GameObject t;
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
-    public bool dontTryToSwitchNPCLocation_AfterNextCutscene;
-    public int daysSinceWatchedRegularRandomNPCCutscene;
-    public int RegularCutscenesWatchedToday;
-    public string PlayerName;
-    public bool currentlyDoingIntro;
 
-    public GameObject SkipCutsceneButtonRef;
-    public bool shaking = false;
-    [HeaderAttribute("Audio")]
-    public AudioScript referenceAudioScript;
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
 
     #region Cutscene_TaruLookingForPenelope0
     public bool completed_Cutscene_TaruLookingForPenelope0 = false;

@@ -7,10 +7,7 @@ using System;
 
 public partial class Inventory : MonoBehaviour {
 
-	public TranslationManager TRRef;
-	public bool InACutscene;
 
-	public GameObject StorageBinInventoryRef;
 
 	public GameObject CalendarEventPrefab;
     public Sprite[] CalendarEventSprites;
@@ -24,25 +21,15 @@ public partial class Inventory : MonoBehaviour {
 
 	private NPCLocation info;
 
-	public Image BaitSlotBG_ImageRef;
-	public Sprite[] BaitSlotBGs;
 
-	public bool inventoryOpen;
 
 	public GameObject BaitSlotParent;
-	public GameObject BaitSlotRef;
 
-	public GameObject referenceToQuestDisplay;
 	public KinematicCharacterController.Examples.PlayerInputController PlayerInputControllerRef;
-	public GameObject blueprintVisualizationReference;
-	public GameObject referenceToQuestDisplayParent;
 
-	public int timeDay;
 
 	public string dayOfTheWeek;
-	public int currentSeason;
 
-	public bool currentlyDoingIntro;
 	public GameObject playerTorchRef2;
 
 	public Sprite hotbarSpriteSaved;
@@ -50,72 +37,39 @@ public partial class Inventory : MonoBehaviour {
 
 	private int InteriorBlueprintPopupInfoCounter;
 
-	public bool FurnitureEditMode;
 	public bool inProcessOfQuittingGame;
 
 	public bool GameHasFocus;
 
-	public GameObject FridgeInventoryRef;
 
-	public GameObject GrandpasOldJournal_TabsRef;
 
-	public int currentZoneNumber;
 
 	public Light PlayerTorchShadowSpotlight_LightRef;
 
-	[Header("Pet GUI")]
-	public GameObject petGUIReference;
 
 	//INVENTORY
 
-	[Header("Inventory")]
-	public bool itemIsPickedUp;
 
-	public GameObject referenceTo_InventoryParent;
-	public GameObject referenceTo_ScalableInventory;
-	public GameObject referenceTo_InventorySlots;
-	public ItemData selectedInventoryItemReference;
-	public int hotbarLocation;
-	public string hotbarItemName;
 
-	public Camera referenceTo_OrthoCamera;
 
-	public GameObject ShippingBinInventoryRef;
 
     //Crafting
-	[Header("Crafting")]
-	public GameObject craftingMenuReference;
     public GameObject referenceToFishingMinigameGUI;
 
 	//Calendar 
 	public TextMeshProUGUI referenceToPlayerGUI_DayOfMonthText;
 	public GameObject referenceToCalendarEventInfo;
-	public GameObject GrandpasJournalReference;
-	public GameObject CardsMenuReference;
 
-	public GameObject referenceToCookingSystemGUI;
     public List<GameObject> slots;
 
 	//Inventory Shortcuts
-	[Header("Inventory Shortcuts")]
-    public GameObject referenceToCalendar;
-    public GameObject EscapeSettingsMenuReference;
-    public GameObject referenceToPlayerGUI;
-    public bool craftingMenuOpen;
 
-	public bool scratchCardMenuOpen;
 
 	//Audio
-	[Header("Audio")]
-	public AudioScript referenceAudioScript;
 
 	public int handLanternActive;
 
-	public playerStats playerStatsReference;
-	public CharAnimation playerAnimationReference;
 
-	public bool isTyping;
-	public bool playerCanMove;
 
 	public bool completed_Cutscene_Intro_6;
 	public bool completed_Cutscene_Intro_9;

@@ -17,34 +17,17 @@ using Random = UnityEngine.Random;
 
 public partial class Inventory : MonoBehaviour
 {
-    public Sprite[] referenceIconAtlas_itemSprites;
-    public mouseCursor ControllerCursor_Script_MouseCursorRef;
     Collider2D[] hits;
-    public float SmartInteractionRange;
-    public GameObject referenceTo_InventorySlots;
 
-    public int clickDelayCounterDelay;
-    public int hotbarLocation;
 
-    public string hotbarItemName;
 
-    public GameObject petsReference;
 
     public int CardBonus_ConserveToolSpecialTp = 0;
 
     public int questToDisplay = 0;
-    public int specialAmtQuestReq1;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public CharAnimation charAnimationReference;
-    public GameObject playerReference;
-    public CharAnimation playerAnimationReference;
 
-    public GameObject miningSparkleClickEffectPrefab;
 
-    public bool playerCanMove;
-    List<ItemData> thrownItems = new List<ItemData>();
 
     public bool TryToDoSmartToolSpecial()
     {
@@ -482,7 +465,4 @@ public partial class Inventory : MonoBehaviour
         return false;
     }
 
-    public Vector3 savedInteractionV3;
-    public GameObject savedInteractionGameObject;
-    public GameObject savedInteractionGameObject_Combat;
 }

@@ -14,18 +14,9 @@ using System.Linq;
 //
 
 public partial class Inventory : MonoBehaviour {
-    public TranslationManager TRRef;
-    public int PlayerStorageShedTierLevel;
-    public int AddingItemToInventoryVariation;
-    float savedTrainContinueXSpeed;
     string[] dialogues;
-    public GameObject inventoryItem;
-    public MoveInCircle WheelAccessory_SteamTrainRef;
-    public GameObject RoadZone_EntireSteamTrainRef;
     int timesTriedToAddToInventory;
-    public NPCDialog NPCDialogRef;
 
-    public GameObject t;
     
     public void AddItemToInventory(string tempName, int stackAmt, string customName = "", int specialItemAmt = 0, int specialItemAmtMax = 0, int specialItemAmt2 = 0, int specialItemAmtMax2 = 0, int fuelAmt = 0, string gender = "", float chickenBeakColorR = 1, float chickenBeakColorG = 1, float chickenBeakColorB = 1, float chickenHeadColorR = 1, float chickenHeadColorG = 1, float chickenHeadColorB = 1, float chickenBodyColorR = 1, float chickenBodyColorG = 1, float chickenBodyColorB = 1, float chickenFeetColorR = 1, float chickenFeetColorG = 1, float chickenFeetColorB = 1, int chickenBeakType = 0, int chickenHeadType = 0, int chickenBodyType = 0, int chickenFeetType = 0, bool nothingImportant = false, bool hasAlreadyTriedToAutoPickup = true, int startingSlot = 0, bool sentToBackpack = false, float SpecialItemValueModifier = 1f) {
         
@@ -361,7 +352,6 @@ public partial class Inventory : MonoBehaviour {
     //
     // ------------  Extra Minigame code goes down here to save space above.
     //
-    public int clickDelayCounterDelay;
 
     public bool TryThrowingBall(bool isSpecial = false) {
         bool onlyRunEndOnce = false;
@@ -451,16 +441,8 @@ public partial class Inventory : MonoBehaviour {
     }
 
     // previous variables
-    public GameObject playerReference;
-    public CharAnimation playerAnimationReference;
-    public float inventoryItemRescaledSize;
-    List<ItemData> thrownItems = new List<ItemData>();
 
-    public GameObject Fridge_InventorySlotsRef;
-    public GameObject ShippingBin_InventorySlotsRef;
-    public GameObject referenceTo_InventorySlots;
 
-    public Sprite[] referenceIconAtlas_itemSprites;
 
     [Header("demo2024")]
     public bool isDemo;

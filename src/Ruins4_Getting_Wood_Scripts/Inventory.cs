@@ -13,21 +13,14 @@ using UnityEngine.InputSystem;
 
 public partial class Inventory : MonoBehaviour
 {
-    bool GlobalGameInformationHasChanged;
-    public GameObject[] npcReferencesArray;
     public bool completed_Cutscene_BriannaLost2;
-    public GameObject[] NPCsInSceneGameObjectArray;
-    public bool windowedMode;
     public Image titleScreenWindowedButtonImageReference;
     public Image titleScreen2WindowedButtonImageReference;
     public Image titleScreen4WindowedButtonImageReference;
     public Image titleScreen5WindowedButtonImageReference;
     public Sprite[] titleScreenGUIButtonSprites;
-    public bool completed_DefeatedSpiderBoss;
 
 
-    [Header("Camera")]
-    public Camera cam;
     public Camera cam2;
     bool setCameraToSidewaysIntroView;
 
@@ -37,11 +30,7 @@ public partial class Inventory : MonoBehaviour
     int loadingScreenImageCounter = 0;
     int loadingScreenImageState = 0;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject tempNPCRef;
-    public GameObject playerReference;
     GameObject currentCameraTarget;
 
     public void ClickOnTitleScreenWindowedButton()

@@ -21,7 +21,6 @@ public partial class Inventory : MonoBehaviour
 	private float CurrentBuild_SaveVersion;
 	private float LastCompatible_SaveVersion;
 
-    public GameObject RoadZone_EntireSteamTrainRef;
     
     public GameObject introCutsceneRoadBlockadeRef;
     public GameObject introCutsceneRoadBlockadeRef2;
@@ -29,11 +28,7 @@ public partial class Inventory : MonoBehaviour
     public NPCStats NPCStats_NPCForMail_Ref;
     public GameObject SidewaysIntroDecorationBushesRef;
 
-    public GameObject[] npcReferencesArray;
-    public GameObject npcsInSceneReference;
 
-   [Header("Light References")]
-    public Light sunLightReference;
     
     
     private List<string> Cooking_ListOf_JalapenoPepper = new List<string>();
@@ -56,7 +51,6 @@ public partial class Inventory : MonoBehaviour
     public float cameraYOffset;
     public bool viewIsSideways;
 
-    bool setCameraToSidewaysIntroView;
     
     public GameObject referenceTo_Intro_Munger;
     public GameObject referenceTo_Intro_SceneData;
@@ -81,12 +75,9 @@ public partial class Inventory : MonoBehaviour
     public bool IsNPCWatingForBalloonRide = false;
     public List<string> npcsbeenGivenAnBalloonOfer = new List<string>();
 
-    public GameObject playerReference;
 
     public bool isTyping = false;
 
-    [Header("Misc References")]
-    public GameManager gameManagerReference;
     
     public List<string> ReturnList_Cooking_ListOf_JalapenoPepper(){
         return Cooking_ListOf_JalapenoPepper;

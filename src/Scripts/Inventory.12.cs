@@ -2,66 +2,41 @@ using UnityEngine;
 
 public partial class Inventory : MonoBehaviour
 {
-    public GameObject StorageBinInventoryRef;
 
     public bool BirthdayBuff_ChanceOfFasterTreeGrowth;
 
     public bool BirthdayBuff_ChanceOfFasterVegetablePlantGrowth;
 
-    public groundGrid groundGridReference;
 
     public GameObject MungerWaterBowl;
 
     public bool WateredYourDogToday;
 
-    public bool inventoryOpen;
 
-    public int weather;
 
     public GameObject PetThatStoppedFollowingOverNightRef;
 
-    public GameObject FridgeInventoryRef;
 
-    public GameObject creaturesInSceneReference;
 
-    public GameObject enemiesInSceneReference;
 
-    public GameObject npcsInSceneReference;
 
-    public GameObject decalsReference;
 
-    public LayerMask terrainMask;
 
-    public GameObject referenceToSceneData;
 
-    public GameObject referenceTo_InventorySlots;
 
-    public GameObject ShippingBinInventoryRef;
 
-    public GameObject petsReference;
 
     public string NameOfFoodBeingFedToPet;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public int CardBonus_PlantsAutomaticallyWateredOvernight;
 
-    public int CardBonus_ChanceForTreesToAgeFaster;
 
-    public int CardBonus_ChanceForBushesToAgeFaster;
 
-    public int CardBonus_ChanceForVegetablesToAgeFaster;
 
-    public int CardBonus_VegetablesSkipSproutPhase;
 
-    public int CardBonus_PlantsSkipNextGrowthPhase;
 
-    public int CardBonus_PlantGrowthIncreasesCompostLevels;
 
-    public Ray ray;
 
-    public RaycastHit Cachedhit;
 
     [Header("Pet Prefabs")]
     public GameObject chickPrefab;

@@ -7,41 +7,15 @@ using MoreMountains.Feedbacks;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
-    string hoveredCraftingName;
 
-    GameObject refToChild;
 
-    public string craftingReq1Name;
-    public int craftingReq1Amt;
-    public string craftingReq2Name;
-    public int craftingReq2Amt;
-    public string craftingReq3Name;
-    public int craftingReq3Amt;
     
-    public bool youHaveMaterialToCraft;
-    public int amtMat1Found;
-    public int amtMat2Found;
-    public int amtMat3Found;
-
-    public int amtMat1Used;
-    public int amtMat2Used;
-    public int amtMat3Used;
-
-    public GameObject craftingInformationTextReference;
-    public GameObject creaturesInSceneReference;
-    public GameObject referenceTo_InventorySlots;
-    public GameObject petsReference;
-
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public CharAnimation charAnimationReference;
-    public GameObject playerReference;
-
-    public Vector3 tempV3;
 
 
-    List<string> ListOf_StonesForCrafting;
+
+
+
+
 
 
     public void Display_LockedRecipeText(string name)
@@ -270,9 +244,6 @@ public partial class Inventory : MonoBehaviour
 
     List<string> ListOf_Burnable_Generic;
     List<string> ListOf_Burnable_Poop;
-    List<string> ListOf_Burnable_SmallVegetables;
-    List<string> ListOf_Burnable_MediumVegetables;
-    List<string> ListOf_Burnable_LargeVegetables;
     List<string> ListOf_Burnable_Herbs;
     List<string> ListOf_Burnable_Mushrooms;
 

@@ -13,8 +13,6 @@ using UnityEngine.UI;
 
 public partial class Inventory : MonoBehaviour
 {
-    public GameObject referenceTo_ActiveCardSlots;
-    public ExampleCharacterController ExampleCharacterControllerRef;
     public Light playerTorchLightReference;
 
     #region Card Bonuses
@@ -72,7 +70,6 @@ public partial class Inventory : MonoBehaviour
     public int CardBonus_HoeMoreBeetles = 0;
     public int CardBonus_HoeMoreFossils = 0;
     public int CardBonus_InfiniteEnergy = 0;
-    public int CardBonus_ConserveToolSpecialTp = 0;
     public int CardBonus_BonusToolTpGain = 0;
     public int CardBonus_MoreItemsFromPots = 0;
     public int CardBonus_MoreGoldFromPots = 0;
@@ -98,7 +95,6 @@ public partial class Inventory : MonoBehaviour
     public int CardBonus_IncreasedFishBitingChance = 0;
     public int CardBonus_MoreFishingTreasure = 0;
     public int CardBonus_LargerFishChance = 0;
-    public int CardBonus_LessChanceLosingBait = 0;
     public int CardBonus_LargerFish = 0;
     public int CardBonus_NextFishingCatchBonusItem = 0;
     public int CardBonus_NextFishingCatchBonusTreasure = 0;
@@ -112,7 +108,6 @@ public partial class Inventory : MonoBehaviour
     public int CardBonus_MoreSharks = 0;
     public int CardBonus_MoreJellies = 0;
     public int CardBonus_ChanceToCatchExtraFishingBait = 0;
-    public int CardBonus_BombAsBait = 0;
     public int CardBonus_BiggerFishingBearings = 0;
     public int CardBonus_CatchMetallicItemsFishing = 0;
     public int CardBonus_FreeFishingBait = 0;

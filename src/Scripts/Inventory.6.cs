@@ -7,22 +7,15 @@ using UnityEngine.UI;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
 
-    public int AddingItemToInventoryVariation;
-    public bool InACutscene;
-    public bool BirthdayBuff_ReducedBossHP;
 
-    public GameObject t;
 
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
 
 
     public GameObject referenceTo_PickedUpCardHolder;
 
     public GameObject OgreBossCageForWinterRef;
 
-    public bool doingCutsceneStopUpdatingNPCs;
 
     public Image InventoryBackpackImageRef;
     public Sprite[] BackpackBG_ForUpgrades_Sprites;
@@ -478,9 +471,6 @@ public partial class Inventory : MonoBehaviour
     int previousWidth;
     int previousHeight;
 
-    [Header(" ---------------------   find   ----------------------")]
-    public TMP_Dropdown ScreenResolutionDropDownRef;
-    List<string> ListOf_ScreenResolutionOptions;
 
     public void AdjustForScreenResolution()
     {
@@ -500,10 +490,7 @@ public partial class Inventory : MonoBehaviour
         SetForScreenRatio();
     }
 
-    double ratio;
 
-    public int resWidth;
-    public int resHeight;
 
     static string ConvertToKappaLanguage(string englishWord)
     {
@@ -613,7 +600,6 @@ public partial class Inventory : MonoBehaviour
         return funnyFarmDogWord;
     }
 
-    public bool inProcessOfQuittingGame;
     public void QuitGame()
     {
         if (inProcessOfQuittingGame == false)
@@ -658,12 +644,8 @@ public partial class Inventory : MonoBehaviour
         updateHotbarInfo();
     }
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
 
-    public playerStats playerStatsReference;
 
     float GeneralStoreShippingBinSaleMultiplier = 0.5f;
 
@@ -756,9 +738,6 @@ public partial class Inventory : MonoBehaviour
     public bool completed_Cutscene_Winter_24;
     public bool In_Cutscene_Winter_24;
     public bool completed_Cutscene_Winter_25;
-    public GameObject enemiesInSceneReference;
-    public GameObject SkipCutsceneButtonRef;
-    public bool completed_Cutscene_SpawnOgreBoss;
     public void StartCutscene_Winter_23()
     {
         if (completed_Cutscene_Winter_23 == false)

@@ -14,14 +14,12 @@ using Random=UnityEngine.Random; //Had to do this to avoid having an error with 
 
 public partial class Inventory : MonoBehaviour{
 	public Transform MagnusPreformanceNPCLocations;
-	public bool InACutscene = false;
 	public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog = false;
 	public bool dontTryToSwitchNPCLocation_AfterNextCutscene = false;
     public bool completed_Cutscene_BlueberryGemstoneFruitQuest1 = false;
     public GameObject NotInTownFestivalsRef;
     public bool completed_Cutscene_PeachGemstoneFruitQuest5 = false;
     public bool completed_Cutscene_PeachGemstoneFruitQuest6 = false;
-    public GameObject playerTorchRef;
     public bool In_Cutscene_PeachGemstoneFruitQuest5 = false;
     public bool In_Cutscene_PeachGemstoneFruitQuest6 = false;
     public bool completed_DefeatedLavaCrabBoss = false;
@@ -37,13 +35,7 @@ public partial class Inventory : MonoBehaviour{
     public bool completed_Cutscene_GoldenStrawGemstoneFruitQuest6 = false;
     public bool completed_Cutscene_BlueberryGemstoneFruitQuest2 = false;
     public bool completed_Cutscene_BlueberryGemstoneFruitQuest3 = false;
-    public GameObject SkipCutsceneButtonRef;
-    public GameObject petsReference;//To make a pet follow player
     
-    [Header("Audio")]
-    public AudioScript referenceAudioScript; //To be able to access "Dialog" audio. Don't call from hierarchy directly, go through AudioScript. (Doing this so less music is lost when clicking on audio)
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
 
 
 #region Cutscenes

@@ -8,7 +8,6 @@ using ExtensionMethods;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
     int timesLooped_ConsumeMaterialInCrafting;
     public void ConsumeMaterialInCrafting(GameObject refTempSlotsToCheck)
     {
@@ -303,15 +302,6 @@ public partial class Inventory : MonoBehaviour
     }
 
     
-    public string craftingReq1Name;
-    public int craftingReq1Amt;
-    public string craftingReq2Name;
-    public int craftingReq2Amt;
-    public string craftingReq3Name;
-    public int craftingReq3Amt;
-    public int amtMat1Used, amtMat2Used, amtMat3Used;
-    public int CardBonus_ChanceToRecycleCraftingIngredients = 0;
     public int playerSkill_RecoveredMaterials = 0;
 
-    private List<String> ListOf_StonesForCrafting;
 }

@@ -6,16 +6,7 @@ public partial class Inventory : MonoBehaviour
     // Reference Variables
     //
 
-    public groundGrid groundGridReference;
-    public GameObject t;
-    public GameObject [] ZoneReferences;  //this is a manual list of all zone references for create specific zone loading
-    public GameObject creaturesInSceneReference;
-    public int currentZoneNumber;
-    public GameObject Current_ZoneReference;
-    public GameObject referenceToSceneData;
 
-    [Header("Misc References")]
-    public GameManager gameManagerReference;
 
     //
     // These Zones must only contain world fixtures and creatures

@@ -6,8 +6,6 @@ using Pathfinding;
 
 public partial class Inventory : MonoBehaviour
 {
-    public int rHour;
-    public int rMin;
 
     Vector3 Path_JunctionZone_OtherFarmCrossroad = new Vector3(167, 14, 195);
     Vector3 Path_JunctionZone_PickleChillingNearOtherFarm = new Vector3(219, 15, 254);
@@ -19,7 +17,6 @@ public partial class Inventory : MonoBehaviour
 
     Vector3 Path_OtherFarmZone_ToJunction = new Vector3(131f, 13.5f, 267f);
     Vector3 Path_OtherFarmZone_ToJunctionCrossroad = new Vector3(132.5f, 13.0f, 196.5f);
-    Vector3 Path_OtherFarmZone_ToSunflowerHome = new Vector3(122, 6.6f, 196f);
     Vector3 Path_OtherFarmZone_ToPickleHomeCrossroad = new Vector3(97, 14, 224);
     Vector3 Path_OtherFarmZone_ToPickleHome = new Vector3(97, 15, 257);
     Vector3 Path_OtherFarmZone_ToBarnShopCrossroad = new Vector3(96, 14, 196);
@@ -46,7 +43,6 @@ public partial class Inventory : MonoBehaviour
     Vector3 Path_Inside_BarnShop_ToGatherPointC_Kerrin = new Vector3(54.3f, -2f, -94.6f);
 
 
-    Vector3 Path_Inside_SunflowerHome_ToOtherFarm = new Vector3(-32f, -6.04f, -10.5f);
 
     Vector3 Path_Inside_SunflowerHome_ToGatherPointB_Kitchen_Rose = new Vector3(0.8f, -10f, 12.79f);
     Vector3 Path_Inside_SunflowerHome_ToGatherPointC_Kitchen_Rose = new Vector3(-12f, -10f, 0.8f);
@@ -61,7 +57,6 @@ public partial class Inventory : MonoBehaviour
     Vector3 Path_Inside_AuctionHouse_ToGatherPointB_Charlotte = new Vector3(89f, -2f, -66.5f);
     Vector3 Path_Inside_AuctionHouse_ToGatherPointC_Charlotte = new Vector3(76.75f, -2f, -92.09f);
 
-    int typeOfDay;
 
     void AddWalk_Rose_WorkDayA(int tDay, string tNPCName = "Rose", int tHour = 0, int tMin = 0)
     {

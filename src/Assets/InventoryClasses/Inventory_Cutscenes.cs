@@ -7,56 +7,27 @@ using VNEngine;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
 
-    public enum DialogChoice_Scene
-    {
-        Nothing,
-        Lilly_PlantWildFlower1,
-        Vincent_PickupLine0,
-        Vincent_PickupLine1,
-        Vincent_PickupLine2,
-        HelpNaomi_1,
-        Winter_VisitsFarm_1,
-        Winter_VisitsFarm_2,
-        Winter_VisitsFarm_3,
-        Fairy_FirstMeeting_1,
-        Stanley_LostPackage_1,
-        Stanley_LostPackage_2,
-        Stanley_LostPackage_3,
-        Niel_LowEnergy_1
-    };
 
     public DialogChoice_Scene CurrentDialogChoiceScene;
 
-    public bool InACutscene;
 
     public bool completed_Cutscene_AppleGemstoneFruitQuest0B;
     public NPCDialog NPCDialogRef;
-    public GameObject t;
 
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
 
-    public bool dontTryToSwitchNPCLocation_AfterNextCutscene;
 
     public string PlayerName;
 
-    public int timeHour;
 
     public GameObject playerTorchRef;
 
     public GameObject SkipCutsceneButtonRef;
 
-    public GameObject petsReference;
 
-    public bool isDemo;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
 
-    public playerStats playerStatsReference;
 
     #region Cutscene_01
     public void StartCutscene_AppleGemstoneFruitQuest0B()

@@ -57,7 +57,6 @@ public partial class Inventory : MonoBehaviour
     [SerializeField] public GameObject BooOnMapRef;
     [SerializeField] public GameObject SayakaOnMapRef;
     [SerializeField] public GameObject PickleOnMapRef;
-    public playerStats playerStatsReference;
 
     private void PlayerAndNPCPosOnMap()
     {

@@ -15,17 +15,11 @@ using Torvatra.WelroRex;
 
 public partial class Inventory : MonoBehaviour
 {
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public TranslationManager TRRef;
 
-    public Sprite[] cardSprites;
     public SteamStatsAndAchievements SteamStatsAndAchievementsRef;
     public string CookingPotNameInSlot = "";
-    public GameObject t;
     public GameObject referenceTo_CardSlots;
-    public GameObject referenceToQuestDisplay;
     public int NumberOfCardPacksOpened = 0;
     public GameObject RecipePageNormalGoBackButton;
     public GameObject CloseRecipeBookButtonRef;
@@ -33,10 +27,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject CloseRecipeBookButtonRef_BackToNPCINFO_FromSecondPage;
     bool muteOpeningCardSFX = false;
 
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
-    public GameObject referenceTo_ScalingCanvasCookingPotSlot;
-    public bool isDemo;
 
 
 
@@ -682,14 +672,11 @@ public partial class Inventory : MonoBehaviour
     public GameObject referenceToCookingSystemGUI;
     public CookingWater_Manager referenceTo_CookingWaterManager;
     public GameObject referenceToCookingPotWater;
-    public GameObject referenceToPlayerGUI;
 
     List<string> cardList = new List<string>();
     List<string> cardList2 = new List<string>();
     List<string> cardList3 = new List<string>();
     List<string> cardList4 = new List<string>();
     List<string> cardList5 = new List<string>();
-    List<string> cardList6 = new List<string>();
-    List<string> cardList7 = new List<string>();
     List<string> cardList8 = new List<string>();
 }

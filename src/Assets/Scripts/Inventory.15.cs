@@ -11,52 +11,34 @@ using UnityEngine.Serialization;
 
 public partial class Inventory : MonoBehaviour
 {
-	public int wateringCanSkillLevel;
 
-	public groundGrid groundGridReference;
 
-	public GameObject t;
 
-	public GameObject[] listOfInteriorGameObjects;
 
-	[Header("3D Object Placement")]
-	public ObjectPlacement referenceTo_ObjectPlacement;
 
 	public LayerMask terrainMask;
 
-	public int currentZoneNumber;
 
-	public GameObject referenceToSceneData;
 
-	public GameObject referenceTo_InventorySlots;
 
-	public int hotbarLocation;
 
 	[Header("Camera")]
 	public Camera cam;
 
-	public int CardBonus_WateringCanConserveEnergy;
 
-	public int CardBonus_WateringCanConserveWater;
 
-	public int questToDisplay;
 
 	public int specialAmtQuestReq3;
 
-	[Header("Audio")]
-	public AudioScript referenceAudioScript;
 
 	public CharAnimation charAnimationReference;
 
-	public playerStats playerStatsReference;
 
-	public CharAnimation playerAnimationReference;
 
 	public Ray ray;
 
 	public RaycastHit Cachedhit;
 
-	public Vector3 tempV3;
 
 	public GameObject wateringCanEffectPrefab;
 

@@ -10,7 +10,6 @@ using Pathfinding;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
     public bool CanTrigger_GrowAndHarvestVegetables = false;
 
     public bool completed_Cutscene_AderlyGrowsYourCropsWithMagic = false;
@@ -23,8 +22,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject referenceToSceneData_Farm;
     public int currentZoneNumber = 0;
 
-    [Header("Inventory")]
-    public bool itemIsPickedUp = false;
     public Camera referenceTo_OrthoCamera;
     private Vector3 mouseOffset;
 
@@ -34,10 +31,7 @@ public partial class Inventory : MonoBehaviour
 
     public GameObject WanderingPrefab;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
     private RectTransform informationTextParentRectTransform;
     private bool Quest1TextToggle = true;
     private bool Quest2TextToggle = false;

@@ -10,15 +10,11 @@ using UnityEngine.UI;
 
 public partial class Inventory : MonoBehaviour
 {
-	public GameObject t;
 
-	public bool inventoryOpen;
 
-	public Sprite[] referenceIconAtlas_itemSprites;
 
 	public GameObject blueprintVisualizationReference;
 
-	public bool currentlyDoingIntro;
 
 	public GameObject ExclamationMark_Effect_Prefab;
 
@@ -30,20 +26,15 @@ public partial class Inventory : MonoBehaviour
 
 	public GameObject petInformationTextReference;
 
-	public GameObject referenceToSceneData;
 
 	public GameObject GenericCrit_Prefab;
 
 	public GameObject referenceTo_InventoryParent;
 
-	public int clickDelayCounterDelay;
 
 	public int miningClickDelayCounter;
 
-	[Header("Camera")]
-	public Camera cam;
 
-	public GameObject petsReference;
 
 	public Texture[] energyTextures;
 
@@ -64,10 +55,7 @@ public partial class Inventory : MonoBehaviour
 	[Header("Inventory Shortcuts")]
 	public GameObject referenceToCalendar;
 
-	[Header("Audio")]
-	public AudioScript referenceAudioScript;
 
-	public playerStats playerStatsReference;
 
 	public TileIndicatorDecalManager tileIndicatorDecalManagerReference;
 
@@ -75,7 +63,6 @@ public partial class Inventory : MonoBehaviour
 
 	public GameObject refGridDecal;
 
-	public bool isTyping;
 
 	[Header("Combat and Pet Prefabs")]
 	public GameObject Small_ExperienceOrb_Prefab;
@@ -114,7 +101,6 @@ public partial class Inventory : MonoBehaviour
 
 	public GameObject MissedGreen_Effect_Prefab;
 
-	private List<ItemData> thrownItems;
 
 	public GameObject selectedHotbarGameObject { get; set; }
 

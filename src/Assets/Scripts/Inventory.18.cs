@@ -13,13 +13,10 @@ using MoreMountains.Tools;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
     public GameObject[] LoadingImageOptions;
     private float savedTrainContinueXSpeed;
 
-    public GameObject FarmMountainBackgrounds;
 
-    public GameObject titleScreenObjects;
     public GameObject characterCustomizationScreenObjects;
     public GameObject loadingScreenObjects;
 
@@ -27,14 +24,11 @@ public partial class Inventory : MonoBehaviour
 
 
 
-    public GameObject[] referenceToBodiesOfWater;
 
     public GameObject LoadLoadingScreenRef;
 
-    public GameObject referenceToQuestDisplay;
     public TextMeshProUGUI PlayerName_Ref;
     public string FarmName;
-    public string PlayerName;
 
     public int nextSongNumber;
 
@@ -46,7 +40,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject referenceToSnowyWeather;
     public GameObject referenceToHeatwaveWeather;
 
-    public GameObject BarnRef;
 
     public Sprite[] DemoTitleScreenSprites;
     public Image DemoIconTitleScreen;
@@ -80,18 +73,12 @@ public partial class Inventory : MonoBehaviour
     public GameObject referenceToFrozenCavesWeatherAmbience;
     public GameObject referenceToForestCavesWeatherAmbience;
 
-    public int currentZoneNumber;
-    public bool InsideOpenMailCutscene;
 
     [Header("Light References")]
     public Light sunLightReference;
     public float sunIntensity;
 
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
-    public GameObject referenceTo_ScalableInventory;
 
-    public int clickDelayCounterDelay;
 
     public bool DestroyingAllGameData;
 
@@ -396,19 +383,11 @@ public partial class Inventory : MonoBehaviour
     }
 
 
-    [Header("Character Selection Screen")]
-    public GameObject referenceToCharacterSelectionScreen; //used for reference
-    public GameObject referenceToStartingMenuScreen;
     private bool AlreadyReturnedToTitleScreen;
     private bool canNotDoCutScene;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference; //used for reference
-    public playerStats playerStatsReference;
 
-    public CharAnimation playerAnimationReference;
 
     public bool CanNotDoCutScene()
     {

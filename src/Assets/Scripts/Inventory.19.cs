@@ -11,11 +11,6 @@ public partial class Inventory : MonoBehaviour
 {
     public bool completed_Cutscene_AfterAuctionKerrin;
 
-    public int miningSkillLevel;
-    public int loggingSkillLevel;
-    public int tillingSkillLevel;
-    public int wateringCanSkillLevel;
-    public int scytheSkillLevel;
 
     public GameObject ChickenPoseMinigameInArcadeRef;
 
@@ -25,23 +20,14 @@ public partial class Inventory : MonoBehaviour
 
     public int zoneToChangeToAfterLoadingIn;
 
-    public bool hasResetZonesForMissingSceneDataBug1;
-    public List<string> ListOf_NPCNames_IncludingChildrenAndAdditionalCharactersAddedAfterGameStart;
-    public GameObject[] npcReferencesArray;
-    private List<string> ListOf_ZoneNamesToRecoverPetFrom;
 
-    private List<string> ListOfScenesToSaveLoadDestroy;
 
     public bool BlueberryGemstoneBossDoorRefUnlocked;
 
-    public GameObject LoadLoadingScreenRef;
 
     public bool gotMagnifyingGlass;
 
-    public int timeDay;
-    public int timeYear;
     public int weather;
-    public int currentSeason;
 
     public GameObject referenceTo_UnderwaterGUI;
 
@@ -52,47 +38,30 @@ public partial class Inventory : MonoBehaviour
 
     public bool completed_Cutscene_ClearingEntranceToSlimeCaves2;
 
-    public bool[] checkedNPCArray;
 
     public GameObject NaomiFootStuckRef;
     public GameObject NaomiFootReleasedRef;
 
-    public bool AderlyIsInSnailForm;
 
-    public GameObject OnFarmButNotOnTitleScreen; // gets enabled in function LoadGameIEnumerator
 
     public bool completed_Cutscene_TractorRepairingLift3;
 
-    public bool completed_Cutscene_GoldenStrawGemstoneFruitQuestA;
-    public bool completed_Cutscene_GoldenStrawGemstoneFruitQuest5;
 
-    public GameObject referenceToUnderwaterWeatherAmbience;
 
     public int underWaterLength;
     public int underWaterLengthDamageCounter;
 
-    public int currentZoneNumber;
 
-    public GameObject referenceToSceneData;
 
-    public bool[] ListOfScenesToSaveLoadDestroy_CheckedSinceLastSave;
 
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
 
-    public bool ShippingBinRepaired;
 
-    public int saveNumber;
 
     public bool HouseForSale1_Owned;
     public bool HouseForSale2_Owned;
     public bool HouseForSale3_Owned;
 
-    public GameObject mainGUIReference;
-    public GameObject referenceToStartingMenuScreen;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
 
     public bool completed_Cutscene_ChickenCoop;
 
@@ -102,9 +71,7 @@ public partial class Inventory : MonoBehaviour
 
     public Vector3 PlayerV3ForLoading;
 
-    private bool canNotDoCutScene;
 
-    public Vector3 V3;
 
     private IEnumerator LoadGameIEnumerator(float delay)
     {

@@ -8,18 +8,11 @@ using UnityEngine.SceneManagement;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
     public bool BirthdayBuff_FasterToolTpGain;
-    public GameObject referenceTo_InventorySlots;
 
-    public int hotbarLocation; //this tells me which inventory slot I'm referring to for the tool tp job
     public string hotbarItemName;
     public bool godmode;
-    public bool godmode2;
-    public int CardBonus_BonusToolTpGain;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
     private int bottomRangeOfToolTpIncrease;
     private int topRangeOfToolTpIncrease;
@@ -569,13 +562,6 @@ public partial class Inventory : MonoBehaviour
         UpdateChargableItemSlotVisuals();
     }
     
-    public struct SeedDictionaryInfo
-    {
-        public int nitrogenReq;
-        public int potassiumReq;
-        public int phosphorusReq;
-        public int ageOfMaturityInDays;
-    }
 
     public Dictionary<string, SeedDictionaryInfo> seedDictionary;
 

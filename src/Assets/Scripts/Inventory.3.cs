@@ -9,7 +9,6 @@ using Random = UnityEngine.Random;
 
 public partial class Inventory : MonoBehaviour
 {
-    public Sprite[] referenceIconAtlas_itemSprites;
     
     public float SmartInteractionRange;
     public bool OverUI;
@@ -19,28 +18,15 @@ public partial class Inventory : MonoBehaviour
     private Vector3 PlantSeeds_SmartInteractionV3;
     private Vector3 PlantSapling_SmartInteractionV3;
     private Vector3 TryToUseHoe_SmartInteraction_V3;
-    private Vector3 TryToUseWateringCan_3_V3;
     private Vector3 UseBlueprint_SmartInteractionV3;
     private Vector3 UseBomb_SmartInteractionV3;
 
-    public GameObject enemiesInSceneReference;
-    public int currentZoneNumber;
-    public GameObject Current_ZoneReference;
-    public GameObject referenceToSceneData;
-    public int clickDelayCounterDelay;
     
     private List<ItemData> thrownItems = new List<ItemData>();
     
-    public int clickDelayCounter { get; set; }
-    public string hotbarItemName;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    public CharAnimation playerAnimationReference;
 
-    public bool playerCanMove;
     
-    public GameObject selectedHotbarGameObject { get; set; }
     
     public bool SmartInteraction(bool ForSpecialSnowflakes = false)
     {

@@ -15,14 +15,8 @@ public partial class Inventory : MonoBehaviour
 
     #region Cutscene Events
 
-    public TranslationManager TRRef;
 
     public int MonthlyDeathCounter;
-    public bool InACutscene;
-    public GameObject t;
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
-    public int timeDay, timeYear;
-    public int currentSeason;
     public GameObject RestoredCornucopiaEffectRef, SpiderBossDoorExitRef;
     public bool
         completed_Cutscene_BriannaLost5, completed_Cutscene_NaomiMentoring1,
@@ -33,18 +27,10 @@ public partial class Inventory : MonoBehaviour
         completed_Cutscene_NaomiMentoring30, completed_Cutscene_NaomiMentoring31,
         completed_Cutscene_NaomiMentoring32, completed_Cutscene_Argus1;
 
-    public GameObject creaturesInSceneReference, enemiesInSceneReference;
 
-    public LayerMask terrainMask;
 
-    public GameObject SkipCutsceneButtonRef;
 
-    public GameObject referenceTo_InventorySlots;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
     public void StartCutscene_BriannaLost5()
     {
         if (!completed_Cutscene_BriannaLost5)

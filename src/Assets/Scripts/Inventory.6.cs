@@ -10,9 +10,7 @@ using MoreMountains.Tools;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
 
-    public GameObject[] ZoneReferences;
 
     public List<GameObject> ListOf_MinesModules;
     public List<int> ListOf_MinesModules_ZoneNumber;
@@ -21,9 +19,7 @@ public partial class Inventory : MonoBehaviour
     public List<float> ListOf_MinesModules_ZPos;
     public GameObject[] OldMines_ProceduralModules;
 
-    public int currentZoneNumber;
 
-    public GameObject referenceToSceneData;
 
     public System.Collections.IEnumerator LoseRandomItemsInInventoryOnEnergy(float delayTime = 2f)
     {
@@ -672,16 +668,6 @@ public partial class Inventory : MonoBehaviour
 
 
     //Inventory
-    public GameObject referenceTo_InventorySlots;
 
-    public int CardBonus_MoreScytheDrops;
-    public int CardBonus_FindMoreRareHerbs;
-    public int CardBonus_ChanceToFindBetterSeeds;
-    public int CardBonus_FindMoreHerbs;
-    public int CardBonus_NextHerbFoundIsRare;
-    public int CardBonus_BottleOfLuck;
-    public int CardBonus_LuckyClover;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 }

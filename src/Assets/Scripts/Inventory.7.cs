@@ -7,7 +7,7 @@ using TMPro;
 using Assets.scripts;
 using KinematicCharacterController;
 
-public class Inventory : MonoBehaviour {
+public partial class Inventory : MonoBehaviour {
 
 
 

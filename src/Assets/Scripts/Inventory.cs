@@ -6,25 +6,7 @@ using UnityEngine.UI;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
-    public bool InACutscene;
     public bool completed_Cutscene_AppleGemstoneFruitQuest0;
-    public NPCDialog NPCDialogRef;
-    public GameObject t;
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
-    public bool dontTryToSwitchNPCLocation_AfterNextCutscene;
-    public string FarmName, PlayerName;
-    public int weather;
-    public GameObject playerTorchRef;
-    public int currentZoneNumber;
-    public GameObject SkipCutsceneButtonRef;
-    public bool ShippingBinRepaired;
-    public GameObject petsReference;
-    public bool isDemo;
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
     //Choice 1
     public void Dialog_Andre_Collect5Slime()
     {

@@ -5,14 +5,10 @@ using KinematicCharacterController.Examples;
 
 public partial class Inventory : MonoBehaviour
 {
-    int buildType_Full_Beta_Demo; // 0 is full   1 is beta   2 is demo
 
 
-    public int rHour, rMin; //round hour and round min 
-    public List<NPCLocation> npcLocations = new List<NPCLocation>();
     public Torvatra.WelroRex.UnderwaterEffects UnderwaterEffectsRef;
     public GameObject SimonRestaurant_ItemsForSaleRef3;
-    public int timeMinute, timeHour, timeDay, currentSeason;
 
     public void STAY_AddNPCLocationToInfoArrayWarp(string NPCName, int tDay, string zoneName, Vector3 Position, bool openDoorWhenExitArea = false)
     {
@@ -546,7 +542,6 @@ public partial class Inventory : MonoBehaviour
     }
 
 
-    public ExampleCharacterController ExampleCharacterControllerRef;
     public float waterLine;
 
 
@@ -591,16 +586,10 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    public int currentZoneNumber;
-    public AuctionLogic referenceToAuctionLogic;
 
 
 
-    public AstarPath referenceToAstarPath;
 
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
 }

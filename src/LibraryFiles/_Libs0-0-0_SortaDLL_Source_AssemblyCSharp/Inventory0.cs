@@ -11,7 +11,6 @@ using UnityEngine.UI;
 public partial class Inventory : MonoBehaviour
 {
 
-    public GameObject t;
     public GameObject[] allDoorObjects;
     public GameObject[] allLadderObjects;
     public GameObject[] allBossDoorObjects;
@@ -26,21 +25,10 @@ public partial class Inventory : MonoBehaviour
 
     public bool isPressed_SPAttack;
 
-    public LayerMask tillableSoilMask;
 
-    public GameObject referenceTo_InventorySlots;
 
-    public int clickDelayCounterDelay;
 
-    public int hotbarLocation;
-    public string hotbarItemName;
-    public GameObject playerReference;
-    public CharAnimation playerAnimationReference;
-    public Ray ray;
-    public RaycastHit Cachedhit;
-    public Vector3 tempV3;
 
-    public bool playerCanMove;
 
     public void FindAllSmartInteractionObjects()
     {
@@ -239,8 +227,6 @@ public partial class Inventory : MonoBehaviour
         clickDelayCounter = 0;
     }
 
-    Vector3 TryToUseHoe_SmartInteraction_V3;
-    Vector3 TryToUseWateringCan_3_V3;
 
     bool CheckForSPAttackButton_IrregularToolCases()
     {

@@ -7,7 +7,6 @@ public partial class Inventory : MonoBehaviour {
     public TMPro.TextMeshProUGUI ShoesSaturationValue_Text;
     public TMPro.TextMeshProUGUI AccessoriesSaturationValue_Text;
 
-    public ColorSlider_BarSpriteCreation refColorSlider_BarSpriteCreation;
                 
     public GameObject refPremadePantsColorButtons;
     public Color[] PremadePantsColorArray;
@@ -16,16 +15,10 @@ public partial class Inventory : MonoBehaviour {
     public GameObject refPremadeAccessoriesColorButtons;
     public Color[] PremadeAccessoriesColorArray;
 
-    public Slider refToPantsColorSlider;   
-    public Slider refToShoesColorSlider;
     public Slider refToAccessoriesColorSlider;
 
-    public Slider refToPantsSaturationColorSlider;  
-    public Slider refToShoesSaturationColorSlider;  
     public Slider refToAccessoriesSaturationColorSlider;
 
-    public Slider refToPantsLightColorSlider;  
-    public Slider refToShoesLightColorSlider;   
     public Slider refToAccessoriesLightColorSlider;
 
     public TMPro.TextMeshProUGUI ShoesHueValue_Text;
@@ -220,8 +213,6 @@ public partial class Inventory : MonoBehaviour {
     #endregion
 
     private int CharacterSelection_HairColor_MaxRange;
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
     #region Character_Selection_Arrows
     public void CharacterSelectionScreen_RightArrowHairColor(int sfxType = 0) {
         if (playerStatsReference == null) {

@@ -16,10 +16,7 @@ using MoreMountains.Tools;
 public partial class Inventory : MonoBehaviour
 {
 
-    public TranslationManager TRRef;
 
-    public bool YouHaveTemporaryHairstyle; //keep track of if player got this buff, so can't get it again until they sleep
-    public bool YouHaveTemporarySkinColor; //keep track of if player got this buff, so can't get it again until they sleep
 
     private List<int> excludedNumbers = new List<int>();
     private bool includeExcludedNumbers;
@@ -30,18 +27,8 @@ public partial class Inventory : MonoBehaviour
     public int ChoiceNumber_BuffChoice2;
     public int ChoiceNumber_BuffChoice3;
 
-    public GameObject[] ZoneReferences; //for buff ability to check for how many pets or enemies need a reduction
-    public string PlayerName; //for pet growth reward buff, so mentions player name in buff title
-    public bool SettingsOption_textEffects; //default is off
-    public int timeHour;
-    public GameObject enemiesInSceneReference; //for buff ability to confirm there are at least X # of enemies in the scene prior to making this one known as an option for the new buff
-    public int currentZoneNumber; //current zone you're in when getting buff, so certain buffs can only occur in certain zones
-    public GameObject referenceToSceneData; //need to check for planted crops in overworld or plots, to know if "boost planted crops" is a valid option when getting new buff each level up
-    public GameObject petsReference; //for killer gift level up
     Vector3 Path_NearDoor_Inside_RenverixBedroom = new Vector3(16.89f, 32.97f);
     Vector3 Path_Inside_WizardsHome_ToForest2 = new Vector3(-3.3f, -12.9f);
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
 
     public void SetBuffType(TextMeshProUGUI TextRef_BeingSet, int tempChoiceNumber)
 	{

@@ -9,20 +9,7 @@ using Pathfinding;
 
 public partial class Inventory : MonoBehaviour
 {
-	public groundGrid groundGridReference;
-    public GameObject t;
     public GameObject[] referenceToArrayOfTelevisions;
-    public GameObject creaturesInSceneReference;
-    public GameObject enemiesInSceneReference;
-    public LayerMask terrainMask;
-    public GameObject referenceToSceneData;
-    public AstarPath referenceToAstarPath;
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public GameObject playerReference;
-    public Ray ray;
-    public RaycastHit Cachedhit;
-    public Vector3 tempV3;
     public GameObject referenceToTelevision;
     List<GameObject> tempScarecrowsInScene;
 

@@ -14,60 +14,34 @@ using Pathfinding;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
-    public SteamStatsAndAchievements SteamStatsAndAchievementsRef;
-
-    public groundGrid groundGridReference;
-
-    public GameObject MagnifyingGlassInformationTextReference;
-
-    public LayerMask terrainMask;
-
-
-    public GameObject referenceToSceneData;
-
-
-    public Dictionary<string, ItemDictionaryInfo> itemDictionary = new Dictionary<string, ItemDictionaryInfo>();
-
-    public LayerMask tillableSoilMask;
 
 
 
-    public GameObject referenceTo_PickedUpInventoryHolder;
-    public GameObject referenceTo_InventorySlots;
-    public int clickDelayCounterDelay;
 
 
 
-    public int hotbarLocation;
-    [Header("Camera")]
-    public Camera cam;
+
+
+
+
+
+
+
+
 
     public LayerMask cantPlaceBlueprintMask;
 
 
-    Dictionary<string, GameObject> plantPrefabByName = new Dictionary<string, GameObject>();
-
-
-    public int CardBonus_ChanceToConserveSeeds;
 
 
 
 
-    public int questToDisplay;
+
+
 
     public int specialAmtQuestReq2;
-    public int specialAmtQuestReq3;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    public CharAnimation playerAnimationReference;
-    public UnityEngine.Ray ray;
-    public RaycastHit Cachedhit;
-    public Vector3 tempV3;
     public int xStart;
     public int zStart;
     public GameObject seedClickEffectPrefab;
@@ -79,9 +53,7 @@ public partial class Inventory : MonoBehaviour
     List<string> list_Leafy_Vegetables = new List<string> { "Bok Choy", "Spinach", "Lettuce" };
     List<string> list_Plump_Vegetables = new List<string> { "Cherry Tomato", "Bell Pepper", "Eggplant" };
     List<string> list_Fibrous_Vegetables = new List<string> { "Herb", "Hops", "Artichoke" };
-    Vector3 PlantSeeds_SmartInteractionV3;
 
-    public Dictionary<string, SeedDictionaryInfo> seedDictionary;
 
     public bool plantSeeds(bool holdingSeeds = false, bool IsSmartInteraction = false)
     {
@@ -643,7 +615,6 @@ public partial class Inventory : MonoBehaviour
 
         return 0;
     }
-    Vector3 PlantSapling_SmartInteractionV3;
     public bool plantSapling(bool holdingSapling = false, bool IsSmartInteraction = false)
     {
         if (gameState == 50 && (playerStatsReference.playerState.Equals(playerStats.playerStates.Nothing)) && ReturnTrueIfIndoors() == false)

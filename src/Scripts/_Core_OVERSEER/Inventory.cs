@@ -19,58 +19,31 @@ public partial class Inventory : MonoBehaviour
 {
     /* Farm Naming and Player Naming Referfences */
     public TextMeshProUGUI FarmName_Ref;
-    public TextMeshProUGUI PlayerName_Ref; //Cam show None as the default text
-    public string FarmName;
-    public string PlayerName; //Cam store if there isn't any info in the data at first
     /* Farm Naming and Player Naming Referfences */
 
     /* Object References */
     public GameObject referenceTo_InstantiatableInventoryBackpackSlot; //This is a reference to the InventorySlot prefab that will be
-    public GameObject referenceTo_ShippingBin; //This is a reference to the ShippingBin and its child objects
 
     /* Cutscene References */
-    public GameObject introCutsceneRoadBlockadeRef;
-    public GameObject introCutsceneRoadBlockadeRef2;
     /* Cutscene References */
 
-    public GameObject ReferenceTo_ShippingBinRepairSign; //For this to work, the Shipping Gameobject needs to be named Shipping at
     public GameObject BackpackInventorySlotStartingPositionReference; //This holds the backpack inventory prefabs and is the parent of all the backpack child objects and we need it to access the RectTransform information for positioning the individual backpack slots
-    public GameObject creaturesInSceneReference; //Cam be used as a reference to find all the childrren of this gameobject to get the characters that have been saved in the main scene
-    public GameObject npcsInSceneReference; //Can be used as a reference to find all the childrren of this Gameobject to get the NPCs that have been saved in the main scene
 
-    [Header("Inventory")]
-    public bool itemIsPickedUp; //This is used to determine if the item from the inventory holder is currently being picked up onto the mouse or not
-    public GameObject referenceTo_PickedUpInventoryHolder;
-    public GameObject referenceTo_InventorySlots;
 
-    public int clickDelayCounterDelay; //What is the length between each time the player clicks in the World for holding furniture and minable tiles etc
 
-    public bool ShippingBinRepaired;
-    public bool ShippingBinRepairAllowed;
-    public int ShippingBinRepaired_Req1;
-    public int ShippingBinRepaired_Req2;
 
-    public GameObject petsReference;
     public GameObject ReferenceToSaveFileLastUsed; //CAn be used to find the Save File to Continue The Last Game Gameobject to modify text for the continue area
 
     public GameObject ConfirmDeleteFileScreenRef;
 
-    public int saveNumber;
 
     public bool inProcessOfDestroyingEverything;
 
-    public GameObject LoadingMenuRef;
 
-    public AstarPath referenceToAstarPath;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
 
-    public Vector3 tempV3; //Used for instantiating Inventory Slots but that will be overwritten shortly after
 
-    public bool isTyping; //Cam be set to determine if the player is typing
 
     private void Create_BackpackSlots2()
     {

@@ -13,30 +13,16 @@ using Newtonsoft.Json;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef;
 
-    public Sprite[] cardSprites;
-    public GameObject referenceTo_CardSlots;
-    public GameObject referenceTo_ActiveCardSlots;
     public bool completed_Cutscene_GrapeGemstoneFruitQuest6;
     public bool completed_Cutscene_BlackberryGemstoneFruitQuest3;
     public bool completed_Cutscene_PearGemstoneFruitQuest4;
-    public bool completed_Cutscene_PeachGemstoneFruitQuest6;
     public bool boughtFigGemstone;
-    public GameObject introCutsceneRoadBlockadeRef;
-    public GameObject introCutsceneRoadBlockadeRef2;
-    public bool completed_Cutscene_GoldenStrawGemstoneFruitQuest6;
-    public bool completed_Cutscene_AppleGemstoneFruitQuest7;
-    public bool completed_Cutscene_CherryGemstoneFruitQuest7;
     public bool completed_Cutscene_LemonGemstoneFruitQuest2;
     public bool completed_Cutscene_PineappleGemstoneFruitQuest2;
     public bool completed_Cutscene_StrawberryGemstoneFruitQuest6;
-    bool muteOpeningCardSFX;
 
-    public GameObject CardPrefab;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
     public void LoadCardToSlot(int slotNumber, bool isActiveCardSlot, string cardName, float bonusValue, int minutesRemaining, string packName, int imageNumber, string questDescription = "", int questValue = 0, int questReq = 1, int questType = 0)
     {

@@ -6,7 +6,6 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 public partial class Inventory : MonoBehaviour {
-	public TranslationManager TRRef;
 
 	private string hoveredCraftingName;
 
@@ -38,7 +37,6 @@ public partial class Inventory : MonoBehaviour {
 
 	public int amtMat3Used;
 
-	public int combatSkillLevel;
 
 	public GameObject craftingInformationTextReference;
 
@@ -46,10 +44,7 @@ public partial class Inventory : MonoBehaviour {
 
 	public GameObject petsReference;
 
-	[Header("Audio")]
-	public AudioScript referenceAudioScript;
 
-	public GameObject playerReference;
 
 	public playerStats playerStatsReference;
 

@@ -21,7 +21,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject[] referenceToBodiesOfWater;
     public GameObject creaturesInSceneReference;
     public GameObject enemiesInSceneReference;
-    public int currentZoneNumber;
     public GameObject Current_ZoneReference;
     public GameObject referenceToSceneData;
 

@@ -10,11 +10,8 @@ using Random = UnityEngine.Random;
 
 public partial class Inventory : MonoBehaviour
 {
-    [Obsolete] public Sprite[] referenceIconAtlas_itemSpritesInventory;
     public GameObject CustomCrumbs_Effect_Prefab;
-    public GameObject Current_ZoneReference;
     
-    public GameObject referenceToSceneData;
     
     public Texture2D GeneratedCustomCrumbs_Permanent_Texture;
     public Texture2D GeneratedCustomCrumbs_Texture;

@@ -63,8 +63,6 @@ public partial class Inventory : MonoBehaviour
     int CharacterSelection_ShoesColor_MaxRange = 5; //0 index
     int CharacterSelection_SkinColor_MaxRange = 10; //0 index
 
-    public GameObject playerReference; //the brute reference, assigned in the insceptor
-    public playerStats playerStatsReference;
 
     public void CharacterSelectionScreen_SetFace(int tempFaceType)
     {

@@ -10,36 +10,19 @@ using System.Xml.Serialization;
 using UnityEngine.SceneManagement;
 
 public partial class Inventory : MonoBehaviour {
-    public TranslationManager TRRef;
 
-    public int tillingSkillLevel; 
 
-    public groundGrid groundGridReference;
-    public int weather;
 
     public GameObject MagnifyingGlassInformationTextReference;
 
-    public LayerMask terrainMask; 
     
-    public Dictionary<string, ItemDictionaryInfo> itemDictionary; //Add new objects to inventory with this dictionary
 
     public LayerMask tillableSoilMask;   
-    public GameObject referenceTo_InventorySlots;
-    public int hotbarLocation;
 
-    [Header("Camera")]
-    public Camera cam;
     
-    public int CardBonus_WateringCanConserveEnergy;
-    public int CardBonus_HoeConserveEnergy;
 
     //references
-    public CharAnimation charAnimationReference;
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    public CharAnimation playerAnimationReference;
 
-    public Dictionary<string, SeedDictionaryInfo> seedDictionary;
 
     //Hoe/WateringCan
     private void useMagnifyingGlass_WhenUsingSeeds() {
@@ -203,7 +186,6 @@ public partial class Inventory : MonoBehaviour {
 
     public GameObject hoeClickEffectPrefab;
     public bool UsingHoeFromSmartInteraction;  
-    private Vector3 TryToUseHoe_SmartInteraction_V3;
     private bool TryToUseHoe_SmartInteraction(bool special = false) {
         if (gameState == 50 && playerStatsReference.playerState.Equals(playerStats.playerStates.Nothing)) {
             int itemExists = 1;
@@ -253,9 +235,6 @@ public partial class Inventory : MonoBehaviour {
     }
 
 
-    public Ray ray;
-    public RaycastHit Cachedhit;
-    public Vector3 tempV3;
 
     public void useHoe(bool special=false, bool untillSoilWithHoe=false)
     {

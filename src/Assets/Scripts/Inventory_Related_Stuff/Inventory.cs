@@ -19,14 +19,12 @@ public partial class Inventory : MonoBehaviour
     public GameObject[] ArrayOfHiddenChestRefs;
     public bool[] ArrayOfHiddenTreasure_HasBeenDiscovered;
 
-    public GameObject referenceToQuestDisplay;
 
     //Variables for setting references!
     public GameObject referenceTo_DialogCanvas_Portrait;
     public GameObject referenceTo_DialogCanvas_IngameMenu;
     public GameObject referenceTo_DialogCanvas_GotoNextDialogImage;
     public TMPro.TextMeshProUGUI referenceTo_DialogCanvas_TextPanel;
-    public GameObject PickedUpPopupsReference;
     public GameObject GoldGUIForArcadeRef;
     public GameObject referenceTo_ShippingBin;
     public GameObject repairingInformationTextReference2;
@@ -49,7 +47,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject SavingText_TopRight;
 
     public GameObject ReferenceTo_ShippingBinRepairSign;
-    bool forced_IfTrueCantOpenInventoryToFixBugs;
 
     public GameObject HiddenTreasurePrefab;
 
@@ -429,12 +426,9 @@ public partial class Inventory : MonoBehaviour
 
 
     //Pet GUI
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
 
 
     //SHIPPING BIN SETTINGS
-    public bool ShippingBinRepaired;
 
     public bool ShippingBinRepairAllowed;
     public int ShippingBinRepaired_Req1;
@@ -447,7 +441,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject furnitureEditModeExplanation2;
 
 
-    public GameObject SkipCutsceneButtonRef;
 
 
     public DebugController debugControllerRef;
@@ -456,9 +449,6 @@ public partial class Inventory : MonoBehaviour
     Vector3 Stored_PickedUpPopupsPosition_Dialog;
     Vector3 Stored_PickedUpPopupsPosition_SlotMachine;
 
-    public GameObject referenceToPlayerGUI;
 
-    public CharAnimation charAnimationReference;
 
-    public GameObject playerReference;
 }

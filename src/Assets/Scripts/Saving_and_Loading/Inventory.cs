@@ -13,7 +13,6 @@ using ScionAnimation;
 public partial class Inventory : MonoBehaviour
 {
 
-    public bool InACutscene;
 
     public GameObject TinyBombExplosionAndFireworks;
 
@@ -359,7 +358,6 @@ public partial class Inventory : MonoBehaviour
 
     public bool In_Cutscene_BriannaLost3;
 
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog; //special case for move location of NPC during in cutscene at player's current location
 
     public GameObject HorseHangingFromCeilingPrefab;
     public GameObject HorseHangingFromCeiling2Prefab;
@@ -456,22 +454,13 @@ public partial class Inventory : MonoBehaviour
 
 
 
-    public GameObject enemiesInSceneReference;
-    public GameObject toBeDestroyedReference;
-    public GameObject referenceToSceneData;
 
     public GameObject BriannaHangingFromCeilingHelpPrefab;
-    public GameObject SkipCutsceneButtonRef;
 
 
     //audio
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
 
-    public RaycastHit Cachedhit;
 
     public GameObject bombExplosion_GoldenBomb;
 

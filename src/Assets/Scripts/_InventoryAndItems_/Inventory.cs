@@ -10,8 +10,6 @@ public partial class Inventory : MonoBehaviour
 {
     [Header("References")]
     public TranslationManager TRRef;
-    public SteamStatsAndAchievements SteamStatsAndAchievementsRef;
-    public GameObject t;
 
     #region Variables
     #region NPC_GiftAndWanderVariables
@@ -77,18 +75,11 @@ public partial class Inventory : MonoBehaviour
 
     [HideInInspector]
     public string NameOfNPCPlayerIsMarriedTo = "";
-    public bool YouHaveABaby;
-    public bool YouHaveAToddler;
-    public bool YouHaveAChild;
     GameObject refToLastSpawnedNPC;
     [HideInInspector]
     public int timeMinute;
     [HideInInspector]
     public int timeHour;
-    [HideInInspector]
-    public int timeDay;
-    [HideInInspector]
-    public int currentSeason;
     [HideInInspector]
     /// <summary>
     /// This holds a reference to the parent object of each sub-groups of npcs.
@@ -101,10 +92,6 @@ public partial class Inventory : MonoBehaviour
     #endregion
     [Header("Inventory Stuff")]
     public TextMeshProUGUI ShippingBinTotalValueText;
-    public GameObject npcsInSceneReference;
-    public LayerMask terrainMask;
-    public GameObject Current_ZoneReference;
-    public GameObject ShippingBin_InventorySlotsRef;
     public bool ShippingBinRepaired = false;
     public int GrowingTutorialQuestLine_AlreadyVegetablesShipped = 0;
     public GameObject PlayerSkillsGUI_PlayerSkillBarsRef;
@@ -115,12 +102,6 @@ public partial class Inventory : MonoBehaviour
     [SerializeField]
     public GameObject playerReference;
     int numberOfItemInInventory;
-    [HideInInspector]
-    List<string> ListOf_Burnable_SmallVegetables = new List<string>();
-    [HideInInspector]
-    List<string> ListOf_Burnable_MediumVegetables = new List<string>();
-    [HideInInspector]
-    List<string> ListOf_Burnable_LargeVegetables = new List<string>();
     #endregion
 
     #region NPC_LocationAndPathAndWandering

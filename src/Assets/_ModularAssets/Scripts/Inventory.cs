@@ -10,37 +10,19 @@ using UnityEngine.InputSystem;
 
 public partial class Inventory : MonoBehaviour
 {
-    public int PlayerStorageShedTierLevel;
 
-    public GameObject StorageBin_InventorySlotsRef_Tab2;
-    public GameObject StorageBin_InventorySlotsRef_Tab3;
-    public GameObject StorageBin_InventorySlotsRef_Tab4;
-    public GameObject StorageBin_InventorySlotsRef_Tab5;
-    public GameObject StorageBin_InventorySlotsRef_Tab6;
 
-    public GameObject StorageBin_InventorySlotsRef;
 
-    public groundGrid groundGridReference;
 
-    public GameObject t;
 
     public GameObject referenceToCookingIngredients;
 
     // Fridge Inventory
-    public GameObject Fridge_InventorySlotsRef;
-    public LayerMask terrainMask;
 
-    public GameObject referenceToSceneData;
-    public GameObject referenceTo_PickedUpInventoryHolder;
-    public GameObject referenceTo_InventorySlots;
     public int hotbarLocation = 0;
 
-    [Header("Camera")]
-    public Camera cam;
 
-    public GameObject ShippingBin_InventorySlotsRef;
 
-    public int CardBonus_CompostIsMoreEffective;
 
 
     private float toolsInteractionRange = 1f;
@@ -49,17 +31,10 @@ public partial class Inventory : MonoBehaviour
     private float dropItemInteractionRange = 5f;
     private float toolsInteractionRange_HoeWateringCan = 1f;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
 
-    public CharAnimation playerAnimationReference;
 
-    public Ray ray;
-    public RaycastHit Cachedhit;
 
-    public Vector3 tempV3;
 
     public bool RayWithinPlayerInteractionRange(RaycastHit2D hit)
     {
@@ -834,8 +809,6 @@ public partial class Inventory : MonoBehaviour
         return false;
     }
 
-    private Vector3 UseCompost_SmartInteractionV3;
-    private Vector3 AddSandClaySilt_SmartInteractionV3;
 
     public string Return_RandomBombName()
     {

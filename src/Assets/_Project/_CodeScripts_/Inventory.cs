@@ -18,32 +18,17 @@ using MoreMountains.Feedbacks;
 
 public partial class Inventory : MonoBehaviour
 {
-    public GameObject t;
     
     public bool doingCutsceneStopUpdatingNPCs;
 
-    public LayerMask terrainMask;
-
-    public GameObject referenceToSceneData;
-    public GameObject referenceTo_PickedUpInventoryHolder;
-    public GameObject referenceTo_InventorySlots;
 
 
-    public ItemData selectedInventoryItemReference;
-    public int hotbarLocation;
 
-    [Header("Camera")]
-    public Camera cam;
+
     public LayerMask bombMask;
-    public GameObject bombExplosion_GoldenBomb;
 
 
-    public int CardBonus_DropTinyBombsWithBombs;
-    public int CardBonus_BombRecycleChance;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    Vector3 UseBomb_SmartInteractionV3;
 
     public void DropItemOnGround(ItemData tempItem)
     {

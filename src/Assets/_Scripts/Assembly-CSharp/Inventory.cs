@@ -14,13 +14,8 @@ public partial class Inventory : MonoBehaviour {
 
 
 
-    public bool InACutscene = false;
 
-    public GameObject TinyBombExplosionAndFireworks;
 
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
-    public bool dontTryToSwitchNPCLocation_AfterNextCutscene;
-    public GameObject referenceToQuestDisplay;
 
     public bool completed_Cutscene_PeachGemstoneFruitQuest1;
     public bool completed_Cutscene_PeachGemstoneFruitQuest2;
@@ -34,10 +29,8 @@ public partial class Inventory : MonoBehaviour {
 
     public GameObject PlayerCantWalkHereSlimeCavesTractorRelated;
 
-    public GameObject playerTorchRef;
     public bool completed_Cutscene_TractorRepairingLift1;
     public bool completed_Cutscene_TractorRepairingLift2;
-    public bool completed_Cutscene_TractorRepairingLift3;
     public bool In_Cutscene_TractorRepairingLift3;
     public GameObject TractorforCutsceneInSlimeCavesRef;
 
@@ -55,27 +48,13 @@ public partial class Inventory : MonoBehaviour {
     public bool completed_Cutscene_MiaCutscene1;
 
     //Just for some player Specific things....
-    public int currentZoneNumber;
 
 
-    public GameObject referenceToSceneData;
-
-    public GameObject SkipCutsceneButtonRef;
 
 
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
-    public GameObject referenceTo_ScalableInventory;
-    [Header("Camera")]
-    public Camera cam;
-    public GameObject petsReference;
-    public GameObject referenceToPlayerGUI;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public GameObject playerReference;
 
-    public playerStats playerStatsReference;
+
 
 
     public void StartCutscene_TractorRepairingLift1(){ 

@@ -19,10 +19,6 @@ public partial class Inventory : MonoBehaviour
 
          
     public bool completed_Cutscene_AppleGemstoneFruitQuest1;
-    public bool InACutscene;
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
-    public bool dontTryToSwitchNPCLocation_AfterNextCutscene;
-    public GameObject playerTorchRef;
     public bool completed_Cutscene_BlueberryGemstoneFruitQuest4;
     public bool completed_Cutscene_BlueberryGemstoneFruitQuest5;
     public bool completed_Cutscene_BlueberryGemstoneFruitQuest6;
@@ -40,14 +36,7 @@ public partial class Inventory : MonoBehaviour
     public bool completed_Cutscene_CherryGemstoneFruitQuest6;
     public bool completed_Cutscene_CherryGemstoneFruitQuest7;
     public bool completed_Cutscene_LemonGemstoneFruitQuest1;
-    public GameObject SkipCutsceneButtonRef;
-    public GameObject referenceTo_InventorySlots;
-    public GameObject petsReference;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
 
 
     public void StartCutscene_BlueberryGemstoneFruitQuest4()

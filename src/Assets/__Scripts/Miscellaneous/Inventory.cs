@@ -13,11 +13,8 @@ using Random = UnityEngine.Random;
 public partial class Inventory : MonoBehaviour
 {
 	public bool BirthdayBuff_MoreRainyWeather;
-	public int timeDay;
-	public int weather;
 	public int previousDaysWeather;
 	public int weatherTmw;
-	public int currentSeason;
 	
 	public void RandomizeWeatherOnNewDay(bool setCustomWeather = false, int customWeatherNumber = 0)
 	{

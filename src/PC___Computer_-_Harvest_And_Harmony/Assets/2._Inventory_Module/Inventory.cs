@@ -11,15 +11,10 @@ using System.Linq;
 public partial class Inventory : MonoBehaviour
 {  
     public bool CurrentlyWithinOptionalCutsceneRange = false;
-    public GameObject OptionalCutscene_StartGUI_IndicatorRef;
     public CutsceneTrigger Last_CutsceneTrigger_Ref = null;
 
 
-    public groundGrid groundGridReference;
-    public GameObject t;
-    int inSettingsMenuState;
 
-    public GameObject[] npcReferencesArray;
 
     public bool YouHaveABaby = false;
     public bool YouHaveAToddler = false;
@@ -28,9 +23,7 @@ public partial class Inventory : MonoBehaviour
     public int DaysYouHaveHadAToddler = 0;
     public int DaysYouHaveHadAChild = 0;
 
-    public GameObject[] ZoneReferences;
 
-    public int RegularCutscenesWatchedToday;
     public GameObject[] SavingImageOptions;
 
     public void NewGame_Create_NPCHomes3Zone()
@@ -250,20 +243,12 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    [Obsolete]
-    public Sprite[] referenceIconAtlas_itemSpritesInventory;
 
     public GameObject TransitionScreen;
-    public GameObject ConfirmGotoTitleScreenFromSettingsMenuRef;
     
 
     public int dayOfTheWeek_Number;
 
-    public GameObject creaturesInSceneReference;
-    public GameObject ThreeDInSceneReference;
-    public int currentZoneNumber;
-    public GameObject Current_ZoneReference;
-    public GameObject referenceToSceneData;
 
 
     public GameObject SimonsRestaurant_NotFestivalRef;
@@ -278,28 +263,16 @@ public partial class Inventory : MonoBehaviour
     public bool completed_Cutscene_Date5 = false;
     public bool completed_Cutscene_Date6 = false; 
 
-    public Sprite[] referenceIconAtlas_itemSprites;
-    public Sprite[] referenceIconAtlas_otherIcons;
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
 
     public  GameObject SaveLoadingScreenRef;
 
-    public GameObject referenceTo_ScalableInventory;
-    public GameObject referenceToPlayerGUI;
-    public GameObject referenceToQuestDisplay;
 
     public GameObject GeneralStore_SpecialItemForSaleRef3;
     public GameObject GeneralStore_SpecialItemForSaleRef4;
     
-    public Sprite[] abilityIconsAtlas;
 
     public GameObject tempNPCRef;
         
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
     
     public IEnumerator CloseMenusDelay(float delayTime = 2f)
     {

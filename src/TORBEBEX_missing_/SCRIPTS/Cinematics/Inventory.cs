@@ -11,23 +11,7 @@ using TMPro;
 
 public partial class Inventory : MonoBehaviour
 {
-    private int numberOfItemsThatWereTheSame;
-    private int numberOfItemsThatWereTheSame_WithStackRoom;
-    private int numberOfItemsThatWereTheSame_WithNoStackRoom;
-    public bool InACutscene=false;
-    public GameObject StorageBin_InventorySlotsRef;
     //save/reload options
-    public bool YouHaveTemporaryHairstyle;
-    public int savedDefaultHairstyleNumber;
-    public float savedDefaultHairColor_hairColorR;
-    public float savedDefaultHairColor_hairColorG;
-    public float savedDefaultHairColor_hairColorB;
-    public bool YouHaveTemporarySkinColor;
-    public float savedDefaultSkinColor_skinColorR;
-    public float savedDefaultSkinColor_skinColorG;
-    public float savedDefaultSkinColor_skinColorB;
-    private List<int> excludedNumbers;
-    private bool includeExcludedNumbers;
 
     public void TabToSwitchBetweenHotbarInventoryRows()//When you tap TAB
     {
@@ -102,7 +86,6 @@ public partial class Inventory : MonoBehaviour
             }
         }
     }
-    public GameObject Fridge_InventorySlotsRef;
     public void SetAllItemsToOverrideSort_StorageBin()
     {
         for (int i = 0; i < StorageBin_InventorySlotsRef.transform.childCount; i++)
@@ -299,8 +282,6 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    public TextMeshProUGUI TextRef_BuffChoice2;
-    public TextMeshProUGUI TextRef_BuffChoice3;
     public void ChooseBuff2()//your 2nd buff option
     {
         string buffChoice = TextRef_BuffChoice2.text;
@@ -616,40 +597,18 @@ public partial class Inventory : MonoBehaviour
         tempItemToSpawn.transform.localScale = new Vector3(1, 1, 1);
     }
 
-    public int hotbarLocation;
-    public GameObject ShippingBin_InventorySlotsRef;
 
-    public GameObject petsReference;
 
-    public GameObject toBeDestroyedReference;
-    public AstarPath referenceToAstarPath;
 
-    public GameObject InventoryItemHoldingGameObject;
-    public GameObject playerTorchRef;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject SkipCutsceneButtonRef;
 
     //Scenedata stuff
-    public GameObject referenceToSceneData;
-    public  GameObject playerReference;
-    public  playerStats playerStatsReference;
-    public GameObject referenceTo_InventorySlots;
 
 
-    public LayerMask terrainMask;
-    public Ray ray;
-    public RaycastHit Cachedhit;
     public bool completed_Cutscene_FireworksCelebration = false;
-    public GameObject t;
-    public int currentZoneNumber;
-    private List<GameObject> tempScarecrowsInScene;
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog = false;
     public int daysSinceWatchedRegularRandomNPCCutscene = 0;
 
     public int RegularCutscenesWatchedToday = 0;
 
-    public float rawTime;
 }

@@ -12,47 +12,22 @@ using UnityEngine.Audio;
 
 public partial class Inventory : MonoBehaviour
 {
-    public groundGrid groundGridReference;
 
-    public bool inventoryOpen;
 
-    public float rawTime;
-    public int timeMinute;
-    public int timeHour;
-    public int timeDay;
-    public string dayOfTheWeek;
     public string dayOfTheWeek_Full;
-    public Image ControllerCursor_ImageRef;
-    public mouseCursor ControllerCursor_Script_MouseCursorRef;
-    public Image MainMouseCursor_ImageRef;
 
-    public bool doingCutsceneStopUpdatingNPCs;
 
-    public int dayOfTheWeek_Number;
 
-    public bool OverUI;
 
-    public int currentZoneNumber;
 
     public CutsceneTrigger[] CutsceneTriggers;
 
-    public LayerMask tillableSoilMask;
 
-    [Header("Inventory")]
-    public bool itemIsPickedUp;
-    public GameObject referenceTo_PickedUpInventoryHolder;
 
-    [Header("Camera")]
-    public Camera cam;
-    public Camera cam2;
 
     public static event Action<poitionAndRotation> OnChangeCameraZoom;
 
-    public Slider cameraZoomDistanceSlider;
-    public Slider cameraYOffsetSlider;
 
-    public float cameraZoomDistance;
-    public float cameraYOffset;
 
     List<string> ListOf_ShippingBinStanleyDayOffPopupsForWeekend = new List<string>
     {
@@ -69,7 +44,6 @@ public partial class Inventory : MonoBehaviour
     public TextMeshProUGUI referenceToPlayerGUI_ClockText;
     public TextMeshProUGUI referenceToPlayerGUI_AMPMText;
     public TextMeshProUGUI referenceToPlayerGUI_DayOfWeekText;
-    public TextMeshProUGUI referenceToPlayerGUI_DayOfMonthText;
 
     int HourToSellShippingBinContents = 18;
 
@@ -80,28 +54,15 @@ public partial class Inventory : MonoBehaviour
     }
 
 
-    public bool craftingMenuOpen;
 
     public bool cardMenuOpen;
 
     public bool grandpasJournalMenuOpen;
 
-    public bool scratchCardMenuOpen;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    public TileIndicatorDecalManager tileIndicatorDecalManagerReference;
-    public GameObject tileIndicatorDecalManagerGameObjectReference;
-    public GameObject refGridDecal;
-    public Ray ray;
-    public RaycastHit Cachedhit;
-    public Vector3 tempV3;
     public int lastPickup;
 
-    public bool isTyping;
 
     public bool sortPopups;
 
@@ -272,7 +233,6 @@ public partial class Inventory : MonoBehaviour
     }
 
 
-    GameObject currentCameraTarget;
     public void UpdateCameraZoom(float changeInCameraZoomDistance = 0, float changeInCameraYOffset = 0)
     {
         if(currentCameraTarget == null)

@@ -46,7 +46,6 @@ public partial class Inventory : MonoBehaviour
 
     public GameObject titleScreenObjects;
 
-    public GameObject t;
 
     public void newSetupGame()
     {
@@ -638,17 +637,13 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    public GameObject[] ZoneReferences;
     bool gameHasBeenSetup = false;
-    private List<string> ListOf_NPCNames2;
     private List<string> ListOf_ZoneNamesToRecoverPetFrom;
     private List<string> ListOfScenesToSaveLoadDestroy;
     public Sprite[] referenceSprites_BlueprintVisualization;
     private int NumberOfZoneYouStartedTheSaveIn;
     private GameObject refToPetThatWasFollowingPlayerBeforeSave;
     public HoveringInformation HoveringInformation_QuestToggle;
-    public GameObject referenceToQuestDisplay;
-    public Sprite[] referenceIconAtlas_itemSprites;
 
     public float rawTime;
 
@@ -657,33 +652,23 @@ public partial class Inventory : MonoBehaviour
     public GameObject referenceTo_DialogCanvas;
     public GameObject referenceToQuestDisplayParent;
 
-    public int timeHour;
-    public int timeDay;
     public ExampleCharacterController ExampleCharacterControllerRef;
 
     public GameObject BarnRef;
 
-    public GameObject[] NPCsInSceneGameObjectArray;
 
 
     public int questDisplayState;
-    public bool[] checkedNPCArray;
-    [Obsolete]
-    public Sprite[] referenceIconAtlas_itemSpritesInventory;
     public Dictionary<string, Sprite> referenceIconAtlas_itemSpritesInventoryDictionary = new Dictionary<string, Sprite>();
 
     public bool currentlyDoingIntro = false;
-    public GameObject creaturesInSceneReference;
-    public int currentZoneNumber;
     public bool[] ListOfScenesToSaveLoadDestroy_CheckedSinceLastSave;
 
     public GameObject QuestDisplayToggleIconImageGameObjectRef;
 
     public Dictionary<string, ItemDictionaryInfo> itemDictionary = new Dictionary<string, ItemDictionaryInfo>();
-    public Sprite[] referenceIconAtlas_otherIcons;
 
     public GameObject referenceTo_ScalingCanvasCookingPotSlot;
-    public GameObject petsReference;
     public int saveNumber;
 
 
@@ -700,8 +685,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject referenceToCharacterSelectionScreen;
     public GameObject referenceToStartingMenuScreen;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
     public void BeginTutorialQuests()
     {
         AddSpecificCard("Produce Tutorial A", true, true);
@@ -764,8 +747,6 @@ public partial class Inventory : MonoBehaviour
     }
 
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
 
 
     public Dictionary<string, ItemDictionaryInfo>.KeyCollection itemDictionaryKeys;

@@ -9,24 +9,14 @@ using System;
 
 public partial class Inventory : MonoBehaviour
 {
-    public GameObject[] ZoneReferences;
 
-    List<string> ListOfScenesToSaveLoadDestroy;
-    public GameObject ThreeDInSceneReference;
     public GameObject TVInSceneReference;
-    public GameObject Current_ZoneReference;
 
-    public bool[] ListOfScenesToSaveLoadDestroy_CheckedSinceLastSave;
 
     public ListOfItems listOfItems;
 
-    public GameObject petsReference, playerReference;
-    public playerStats playerStatsReference;
-    public CharAnimation playerAnimationReference;
     public Light playerGlowLightReference;
 
-    [Header("Misc References")]
-    public GameManager gameManagerReference;
     public GameObject systemReference;
 
     void UpdateTelevisionChannel()

@@ -9,9 +9,7 @@ using Steamworks;
 
 public partial class Inventory : MonoBehaviour
 {
-    public TranslationManager TRRef; 
 
-    public GameObject mapHoldsNPCs; 
 
     
     public void AdjustOverlappingPositions()
@@ -102,7 +100,6 @@ public partial class Inventory : MonoBehaviour
 
 
 
-public GameObject referenceToSceneData;
  public void BombFallsOutOfMailbox(GameObject MailboxRef, string MailboxBombName)
     {
 
@@ -623,10 +620,6 @@ public string ReturnRandom_Mailbox_ItemName(){
         return menuOptions[randomIndex];
 } 
 
-[Header("Inventory")]
-public bool itemIsPickedUp;
-public ItemData selectedInventoryItemReference; 
-public int clickDelayCounterDelay;
 
 
 
@@ -663,7 +656,6 @@ public IEnumerator ShakeMailboxCoroutine(GameObject target, float duration)
     // Reset the object's position to its original position
     target.transform.position = originalPosition;
 }
-public GameObject petsReference;
 
 public void DropItemHereToSendToShippingBin(){
     if (itemIsPickedUp==true && clickDelayCounter >= clickDelayCounterDelay)
@@ -675,11 +667,6 @@ public void DropItemHereToSendToShippingBin(){
 }
 
 
-[Header("Audio")]
-public AudioScript referenceAudioScript;
 
-public GameObject playerReference;
 
-public Vector3 tempV3;
-    private float deltaTime;
 }

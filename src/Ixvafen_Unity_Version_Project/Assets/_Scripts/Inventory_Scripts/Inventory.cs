@@ -2,7 +2,7 @@ using UnityEngine;
 
 //This script manages building hours, (additional things added later during development)
 
-public class Inventory : MonoBehaviour
+public partial class Inventory : MonoBehaviour
 {
     private float requiredHeartLevelToEnterBedroom = 0; //This will return as float when done from (maybe) two difference scripts states this is one of those scripts.
 
@@ -13,14 +13,12 @@ public class Inventory : MonoBehaviour
     //Building opening times
     [HideInInspector]
     public int WaterwheelCottage_OpeningTime;
-    public int WaterwheelCottageRoom1_OpeningTime, WaterwheelCottageRoom2_OpeningTime, JapaneseHouse_OpeningTime, SnowLodge_OpeningTime, SunflowerHouse_OpeningTime, WizardWindmill_OpeningTime, WizardWindmillFloor2_OpeningTime, Mansion_OpeningTime, MansionDeck_OpeningTime, KappaHouse_OpeningTime, GeneralStore_OpeningTime, GardeningShop_OpeningTime, GardeningShop2_OpeningTime, GardenShopSecondFloor_OpeningTime, GardenShopSecondFloor2_OpeningTime, CarpentersShop_OpeningTime, CommunityCenter_OpeningTime, Clinic_OpeningTime, Library_OpeningTime, Bakery_OpeningTime, AnimalStore_OpeningTime, FishMarket_OpeningTime, FishingStore_OpeningTime, JapaneseRestaurant_OpeningTime, SimonsRestaurant_OpeningTime, BarHotel_OpeningTime, BarHotelSecondFloor_OpeningTime, Arcade_OpeningTime, Racetrack_OpeningTime, Church_OpeningTime, Granary_OpeningTime, SkiLodge_OpeningTime, VineyardStore_OpeningTime, AuctionBuilding_OpeningTime, Ship_OpeningTime, TaiyakiStand_OpeningTime;
+    public int WaterwheelCottageRoom1_OpeningTime, WaterwheelCottageRoom2_OpeningTime, JapaneseHouse_OpeningTime, SnowLodge_OpeningTime, SunflowerHouse_OpeningTime, WizardWindmill_OpeningTime, WizardWindmillFloor2_OpeningTime, Mansion_OpeningTime, MansionDeck_OpeningTime, KappaHouse_OpeningTime, GeneralStore_OpeningTime, GardeningShop2_OpeningTime, GardenShopSecondFloor_OpeningTime, GardenShopSecondFloor2_OpeningTime, CarpentersShop_OpeningTime, CommunityCenter_OpeningTime, Clinic_OpeningTime, Library_OpeningTime, Bakery_OpeningTime, AnimalStore_OpeningTime, FishMarket_OpeningTime, FishingStore_OpeningTime, JapaneseRestaurant_OpeningTime, SimonsRestaurant_OpeningTime, BarHotel_OpeningTime, BarHotelSecondFloor_OpeningTime, Arcade_OpeningTime, Racetrack_OpeningTime, Church_OpeningTime, Granary_OpeningTime, SkiLodge_OpeningTime, VineyardStore_OpeningTime, AuctionBuilding_OpeningTime, Ship_OpeningTime, TaiyakiStand_OpeningTime;
     //Building Closing Times
     [HideInInspector]
     public int WaterwheelCottage_ClosingTime;
     public int WaterwheelCottageRoom1_ClosingTime, WaterwheelCottageRoom2_ClosingTime, JapaneseHouse_ClosingTime, SnowLodge_ClosingTime, SunflowerHouse_ClosingTime, WizardWindmill_ClosingTime, WizardWindmillFloor2_ClosingTime, Mansion_ClosingTime, MansionDeck_ClosingTime, KappaHouse_ClosingTime, GeneralStore_ClosingTime, GardeningShop_ClosingTime, GardeningShop2_ClosingTime, GardenShopSecondFloor_ClosingTime, GardenShopSecondFloor2_ClosingTime, CarpentersShop_ClosingTime, CommunityCenter_ClosingTime, Clinic_ClosingTime, Library_ClosingTime, Bakery_ClosingTime, AnimalStore_ClosingTime, FishMarket_ClosingTime, FishingStore_ClosingTime, JapaneseRestaurant_ClosingTime, SimonsRestaurant_ClosingTime, BarHotel_ClosingTime, BarHotelSecondFloor_ClosingTime, Arcade_ClosingTime, Racetrack_ClosingTime, Church_ClosingTime, Granary_ClosingTime, SkiLodge_ClosingTime, VineyardStore_ClosingTime, AuctionBuilding_ClosingTime, Ship_ClosingTime, TaiyakiStand_ClosingTime;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript; //Reference the audio script.
 
     public void NamingPet_Text_SFX() //Plays this sound at the same time text types into the field. Also used for buttons in the naming pet screen, but they use a seperate way to call this function.
     {

@@ -14,7 +14,6 @@ public partial class Inventory : MonoBehaviour
 
     int buildType_Full_Beta_Demo = 0; //0Full, 1Beta, 2Demo
 
-    public TranslationManager TRRef; 
     public bool paused;
     
     public Sprite[] FadedPoseSprites;
@@ -32,7 +31,6 @@ public partial class Inventory : MonoBehaviour
     //Chicken Festival
     public GameObject DancingChickenPrefab; 
     public GameObject HoldsDancingChickensRef;    
-    int ChickenFestival_Day = 11 - 1;
     public bool ChickenFestival_Complete;
     public GameObject ConfirmYes_ChickenFestivalCutscene_MenuRef;
 
@@ -54,7 +52,6 @@ public partial class Inventory : MonoBehaviour
     List<string> FusionCooker_PrefRecipes;
 
     //Recipe List
-    public GameObject referenceToRecipeListInfo;
 
 
 
@@ -65,7 +62,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject TutorialPopupBG_0;
     public GameObject TutorialPopupBG_1;
     public GameObject TutorialPopupBG_2;
-    public GameObject titleScreenObjects;
     
     public GameObject TutorialPopupBG;
     public GameObject TutorialPopupBG2;
@@ -73,11 +69,8 @@ public partial class Inventory : MonoBehaviour
     public GameObject PopupTutorialMenuRef;
     public static Action<int> OnStartPopup;
     bool isMovementTutorials;
-    public GameObject t; 
-    int inSettingsMenuState;
     public bool[] CompletedPopupTutorialsBool;
 
-    public GameObject referenceToQuestDisplay; //to be turned off when a popup tutorial is opened
     
     
     //Cooking Festival
@@ -102,37 +95,21 @@ public partial class Inventory : MonoBehaviour
 
     
     //Starting
-    public GameObject creaturesInSceneReference;
-    public GameObject enemiesInSceneReference;
-    public bool InsideOpenMailCutscene;
 
     //GUIs
-    [Header("Pet GUI")]
-    public GameObject petGUIReference;
-    public GameObject referenceTo_ScalableInventory;
-    public GameObject referenceTo_InventorySlots;
     
 
     
     
     public GameObject MovementTutorialPopupRef;
-    public bool SettingsOption_PopupTutorials;
     
     
-    public GameObject petsReference;
-    public int clickDelayCounterDelay;
     public GameObject RecipeItemInfoPrefab;
     int setupRecipeListCount;
     int portraitNumberCount;
     int portraitNumberCount2;
-    public MMProgressBar referenceToEnemyHPBar_MMProgressBar;
-    public GameObject EscapeSettingsMenuReference;
-    public GameObject referenceToPlayerGUI;
     
         
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
-    public playerStats playerStatsReference;
 
     
     

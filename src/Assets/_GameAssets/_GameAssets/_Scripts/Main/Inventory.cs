@@ -17,13 +17,6 @@ using UnityEngine.Rendering;
 
 public partial class Inventory : MonoBehaviour
 {
-    public int amtMat1Found;
-    public int amtMat2Found;
-    public int amtMat3Found;
-    public string craftingReq1Name;
-    public string craftingReq2Name;
-    public string craftingReq3Name;
-    public TranslationManager TRRef;
 
     bool ManuallyFadeToBlackTemporarilyAfterCutscene;
 
@@ -143,7 +136,6 @@ public partial class Inventory : MonoBehaviour
     public GameObject NaomiCreeperEyesInsideMinesEntranceDuringIntroCutsceneRef;
 
     #region Train Continue Cutscene
-    float savedTrainContinueXSpeed;
     public MoveInCircle WheelAccessory_SteamTrainRef;
     public GameObject RoadZone_EntireSteamTrainRef;
 
@@ -177,7 +169,6 @@ public partial class Inventory : MonoBehaviour
 
     #endregion
 
-    public bool InACutscene;
 
 
     public GameObject DialogChoicesRef;
@@ -187,27 +178,17 @@ public partial class Inventory : MonoBehaviour
     public string dialogChoice2;
     public string dialogChoice3;
 
-    public NPCDialog NPCDialogRef;
 
-    public GameObject t;
-    public bool canSwitchNPCLocation_AfterCutsceneVSRegularDialog;
-    public bool dontTryToSwitchNPCLocation_AfterNextCutscene;
 
-    public GameObject[] ZoneReferences;
 
-    public string PlayerName;
 
     float distanceForDatingKiss;
     public GameObject creaturesInSceneReference_JunctionForIntro;
     public GameObject IntroCowRef2;
 
-    public GameObject npcsInSceneReference;
     public SpriteRenderer FrozenCharacterSpriteRendererRef;
-    public GameObject SkipCutsceneButtonRef;
 
-    public int clickDelayCounterDelay;
 
-    public bool shaking;
 
     public IEnumerator RogerIntroExplosion_IEnumerator()
     {
@@ -384,12 +365,7 @@ public partial class Inventory : MonoBehaviour
         if (IntroCowRef2 != null) { IntroCowRef2.GetComponent<ShakeObject>().StartShaking(1.5f, 0.02f); }
     }
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    List<string> ListOf_StonesForCrafting = new List<string>();
 
     public void ChooseDialogChoice(int dialogChoiceNumber = 0)
     {

@@ -16,21 +16,17 @@ public partial class Inventory : MonoBehaviour
     public int HelpNaomi_7_DialogOptionSelected = 0;
 
 
-    public GameObject[] npcReferencesArray;
 
-    public GameObject referenceTo_ActiveCardSlots;
 
     public float[] sunAtTimeOfDayArray;
 
     public float pitchBlackValue;
 
-    public bool currentlyDoingIntro = false;
 
     public GameObject playerTorchHolderForWeirdCutscenes;
 
     bool forced_IfTrueCantOpenInventoryToFixBugs = false;
 
-    public GameObject referenceToSceneData_Farm;
 
     public GameObject GrandpasOldJournal_TabsRef;
 
@@ -331,15 +327,8 @@ public partial class Inventory : MonoBehaviour
 
     
 
-    [Header("Camera")]
-    public Camera cam;
 
-    [Header("Audio")]
-    public AudioScript referenceAudioScript;
 
-    public GameObject playerReference;
-    public playerStats playerStatsReference;
-    public CharAnimation playerAnimationReference;
 
     public bool playerCanMove = true;
 
@@ -987,8 +976,6 @@ public partial class Inventory : MonoBehaviour
         "Honey"
     };
 
-    public GameObject referenceTo_InventorySlots;
-    public int clickDelayCounterDelay = 15;
 
     
 

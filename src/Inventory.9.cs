@@ -5,7 +5,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using static UnityEngine.Rendering.PostProcessing.SubpixelMorphologicalAntialiasing;
-using UnityEngine.Playables;
 //import name spaces for canvas/ gui random bits
 using UnityEngine.UI;
 using UnityEngine.EventSystems;

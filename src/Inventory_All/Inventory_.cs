@@ -96,7 +96,7 @@ public partial class Inventory : MonoBehaviour
     {
         yield return new WaitForSeconds(waitTime);
 
-        setHotBarInfo(tHotbarLocationSpot, setHighlightedHotBarSpot: true);
+        setHotBarInfo(tHotbarLocationSpot);
     }
 
     private void FixedUpdate()

@@ -10,7 +10,6 @@ using Steamworks;
 using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.U2D;
 using UnityEngine.UI;
 using Object = System.Object;
 using Random = UnityEngine.Random;

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Steamworks;
 using TMPro;
-using DarkTonic.MasterAudio;
 using UnityEngine.SceneManagement;
 using System.Linq;
 //

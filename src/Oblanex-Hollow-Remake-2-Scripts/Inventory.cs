@@ -5,20 +5,10 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using TMPro;
 using System.Linq;
-using AstarPath.APIExtensionMethods;
 using System;
-using static UnityEngine.GraphicsBuffer;
 using Pathfinding;
 using static System.Net.Mime.MediaTypeNames;
-using static UnityEngine.GridBrushBase;
-using static UnityEngine.Rendering.DebugUI;
-using UnityEngine.Rendering.UI;
-using Rewired;
-using UnityEngine.TextCore;
-using Shapes;
 using MoreMountains.Tools;
-using DG.Tweening;
-using FoW;
 using UnityEngine.InputSystem;
 using Newtonsoft.Json;
 using MoreMountains.Feedbacks;
@@ -26,11 +16,7 @@ using MoreMountains.FeedbacksForThirdParty;
 using UnityEngine.Audio;
 using KinematicCharacterController;
 using UnityEngine.Video;
-using UnityEngine.Localization;
-using UnityEngine.Localization.Tables;
-using UnityEngine.Localization.Settings;
 using System.Security.Policy;
-using UnityEngine.Localization.SmartFormat.PersistentVariables;
 
 public partial class Inventory : MonoBehaviour
 {

@@ -7,9 +7,6 @@ using UnityEngine.SceneManagement;
 using Random = UnityEngine.Random;
 using System.Linq;
 using UnityEngine.Rendering;
-using ES3Types;
-using RS;
-using UnityEngine.Networking;
 public partial class Inventory : MonoBehaviour
 {
 //crafting material scanner

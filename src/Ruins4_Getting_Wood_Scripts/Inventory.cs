@@ -484,7 +484,7 @@ public partial class Inventory : MonoBehaviour
     }
 
 
-    public void MakeNPCSwitchToZone(string npcName, string zoneName, Vector3 tempPos, bool moveToPositionEvenIfInZone = false, bool setNPCAsCameraTarget = false, float switchCameraFocusDelayTime = 0, bool alignRotation = true, bool openDoorWhenExitArea = false)
+    public void MakeNPCSwitchToZone(string npcName, string zoneName, Vector3 tempPos, bool moveToPositionEvenIfInZone = false, bool setNPCAsCameraTarget = false, float switchCameraFocusDelayTime = 0, bool alignRotation = true, bool openDoorWhenExitArea = false, bool canWalkDespiteScene = false, bool Dont_Need_ToWaitForYPos = false, float delayBeforeMoving = 0f, bool canStopMoving_IfThereIsADelay = false)
     {
         try
         {

@@ -242,7 +242,7 @@ public partial class Inventory : MonoBehaviour
                     {
                         if (CardBonus_PlantGrowthIncreasesCompostLevels >= 1)
                         {
-                            addPopUpToList("Card Pack", 1, log: true, "Plant Growth Increases Compost Levels.", advisorNotification: true, 215);
+                            addPopUpToList("Card Pack", 1, specialCase: true, "Plant Growth Increases Compost Levels.", noStackAmt: true, 215);
                             int tileX = (int)Mathf.Floor(gameObject.transform.GetChild(childIndex).transform.position.x);
                             int tileZ = (int)Mathf.Floor(gameObject.transform.GetChild(childIndex).transform.position.z);
                             groundGridReference.gridMapSimplifiedNitrogenLevels[tileX, tileZ]++;
@@ -252,7 +252,7 @@ public partial class Inventory : MonoBehaviour
                         }
                         if (CardBonus_VegetablesSkipSproutPhase >= 1)
                         {
-                            addPopUpToList("Card Pack", 1, log: true, "Vegetables Skip Sprout Phase.", advisorNotification: true, 215);
+                            addPopUpToList("Card Pack", 1, specialCase: true, "Vegetables Skip Sprout Phase.", noStackAmt: true, 215);
                             if (gameObject.transform.GetChild(childIndex).GetComponentInChildren<PlantLogic>().totalAgeInDays == 0)
                             {
                                 gameObject.transform.GetChild(childIndex).GetComponentInChildren<PlantLogic>().AgeUpPlantByOneDay();
@@ -260,18 +260,18 @@ public partial class Inventory : MonoBehaviour
                         }
                         if (CardBonus_PlantsSkipNextGrowthPhase >= 1)
                         {
-                            addPopUpToList("Card Pack", 1, log: true, "Plants Skip Next Growth Phase.", advisorNotification: true, 215);
-                            AddToCardQuestValue("Plants Skip Next Growth Phase");
+                            addPopUpToList("Card Pack", 1, specialCase: true, "Plants Skip Next Growth Phase.", noStackAmt: true, 215);
+                            AddToCardQuestValue("Plants Skip Next Growth Phase", 1);
                             gameObject.transform.GetChild(childIndex).GetComponentInChildren<PlantLogic>().AgeUpPlantByOneDay();
                         }
                         if (CardBonus_ChanceForVegetablesToAgeFaster >= 1 && Random.Range(0, 5) == 0)
                         {
-                            addPopUpToList("Card Pack", 1, log: true, "Chance For Vegetables To Age Faster.", advisorNotification: true, 215);
+                            addPopUpToList("Card Pack", 1, specialCase: true, "Chance For Vegetables To Age Faster.", noStackAmt: true, 215);
                             gameObject.transform.GetChild(childIndex).GetComponentInChildren<PlantLogic>().AgeUpPlantByOneDay();
                         }
                         if (BirthdayBuff_ChanceOfFasterVegetablePlantGrowth && Random.Range(0, 101) <= 10)
                         {
-                            addPopUpToList("Birthday", 1, log: true, "Chance Of Faster Vegetable Plant Growth.", advisorNotification: true, 500);
+                            addPopUpToList("Birthday", 1, specialCase: true, "Chance Of Faster Vegetable Plant Growth.", noStackAmt: true, 500);
                             gameObject.transform.GetChild(childIndex).GetComponentInChildren<PlantLogic>().AgeUpPlantByOneDay();
                         }
                         gameObject.transform.GetChild(childIndex).GetComponentInChildren<PlantLogic>().AgeUpPlantByOneDay();
@@ -294,18 +294,18 @@ public partial class Inventory : MonoBehaviour
                     {
                         if (CardBonus_ChanceForTreesToAgeFaster >= 1 && Random.Range(0, 5) == 0)
                         {
-                            addPopUpToList("Card Pack", 1, log: true, "Chance For Trees To Age Faster.", advisorNotification: true, 215);
+                            addPopUpToList("Card Pack", 1, specialCase: true, "Chance For Trees To Age Faster.", noStackAmt: true, 215);
                             stump.AgeUpPlantByOneDay();
                         }
                         if (BirthdayBuff_ChanceOfFasterTreeGrowth && Random.Range(0, 101) <= 10)
                         {
-                            addPopUpToList("Birthday", 1, log: true, "Chance Of Faster Tree Growth.", advisorNotification: true, 500);
+                            addPopUpToList("Birthday", 1, specialCase: true, "Chance Of Faster Tree Growth.", noStackAmt: true, 500);
                             stump.AgeUpPlantByOneDay();
                         }
                     }
                     else if ((stump.isBerryBush || stump.isBush) && CardBonus_ChanceForBushesToAgeFaster >= 1 && Random.Range(0, 5) == 0)
                     {
-                        addPopUpToList("Card Pack", 1, log: true, "Chance For Bushes To Age Faster.", advisorNotification: true, 215);
+                        addPopUpToList("Card Pack", 1, specialCase: true, "Chance For Bushes To Age Faster.", noStackAmt: true, 215);
                         stump.AgeUpPlantByOneDay();
                     }
                     if (noNeighbourNearby)
@@ -603,7 +603,7 @@ public partial class Inventory : MonoBehaviour
                     }
                 }
             }
-            AddToCardQuestValue("Plants Automatically Watered Overnight");
+            AddToCardQuestValue("Plants Automatically Watered Overnight", 1);
         }
         int w = groundGridReference.w;
         int h = groundGridReference.h;
@@ -682,7 +682,7 @@ public partial class Inventory : MonoBehaviour
 
     public void ReceiveGift(string nameOfGift)
     {
-        AddItemToInventory(nameOfGift);
+        AddItemToInventory(nameOfGift, 1);
     }
 
     public void SpawnCreatureWithStork(GameObject obj)
@@ -719,7 +719,7 @@ public partial class Inventory : MonoBehaviour
         }
         bool consumeFromStack = true;
         int amountFed = 1;
-        componentInParent.restore(refToItemData.healHPAmt, refToItemData.healEnergyAmt);
+        componentInParent.restore(refToItemData.healHPAmt, refToItemData.healEnergyAmt, amountFed);
         componentInParent.feedCounter = 0;
         if (componentInParent.fedToday == 0)
         {

@@ -1,23 +1,18 @@
-using Cinemachine;
 using System.Collections.Generic;
 using System.Linq;
 using IngameDebugConsole;
 using KinematicCharacterController;
 using System;
 using UnityEngine;
-using UnityEngine.AI;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using TMPro;
 using UnityEngine.EventSystems;
 using Pathfinding;
-using HeathenEngineering.SteamworksIntegration;
 using Steamworks;
 using Newtonsoft.Json.Bson;
 using UnityEngine.Rendering;
-using DWK_AvatarPortrait_URP;
 using UnityEngine.Video;
-using System.Runtime.InteropServices.WindowsRuntime;
 
 public partial class Inventory : MonoBehaviour
 {

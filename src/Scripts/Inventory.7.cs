@@ -129,7 +129,7 @@ public partial class Inventory : MonoBehaviour{
             }
             MakeNPCSwitchToZone("Argus", "Town Zone", new Vector3(173.3f, 4f, 25.94f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Magnus", "Town Zone", new Vector3(186.17f, 4.92f, 44.98f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Magnus", new Vector3(186.17f, 4.92f, 44.98f), animIDPlayerDialogAnimDependingOn_DialogID: 50504);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Magnus", new Vector3(186.17f, 4.92f, 44.98f), dialogNumber: 50504);
             
 	        completed_Cutscene_PeachGemstoneFruitQuest5 = true; //To only do this cutscene once
             In_Cutscene_PeachGemstoneFruitQuest5 = true;
@@ -180,7 +180,7 @@ public partial class Inventory : MonoBehaviour{
 
             MakeNPCSwitchToZone("Argus", "Town Zone", new Vector3(173.300003f, 4, 25.940000f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Magnus", "Town Zone", new Vector3(186.17f, 4.92f, 44.98f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Magnus", new Vector3(186.17f, 4.92f, 44.98f), animIDPlayerDialogAnimDependingOn_DialogID: 50505);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Magnus", new Vector3(186.17f, 4.92f, 44.98f), dialogNumber: 50505);
 
 
             referenceAudioScript.PlaySong(46);
@@ -235,7 +235,7 @@ public partial class Inventory : MonoBehaviour{
             MakeNPCSwitchToZone("Thomas", "Mountain2 Zone", tempCmdHolder + new Vector3(2.3f, 0, 0), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
 
             MakeNPCSwitchToZone("Finn", "Mountain2 Zone", tempCmdHolder + new Vector3(0, 0, 0), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Finn", tempCmdHolder + new Vector3(0, 0, 0), animIDPlayerDialogAnimDependingOn_DialogID: 50500);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Finn", tempCmdHolder + new Vector3(0, 0, 0), dialogNumber: 50500);
 
             RotateNPC("Pickle", 0);
             RotateNPC("Bradley", 1);
@@ -307,7 +307,7 @@ public partial class Inventory : MonoBehaviour{
             MakeNPCSwitchToZone("Roger", "Mountain2 Zone", tempCmdHolder + new Vector3(3.3f, 0, 0.3f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
 
             MakeNPCSwitchToZone("Noela", "Mountain2 Zone", tempCmdHolder + new Vector3(0, 0, 0), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Noela", tempCmdHolder + new Vector3(0, 0, 0), animIDPlayerDialogAnimDependingOn_DialogID: 50502);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Noela", tempCmdHolder + new Vector3(0, 0, 0), dialogNumber: 50502);
             
             referenceAudioScript.PlaySong(31);
 
@@ -333,7 +333,7 @@ public partial class Inventory : MonoBehaviour{
             MakeNPCSwitchToZone("Mia", "Farm Zone", new Vector3(10.29f, 17f, 39.170002f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Naomi", "Farm Zone", new Vector3(6.29f, 17f, 39.470001f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Noela", "Farm Zone", new Vector3(7.79f, 17f, 39.270001f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Noela", new Vector3(7.79f, 17f, 39.270001f), animIDPlayerDialogAnimDependingOn_DialogID: 50501);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Noela", new Vector3(7.79f, 17f, 39.270001f), dialogNumber: 50501);
 
             RotateNPC("Mia", 0);
             RotateNPC("Naomi", 1);
@@ -366,7 +366,7 @@ public partial class Inventory : MonoBehaviour{
 
             MakeNPCSwitchToZone("Mia", "Forest2 Zone", new Vector3(138.110001f, 14f, 67.55f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Noela", "Forest2 Zone", new Vector3(139.710007f, 14f, 67.55f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Noela", new Vector3(139.710007f, 14f, 67.55f), animIDPlayerDialogAnimDependingOn_DialogID: 50500);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Noela", new Vector3(139.710007f, 14f, 67.55f), dialogNumber: 50500);
             referenceAudioScript.PlaySong(31);
 
             RotateNPC("Mia", 1);
@@ -397,7 +397,7 @@ public partial class Inventory : MonoBehaviour{
             MakeItSoNPCCanWalk("Aderly");
 
             MakeNPCSwitchToZone("Aderly", "NPC Homes2 Zone", new Vector3(2410, 10, 1.78f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(2410, 10, 1.78f), animIDPlayerDialogAnimDependingOn_DialogID: 50502);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(2410, 10, 1.78f), dialogNumber: 50502);
 
             referenceAudioScript.PlaySong(51);
 
@@ -430,7 +430,7 @@ public partial class Inventory : MonoBehaviour{
 
             MakeNPCSwitchToZone("Munger", "Farm Zone", new Vector3(88.42f, 10, 38.3f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Aderly", "Farm Zone", new Vector3(85.92f, 10, 38.3f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(85.92f, 10, 38.3f), animIDPlayerDialogAnimDependingOn_DialogID: 50503);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(85.92f, 10, 38.3f), dialogNumber: 50503);
             
             referenceAudioScript.PlaySong(51);
 
@@ -461,7 +461,7 @@ public partial class Inventory : MonoBehaviour{
 
             MakeNPCSwitchToZone("Gertrude", "Town Zone", new Vector3(135f, 8, 38.18f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Aderly", "Town Zone", new Vector3(137, 8, 38.18f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(137, 8, 38.18f), animIDPlayerDialogAnimDependingOn_DialogID: 50504);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(137, 8, 38.18f), dialogNumber: 50504);
 
             referenceAudioScript.PlaySong(51);
 
@@ -496,7 +496,7 @@ public partial class Inventory : MonoBehaviour{
 
             MakeNPCSwitchToZone("Noela", "Forest2 Zone", new Vector3(139.23f, 14f, 66.85f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Aderly", "Forest2 Zone", new Vector3(137.43f, 14f, 66.85f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(137.43f, 14, 66.85f), animIDPlayerDialogAnimDependingOn_DialogID: 50505);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Aderly", new Vector3(137.43f, 14, 66.85f), dialogNumber: 50505);
             
             referenceAudioScript.PlaySong(51);
 
@@ -528,7 +528,7 @@ public partial class Inventory : MonoBehaviour{
             MakeItSoNPCCanWalk("Mia");
 
             MakeNPCSwitchToZone("Mia", "Farm Zone", new Vector3(76.51f, 10.76f, 35.55f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Mia", new Vector3(76.51f, 10.76f, 35.55f), animIDPlayerDialogAnimDependingOn_DialogID: 50500);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Mia", new Vector3(76.51f, 10.76f, 35.55f), dialogNumber: 50500);
             referenceAudioScript.PlaySong(31);
 
             RotateNPC("Mia", 1);
@@ -587,7 +587,7 @@ public partial class Inventory : MonoBehaviour{
 
             MakeNPCSwitchToZone("Bradley", "Town Zone", new Vector3(295.899994f, 0, 21.77f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Byron", "Town Zone", new Vector3(294.399994f, 0, 21.77f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Byron", new Vector3(294.399994f, 0, 21.77f), animIDPlayerDialogAnimDependingOn_DialogID: 50500);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Byron", new Vector3(294.399994f, 0, 21.77f), dialogNumber: 50500);
 
             referenceAudioScript.PlaySong(31);
 
@@ -628,7 +628,7 @@ public partial class Inventory : MonoBehaviour{
             MakeNPCSwitchToZone("Rufus", "NPC Homes Zone", new Vector3(161.100006f, 10, 2.249f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Rose", "NPC Homes Zone", new Vector3(161.990005f, 10f, 1.5f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Byron", "NPC Homes Zone", new Vector3(159.440002f, 10, 1.72f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Byron", new Vector3(159.440002f, 10, 1.72f), animIDPlayerDialogAnimDependingOn_DialogID: 50501);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Byron", new Vector3(159.440002f, 10, 1.72f), dialogNumber: 50501);
 
             referenceAudioScript.PlaySong(31);
 
@@ -658,7 +658,7 @@ public partial class Inventory : MonoBehaviour{
 
             MakeNPCSwitchToZone("Bradley", "Shop Zone", new Vector3(691.190002f, 10, 5.68f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: false, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
             MakeNPCSwitchToZone("Byron", "Shop Zone", new Vector3(689.69f, 10, 5.68f), canWalkDespiteScene: true, Dont_Need_ToWaitForYPos: true, delayBeforeMoving: 0f, canStopMoving_IfThereIsADelay: true);
-            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Byron", new Vector3(689.69f, 10, 5.68f), animIDPlayerDialogAnimDependingOn_DialogID: 50502);
+            MakeNPCWanderToSpecificLocation_ThenTriggerDialogWithPlayer("Byron", new Vector3(689.69f, 10, 5.68f), dialogNumber: 50502);
 
             referenceAudioScript.PlaySong(31);
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
-using ExtraTypes;
-using ExtensionMethods;
 
 public partial class Inventory : MonoBehaviour
 {

@@ -47,7 +47,7 @@ public partial class Inventory : MonoBehaviour
         }
 
 
-        CheckFor_SwitchingNPCLocation_MASTER(rewardMissionIfNeeded: true, newDay: true, droppedOutTemporarilySpecificNPC: tNPCName);
+        CheckFor_SwitchingNPCLocation_MASTER(tempOnlyWorksForThisNPC: true, tempOnlyWorksForThisNPC_Name: tNPCName, wasBombRepath: true);
     }
 
     void RotateNPC(string tNPCName, int tRotDir)

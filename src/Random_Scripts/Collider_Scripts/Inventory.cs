@@ -6,7 +6,6 @@ using IngameDebugConsole;
 #if UNITY_EDITOR
 using UnityEditor;
 #endif
-using Aura2API;
 using UnityEngine.SceneManagement;
 using Pathfinding;
 using Pathfinding.RVO;

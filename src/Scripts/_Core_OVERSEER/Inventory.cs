@@ -11,7 +11,6 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Rendering.PostProcessing;
 
 using TMPro;
-using JetBrains.Annotations;
 using UnityEngine.EventSystems;
 using System.Reflection.Emit;
 

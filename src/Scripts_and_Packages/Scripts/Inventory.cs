@@ -1,11 +1,9 @@
-using URS;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.AI;
 using UnityEngine.EventSystems;
 using UnityEngine.Rendering.PostProcessing;
 using TMPro;
@@ -13,16 +11,13 @@ using TMPro;
 using MoreMountains.Tools;
 using MoreMountains.Feedbacks;
 
-using AFPSCounter;
 using System.Linq;
 
 using Steamworks;
 using IngameDebugConsole;
 using LeTai.Asset.TranslucentImage.Demo;
-using UI_Dark_Tooltip;
 
 //New Input System
-using UnityEngine.InputSystem.OnScreen;
 //New Input System
 
 using Pathfinding;
@@ -769,7 +764,7 @@ public partial class Inventory : MonoBehaviour
             referenceTo_Intro_Truck_FrontWheels.GetComponent<LocalRotation>().enabled = false;
             referenceTo_Intro_Truck_BackWheels.GetComponent<LocalRotation>().enabled = false;
             doingIntroCutscene = true;
-            SetGameStateToDialog(lookAtPlayer: true);
+            SetGameStateToDialog(true);
             RoadBlockadeBoundaryRef.SetActive(true);
             RoadBlockadeBoundary2Ref.SetActive(true);
             introCutsceneTruckRef.GetComponent<AutoMoveAndRotate>().moveUnitsPerSecond.value.z = 0.0f;

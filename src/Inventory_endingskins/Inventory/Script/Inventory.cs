@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.Rendering.PostProcessing;
 using TMPro;
 using UnityEngine.UI;
-using UnityEngine.Networking;
 using UnityEngine.SceneManagement;
 using UnityEngine.Video;
 using System.Net.Mail;

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Pathfinding;
 using UnityEngine.UI;
-using SYLELIX_ANIMATION_SYSTEM_3_5_23;
-using GogoGaga.OptimizedRopesAndCables;
 using KinematicCharacterController;
 using TMPro;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 //This script manages building hours, (additional things added later during development)
 
-public class Inventory : MonoBehaviour
+public partial class Inventory : MonoBehaviour
 {
     private float requiredHeartLevelToEnterBedroom = 0; //This will return as float when done from (maybe) two difference scripts states this is one of those scripts.
 

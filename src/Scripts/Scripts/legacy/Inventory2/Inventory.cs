@@ -547,7 +547,7 @@ public partial class Inventory : MonoBehaviour
     }
 
     public void UnPauseEverything() {
-        if (GameUtility.GlobalState == GameUtility.State.TitleScreen) {
+        if (GameUtility.GlobalState == GlobalState.TitleScreen) {
             return; //A. Because everything is already active on the title screen. And B. It would mess other stuff up.
         }
 

@@ -1,12 +1,10 @@
 using UnityEngine;
-using UnityEngine.AI;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Newtonsoft.Json;
 using Pathfinding;
 using static YourCommonTools.CleanString;
 using Newtonsoft.Json.Linq;
-using StinkySteak.GlobalBuildingSystem.Protoype;
 using static YourCommonTools.TilemapExtensions;
 
 

@@ -9,7 +9,7 @@ using Obvetor.NPCWalkingUp;
 
 
 
-public class SavedGameData : MonoBehaviour
+public partial class SavedGameData : MonoBehaviour
 {
     public void DoLoad(string tempName)
     {

@@ -65,6 +65,7 @@ public class TranslationManager : MonoBehaviour
     
     public enum Language
     {
+        UNDEFINED = -1,
         English,
         French,
         Italian,
@@ -94,7 +95,8 @@ public class TranslationManager : MonoBehaviour
         TraditionalChinese,
         Turkish,
         Ukrainian,
-        Vietnamese
+        Vietnamese,
+        Croatian
     }
     public void SetLanguageFormSettings(int tEnumInt)
     {

@@ -7,18 +7,11 @@ using UnityEngine.UI;
 using MoreMountains.Feedbacks;
 using UnityEngine.EventSystems;
 using Pathfinding;
-using UnityEngine.Playables;
 using Newtonsoft.Json;
 using System.Linq;
 using UnityEngine.Rendering.PostProcessing;
-using UnityEngine.Video;
-using Rewired.Integration.UnityUI;
-using static StageGameManager;
 using Torvatra.WelroRex;
-using static InteractableWaterLilies;
 using UnityEngine.Rendering;
-using UnityEngine.TextCore;
-using static StationAnimatorScript;
 using static PlantLogic;
 using System.Linq.Expressions;
 

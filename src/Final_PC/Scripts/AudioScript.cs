@@ -1,9 +1,7 @@
-using Aura2API;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Audio;
-using UnityEngine.Playables;
 
 
 //Called By                                     Called Method                                       Calls
@@ -23,7 +21,7 @@ using UnityEngine.Playables;
 
 
 
-public class AudioScript : MonoBehaviour {
+public partial class AudioScript : MonoBehaviour {
 
     float enemySFXMultiplier = 0.5f;
 

@@ -86,7 +86,7 @@ public class GameSettingsExtention : MonoBehaviour
         inst = this;
 
         var t = Application.persistentDataPath + "/" + (ControllerDetector.isSteamDeck ? "steamDecksettingsData.txt" : "pcsettingsData.txt");
-        var product = inv.isDemo ? ProductSKUType.Demo : ProductSKUType.Fullgame;
+        var product = inv.isDemo ? ProductSKUType.Demo : ProductSKUType.Full;
 
         if (ControllerDetector.isSteamDeck)
         {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Newtonsoft.Json;
-using FFU;
 
 public partial class SavedGameData : MonoBehaviour
 {

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class GameLoopHelper : MonoBehaviour
+public partial class GameLoopHelper : MonoBehaviour
 {
     [SerializeField] private Inventory inventory;
 

@@ -1,13 +1,8 @@
 using System;
 using UnityEngine;
 using System.Xml.Serialization;
-using DevionGames;
-using Invector;
-using Invector.vCharacterController;
-using Invector.vCharacterController.vActions;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.Controls;
-using Invector.vItemManager;
 using MoreMountains.Tools;
 using TMPro;
 using Newtonsoft.Json;

@@ -41,33 +41,6 @@ public partial class RepairThis : MonoBehaviour
     public int fuelAmt;
     public int fuelLossCounter;
     public Types Type;
-    public enum Types
-    {
-        RepairableBeachBridge,
-        WorkingBeachBridge,
-        RepairableMountainBridge,
-        WorkingMountainBridge,
-        RepairableShippingBin,
-        WorkingShippingBin,
-        MapMysteryBox,
-        MineElevator1,
-        MineElevator2,
-        MineElevator3,
-        GCTicketCrane,
-        GCTicketCraneButton,
-        Button,
-        Television,
-        BusTicketCrane,
-        MineCartCrane,
-        Concerttv,
-        ConcertSpotlight,
-        glampingCrane,
-        InteriorInteractables,
-        pinesTicketCrane,
-        TaxCrane,
-        GCVendingMachine,
-        GemstoneFruitSlot
-    }
 
     public RacingLogic.raceTypes raceType;
     public int TicketCraneButtonNumber;

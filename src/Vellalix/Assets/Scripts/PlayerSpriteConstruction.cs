@@ -19,12 +19,6 @@ public partial class PlayerSpriteConstruction : MonoBehaviour
 
     public bool wearingHat;
 
-    public enum playerType
-    {
-        Player,
-        Npc
-    }
-
     //components
     public SpriteMaker SpriteMakerReference;
     public SpriteRenderer SpriteRendererReference;

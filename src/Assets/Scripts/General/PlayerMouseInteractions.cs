@@ -1,17 +1,13 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.UI.Extensions;
 using UnityEngine.UI;
 using TMPro;
 using MoreMountains.Feedbacks;
 using UnityEngine.EventSystems;
 using Pathfinding.Examples;
 using Pathfinding;
-using Febucci.UI;
-using AYellowpaper.SerializedCollections;
 using System.Xml.Serialization;
 //Starter's tutorial
-using StarterAssets;
 
 
 public partial class PlayerMouseInteractions : MonoBehaviour

@@ -1,11 +1,9 @@
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Pathfinding;
-using Unity.Profiling;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.UI;
-using UnityEngine.UIElements;
 
 public partial class CharAnimation : MonoBehaviour
 {
@@ -553,7 +551,7 @@ public partial class CharAnimation : MonoBehaviour
                                 if(inv.gameState != 900)
                                 {
                                     inv.PlayerClickedOnTree((rockHitBaseDamage * 10) + Random.Range(-5, 5), tempHitCriticalHit, true);
-                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), specialTempPos + new Vector3(0, 0.2f, 0), Quaternion.identity);
+                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect") as GameObject, specialTempPos + new Vector3(0, 0.2f, 0), Quaternion.identity);
                                     inv.IncreasePlayerSkill(1);
                                     if (inv.savedInteractionGameObject != null) { LoggingSpecial_Tornado(specialTempPos, inv.savedInteractionGameObject.transform.position); }
                                 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using AO;
 using UnityEngine.UI;
 using TMPro;
 using System.Linq;

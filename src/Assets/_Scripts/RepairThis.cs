@@ -1863,7 +1863,7 @@ public partial class RepairThis : MonoBehaviour
 
 									inv.referenceTo_RacingLogic.ClickedOn(this.raceType);
 
-									this.westButtonInput.IgnoreEverything = true;
+									westButtonInput.IgnoreEverything = true;
 
 									inv.clickDelayCounter = 0;
 									inv.PlayerInputControllerRef.ManuallyTurnOffButtonsHeldDown();
@@ -1874,7 +1874,7 @@ public partial class RepairThis : MonoBehaviour
 
 									inv.referenceAudioScript.PlaySFX("Spend Money");
 
-									this.westButtonInput.IgnoreEverything = true;
+									westButtonInput.IgnoreEverything = true;
 
 									inv.referenceTo_RacingLogic.ClickedOn(this.raceType);
 

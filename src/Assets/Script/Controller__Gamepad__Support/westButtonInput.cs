@@ -143,7 +143,7 @@ public class westButtonInput : MonoBehaviour
 				InputUtility.OnDisplayMultiHint?.Invoke(KeyCodeContentPairs[1]);
 				if (NewInputSecondAttempt.inst.RightJoystickPress_Input)
 				{
-					inv.ToggleBeingMountedRidingPet(disableSounds: false);
+					inv.ToggleBeingMountedRidingPet(UnmountOnly: false);
 				}
 			}
 			else if (InputUtility.ClosestCreature(inv.playerReference.transform.position, inv.SmartInteractionRange, out var creature))
@@ -297,7 +297,7 @@ public class westButtonInput : MonoBehaviour
 					inv.RotateTowardsObject(componentInChildren.transform.gameObject);
 					if (inv.CardBonus_HoeConserveEnergy >= 1 && UnityEngine.Random.Range(0, 4) == 0)
 					{
-						inv.addPopUpToList("Hoe", 1, prioritize: true, "Hoe Conserve Energy.");
+						inv.addPopUpToList("Hoe", 1, specialCase: true, "Hoe Conserve Energy.");
 					}
 					else
 					{
@@ -388,7 +388,7 @@ public class westButtonInput : MonoBehaviour
 					inv.RotateTowardsObject(componentInChildren.transform.gameObject);
 					if (inv.CardBonus_PickaxeConserveEnergy >= 1 && UnityEngine.Random.Range(0, 4) == 0)
 					{
-						inv.addPopUpToList("Pickaxe", 1, prioritize: true, "Pickaxe Conserve Energy.");
+						inv.addPopUpToList("Pickaxe", 1, specialCase: true, "Pickaxe Conserve Energy.");
 					}
 					else
 					{
@@ -412,7 +412,7 @@ public class westButtonInput : MonoBehaviour
 			inv.RotateTowardsObject(rock.transform.parent.gameObject);
 			if (inv.CardBonus_PickaxeConserveEnergy >= 1 && UnityEngine.Random.Range(0, 4) == 0)
 			{
-				inv.addPopUpToList("Pickaxe", 1, prioritize: true, "Pickaxe Conserve Energy.");
+				inv.addPopUpToList("Pickaxe", 1, specialCase: true, "Pickaxe Conserve Energy.");
 			}
 			else
 			{
@@ -454,7 +454,7 @@ public class westButtonInput : MonoBehaviour
 					interactable.isTapped = true;
 					interactable.LoadingSetSpriteBasedOnAge();
 					inv.referenceAudioScript.PlaySFX("Pickup Item");
-					inv.addPopUpToList("Tapping Bucket", 0, prioritize: true, "Placed Tapping Bucket!");
+					inv.addPopUpToList("Tapping Bucket", 0, specialCase: true, "Placed Tapping Bucket!");
 					ItemData itemData = null;
 					itemData = inv.referenceTo_InventorySlots.transform.GetChild(inv.hotbarLocation).gameObject.transform.GetComponentInChildren<ItemData>();
 					if (itemData.stackAmt <= 1)
@@ -503,7 +503,7 @@ public class westButtonInput : MonoBehaviour
 						inv.RotateTowardsObject(componentInChildren.transform.gameObject);
 						if (inv.CardBonus_AxeConserveEnergy >= 1 && UnityEngine.Random.Range(0, 4) == 0)
 						{
-							inv.addPopUpToList("Axe", 1, prioritize: true, "Axe Conserve Energy.");
+							inv.addPopUpToList("Axe", 1, specialCase: true, "Axe Conserve Energy.");
 						}
 						else
 						{
@@ -526,7 +526,7 @@ public class westButtonInput : MonoBehaviour
 			inv.RotateTowardsObject(interactable.transform.parent.gameObject);
 			if (inv.CardBonus_AxeConserveEnergy >= 1 && UnityEngine.Random.Range(0, 4) == 0)
 			{
-				inv.addPopUpToList("Axe", 1, prioritize: true, "Axe Conserve Energy.");
+				inv.addPopUpToList("Axe", 1, specialCase: true, "Axe Conserve Energy.");
 			}
 			else
 			{
@@ -661,7 +661,7 @@ public class westButtonInput : MonoBehaviour
 		}
 		if (inv.hotbarItemName.Contains("Throwing Ball"))
 		{
-			if (inv.TryThrowingBall(IsController: false))
+			if (inv.TryThrowingBall(isSpecial: false))
 			{
 				inv.clickDelayCounter = 0;
 			}
@@ -818,7 +818,7 @@ public class westButtonInput : MonoBehaviour
 			}
 			else
 			{
-				inv.addPopUpToList("Player Face", 1, prioritize: true, "Sorry! You can only list 3 Livestock in a day.");
+				inv.addPopUpToList("Player Face", 1, specialCase: true, "Sorry! You can only list 3 Livestock in a day.");
 				inv.clickDelayCounter = -10;
 			}
 		}
@@ -866,7 +866,7 @@ public class westButtonInput : MonoBehaviour
 			}
 			else
 			{
-				inv.addPopUpToList("Player Face", 1, prioritize: true, "Sorry! You can only list 3 Items for Auction in a day.");
+				inv.addPopUpToList("Player Face", 1, specialCase: true, "Sorry! You can only list 3 Items for Auction in a day.");
 				inv.clickDelayCounter = -10;
 			}
 		}
@@ -1022,16 +1022,16 @@ public class westButtonInput : MonoBehaviour
 			{
 				if (component.hasDialogInDemo)
 				{
-					component.TalkToNPC(fromMapWithMongo: false, "");
+					component.TalkToNPC(gaveGift: false, "");
 				}
 				else
 				{
-					component.TalkToNPC(fromMapWithMongo: false, "", null, onlyStartWithThis: true, 9);
+					component.TalkToNPC(gaveGift: false, "", null, isCutscene: true, 9);
 				}
 			}
 			else
 			{
-				component.TalkToNPC(fromMapWithMongo: false, "");
+				component.TalkToNPC(gaveGift: false, "");
 			}
 			inv.clickDelayCounter = -15;
 		}
@@ -1111,7 +1111,7 @@ public class westButtonInput : MonoBehaviour
 				InputUtility.OnDisplayMultiHint?.Invoke(KeyCodeContentPairs[1]);
 				if (NewInputSecondAttempt.inst.RightJoystickPress_Input)
 				{
-					inv.ToggleBeingMountedRidingPet(disableSounds: false);
+					inv.ToggleBeingMountedRidingPet(UnmountOnly: false);
 					mountedPet = creature;
 				}
 			}
@@ -1471,7 +1471,7 @@ public class westButtonInput : MonoBehaviour
 			}
 			if (inv.isDemo && inv.Return_Collectionist_ListOf_CookingContainers().Contains(item.itemName))
 			{
-				inv.addPopUpToList(item.itemName, 1, prioritize: true, "Not available in the Demo.");
+				inv.addPopUpToList(item.itemName, 1, specialCase: true, "Not available in the Demo.");
 				inv.referenceAudioScript.PlaySFX("Pickaxe Denied");
 				inv.clickDelayCounter = 0;
 				return;
@@ -1483,13 +1483,13 @@ public class westButtonInput : MonoBehaviour
 				{
 					if (!inv.TaiyakiStand_Week_Array[inv.dayOfTheWeek_Number])
 					{
-						inv.addPopUpToList("Vincent", 1, prioritize: true, inv.TRRef.T("The Taiyaki Stand is Closed on") + " " + inv.dayOfTheWeek_Full + inv.TRRef.T("'s."));
+						inv.addPopUpToList("Vincent", 1, specialCase: true, inv.TRRef.T("The Taiyaki Stand is Closed on") + " " + inv.dayOfTheWeek_Full + inv.TRRef.T("'s."));
 						inv.clickDelayCounter = 0;
 						return;
 					}
 					if (!inv.TaiyakiStand_Hours_Array[inv.timeHour])
 					{
-						inv.addPopUpToList("Vincent", 1, prioritize: true, inv.TRRef.T("The Taiyaki Stand is Open from") + " " + inv.TaiyakiStand_OpeningTime.ToString() + inv.TRRef.T("am, to") + " " + (inv.TaiyakiStand_ClosingTime - 12).ToString() + inv.TRRef.T("pm."));
+						inv.addPopUpToList("Vincent", 1, specialCase: true, inv.TRRef.T("The Taiyaki Stand is Open from") + " " + inv.TaiyakiStand_OpeningTime.ToString() + inv.TRRef.T("am, to") + " " + (inv.TaiyakiStand_ClosingTime - 12).ToString() + inv.TRRef.T("pm."));
 						inv.clickDelayCounter = 0;
 						return;
 					}
@@ -1508,7 +1508,7 @@ public class westButtonInput : MonoBehaviour
 				{
 					if (inv.isDemo)
 					{
-						inv.addPopUpToList("Player Face", 1, prioritize: true, "This Upgrade isn't available in the Demo..");
+						inv.addPopUpToList("Player Face", 1, specialCase: true, "This Upgrade isn't available in the Demo..");
 						return;
 					}
 					inv.playerStatsReference.spendMoney(num);
@@ -1523,7 +1523,7 @@ public class westButtonInput : MonoBehaviour
 				{
 					if (inv.isDemo)
 					{
-						inv.addPopUpToList("Player Face", 1, prioritize: true, "This Upgrade isn't available in the Demo..");
+						inv.addPopUpToList("Player Face", 1, specialCase: true, "This Upgrade isn't available in the Demo..");
 						return;
 					}
 					inv.playerStatsReference.spendMoney(num);
@@ -1540,7 +1540,7 @@ public class westButtonInput : MonoBehaviour
 				}
 				if (inv.CardBonus_VendingMachinePartialRefunds >= 1)
 				{
-					inv.addPopUpToList("Card Pack", 1, prioritize: true, "Vending Machine Partial Refunds.");
+					inv.addPopUpToList("Card Pack", 1, specialCase: true, "Vending Machine Partial Refunds.");
 					if (item.transform.parent != null && item.transform.parent.name.Contains("Vending"))
 					{
 						inv.playerStatsReference.addMoney((int)((float)item.price * 0.25f));
@@ -1557,7 +1557,7 @@ public class westButtonInput : MonoBehaviour
 					{
 						if (inv.CardBonus_GetDoubleFromNextVendingMachine >= 1)
 						{
-							inv.addPopUpToList("Scratch Card Pack", 1, prioritize: true, "Get Double From Next Vending Machine.");
+							inv.addPopUpToList("Scratch Card Pack", 1, specialCase: true, "Get Double From Next Vending Machine.");
 							inv.AddToCardQuestValue("Get Double From Next Vending Machine");
 							StartCoroutine(inv.BuyFromVendingMachineCardPack("Scratch Card Pack"));
 						}
@@ -1570,7 +1570,7 @@ public class westButtonInput : MonoBehaviour
 						{
 							if (inv.CardBonus_GetDoubleFromNextVendingMachine >= 1)
 							{
-								inv.addPopUpToList("Card Pack", 1, prioritize: true, "Get Double From Next Vending Machine.");
+								inv.addPopUpToList("Card Pack", 1, specialCase: true, "Get Double From Next Vending Machine.");
 								inv.AddToCardQuestValue("Get Double From Next Vending Machine");
 								StartCoroutine(inv.BuyFromVendingMachineCardPack("Uncommon Card Pack"));
 							}
@@ -1580,7 +1580,7 @@ public class westButtonInput : MonoBehaviour
 						{
 							if (inv.CardBonus_GetDoubleFromNextVendingMachine >= 1)
 							{
-								inv.addPopUpToList("Card Pack", 1, prioritize: true, "Get Double From Next Vending Machine.");
+								inv.addPopUpToList("Card Pack", 1, specialCase: true, "Get Double From Next Vending Machine.");
 								inv.AddToCardQuestValue("Get Double From Next Vending Machine");
 								StartCoroutine(inv.BuyFromVendingMachineCardPack("Rare Card Pack"));
 							}
@@ -1590,7 +1590,7 @@ public class westButtonInput : MonoBehaviour
 						{
 							if (inv.CardBonus_GetDoubleFromNextVendingMachine >= 1)
 							{
-								inv.addPopUpToList("Card Pack", 1, prioritize: true, "Get Double From Next Vending Machine.");
+								inv.addPopUpToList("Card Pack", 1, specialCase: true, "Get Double From Next Vending Machine.");
 								inv.AddToCardQuestValue("Get Double From Next Vending Machine");
 								StartCoroutine(inv.BuyFromVendingMachineCardPack("Mega Card Pack"));
 							}
@@ -1600,7 +1600,7 @@ public class westButtonInput : MonoBehaviour
 						{
 							if (inv.CardBonus_GetDoubleFromNextVendingMachine >= 1)
 							{
-								inv.addPopUpToList("Card Pack", 1, prioritize: true, "Get Double From Next Vending Machine.");
+								inv.addPopUpToList("Card Pack", 1, specialCase: true, "Get Double From Next Vending Machine.");
 								inv.AddToCardQuestValue("Get Double From Next Vending Machine");
 								StartCoroutine(inv.BuyFromVendingMachineCardPack("Card Pack"));
 							}
@@ -1612,7 +1612,7 @@ public class westButtonInput : MonoBehaviour
 				{
 					if (inv.CardBonus_GetDoubleFromNextVendingMachine >= 1)
 					{
-						inv.addPopUpToList("Card Pack", 1, prioritize: true, "Get Double From Next Vending Machine.");
+						inv.addPopUpToList("Card Pack", 1, specialCase: true, "Get Double From Next Vending Machine.");
 						inv.AddToCardQuestValue("Get Double From Next Vending Machine");
 						StartCoroutine(inv.BuyFromVendingMachine(item.itemName, item.transform.GetComponent<ItemData>().IsAnimalVendingMachine, item.transform.GetComponent<ItemData>().genderOption));
 					}
@@ -1704,7 +1704,7 @@ public class westButtonInput : MonoBehaviour
 								num3 = 1;
 							}
 							inv.playerStatsReference.addMoney(num3);
-							inv.addPopUpToList("Card Pack", 1, prioritize: true, inv.TRRef.T("$") + num3 + " " + inv.TRRef.T("Small Refund On All Purchases."));
+							inv.addPopUpToList("Card Pack", 1, specialCase: true, inv.TRRef.T("$") + num3 + " " + inv.TRRef.T("Small Refund On All Purchases."));
 						}
 					}
 					inv.referenceAudioScript.PlaySFX("Buy Item 2");
@@ -1778,7 +1778,7 @@ public class westButtonInput : MonoBehaviour
 		int num3 = 0;
 		if (inv.CardBonus_MoreEffectiveFood >= 1)
 		{
-			inv.addPopUpToList("Card Pack", 1, prioritize: true, "More Effective Food.");
+			inv.addPopUpToList("Card Pack", 1, specialCase: true, "More Effective Food.");
 			num2 = tItemDataForFunction.healHPAmt / 2;
 			num3 = tItemDataForFunction.healEnergyAmt / 2;
 		}
@@ -1825,12 +1825,12 @@ public class westButtonInput : MonoBehaviour
 		component.ChanceToPoop();
 		if (inv.CardBonus_FarmAnimalPoopsMore >= 1)
 		{
-			inv.addPopUpToList("Card Pack", 1, prioritize: true, "Farm Animal Poops More.");
+			inv.addPopUpToList("Card Pack", 1, specialCase: true, "Farm Animal Poops More.");
 			component.ChanceToPoop();
 		}
 		if (inv.CardBonus_DoublePoop >= 1)
 		{
-			inv.addPopUpToList("Card Pack", 1, prioritize: true, "Double Poop.");
+			inv.addPopUpToList("Card Pack", 1, specialCase: true, "Double Poop.");
 			component.Poop();
 			component.Poop();
 		}
@@ -1962,7 +1962,7 @@ public class westButtonInput : MonoBehaviour
 		}
 		if (inv.CardBonus_RecycleNextFoodEaten >= 1)
 		{
-			inv.addPopUpToList("Card Pack", 1, prioritize: true, "Recycle Next Food Eaten.");
+			inv.addPopUpToList("Card Pack", 1, specialCase: true, "Recycle Next Food Eaten.");
 			inv.AddToCardQuestValue("Recycle Next Food Eaten");
 			flag2 = false;
 		}
@@ -2133,7 +2133,7 @@ public class westButtonInput : MonoBehaviour
 			{
 				if (inv.CardBonus_AnimalBrushIsMoreEffective >= 1)
 				{
-					inv.addPopUpToList("Card Pack", 1, prioritize: true, "Animal Brush Is More Effective.");
+					inv.addPopUpToList("Card Pack", 1, specialCase: true, "Animal Brush Is More Effective.");
 					component2.ChangeHappiness(3);
 					component2.IncreasePetSkill(3);
 					component2.IncreasePetSkill(3);
@@ -2272,7 +2272,7 @@ public class westButtonInput : MonoBehaviour
 			inv.AddReactionEffect(gameObject.transform.gameObject, Inventory.ReactionEffectTypes.Heart);
 			if (inv.CardBonus_MilkingMoreEffective >= 1)
 			{
-				inv.addPopUpToList("Card Pack", 1, prioritize: true, "Milking More Effective.");
+				inv.addPopUpToList("Card Pack", 1, specialCase: true, "Milking More Effective.");
 				inv.AddReactionEffect(gameObject.transform.gameObject, Inventory.ReactionEffectTypes.Heart);
 				inv.AddReactionEffect(gameObject.transform.gameObject, Inventory.ReactionEffectTypes.Heart);
 				component.ChangeHappiness(6);
@@ -2301,7 +2301,7 @@ public class westButtonInput : MonoBehaviour
 		int num = 0;
 		if (inv.CardBonus_LargerMilk >= 1)
 		{
-			inv.addPopUpToList("Card Pack", 1, prioritize: true, "Larger Milk.");
+			inv.addPopUpToList("Card Pack", 1, specialCase: true, "Larger Milk.");
 			num++;
 		}
 		int num2 = 0;

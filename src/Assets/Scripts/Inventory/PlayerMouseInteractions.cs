@@ -935,7 +935,7 @@ public partial class PlayerMouseInteractions : MonoBehaviour
             {
                 if (inv.clickDelayCounter > inv.clickDelayCounterDelay)
                 {
-                    if (inv.playerStatsReference.playerState.Equals(playerStats.playerStates.Nothing) && !inv.itemIsPickedUp && inv.charAnimationReference.CheckIfCurrentlyDoingAnimation() && inv.playerStatsReference.fishingState == playerStats.fishingStates.NoFishing)
+                    if (inv.playerStatsReference.playerState.Equals(playerStats.playerStates.Nothing) && !inv.itemIsPickedUp && inv.charAnimationReference.CheckIfCurrentlyDoingAnimation() && inv.playerStatsReference.fishingState == playerStats.fishingStates.Nothing)
                     {
                         if (inv.hotbarItemName.Contains("Watering Can") && !inv.OverUI)
                         {

@@ -10,23 +10,6 @@ public partial class CreatureSpriteConstruction : MonoBehaviour
 {
 	#region INITIALIZATION
 
-	public Texture2D[] constructionTextureArray;
-	public Texture2D[] textureArrayReference;
-
-	public Inventory inv;
-
-	Color[] colorArray;
-
-	Texture2D tempTexture;
-
-	Sprite tempSprite;
-
-	private SpriteMaker SpriteMakerReference;
-	public CreatureStats CreatureStatsReference;
-	public SpriteRenderer SpriteRendererReference;
-
-	private creatureAnimation CreatureAnimationReference;
-
 	#endregion
 
 	#region SPRITECONSTRUCTION

@@ -2,14 +2,6 @@ using UnityEngine;
 
 public partial class CreatureSpriteConstruction : MonoBehaviour
 {
-    public Texture2D[] constructionTextureArray;
-    public Texture2D[] textureArrayReference;
-    private Color[] colorArray;
-    private Texture2D tempTexture;
-    private Sprite tempSprite;
-    private SpriteMaker SpriteMakerReference;
-    public CreatureStats CreatureStatsReference;
-    private creatureAnimation CreatureAnimationReference;
 
     public void SetColors_Rooster()
     {

@@ -7,39 +7,6 @@ using UnityEngine.UI;
 
 public partial class enemyStats : MonoBehaviour
 {
-    public enum EnemyTypes
-    {
-        Normal,
-        Bat,
-        Bird,
-        Wolf,
-        Horse,
-        Frog,
-        Snail,
-        Squirrel,
-        Zombie,
-        SpiderBoss,
-        ChicknBoss,
-        Troll,
-        Bandit,
-        Rook,
-        Wizard,
-        ForestPixie_Palm,
-        ForestPixie_Blue,
-        ForestPixie_Gold,
-        Petrified_Bird,
-        Impling,
-        Ram,
-        Mouse,
-        GoldFish,
-        Toad_Green,
-        Toad_Red,
-        Raven,
-        BadSmiley,
-        EvilSmiley,
-        Peasant
-    }
-
     public void AddRemoveAllStatusEffectsToEnemyHPBar()
     {
         bool b_poison, b_slow, b_weakness, b_regen, b_blind, b_haste, b_zzz, b_silence, b_stoneskin, b_magicshield, b_burning, b_attackbonus, b_prickly, b_tiny, b_glitched, b_confused, b_petrified, b_shield, b_chilled;

@@ -2,16 +2,8 @@ using UnityEngine;
 
 public partial class CreatureSpriteConstruction : MonoBehaviour
 {
-    public Texture2D[] constructionTextureArray;
-    public Texture2D[] textureArrayReference;
 
-    Color[] colorArray;
-    Texture2D tempTexture;
-    Sprite tempSprite;
 
-    SpriteMaker SpriteMakerReference;
-    public CreatureStats CreatureStatsReference;
-    creatureAnimation CreatureAnimationReference;
 
     public void SetColors_Chicken()
     {

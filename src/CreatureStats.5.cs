@@ -6,8 +6,6 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using static CombatPointDictionary;
-using static ReactivePetDetector;
 
 public partial class CreatureStats : MonoBehaviour
 {
@@ -457,7 +455,7 @@ public partial class CreatureStats : MonoBehaviour
 	}
 
 	
-	public void restore(int restoreHP, int restoreEnergy, int restoreHunger)
+	public void restore(int restoreHP, int restoreEnergy = 0, int restoreHunger = 0)
     {
 		if(restoreHP < 0 && inv.mountedPet)
         {

@@ -10,9 +10,7 @@ using Pathfinding;
 
 using Newtonsoft.Json;
 using UnityEngine.SceneManagement;
-using UnityEngine.UIElements;
 using UnityEngine.Events;
-using JetBrains.Annotations;
 using Random = UnityEngine.Random;
 
 public class creatureAnimation : MonoBehaviour

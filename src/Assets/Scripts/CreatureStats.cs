@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System;
 using Torvatra.WelroRex;
-using UnityEngine.Profiling;
 
 public partial class CreatureStats : MonoBehaviour
 {
@@ -38,32 +37,32 @@ public partial class CreatureStats : MonoBehaviour
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability!") ,true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0, 0), Quaternion.identity);
         }
         else if (PetSpecialAttackAbility_Name.Equals("Shock Wave"))
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability!"), true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0, 0), Quaternion.identity);
             inv.AOE_Damage_ToEnemies(transform.position, 25, 6, "");
         }
         else if (PetSpecialAttackAbility_Name.Equals("Tornado"))
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("directed their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability to the") +" " + inv.TRRef.T((enemyTarget).name) + inv.TRRef.T("!"), true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0, 0), Quaternion.identity);
 
             Vector3 petMungWorldPosition = transform.position;
             Vector3 enemyTargetChosenPosition = enemyTarget.transform.position;
             Vector3 movementDirection = new Vector3(enemyTargetChosenPosition.x - petMungWorldPosition.x, 0, enemyTargetChosenPosition.z - petMungWorldPosition.z);
             Vector3 movementDirectionNormalized = movementDirection.normalized;
-            g.GetComponent<RandomMover>().moveDirection = movementDirectionNormalized;
+            g.GetComponent<TransformController.RandomMover>().moveDirection = movementDirectionNormalized;
         }
         else if (PetSpecialAttackAbility_Name.Equals("Lightning Strike"))
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
             inv.AOE_Damage_ToEnemies(enemyTarget.transform.position, 35, 2.0f, "");
             inv.referenceAudioScript.PlaySFX("Thunder", default, 0.5f);
         }
@@ -78,7 +77,7 @@ public partial class CreatureStats : MonoBehaviour
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0.9f, -0.05f), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 0.9f, -0.05f), Quaternion.identity);
             g.transform.GetChild(0).transform.rotation = Quaternion.Euler(0, 180, 0);
 
             Vector3 petMungWorldPosition = transform.position;
@@ -91,14 +90,14 @@ public partial class CreatureStats : MonoBehaviour
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
             inv.AOE_Damage_ToEnemies(transform.position, 25, 4.0f, "Poisoned");
         }
         else if (PetSpecialAttackAbility_Name.Equals("Inky Strike"))
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
             inv.AOE_Damage_ToEnemies(transform.position, 25, 4.0f, "Blinded");
         }
         else if (PetSpecialAttackAbility_Name.Equals("Rocket Claw"))
@@ -106,7 +105,7 @@ public partial class CreatureStats : MonoBehaviour
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
             inv.referenceAudioScript.PlaySFX("LavaCrabBoss_ShootRocketClaw", transform.position, 0.5f);
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 1.799f, -0.01f), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 1.799f, -0.01f), Quaternion.identity);
             LavaCrabProjectile sp = g.GetComponent<LavaCrabProjectile>();
             sp.direction = Vector3.up;
 
@@ -122,7 +121,7 @@ public partial class CreatureStats : MonoBehaviour
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
             inv.referenceAudioScript.PlaySFX("SlimeBoss_RoosterSpitsBigSlimeBall", transform.position, 0.5f);
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 1.799f, -0.01f), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), transform.position + new Vector3(0, 1.799f, -0.01f), Quaternion.identity);
             LavaCrabProjectile sp = g.GetComponent<LavaCrabProjectile>();
             sp.direction = Vector3.up;
 
@@ -135,7 +134,7 @@ public partial class CreatureStats : MonoBehaviour
             inv.referenceAudioScript.PlaySFX("Stork Drop Bag", default(Vector3), 0.5f);
 
             Vector3 spawnPosition = enemyTarget.transform.position + new Vector3(UnityEngine.Random.Range(-0.05f, 0.05f), 12f, UnityEngine.Random.Range(-0.05f, 0.05f));
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), spawnPosition, Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), spawnPosition, Quaternion.identity);
             g.transform.rotation = Quaternion.Euler(0, 0, 0);
             LavaCrabProjectile sp = g.GetComponent<LavaCrabProjectile>();
             sp.direction = Vector3.down;
@@ -150,7 +149,7 @@ public partial class CreatureStats : MonoBehaviour
             Vector3 movementDirection = new Vector3(enemyTargetChosenPosition.x - petMungWorldPosition.x, 0, enemyTargetChosenPosition.z - petMungWorldPosition.z);
             Vector3 movementDirectionNormalized = movementDirection.normalized;
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.LookRotation(movementDirectionNormalized));
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.LookRotation(movementDirectionNormalized));
         }
         else if (PetSpecialAttackAbility_Name.Equals("Fat Cow"))
         {
@@ -159,7 +158,7 @@ public partial class CreatureStats : MonoBehaviour
             inv.referenceAudioScript.PlaySFX("Stork Drop Bag", default(Vector3), 0.5f);
 
             Vector3 spawnPosition = enemyTarget.transform.position + new Vector3(UnityEngine.Random.Range(-0.05f, 0.05f), 12f, UnityEngine.Random.Range(-0.05f, 0.05f));
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), spawnPosition, Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), spawnPosition, Quaternion.identity);
             g.transform.rotation = Quaternion.Euler(0, 0, 0);
             LavaCrabProjectile sp = g.GetComponent<LavaCrabProjectile>();
             sp.direction = Vector3.down;
@@ -175,7 +174,7 @@ public partial class CreatureStats : MonoBehaviour
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
-            GameObject g = Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
+            GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
         }
     }
     

@@ -1,10 +1,7 @@
-using ExTween;
 using System;
 using System.Reflection.Emit;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Device;
-using UnityEngine.TextCore;
 using Random = UnityEngine.Random;
 
 public partial class CreatureSpriteConstruction : MonoBehaviour {

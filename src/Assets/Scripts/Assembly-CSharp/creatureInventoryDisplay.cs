@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using UnityEngine.InputSystem.UI;
 using UnityEngine.EventSystems;
 using UnityEngine.InputSystem;
 

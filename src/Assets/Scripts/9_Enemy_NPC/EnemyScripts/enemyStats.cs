@@ -221,9 +221,9 @@ public partial class enemyStats : MonoBehaviour
             this.tp = 0;
         }
     }
-    public void hpChange(int change, bool crit = false, bool showVisuals = true)
+    public void hpChange(int change, bool crit = false, bool showVisuals = true, bool isPlayer = true)
     {
-        if (this.EnemyType.Equals(EnemyTypes.SpiderWeb) && !inv.hotbarItemName.Equals("Torch"))
+        if (isPlayer && this.EnemyType.Equals(EnemyTypes.SpiderWeb) && !inv.hotbarItemName.Equals("Torch"))
         {
             inv.addPopUpToList("Player Face", 1, true, "Ineffective!", true, 215);
             Debug.Log("Ineffective!");

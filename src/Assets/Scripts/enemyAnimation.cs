@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Pool;
 using Pathfinding;
 using IngameDebugConsole;
 
@@ -20,114 +19,6 @@ public partial class enemyAnimation : MonoBehaviour
     public Vector3 currentPosition;
 
     public int aiStateCounter;
-    public enum aiStates
-    {
-        Nothing,
-        ShovingPlayer,
-
-        Moving,
-        SlowlyMoving,
-        RunningAwayFromPlayer,
-        RunningToPlayer,
-
-        Attacking,
-
-        TakenDamage,
-        Stunned,
-        Death,
-
-        SpawningIn,
-        DespawningOut,
-
-        BeingHeld,
-
-        Wandering,
-        EatingPlants,
-        EatingPlayer,
-
-        PullingFromWall,
-        Shooting,
-        Targeting,
-        Flying,
-        FlyingIn,
-        FlyingOut,
-
-        Spiking,
-
-        Rising,
-        Diving,
-
-        BreathingFire,
-        SwingingPickaxe,
-
-        GruntAttack,
-
-        BiteAttack0,
-        BiteAttack1,
-        BiteAttack2,
-        BiteAttack3,
-
-        Grabbing,
-        Grabbed,
-
-        JumpFrame,
-        FlyingFrame,
-
-        Petrified,
-        Glitched,
-        HealingAllyEnemy,
-
-        // Boss States //
-        SpiderBossSpecial,
-        SpiderBossGrabbing,
-        SpiderBoss_OnRoof,
-        SpiderBoss_Special0,
-        SpiderBoss_Special1,
-        SpiderBoss_Special2,
-        SpiderBoss_Special3,
-        SpiderBoss_Special4,
-        SpiderBoss_Special5,
-        SpiderBoss_Special6,
-        SpiderBoss_Special7,
-        SpiderBoss_Special8,
-
-        MimicBoss_Special0,
-        MimicBoss_Special1,
-        MimicBoss_Special2,
-        MimicBoss_Special3,
-        MimicBoss_Special4,
-        MimicBoss_Special5,
-        MimicBoss_Special6,
-        MimicBoss_Special7,
-        MimicBoss_MimicBossStage2p5,
-
-        TreeBoss_BeforeMove,
-        TreeBoss_Move,
-        TreeBoss_AfterMove,
-        TreeBoss_LeftSideGrab,
-        TreeBoss_RightSideGrab,
-        TreeBoss_LeftFacingOut,
-        TreeBoss_RightFacingOut,
-        TreeBoss_Summon_Heart,
-
-        LavaCrabBoss_BigClaw_Left,
-        LavaCrabBoss_BigClaw_Right,
-        LavaCrabBoss_BombEgg,
-        LavaCrabBoss_BombPhaseThrow,
-        LavaCrabBoss_SmallClaw_Left,
-        LavaCrabBoss_SmallClaw_Right,
-        LavaCrabBoss_BigClawPhase,
-
-        Cycloptron_BodySlam,
-        HurtSpriteSwitch,
-
-        SpiderBoss_EscapeSpecial,
-        DyingSequence,
-        Transforming,
-        SpiderBoss_Intro,
-
-        SleepingStatusEffect
-    }
     public aiStates aiState;
 
     int repeatingAttackCounter;

@@ -1,6 +1,4 @@
 using UnityEngine;
-using StarterAssets;
-using AdvancedPeopleSystem;
 
 public class SaveGame : MonoBehaviour
 {

@@ -7,7 +7,17 @@ public enum WalkingGroundTypes
     Mountain,
     Garden,
     Marshland,
-    SeaSide
+    SeaSide,
+    Dirt,
+    Grass,
+    Wood,
+    Water,
+    Laminate,
+    Sand,
+    Snow,
+    Path,
+    IndoorWood,
+    Rock
 }
 public class WalkingOnType : MonoBehaviour
 {

@@ -515,7 +515,7 @@ public partial class npcAnimation : MonoBehaviour {
 	#endregion
 	public string npcName;
 
-	public WalkingGroundTypes walkingGroundType = WalkingGroundTypes.grass;
+	public WalkingGroundTypes walkingGroundType = WalkingGroundTypes.Grass;
 	
 	HashSet<string> allowedNamesOfNPCPassiveActions = new HashSet<string>{ "Jane Sample", "John Example" };
 	

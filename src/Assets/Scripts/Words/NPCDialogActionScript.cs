@@ -639,7 +639,7 @@ public class NPCDialogActionScript : MonoBehaviour //referenced in EventTrigger 
         else if (actionType.Equals("Drop The Dynamite"))
         {
             Vector3 dynamitePos = new Vector3(46.65f, 51.19f, 11.05f);
-            GameObject dynamite = Instantiate(Spawn.Load("Items/Live Plastic Explosive Cutscene"), dynamitePos, Quaternion.identity);
+            GameObject dynamite = (GameObject)Instantiate(Spawn.Load("Items/Live Plastic Explosive Cutscene"), dynamitePos, Quaternion.identity);
             dynamite.transform.GetComponent<ItemData>().itemName = "Live Dynamite";
             dynamite.transform.GetComponent<ItemData>().stackAmt = 1;
             dynamite.name = "Dynamite";
@@ -651,7 +651,7 @@ public class NPCDialogActionScript : MonoBehaviour //referenced in EventTrigger 
             Debug.Log("Called Drop The Dynamite");
 
             Vector3 dynamitePos2 = new Vector3(46.94f, 51.96f, 13.55f);
-            GameObject dynamite2 = Instantiate(Spawn.Load("Items/Live Plastic Explosive Cutscene"), dynamitePos2, Quaternion.identity);
+            GameObject dynamite2 = (GameObject)Instantiate(Spawn.Load("Items/Live Plastic Explosive Cutscene"), dynamitePos2, Quaternion.identity);
             dynamite2.transform.GetComponent<ItemData>().itemName = "Live Dynamite";
             dynamite2.transform.GetComponent<ItemData>().stackAmt = 1;
             dynamite2.name = "Dynamite";
@@ -663,7 +663,7 @@ public class NPCDialogActionScript : MonoBehaviour //referenced in EventTrigger 
             Debug.Log("Called Drop The Dynamite");
 
             Vector3 dynamitePos3 = new Vector3(46.8f, 50.56f, 12.54f);
-            GameObject dynamite3 = Instantiate(Spawn.Load("Items/Live Plastic Explosive Cutscene"), dynamitePos3, Quaternion.identity);
+            GameObject dynamite3 = (GameObject)Instantiate(Spawn.Load("Items/Live Plastic Explosive Cutscene"), dynamitePos3, Quaternion.identity);
             dynamite3.transform.GetComponent<ItemData>().itemName = "Live Dynamite";
             dynamite3.transform.GetComponent<ItemData>().stackAmt = 1;
             dynamite3.name = "Dynamite";

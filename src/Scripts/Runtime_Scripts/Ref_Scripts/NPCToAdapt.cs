@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Pool;
-using UnityEngine.PlayerLoop;
 using Random = UnityEngine.Random;
 
 

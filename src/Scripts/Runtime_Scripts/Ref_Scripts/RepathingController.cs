@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using static Obvetor.NPCWalkingUp.GameLoopHelper;
 
 namespace Obvetor.NPCWalkingUp
 {

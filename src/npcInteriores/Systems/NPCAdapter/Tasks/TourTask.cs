@@ -1,6 +1,5 @@
 using UnityEngine;
 using Obvetor.NPCWalkingUp;
-using UnityEngine.Playables;
 
 namespace Obvetor.NPCWalkingUp
 {

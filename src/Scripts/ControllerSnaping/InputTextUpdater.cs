@@ -3,7 +3,7 @@ using TMPro;
 using UnityEngine;
 using static InputTextUpdater;
 
-public class InputTextUpdater : MonoBehaviour
+public partial class InputTextUpdater : MonoBehaviour
 {
     [SerializeField]private TextMeshProUGUI text;
     [SerializeField] private List<prompt> prompts = new List<prompt>();

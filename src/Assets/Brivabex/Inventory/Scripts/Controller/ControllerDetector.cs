@@ -64,7 +64,7 @@ public class ControllerDetector : MonoBehaviour
     }
     void Update()
     {
-        if (GameSettingsExtention.inst.InputDeviceType == InputDeviceType.Controller)
+        if (GameSettingsExtention.inst.InputDeviceType == InputDeviceType.GamePad)
         {
             if (!isController)
             {
@@ -78,7 +78,7 @@ public class ControllerDetector : MonoBehaviour
             return;
         }
 
-        if (GameSettingsExtention.inst.InputDeviceType == InputDeviceType.MouseKeyboard)
+        if (GameSettingsExtention.inst.InputDeviceType == InputDeviceType.KeyboardMouse)
         {
             if (isController)
             {

@@ -1,0 +1,37 @@
+// Stand-in for Unity modules that parts 8 and 9 of the game's scripts name and the core lacks: the video player
+// (UnityEngine.Video: a clip is held, nothing is shown), and the modules that some files only import
+// (UIElements, AI, GraphicsBuffer, Unity.Profiling).
+namespace UnityEngine.Video
+{
+    public partial class VideoClip : Object { }
+
+    public partial class VideoPlayer : Behaviour
+    {
+        public VideoClip clip;
+    }
+}
+
+namespace UnityEngine.UIElements
+{
+    public partial class VisualElement { }
+}
+
+namespace UnityEngine.UIElements.Experimental
+{
+    public static partial class Easing { }
+}
+
+namespace UnityEngine.AI
+{
+    public partial class NavMeshAgent : Behaviour { }
+}
+
+namespace UnityEngine
+{
+    public partial class GraphicsBuffer { }
+}
+
+namespace Unity.Profiling
+{
+    public partial struct ProfilerMarker { }
+}

@@ -3,6 +3,7 @@ using UnityEngine;
 public interface IPoolable
 {
     void ReturnToPool();
+    void SetID(string id);
 }
 public class DestroyThisAfterTime : MonoBehaviour, IPoolable
 {

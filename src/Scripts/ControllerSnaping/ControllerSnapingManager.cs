@@ -46,7 +46,7 @@ public class ControllerSnapingManager : MonoBehaviour
     private float c_timer = 0f;
     private void Update()
     {
-        if(inv.gameState==GameState.Managment || inv.gameState == GameState.Jounral)
+        if(inv.gameState==Inventory.GameState.Managment || inv.gameState == Inventory.GameState.Jounral)
         {
             if (!inv.inventoryOpen && inv.playerStatsReference.fishingState != playerStats.fishingStates.InFishingMinigame && !InputUtility.IsKeyBoardOn)
                 return;

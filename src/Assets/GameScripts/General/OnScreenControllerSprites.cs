@@ -105,13 +105,13 @@ public class OnScreenControllerSprites : MonoBehaviour
                 activeCount++;
                 if (code.keyCode != ControllerKeyType.None && code.keyCode == singleController.code.keyCode && code.content.Equals(singleController.code.content, System.StringComparison.Ordinal))
                 {
-                    if (inv.gameState == (int)InputUtility.GameState.BedScene)
+                    if (inv.gameState == (int)Inventory.GameState.BedScene)
                         singleController.UpdateTimer();
                     return;
                 }
-                else if (code.MKKeyCode != MKKeyCode.None && code.MKKeyCode == singleController.code.MKKeyCode && code.content.Equals(singleController.code.content, System.StringComparison.Ordinal))
+                else if (code.MKKeyCode != KeyCode.None && code.MKKeyCode == singleController.code.MKKeyCode && code.content.Equals(singleController.code.content, System.StringComparison.Ordinal))
                 {
-                    if (inv.gameState == (int)InputUtility.GameState.BedScene)
+                    if (inv.gameState == (int)Inventory.GameState.BedScene)
                         singleController.UpdateTimer();
                     return;
                 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
 
-public static class InputUtility
+public static partial class InputUtility
 {
 	private static float MAX_LOG_INTERACTION_DISTANCE = 12.2f;
 	public static int currentIndex = 0;

@@ -164,7 +164,7 @@ public class SlotMachineLogic : MonoBehaviour
         BonusRoundCreditTotalTextRef.text = "";
 
         inv.closeAllMenus();
-        inv.gameState = GameState.stock;
+        inv.gameState = Inventory.GameState.stock;
     }
 
     private void IncreaseBonusRounds(int roundAmt, bool showPopup = true)

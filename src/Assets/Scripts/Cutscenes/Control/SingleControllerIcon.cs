@@ -28,7 +28,7 @@ public class SingleControllerIcon : MonoBehaviour
 
     public void OnSetIcon(InputUtility.KeyCodeContentPair code)
     {
-        if (code.keyCode != KeyCode.None)
+        if (code.keyCode != ControllerKeyType.None)
         {
             ControllerKeyIcon.sprite = NewInputSecondAttempt.inst.GetInputInfo(code.keyCode);
         }
@@ -124,7 +124,7 @@ public class SingleControllerIcon : MonoBehaviour
             return;
         }
 
-        if (code.keyCode != KeyCode.None)
+        if (code.keyCode != ControllerKeyType.None)
         {
             ControllerKeyIcon.sprite = NewInputSecondAttempt.inst.GetInputInfo(code.keyCode);
         }

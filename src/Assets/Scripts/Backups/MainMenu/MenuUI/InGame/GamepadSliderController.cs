@@ -32,7 +32,7 @@ public class GamepadSliderController : MonoBehaviour, IPointerEnterHandler, IPoi
         if(IsOnAtAllTime && slider)
         {
             if (ShowHintsBelow)
-                InputUtility.DisplaySidePopup(ControllerKeyType.HorizantalDepad, "Slider", KeyboardAndMouseKeyCode.X);
+                InputUtility.DisplaySidePopup(ControllerKeyType.HorizantalDepad, "Slider");
             else
             {
                 RectTransform rect = transform as RectTransform;

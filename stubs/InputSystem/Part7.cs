@@ -7,8 +7,8 @@ namespace UnityEngine.InputSystem.Controls
 {
     public partial class ButtonControl
     {
-        /// <summary>Whether the button is held now (Unity's method form of isPressed).</summary>
-        public bool IsPressed() => isPressed;
+        /// <summary>Whether the button is held now (Unity's method form of isPressed); 0 means its own press point.</summary>
+        public bool IsPressed(float buttonPressPoint = 0) => buttonPressPoint <= 0 ? isPressed : ReadValue() >= buttonPressPoint;
     }
 }
 

@@ -1,6 +1,7 @@
 // Stand-in for Kinematic Character Controller's example character controller (KinematicCharacterController.Examples)
 // with the game's own additions (ACCELSTATE, EnterWater, LeaveWater, JumpSpeed): walks on the ground plane (x, z)
-// at MaxStableMoveSpeed, jumps with JumpSpeed and falls back by Gravity to the height it left from.
+// at MaxStableMoveSpeed, jumps with JumpSpeed and falls back by Gravity to the height it left from; stands still
+// while the KinematicCharacterSystem on it is disabled.
 using UnityEngine;
 
 namespace KinematicCharacterController.Examples
@@ -34,6 +35,8 @@ namespace KinematicCharacterController.Examples
         void FixedUpdate()
         {
             if (Motor == null) Motor = GetComponent<KinematicCharacterMotor>();
+            var system = GetComponent<KinematicCharacterSystem>();
+            if (system != null && !system.enabled) return;
             float dt = Time.fixedDeltaTime;
             if (jumpRequested && !airborne)
             {

@@ -16,11 +16,12 @@ namespace KinematicCharacterController.Examples
         public bool WestForScratchOneFrame;
 
         bool rightClickPressed;
+        int rightClickFrame;
 
         void Update()
         {
             var s = InputState.Current;
-            if (rightClickPressed)
+            if (rightClickPressed && Time.frameCount > rightClickFrame)
             {
                 s.Release(KeyCode.Mouse1);
                 rightClickPressed = false;
@@ -41,6 +42,7 @@ namespace KinematicCharacterController.Examples
             if (s.Held(KeyCode.Mouse1)) return;
             s.Press(KeyCode.Mouse1);
             rightClickPressed = true;
+            rightClickFrame = Time.frameCount;
         }
 
         /// <summary>The west button is held: the game reads it as the right mouse button held (holdWestButtonON).</summary>

@@ -128,6 +128,7 @@ public class SpriteMaker : MonoBehaviour
         }
         Texture2D result = new Texture2D(width, height);
         result.filterMode = filterMode;
+        result.wrapMode = TextureWrapMode.Clamp;
         Clear(result);
         return result;
     }

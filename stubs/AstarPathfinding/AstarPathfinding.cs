@@ -11,7 +11,6 @@ public partial class AstarPath : MonoBehaviour
     public Pathfinding.AstarData data = new Pathfinding.AstarData();
     // Areas whose graph nodes were updated since the last full scan (placed or removed fixtures).
     [System.NonSerialized] public readonly List<Bounds> updatedAreas = new List<Bounds>();
-    public int scanCount;
 
     void Awake() { active = this; }
     void OnDestroy() { if (active == this) active = null; }
@@ -20,7 +19,6 @@ public partial class AstarPath : MonoBehaviour
     {
         data.gridGraph.Scan();
         updatedAreas.Clear();
-        scanCount++;
     }
 
     public void UpdateGraphs(Bounds bounds) => updatedAreas.Add(bounds);
@@ -63,13 +61,8 @@ namespace Pathfinding
 
     public interface IAstarAI
     {
-        Vector3 position { get; }
         Vector3 velocity { get; }
         Vector3 destination { get; set; }
-        float maxSpeed { get; set; }
-        bool canMove { get; set; }
-        bool reachedEndOfPath { get; }
-        float remainingDistance { get; }
     }
 
     public partial class AIPath : MonoBehaviour, IAstarAI
@@ -83,12 +76,8 @@ namespace Pathfinding
         Vector3 destinationValue = new Vector3(float.PositiveInfinity, float.PositiveInfinity, float.PositiveInfinity);
         public Vector3 destination { get => destinationValue; set => destinationValue = value; }
         public Vector3 velocity { get; private set; }
-        public Vector3 position => transform.position;
         public bool reachedEndOfPath { get; private set; }
         public float remainingDistance => HasDestination ? PlaneDistance(transform.position, destinationValue) : float.PositiveInfinity;
-
-        float IAstarAI.maxSpeed { get => maxSpeed; set => maxSpeed = value; }
-        bool IAstarAI.canMove { get => canMove; set => canMove = value; }
 
         bool HasDestination => !float.IsPositiveInfinity(destinationValue.x);
         static float PlaneDistance(Vector3 a, Vector3 b) => new Vector2(b.x - a.x, b.z - a.z).magnitude;
@@ -126,10 +115,8 @@ namespace Pathfinding
 
 namespace Pathfinding.RVO
 {
-    // Local avoidance between agents: the stand-in has no avoidance; the component keeps its settings.
+    // Local avoidance between agents: the stand-in has no avoidance; the game only turns the component on and off.
     public partial class RVOController : MonoBehaviour
     {
-        public float radius = 0.5f;
-        public bool locked;
     }
 }

@@ -1,27 +1,18 @@
 using UnityEngine;
-using UnityEngine.UI.Extensions;
 using UnityEngine.UI;
 using MoreMountains.Tools;
 using Random = UnityEngine.Random;
-using UnityEngine.AI;
-using FMODUnity;
-using UnityEngine.UIElements;
 using Pathfinding;
 using System.Diagnostics.Tracing;
 using IngameDebugConsole;
 using TMPro;
-using Pathfinding.Serialization.JsonFx;
 using Newtonsoft.Json.Bson;
 using UnityEngine.Events;
-using FMOD.Studio;
 
 using Cinemachine;
-using static InventoryPart2;
 using Convert = System.Convert;
-using GameKit.Dependencies.Utilities;
 
 using static Inventory;
-using UnityEngine.UIElements.Collections;
 
 using static System.Math;
 

@@ -1,6 +1,6 @@
 // Stand-in for the VN Engine package's nodes (namespace VNEngine): dialogue (text shown in the UIManager's text objects,
 // a click or Space/Enter advances), wait, actors entering, changing image and exiting, clearing the text, showing or
-// hiding the UI, calling functions (UnityEvent), and waiting for a dialog choice (finished by the choice's callback).
+// hiding the UI, calling the game's functions, and waiting for a dialog choice (finished by the choice's callback).
 using System.Collections;
 using UnityEngine;
 using UnityEngine.Events;
@@ -150,12 +150,18 @@ namespace VNEngine
         }
     }
 
+    /// <summary>Calls a function of the game's scripts: function_name on the target object (SendMessage), then
+    /// the runtime listeners of function_to_call.</summary>
     public partial class CallFunctionNode : Node
     {
+        public GameObject target;
+        public string function_name = "";
         public UnityEvent function_to_call = new UnityEvent();
 
         public override void Run_Node()
         {
+            if (target != null && function_name != "")
+                target.SendMessage(function_name);
             function_to_call.Invoke();
             Finish_Node();
         }

@@ -69,12 +69,12 @@ public partial class NPCDialog : MonoBehaviour
         {
             inv = GameLoopHelper.inst.GetInventory();
         }
-        if (DialogInfo_List.Count == 0)
+        npcName = tNPCName;
+        if (DialogInfo_List.Count == 0 || !DialogInfo_List[0].npcName.Equals(tNPCName))
         {
             AddRegularDialog();
         }
 
-        npcName = tNPCName;
         ActorsEnterAndSetTheirImages();
         goConversation.transform.SetAsFirstSibling();
 

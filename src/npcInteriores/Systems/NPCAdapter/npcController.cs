@@ -37,7 +37,7 @@ namespace Obvetor.NPCWalkingUp
             tasks[NPCTask.FollowPlayer] = new FollowPlayerTask(this, npc, stats);
             tasks[NPCTask.BlowupRocks] = new BlowUpRocksTask(this, npc, stats);
 
-            controllers.RemoveAll(c => c.stats == null || c.stats == stats);
+            controllers.RemoveAll(c => c.stats == null || c.stats == stats || c.npc == npc);
             controllers.Add(this);
         }
 
@@ -187,6 +187,7 @@ namespace Obvetor.NPCWalkingUp
         {
             isOnSchedule = true;
             nextTaskIndex = 0;
+            nextTalkTime = 0;
             currentTask = null;
             interruptedTask = null;
             Log($"Showing up in {npc.AdaptionZone}");

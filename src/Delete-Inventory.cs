@@ -8,7 +8,6 @@ using TMPro;
 using Pathfinding;
 using UnityEngine.Rendering;
 using UnityEngine.SceneManagement;
-using UnityEngine.Networking;
 #if UNITY_EDITOR
 using UnityEditor;
 #endif

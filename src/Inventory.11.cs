@@ -2,9 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using TMPro;
-using GreatClock;
 using MoreMountains.Feedbacks;
-using static SC;
 
 public partial class Inventory : MonoBehaviour
 {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using My;
 using Newtonsoft.Json;
 using UnityEngine.UI;
 using Steamworks;

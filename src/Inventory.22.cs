@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using static ItemObject;
-using static PlantPotObject;
 
 public partial class Inventory : MonoBehaviour
 {

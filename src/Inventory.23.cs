@@ -7,9 +7,7 @@ using UnityEngine.Audio;
 using UnityEngine.Rendering;
 using System;
 using System.Linq;
-using UnityEngine.Networking;
 using UnityEngine.EventSystems;
-using SimpleFileBrowser;
 
 using System.Runtime.CompilerServices;
 using System.Security.Cryptography;

@@ -5,14 +5,12 @@ using TMPro;
 using System.Linq;
 using UnityEngine.Video;
 using System;
-using UnityEngine.XR; // for VR
 using UnityEngine.InputSystem; // for NEW INPUT SYSTEM!
 using Steamworks;
 using UnityEngine.Rendering;
 
 using UnityEngine.Rendering.PostProcessing;
 using UnityEngine.SceneManagement;
-using Aura2API;
 using Newtonsoft.Json;
 
 public partial class Inventory : MonoBehaviour

@@ -8,24 +8,14 @@ using TMPro;
 using Pathfinding;
 
 using UnityEngine.Video;
-using UnityEngine.Profiling;
-using Cinemachine;
 using UnityEngine.EventSystems;
-using UnityEngine.Analytics;
-using UnityEngine.Advertisements;
 using MoreMountains.Feedbacks;
 using Random = UnityEngine.Random;
 using MoreMountains.Tools;
-using MoreMountains.NiceVibrations;
 using UnityEngine.SceneManagement;
 using LeTai.Asset.TranslucentImage.Demo;
 using UnityEngine.InputSystem;
-using rv.rpg.dungeon.gen;
-using DayCycle;
-using PixelAssets;
 using Steamworks;
-using LeTai.TrueShadow;
-using Aura2API;
 
 public partial class Inventory : MonoBehaviour
 {

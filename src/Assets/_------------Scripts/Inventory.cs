@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using VNEngine;
-using NPCDialog;
 
 
 
@@ -21,7 +20,7 @@ public partial class Inventory : MonoBehaviour
 		{                                                                                               //Next, we reset the nodes so we can walk down the path of the new dialog choice.
 			if (TempDialogChoice_Scene != DialogChoice_Scene.FrozenInIceIntroDialog1)
 			{
-				NPCDialogRef.AddSetPortraitExpression((NPCDialog.NPCDialog.PortraitExpressions)dialogChoice1_PortraitExpressionInt, dialogChoice1_npcName, true, CustomChildPosition);
+				NPCDialogRef.AddSetPortraitExpression((NPCDialog.PortraitExpressions)dialogChoice1_PortraitExpressionInt, dialogChoice1_npcName, true, CustomChildPosition);
 				NPCDialogRef.AddLineOfDialog(dialogChoice1_npcName, DialogResponse1, true, CustomChildPosition + 1);
 			}
 
@@ -43,7 +42,7 @@ public partial class Inventory : MonoBehaviour
 		{
 			if (TempDialogChoice_Scene != DialogChoice_Scene.FrozenInIceIntroDialog1)
 			{
-				NPCDialogRef.AddSetPortraitExpression((NPCDialog.NPCDialog.PortraitExpressions)dialogChoice2_PortraitExpressionInt, dialogChoice1_npcName, true, CustomChildPosition);
+				NPCDialogRef.AddSetPortraitExpression((NPCDialog.PortraitExpressions)dialogChoice2_PortraitExpressionInt, dialogChoice1_npcName, true, CustomChildPosition);
 				NPCDialogRef.AddLineOfDialog(dialogChoice2_npcName, DialogResponse2, true, CustomChildPosition + 1);
 			}
 
@@ -64,7 +63,7 @@ public partial class Inventory : MonoBehaviour
 		{
 			if (TempDialogChoice_Scene != DialogChoice_Scene.FrozenInIceIntroDialog1)
 			{
-				NPCDialogRef.AddSetPortraitExpression((NPCDialog.NPCDialog.PortraitExpressions)dialogChoice3_PortraitExpressionInt, dialogChoice1_npcName, true, CustomChildPosition);
+				NPCDialogRef.AddSetPortraitExpression((NPCDialog.PortraitExpressions)dialogChoice3_PortraitExpressionInt, dialogChoice1_npcName, true, CustomChildPosition);
 				NPCDialogRef.AddLineOfDialog(dialogChoice3_npcName, DialogResponse3, true, CustomChildPosition + 1);
 			}
 
@@ -133,7 +132,7 @@ public partial class Inventory : MonoBehaviour
 
             if (dialogChoiceNumber == 1)
             {
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Infatuated, "Vincent", true, (CustomChildPosition + 2));
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Infatuated, "Vincent", true, (CustomChildPosition + 2));
                 NPCDialogRef.AddLineOfDialog("Vincent", "No, Brianna... It's just you and me...", true, (CustomChildPosition + 3));
 
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -154,9 +153,9 @@ public partial class Inventory : MonoBehaviour
 				}
 
                 NPCDialogRef.AddWait(0.5f, (CustomChildPosition + 2));
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, (CustomChildPosition + 3));
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, (CustomChildPosition + 3));
                 NPCDialogRef.AddLineOfDialog("Brianna", "Did you hear someone cough? What was that!?", true, (CustomChildPosition + 4));
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Vincent", true, (CustomChildPosition + 5));
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Vincent", true, (CustomChildPosition + 5));
                 NPCDialogRef.AddLineOfDialog("Vincent", "No one is here Brianna. It's just us...", true, (CustomChildPosition + 6));
 
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -166,11 +165,11 @@ public partial class Inventory : MonoBehaviour
 				referenceAudioScript.PlaySFX("Rooster", default(Vector3), 0.5f, 1f);
 
 				NPCDialogRef.AddWait(0.5f, (CustomChildPosition + 2));
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, (CustomChildPosition + 3));
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, (CustomChildPosition + 3));
                 NPCDialogRef.AddLineOfDialog("Brianna", "Did you hear that!?", true, (CustomChildPosition + 4));
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Vincent", true, (CustomChildPosition + 5));
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Vincent", true, (CustomChildPosition + 5));
                 NPCDialogRef.AddLineOfDialog("Vincent", "Did a rooster fly in here?", true, (CustomChildPosition + 6));
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, (CustomChildPosition + 7));
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, (CustomChildPosition + 7));
                 NPCDialogRef.AddLineOfDialog("Brianna", "Am I losing my mind?", true, (CustomChildPosition + 8));
 
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -183,7 +182,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Can I really trust you?", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -192,7 +191,7 @@ public partial class Inventory : MonoBehaviour
 
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Okay... Do you think you could teach me?", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -207,11 +206,11 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "I'm not sure there's anyone I can trust <bounce>that</bounce> much!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                 if (TRRef.isEnglish())
                 {
 					CustomChildPosition++;
@@ -229,11 +228,11 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Oh my teddy bear? I was thinking of y<bounce>...</bounce> Oh never mind!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                 if (TRRef.isEnglish())
                 {
                     CustomChildPosition++;
@@ -257,7 +256,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "<shake>Please don't tell anyone about this!</shake>", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -266,7 +265,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Angry, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Angry, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "<shake>Don't look at me! I need to go!</shake>", true, CustomChildPosition);
 
@@ -284,15 +283,15 @@ public partial class Inventory : MonoBehaviour
                 CustomChildPosition++;
                 NPCDialogRef.AddNPCDialogAction_WithinResponse("UnHideDialogPortaitAndDialogGUI", "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "That was...", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Actually not terrible!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "How was it?", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -312,7 +311,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "I know I can do better...Can we try again?", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -327,7 +326,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                 if (TRRef.isEnglish())
                 {
 					CustomChildPosition++;
@@ -339,7 +338,7 @@ public partial class Inventory : MonoBehaviour
 					NPCDialogRef.AddLineOfDialog("Brianna", "Thanks for helping me...", true, CustomChildPosition);
 				}
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Just please don't tell anyone about this!!!", true, CustomChildPosition);
 
@@ -362,7 +361,7 @@ public partial class Inventory : MonoBehaviour
                     CustomChildPosition++;
                     NPCDialogRef.AddNPCDialogAction_WithinResponse("Rare Dialogue Spotted!", "Brianna", true, CustomChildPosition);
                     CustomChildPosition++;
-                    NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                    NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                     CustomChildPosition++;
                     NPCDialogRef.AddLineOfDialog("Brianna", "I think I'm starting to get it... Can we try one more time?", true, CustomChildPosition);
 
@@ -380,7 +379,7 @@ public partial class Inventory : MonoBehaviour
                     CustomChildPosition++;
                     NPCDialogRef.AddNPCDialogAction_WithinResponse("Rare Dialogue Spotted!", "Brianna", true, CustomChildPosition);
                     CustomChildPosition++;
-                    NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                    NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                     CustomChildPosition++;
                     NPCDialogRef.AddLineOfDialog("Brianna", "Last one, I promise...", true, CustomChildPosition);
                     CustomChildPosition++;
@@ -394,7 +393,7 @@ public partial class Inventory : MonoBehaviour
                 }
 
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                 if (TRRef.isEnglish())
                 {
                     CustomChildPosition++;
@@ -407,7 +406,7 @@ public partial class Inventory : MonoBehaviour
 					NPCDialogRef.AddLineOfDialog("Brianna", "Thank you... This has really helped me build the confidence I need...", true, CustomChildPosition);
 				}
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Just, um, maybe don't mention this to Vincent or anyone... It'll be our little secret, okay?", true, CustomChildPosition);
 
@@ -432,7 +431,7 @@ public partial class Inventory : MonoBehaviour
                 CustomChildPosition++;
                 NPCDialogRef.AddNPCDialogAction_WithinResponse("UnHideDialogPortaitAndDialogGUI", "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                 if (TRRef.isEnglish())
                 {
 					CustomChildPosition++;
@@ -445,7 +444,7 @@ public partial class Inventory : MonoBehaviour
 					NPCDialogRef.AddLineOfDialog("Brianna", "Thanks! That was definitely better...", true, CustomChildPosition);
 				}
 				CustomChildPosition++;
-				NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+				NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
 				CustomChildPosition++;
 				NPCDialogRef.AddLineOfDialog("Brianna", "Just, ummm, please don't mention this to Vincent or anyone... It'll be our little secret, okay?", true, CustomChildPosition);
 
@@ -463,7 +462,7 @@ public partial class Inventory : MonoBehaviour
                 CustomChildPosition++;
                 NPCDialogRef.AddNPCDialogAction_WithinResponse("UnHideDialogPortaitAndDialogGUI", "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Infatuated, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Infatuated, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Thanks for this kiss, Vincent.", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -478,7 +477,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "I have to go! Please don't tell anyone about this!!!", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -492,7 +491,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Brianna", true, CustomChildPosition);
                 if (TRRef.isEnglish())
                 {
 					CustomChildPosition++;
@@ -510,11 +509,11 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Geez, I'm pretty embarrassed!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Let's please keep this our secret!", true, CustomChildPosition);
 
@@ -524,7 +523,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 if (TRRef.isEnglish())
                 {
 					CustomChildPosition++;
@@ -536,7 +535,7 @@ public partial class Inventory : MonoBehaviour
 					NPCDialogRef.AddLineOfDialog("Brianna", "I'm soooo embarrassed! Don't hate me because of this!", true, CustomChildPosition);
 				}
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Brianna", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "Please keep this our secret!!! I have to go!!!", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -554,7 +553,7 @@ public partial class Inventory : MonoBehaviour
         {
             if (dialogChoiceNumber == 1)
             {
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Nancy", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Nancy", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Nancy", "<red><shake>This doesn't look good!</red></shake> I'm not sure there is anything we can do for them...", true, CustomChildPosition);
 
@@ -565,7 +564,7 @@ public partial class Inventory : MonoBehaviour
 					
 					string genderStatus = playerStatsReference.otherGender ? "them" : playerStatsReference.gender.Equals("Male") ? "him" : "her";
                     CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
 					if (TRRef.isEnglish())
 					{ 
                         CustomChildPosition++;
@@ -577,7 +576,7 @@ public partial class Inventory : MonoBehaviour
                         NPCDialogRef.AddLineOfDialog("Aderly", "I'm afraid not even my magic can help them...", true, CustomChildPosition);
                     }
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Munger", true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Munger", true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog("Munger", "...", true, CustomChildPosition);
 				}
@@ -588,11 +587,11 @@ public partial class Inventory : MonoBehaviour
             }
             else if (dialogChoiceNumber == 2)
             {
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Nancy", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Nancy", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Nancy", "The odds of surviving something like this are extremely low...", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Munger", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Munger", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Munger", "...", true, CustomChildPosition);
 
@@ -600,7 +599,7 @@ public partial class Inventory : MonoBehaviour
                 if (rngNPCName_FrozenInIce1.Equals("Pickle") || rngNPCName_FrozenInIce1.Equals("Mr. Mochi"))
                 {
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, rngNPCName_FrozenInIce1, true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, rngNPCName_FrozenInIce1, true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog(rngNPCName_FrozenInIce1, "Meow...", true, CustomChildPosition);
 				}
@@ -608,7 +607,7 @@ public partial class Inventory : MonoBehaviour
 				{
 					string genderStatus = playerStatsReference.otherGender ? "they" : playerStatsReference.gender.Equals("Male") ? "he" : "she";
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, rngNPCName_FrozenInIce1, true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, rngNPCName_FrozenInIce1, true, CustomChildPosition);
                     if (TRRef.isEnglish())
                     {
                         CustomChildPosition++;
@@ -620,7 +619,7 @@ public partial class Inventory : MonoBehaviour
                         NPCDialogRef.AddLineOfDialog(rngNPCName_FrozenInIce1, "Any idea who they might be?", true, CustomChildPosition);
                     }
                     CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Rufus", true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Rufus", true, CustomChildPosition);
 					CustomChildPosition++;
                     NPCDialogRef.AddLineOfDialog("Rufus", "No one knows...", true, CustomChildPosition);
 
@@ -630,7 +629,7 @@ public partial class Inventory : MonoBehaviour
                         NPCDialogRef.AddNPCDialogAction_WithinResponse("Rare Dialogue Spotted!", "Aderly", true, CustomChildPosition);
 
                         CustomChildPosition++;
-                        NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
+                        NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
                         CustomChildPosition++;
                         NPCDialogRef.AddLineOfDialog("Aderly", "*Whispers* <bounce>Could it be? After 100 years?!</bounce>", true, CustomChildPosition);
                     }
@@ -682,21 +681,21 @@ public partial class Inventory : MonoBehaviour
 				if (playerStatsReference.gender.Equals("Male"))
 				{
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog("Nancy", ListOfReactionsToPlayerMovementMale[UnityEngine.Random.Range(0, ListOfReactionsToPlayerMovementMale.Count)], true, CustomChildPosition);
 				}
 				else if (playerStatsReference.gender.Equals("Female"))
 				{
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog("Nancy", ListOfReactionsToPlayerMovementFemale[UnityEngine.Random.Range(0, ListOfReactionsToPlayerMovementFemale.Count)], true, CustomChildPosition);
 				}
 				else
 				{
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog("Nancy", ListOfReactionsToPlayerMovement[UnityEngine.Random.Range(0, ListOfReactionsToPlayerMovement.Count)], true, CustomChildPosition);
 				}
@@ -704,35 +703,35 @@ public partial class Inventory : MonoBehaviour
 				if (rngNPCName_FrozenInIce1.Equals("Pickle") || rngNPCName_FrozenInIce1.Equals("Mr. Mochi"))
 				{
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, rngNPCName_FrozenInIce1, true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, rngNPCName_FrozenInIce1, true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog(rngNPCName_FrozenInIce1, "Meow!!!", true, CustomChildPosition);
 				}
 				else if (playerStatsReference.gender.Equals("Male"))
 				{
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, rngNPCName_FrozenInIce1, true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, rngNPCName_FrozenInIce1, true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog(rngNPCName_FrozenInIce1, ListOfReactionsToPlayerMovement_SecondPersonMale[UnityEngine.Random.Range(0, ListOfReactionsToPlayerMovement_SecondPersonMale.Count)], true, CustomChildPosition);
 				}
 				else if (playerStatsReference.gender.Equals("Female"))
 				{
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, rngNPCName_FrozenInIce1, true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, rngNPCName_FrozenInIce1, true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog(rngNPCName_FrozenInIce1, ListOfReactionsToPlayerMovement_SecondPersonFemale[UnityEngine.Random.Range(0, ListOfReactionsToPlayerMovement_SecondPersonFemale.Count)], true, CustomChildPosition);
 				}
 				else
 				{
 					CustomChildPosition++;
-					NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, rngNPCName_FrozenInIce1, true, CustomChildPosition);
+					NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, rngNPCName_FrozenInIce1, true, CustomChildPosition);
 					CustomChildPosition++;
 					NPCDialogRef.AddLineOfDialog(rngNPCName_FrozenInIce1, ListOfReactionsToPlayerMovement_SecondPerson[UnityEngine.Random.Range(0, ListOfReactionsToPlayerMovement_SecondPerson.Count)], true, CustomChildPosition);
 				}
 
 
 				CustomChildPosition++;
-				NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
+				NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Nancy", true, CustomChildPosition);
 
 				string genderStatus = playerStatsReference.otherGender ? "them" : playerStatsReference.gender.Equals("Male") ? "him" : "her";
 
@@ -762,7 +761,7 @@ public partial class Inventory : MonoBehaviour
             {
                 HelpNaomi_7_DialogOptionSelected = 1;
 
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Naomi", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Naomi", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "<bounce>Great!</bounce> Put on this blindfold and I'll lead you home...", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -771,7 +770,7 @@ public partial class Inventory : MonoBehaviour
             {
                 HelpNaomi_7_DialogOptionSelected = 2;
 
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Naomi", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Naomi", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "*Gulps* <shake>I hope you're feeling brave!</shake> Now just put on this blindfold and I'll lead you home...", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -780,7 +779,7 @@ public partial class Inventory : MonoBehaviour
             {
                 HelpNaomi_7_DialogOptionSelected = 3;
 
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Angry, "Naomi", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Angry, "Naomi", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Brianna", "<bounce><shake><red>Hmmmf!</red> *Presses a button on a remote control*</shake></bounce>", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -799,15 +798,15 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", TRRef.T("Ahhh yes! I can seen you've planted", true) + " " + numberOfPlantsInCurrentScene_ForAderlyCutscene + " " + TRRef.T("seeds. An interesting number!", true), true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "And they've sprouted quite nicely, indeed!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "It looks like you could use a little growing <rainb><bounce>Magic!</bounce></rainb>", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -824,15 +823,15 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "And I can seen you've planted " + numberOfPlantsInCurrentScene_ForAderlyCutscene + " delicious vegetable seeds. Quite an interesting number!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "And they've sprouted quite nicely, indeed!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "But it looks like you could use a little growing <rainb><bounce>Magic!</bounce></rainb>", true, CustomChildPosition);
                 CustomChildPosition++;
@@ -850,11 +849,11 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Scared, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Scared, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "You should be nicer to strangers in big hats!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "And to think I came here to help you...", true, CustomChildPosition);
 
@@ -988,7 +987,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "No magic, no fun...", true, CustomChildPosition);
 
@@ -1014,7 +1013,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "A wizard can tell when he is not wanted...", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -1023,7 +1022,7 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Sad, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "I'll be on my way.", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
@@ -1032,15 +1031,15 @@ public partial class Inventory : MonoBehaviour
             {
                 CustomChildPosition++;
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "Well then... I can seen you've planted " + numberOfPlantsInCurrentScene_ForAderlyCutscene + " seeds. A superb number!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "And they've sprouted quite nicely, indeed!", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddSetPortraitExpression(NPCDialog.NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
+                NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Aderly", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddLineOfDialog("Aderly", "Keep up the good work! I'll be sure to keep on eye on your progress!", true, CustomChildPosition);
 

@@ -6,14 +6,8 @@ using UnityEngine.InputSystem;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using TMPro;
-using DG.Tweening;
 using Steamworks;
-using AnotherPlayerMove.Header;
-using PixelCrushers.DialogueSystem.SequencerCommands;
 using UnityEngine.Rendering;
-using PixelCrushers.DialogueSystem;
-using AnotherPlayerMove.WorldObjects;
-using PixelCrushers.DialogueSystem.UnityGUI;
 using MoreMountains.Feedbacks;
 using Pathfinding;
 

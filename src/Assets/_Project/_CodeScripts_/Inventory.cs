@@ -5,8 +5,6 @@ using TMPro;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using AwesomeTechnologies;
-using AwesomeTechnologies.Vegetation.PersistentStorage;
 
 using BeautifulTransitions.Scripts.Transitions.Components.GameObject;
 

@@ -7,10 +7,7 @@ using UnityEngine.UI;
 using TMPro;
 using MoreMountains.Feedbacks;
 using KinematicCharacterController;
-using UnityEngine.Playables;
  
-using FunkyCode.LightingSettings;
-using FunkyCode;
 
 public partial class Inventory : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using TMPro;
 using System;
 
-using DigitalRuby.LightningBolt;
 using UnityEngine.SceneManagement;
 using KinematicCharacterController;
 using UnityEngine.EventSystems;
@@ -11,7 +10,6 @@ using UnityEngine.Rendering.PostProcessing;
 using Pathfinding;
 using MoreMountains.Feedbacks;
 using MoreMountains.Tools;
-using Aura2API;
 
 public partial class Inventory : MonoBehaviour {
     #region Fishing 

@@ -1,12 +1,6 @@
 using System;
-using __Scripts.BurntSlider;
-using __Scripts.Debug;
-using __Scripts.Debug.Temperature;
-using __Scripts.Lighting;
-using __Scripts.UI.InGame;
 using Pathfinding;
 using UnityEngine;
-using UnityEngine.Playables;
 using UnityEngine.Rendering.PostProcessing;
 using Random = UnityEngine.Random;
 

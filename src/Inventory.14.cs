@@ -944,7 +944,7 @@ public partial class Inventory : MonoBehaviour
 			}
 			if (playerPositionVariation == 10)
 			{
-				MakeNPCSwitchToZone("Roger", "Mountain Zone", new Vector3(37.8f, 10f, 72.6f), forceArrival: true, arrivalIndicator: false, 2f, checkIfBigDiffZone: true);
+				MakeNPCSwitchToZone("Roger", "Mountain Zone", new Vector3(37.8f, 10f, 72.6f), true, false, 2f, true);
 				Vector3 vector73 = new Vector3(39.3f, 10f, 70.6f);
 				playerReference.GetComponent<KinematicCharacterMotor>().SetPosition(vector73);
 				SetAllPetsPosition(vector73);
@@ -1681,7 +1681,7 @@ public partial class Inventory : MonoBehaviour
 				playerReference.GetComponent<KinematicCharacterMotor>().SetPosition(path_NearDoor_Outside_SierraBedroom);
 				SetAllPetsPosition(path_NearDoor_Outside_SierraBedroom);
 				vector = path_NearDoor_Outside_SierraBedroom;
-				addPopUpToList("Sierra", 1, forceAppear_IfIsThisIsYourFirstDiscussion: true, "Entered Sierra's Kitchen.", forcePlayCommentDirectly_AsInNoMaxRange: true, 115);
+				addPopUpToList("Sierra", 1, specialCase: true, "Entered Sierra's Kitchen.", noStackAmt: true, 115);
 			}
 			else if (playerPositionVariation == 152)
 			{
@@ -1689,7 +1689,7 @@ public partial class Inventory : MonoBehaviour
 				playerReference.GetComponent<KinematicCharacterMotor>().SetPosition(vector129);
 				SetAllPetsPosition(vector129);
 				vector = vector129;
-				addPopUpToList("Sierra", 1, forceAppear_IfIsThisIsYourFirstDiscussion: true, "Entered Sierra's Kitchen.", forcePlayCommentDirectly_AsInNoMaxRange: true, 115);
+				addPopUpToList("Sierra", 1, specialCase: true, "Entered Sierra's Kitchen.", noStackAmt: true, 115);
 			}
 			else if (playerPositionVariation == 153)
 			{
@@ -1771,7 +1771,7 @@ public partial class Inventory : MonoBehaviour
 				playerReference.GetComponent<KinematicCharacterMotor>().SetPosition(vector140);
 				SetAllPetsPosition(vector140);
 				vector = vector140;
-				addPopUpToList("Sakura", 1, forceAppear_IfIsThisIsYourFirstDiscussion: true, "Entered Sakura's Kitchen.", forcePlayCommentDirectly_AsInNoMaxRange: true, 115);
+				addPopUpToList("Sakura", 1, specialCase: true, "Entered Sakura's Kitchen.", noStackAmt: true, 115);
 			}
 			else if (playerPositionVariation == 195)
 			{
@@ -1811,7 +1811,7 @@ public partial class Inventory : MonoBehaviour
 				playerReference.GetComponent<KinematicCharacterMotor>().SetPosition(vector145);
 				SetAllPetsPosition(vector145);
 				vector = vector145;
-				addPopUpToList("Simon", 1, forceAppear_IfIsThisIsYourFirstDiscussion: true, "Entered Simon's Kitchen.", forcePlayCommentDirectly_AsInNoMaxRange: true, 115);
+				addPopUpToList("Simon", 1, specialCase: true, "Entered Simon's Kitchen.", noStackAmt: true, 115);
 				InsideSimonsRestaurant = true;
 			}
 			else if (playerPositionVariation == 200)

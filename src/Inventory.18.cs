@@ -977,7 +977,7 @@ public partial class Inventory : MonoBehaviour {
                 {
 
                     //We have an object that needs to be respawned, spawn it
-                    GameObject refGO = LoadIn3D_Object(objRef.name, position: objRef.transform.position, rotation: objRef.transform.rotation);
+                    GameObject refGO = LoadIn3D_Object(objRef.name, objRef.transform.position, objRef.transform.rotation);
 
                     //Now iterate through subsection and set object references again
                     for (int k = 0; k < objRef.childCount; k++)
@@ -986,7 +986,7 @@ public partial class Inventory : MonoBehaviour {
 
                         if (childObjRef.GetComponent<ObjectData>() != null)
                         {
-                            GameObject refChildGO = LoadIn3D_Object(childObjRef.name, position: childObjRef.transform.position, rotation: childObjRef.transform.rotation);
+                            GameObject refChildGO = LoadIn3D_Object(childObjRef.name, childObjRef.transform.position, childObjRef.transform.rotation);
                             refChildGO.transform.SetParent(refGO.transform);
 
                         }

@@ -21,8 +21,8 @@ public partial class Inventory : MonoBehaviour
                     {
                         YourBeachDancePartner_Name = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
                         YouChoseYourDancePartner = true;
-                        NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10031);
-                        addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                        NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10031);
+                        addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                         tItemData.stackAmt--;
                         tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
                         if (tItemData.stackAmt <= 1)
@@ -40,8 +40,8 @@ public partial class Inventory : MonoBehaviour
                     {
                         YourBeachDancePartner_Name = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
                         YouChoseYourDancePartner = true;
-                        NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10032);
-                        addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                        NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10032);
+                        addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                         tItemData.stackAmt--;
                         tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
                         if (tItemData.stackAmt <= 1)
@@ -58,12 +58,12 @@ public partial class Inventory : MonoBehaviour
                     else if (NameOfNPCPlayerIsEngagedTo != "")
                     {
                         RejectedPartner_BeachDance = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
-                        NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10028);
+                        NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10028);
                     }
                     else if (NameOfNPCPlayerIsMarriedTo != "")
                     {
                         RejectedPartner_BeachDance = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
-                        NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10029);
+                        NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10029);
                     }
                     else if (ReturnNPCStatsOfSpecificNPC(@string).relationshipStatus.Equals("Single") || ReturnNPCStatsOfSpecificNPC(@string).relationshipStatus.Contains("Dating"))
                     {
@@ -71,8 +71,8 @@ public partial class Inventory : MonoBehaviour
                         {
                             YourBeachDancePartner_Name = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
                             YouChoseYourDancePartner = true;
-                            NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10025);
-                            addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                            NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10025);
+                            addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                             tItemData.stackAmt--;
                             tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
                             if (tItemData.stackAmt <= 1)
@@ -89,20 +89,20 @@ public partial class Inventory : MonoBehaviour
                         else
                         {
                             RejectedPartner_BeachDance = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
-                            NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10026);
+                            NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10026);
                         }
                     }
                     else
                     {
                         RejectedPartner_BeachDance = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
-                        NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10027);
+                        NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10027);
                     }
                 }
                 else
                 {
                     RejectedPartner_BeachDance = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
-                    NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10030);
-                    addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                    NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10030);
+                    addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                     NPCStats_NPCForMail_Ref.IncreaseHeartLevel(0.5f);
                     tItemData.stackAmt--;
                     tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
@@ -151,7 +151,7 @@ public partial class Inventory : MonoBehaviour
                             if (IsNpcTakingARide)
                             {
                                 npcsQueuedToAirBalloon.Enqueue(string2);
-                                NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10034);
+                                NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10034);
                                 lastQueuedNPC = string2;
                                 flag3 = true;
                             }
@@ -161,19 +161,19 @@ public partial class Inventory : MonoBehaviour
                                 IsNpcTakingARide = true;
                                 lastQueuedNPC = string2;
                                 NPcWalkingToAirBalloon = string2;
-                                NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10033);
+                                NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10033);
                                 npcsbeenGivenAnBalloonOfer.Add(string2);
                                 flag3 = true;
                             }
                         }
                         else
                         {
-                            NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10042);
+                            NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10042);
                         }
                     }
                     else
                     {
-                        NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10035);
+                        NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10035);
                     }
                     if (flag3)
                     {
@@ -189,14 +189,14 @@ public partial class Inventory : MonoBehaviour
                             SetAsNotItemIsPickedUp(null);
                         }
                         tRaycastHit.transform.GetComponentInParent<NPCStats>().FaceDirectionOfPlayer();
-                        addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                        addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                     }
                 }
                 else
                 {
                     RejectedPartner_BeachDance = tRaycastHit.transform.GetComponentInParent<NPCStats>().name;
-                    NPCStats_NPCForMail_Ref.TalkToNPC(TalkToArtisan: false, "", null, _YouChoseYourDancePartner: true, 10030);
-                    addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                    NPCStats_NPCForMail_Ref.TalkToNPC(false, "", null, true, 10030);
+                    addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                     NPCStats_NPCForMail_Ref.IncreaseHeartLevel(0.5f);
                     tItemData.stackAmt--;
                     tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
@@ -218,9 +218,9 @@ public partial class Inventory : MonoBehaviour
                 {
                     BonusRoomEntryZoneNumber = currentZoneNumber;
                     BonusRoomEntryPlayerPosition = playerReference.transform.position;
-                    SetActiveZone(40, 10, 0.01f, pauseGame: true, putPlayerGoingThroughDoor: true);
+                    SetActiveZone(40, 10, 0.01f, true, true);
                     StartCoroutine(StartCutscene_Roger_2_IEnumerator());
-                    addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                    addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                     tItemData.stackAmt--;
                     tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
                     if (tItemData.stackAmt <= 1)
@@ -236,8 +236,8 @@ public partial class Inventory : MonoBehaviour
                 }
                 else
                 {
-                    tRaycastHit.transform.GetComponentInParent<NPCStats>().TalkToNPC(TalkToArtisan: true, tItemData.itemName, tItemData);
-                    addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                    tRaycastHit.transform.GetComponentInParent<NPCStats>().TalkToNPC(true, tItemData.itemName, tItemData);
+                    addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                     tRaycastHit.transform.GetComponentInParent<NPCStats>().giftsGivenToday++;
                     tItemData.stackAmt--;
                     tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
@@ -258,8 +258,8 @@ public partial class Inventory : MonoBehaviour
                 {
                     DaysSinceMungerWasFed = 0;
                 }
-                tRaycastHit.transform.GetComponentInParent<NPCStats>().TalkToNPC(TalkToArtisan: true, tItemData.itemName, tItemData);
-                addPopUpToList(tItemData.itemName, 1, isColored: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), showOnlyIfScreenNotOpen: true, 215, useCustomText: false);
+                tRaycastHit.transform.GetComponentInParent<NPCStats>().TalkToNPC(true, tItemData.itemName, tItemData);
+                addPopUpToList(tItemData.itemName, 1, specialCase: true, TRRef.T("Gifted") + " " + TRRef.T(tItemData.itemName), noStackAmt: true, 215, isCard: false);
                 tRaycastHit.transform.GetComponentInParent<NPCStats>().giftsGivenToday++;
                 tItemData.stackAmt--;
                 tItemData.transform.GetChild(0).GetComponent<TextMeshProUGUI>().text = tItemData.stackAmt.ToString();
@@ -607,7 +607,7 @@ public partial class Inventory : MonoBehaviour
         {
             referenceTo_InventorySlots.transform.GetChild(i).GetComponent<InventorySlot>().slotNumber = i;
         }
-        closeInventory(quickClose: true);
+        closeInventory(sfx: true);
     }
 
     private void Create_BackpackSlots1()

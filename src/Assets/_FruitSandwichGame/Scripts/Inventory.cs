@@ -4,28 +4,19 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Steamworks;
-using VirtueSky.Rendering;
-using Pathfinding.Util;
 using Pathfinding;
 using Newtonsoft;
 using Newtonsoft.Json;
 using UnityEngine.InputSystem;
-using MoreMountains.Metroidvania;
 using MoreMountains.Tools;
-using Aura2API;
 using TMPro;
 using UnityEngine.SceneManagement;
 using MoreMountains.Feedbacks;
-using EasyTextEffects.Editor.MyBoxCopy.Extensions;
-using UnityEngine.UIElements;
 using UnityEngine.EventSystems;
 using static KinematicCharacterController.KinematicCharacterMotor;
 using static KinematicCharacterController.KinematicCharacterSystem;
 using KinematicCharacterController;
-using JetBrains.Annotations;
 using Pathfinding.RVO;
-using Pathfinding.RVO.Sampled;
-using Pathfinding.Pooling;
 
 public partial class Inventory : MonoBehaviour
 {
@@ -567,7 +558,7 @@ public void CheckToContinueCutscene(bool Skipped = false){
 			Cutscene_Intro_9_Active = false;
 
 			MakeNPCSwitchToZone("Rufus", "Other Farm Zone", new Vector3(50f, 10f, 50f), true, false, 0, true, false);
-			StartCoroutine(SetHotBarInfoDelay());
+			StartCoroutine(SetHotBarInfoDelay(0.5f));
 
 		}else if(In_Cutscene_WinterVisitsFarm1){
 			In_Cutscene_WinterVisitsFarm1 = false;

@@ -4,12 +4,11 @@ using MoreMountains.Feedbacks;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using SpiceUtilities;
 using UnityEngine.SceneManagement;
 
 public partial class Inventory : MonoBehaviour
 {
-    public void AddToCardQuestValue(string cardName, int questValueToAdd, int questType = 0)
+    public void AddToCardQuestValue(string cardName, int questValueToAdd = 1, int questType = 0)
     {
         if (!cam.transform.parent.name.Contains("Character") && cardName.Contains("Misc Quest"))
         {

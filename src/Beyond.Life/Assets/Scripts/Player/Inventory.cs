@@ -164,7 +164,7 @@ referenceAudioScript.PlaySFX("Spend Money");
     if(mailboxItemType==3){
        
        try {
-AddItemToInventory(chosenItem);
+AddItemToInventory(chosenItem, 1);
 AddItemAboveHead_Normal(chosenItem);
 CreatureStats petStats = petsReference.transform.GetChild(0).gameObject.GetComponent<CreatureStats>();
 
@@ -182,7 +182,7 @@ IncreasePlayerSkill(6);
 
     }else if (mailboxItemType!=2){
     try {
-AddItemToInventory(chosenItem);
+AddItemToInventory(chosenItem, 1);
 AddItemAboveHead_Normal(chosenItem);
 addPopUpToList("Your Mailbox", 1, true,  TRRef.T("You found a", true)+" "+TRRef.T(chosenItem, true)+TRRef.T("!", true), true, 215, false);
     } catch (Exception e) {

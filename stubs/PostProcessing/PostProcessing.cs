@@ -73,6 +73,7 @@ namespace UnityEngine.Rendering.PostProcessing
     }
 
     [Serializable] public sealed partial class FloatParameter : ParameterOverride<float> { }
+    [Serializable] public sealed partial class ColorParameter : ParameterOverride<Color> { }
 
     public partial class PostProcessEffectSettings : ScriptableObject
     {
@@ -94,6 +95,7 @@ namespace UnityEngine.Rendering.PostProcessing
     public sealed partial class Vignette : PostProcessEffectSettings
     {
         public FloatParameter intensity = new FloatParameter { value = 0f };
+        public ColorParameter color = new ColorParameter { value = Color.black };
     }
 
     public sealed partial class ChromaticAberration : PostProcessEffectSettings

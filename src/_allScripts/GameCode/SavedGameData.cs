@@ -243,7 +243,7 @@ public partial class SavedGameData : MonoBehaviour
                                                                             chickenFeetType: ObjectToLoadPlayerInventory.objects[0].items[i].chickenFeetType,
                                                                             SpecialItemValueModifier: ObjectToLoadPlayerInventory.objects[0].items[i].SpecialItemValueModifier,
                                                                             //one of the few times we do it like this
-                                                                            emptySlot: 1);
+                                                                            AddingItemToInventoryVariation_StorageBin: 1);
             }
         }
 
@@ -348,7 +348,7 @@ public partial class SavedGameData : MonoBehaviour
                                                                             chickenFeetType: ObjectToLoadShippingBin.objects[0].items[i].chickenFeetType,
                                                                             SpecialItemValueModifier: ObjectToLoadShippingBin.objects[0].items[i].SpecialItemValueModifier,
                                                                             //one of the few times we do it like this
-                                                                            emptySlot: 1);
+                                                                            AddingItemToInventoryVariation_StorageBin: 1);
             }
         }
     }
@@ -450,7 +450,7 @@ public partial class SavedGameData : MonoBehaviour
                                                                             chickenFeetType: ObjectToLoadFridge.objects[0].items[i].chickenFeetType,
                                                                             SpecialItemValueModifier: ObjectToLoadFridge.objects[0].items[i].SpecialItemValueModifier,
                                                                             //one of the few times we do it like this
-                                                                            emptySlot: 1);
+                                                                            AddingItemToInventoryVariation_StorageBin: 1);
             }
         }
     }

@@ -65,7 +65,6 @@ public class TranslationManager : MonoBehaviour
     
     public enum Language
     {
-        UNDEFINED = -1,
         English,
         French,
         Italian,
@@ -96,7 +95,8 @@ public class TranslationManager : MonoBehaviour
         Turkish,
         Ukrainian,
         Vietnamese,
-        Croatian
+        Croatian,
+        UNDEFINED
     }
     public void SetLanguageFormSettings(int tEnumInt)
     {

@@ -10,38 +10,26 @@ namespace Steamworks
 {
     public enum EResult
     {
-        k_EResultNone = 0,
         k_EResultOK = 1,
-        k_EResultFail = 2,
         k_EResultInvalidParam = 8,
     }
 
     public enum EFloatingGamepadTextInputMode
     {
         k_EFloatingGamepadTextInputModeModeSingleLine = 0,
-        k_EFloatingGamepadTextInputModeModeMultipleLines = 1,
-        k_EFloatingGamepadTextInputModeModeEmail = 2,
-        k_EFloatingGamepadTextInputModeModeNumeric = 3,
     }
 
     public struct AppId_t
     {
         public uint m_AppId;
         public AppId_t(uint value) { m_AppId = value; }
-        public static explicit operator uint(AppId_t that) => that.m_AppId;
-        public static explicit operator AppId_t(uint value) => new AppId_t(value);
-        public override string ToString() => m_AppId.ToString();
     }
 
     public struct CGameID
     {
         public ulong m_GameID;
-        public CGameID(ulong gameID) { m_GameID = gameID; }
         public CGameID(AppId_t appId) { m_GameID = appId.m_AppId & 0xFFFFFFul; }
-        public AppId_t AppID() => new AppId_t((uint)(m_GameID & 0xFFFFFFul));
         public static explicit operator ulong(CGameID that) => that.m_GameID;
-        public static explicit operator CGameID(ulong value) => new CGameID(value);
-        public override string ToString() => m_GameID.ToString();
     }
 
     public struct UserStatsReceived_t
@@ -59,7 +47,6 @@ namespace Steamworks
     public struct UserAchievementStored_t
     {
         public ulong m_nGameID;
-        public bool m_bGroupAchievement;
         public string m_rgchAchievementName;
         public uint m_nCurProgress;
         public uint m_nMaxProgress;
@@ -68,24 +55,18 @@ namespace Steamworks
     /// <summary>A handler registered for the callbacks of type T, as Steamworks.NET's Callback&lt;T&gt;.</summary>
     interface ICallbackHandler { void Dispatch(object param); }
 
-    public sealed class Callback<T> : ICallbackHandler, IDisposable where T : struct
+    public sealed class Callback<T> : ICallbackHandler where T : struct
     {
         public delegate void DispatchDelegate(T param);
-        DispatchDelegate func;
+        readonly DispatchDelegate func;
 
         public static Callback<T> Create(DispatchDelegate func) => new Callback<T>(func);
-        public Callback(DispatchDelegate func) { Register(func); }
-
-        public void Register(DispatchDelegate func)
+        public Callback(DispatchDelegate func)
         {
-            if (func == null) throw new Exception("Callback function must not be null.");
-            Unregister();
-            this.func = func;
+            this.func = func ?? throw new Exception("Callback function must not be null.");
             CallbackDispatcher.Register(typeof(T), this);
         }
-        public void Unregister() { CallbackDispatcher.Unregister(typeof(T), this); }
-        public void Dispose() { Unregister(); }
-        void ICallbackHandler.Dispatch(object param) { func?.Invoke((T)param); }
+        void ICallbackHandler.Dispatch(object param) { func((T)param); }
     }
 
     static class CallbackDispatcher
@@ -96,9 +77,8 @@ namespace Steamworks
         public static void Register(Type t, ICallbackHandler cb)
         {
             if (!registered.TryGetValue(t, out var list)) registered[t] = list = new List<ICallbackHandler>();
-            if (!list.Contains(cb)) list.Add(cb);
+            list.Add(cb);
         }
-        public static void Unregister(Type t, ICallbackHandler cb) { if (registered.TryGetValue(t, out var list)) list.Remove(cb); }
         public static void Post(object callback) => pending.Enqueue(callback);
 
         public static void RunCallbacks()

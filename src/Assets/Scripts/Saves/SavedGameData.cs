@@ -432,7 +432,7 @@ public partial class SavedGameData : MonoBehaviour
                         break;
                 }
 
-                ((TMP_Text)SaveFileClone.transform.GetChild(0).transform.GetChild(7).GetComponent<TextMeshProUGUI>()).text = (loadedGlobalGameInformationToSave.timeDay).ToString() + " " + inv.TRRef.T(seasonName, ((TMP_Text)SaveFileClone.transform.GetChild(0).transform.GetChild(7).GetComponent<TextMeshProUGUI>()), true) + " " + inv.TRRef.T("Year", true) + " " + (loadedGlobalGameInformationToSave.timeYear).ToString();
+                ((TMP_Text)SaveFileClone.transform.GetChild(0).transform.GetChild(7).GetComponent<TextMeshProUGUI>()).text = (loadedGlobalGameInformationToSave.timeDay).ToString() + " " + inv.TRRef.T(seasonName, (SaveFileClone.transform.GetChild(0).transform.GetChild(7).GetComponent<TextMeshProUGUI>()), true) + " " + inv.TRRef.T("Year", true) + " " + (loadedGlobalGameInformationToSave.timeYear).ToString();
                 ((TMP_Text)SaveFileClone.transform.GetChild(0).transform.GetChild(9).GetComponent<TextMeshProUGUI>()).text = "$" + (loadedGlobalGameInformationToSave.money).ToString();
                 ((TMP_Text)SaveFileClone.transform.GetChild(0).transform.GetChild(10).GetComponent<TextMeshProUGUI>()).text = loadedGlobalGameInformationToSave.DateOfSave;
 

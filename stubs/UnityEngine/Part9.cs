@@ -8,6 +8,8 @@ namespace UnityEngine.Video
     public partial class VideoPlayer : Behaviour
     {
         public VideoClip clip;
+        public bool isPlaying { get; private set; }
+        public void Stop() => isPlaying = false;
     }
 }
 

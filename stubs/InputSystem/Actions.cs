@@ -1,6 +1,6 @@
 // Stand-in for Unity's Input System beyond the devices (UnityEngine.InputSystem): controls read as pressed,
 // the devices' control lists, control paths ("<Keyboard>/i"), input actions with their bindings and binding
-// overrides, interactive rebinding (waits for the next key or button), InputSystem.ResetDevice, PlayerInput,
+// overrides, interactive rebinding (waits for the next key or button), PlayerInput,
 // LowLevel.InputState.Change (moves the pointer) and the UI input module. All read the one device state
 // (UnityEngine.StandIn.InputState) that Keyboard, Mouse and Gamepad read.
 using System;
@@ -84,29 +84,6 @@ namespace UnityEngine.InputSystem
             else if (device == "Gamepad") controls = Gamepad.current?.allControls ?? new InputControl[0];
             else return null;
             return controls.FirstOrDefault(c => string.Equals(c.name, control, StringComparison.OrdinalIgnoreCase));
-        }
-    }
-
-    public static partial class InputSystem
-    {
-        /// <summary>Lets go of everything held on the device (a reset device reads as released).</summary>
-        public static void ResetDevice(InputDevice device, bool alsoResetDontResetControls = false)
-        {
-            var s = InputState.Current;
-            if (device is Mouse)
-            {
-                foreach (var k in s.held.Where(k => k >= KeyCode.Mouse0 && k <= KeyCode.Mouse6).ToList()) s.Release(k);
-                s.mouseDelta = Vector2.zero; s.scroll = Vector2.zero;
-            }
-            else if (device is Keyboard)
-            {
-                foreach (var k in s.held.Where(k => k < KeyCode.Mouse0).ToList()) s.Release(k);
-            }
-            else if (device is Gamepad)
-            {
-                foreach (var b in s.padHeld.ToList()) s.ReleasePad(b);
-                s.leftStick = Vector2.zero; s.rightStick = Vector2.zero;
-            }
         }
     }
 

@@ -29,10 +29,7 @@ namespace UnityEngine.UI
         public bool vertical = true;
     }
 
-    public partial class Mask : UIBehaviour
-    {
-        public bool showMaskGraphic = true;
-    }
+    public partial class Mask : UIBehaviour { }
 
     public abstract partial class LayoutGroup : UIBehaviour { }
     public partial class GridLayoutGroup : LayoutGroup

@@ -1,7 +1,6 @@
 using IngameDebugConsole;
 using System;
 using TMPro;
-using Tymski;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

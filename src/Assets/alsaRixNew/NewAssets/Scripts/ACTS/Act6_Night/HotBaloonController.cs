@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using DG.Tweening;
 using Torvatra.WelroRex;
 using IngameDebugConsole;
 using TMPro;

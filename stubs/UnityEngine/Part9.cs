@@ -1,6 +1,13 @@
-// Stand-in for Unity modules that parts 8 and 9 of the game's scripts name and the core lacks: the video player
-// (UnityEngine.Video: a clip is held, nothing is shown), and the modules that some files only import
-// (UIElements, AI, GraphicsBuffer, Unity.Profiling); and the immediate-mode GUI (GUI, ScaleMode).
+// Stand-in for Unity modules that parts 8 and 9 of the game's scripts name and the core lacks: the video types
+// (UnityEngine.Video; their members are in part 3's stubs/UnityEngine/Part3.cs), and the modules that some
+// files only import (UIElements, AI, GraphicsBuffer, Unity.Profiling).
+namespace UnityEngine.Video
+{
+    public partial class VideoClip : Object { }
+
+    public partial class VideoPlayer : Behaviour { }
+}
+
 namespace UnityEngine.UIElements
 {
     public partial class VisualElement { }
@@ -25,4 +32,3 @@ namespace Unity.Profiling
 {
     public partial struct ProfilerMarker { }
 }
-

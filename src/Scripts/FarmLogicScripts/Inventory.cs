@@ -843,7 +843,7 @@ public partial class Inventory : MonoBehaviour
            
             if(ControllerCursor.IsCursorOff)
             {
-                ray = new UnityEngine.Ray(playerReference.transform.position.GetFixturePos(1f) + new Vector3(0, 1, 0), new Vector3(0, -1, 0));
+                ray = new UnityEngine.Ray(InputUtility.GetFixturePos(playerReference.transform.position, 1f) + new Vector3(0, 1, 0), new Vector3(0, -1, 0));
             }
             else
             {

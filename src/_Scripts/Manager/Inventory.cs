@@ -693,10 +693,10 @@ public partial class Inventory : MonoBehaviour
         Set_SettingGameSpeedText();
     }
 
-    private void CalculateFinalTime(int startHour, int startMinute, int addedMinutes, bool isQ = false)
+    private void CalculateFinalTime(int startHour, int startMinute, int hourMinsAsMins, bool isQ = false)
     {
         startTime = new System.TimeSpan(hours: startHour, minutes: startMinute, seconds: 0);
-        resultTime = startTime.Add(System.TimeSpan.FromMinutes(addedMinutes));
+        resultTime = startTime.Add(System.TimeSpan.FromMinutes(hourMinsAsMins));
         if (isQ == true)
         {
             qHour = resultTime.Hours;
@@ -719,7 +719,7 @@ public partial class Inventory : MonoBehaviour
             w2 = lastLocation.Position;
             w1 = previousLocation.Position;
             wMin = CalculateSecondsToWalkBetween2Points(p1: w1, p2: w2);
-            CalculateFinalTime(startHour: lastLocation.time, lastLocation.timeMin, addedMinutes: wMin);
+            CalculateFinalTime(startHour: lastLocation.time, lastLocation.timeMin, hourMinsAsMins: wMin);
         }
     }
 

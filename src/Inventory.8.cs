@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using Pathfinding;
-using Pathfinding.Util;
 using UnityEngine.Events;
 using MoreMountains.Feedbacks;
 using UnityEngine.Audio;

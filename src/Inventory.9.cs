@@ -4,7 +4,6 @@ using UnityEngine;
 #region
 using System;
 using System.Collections.Generic;
-using static UnityEngine.Rendering.PostProcessing.SubpixelMorphologicalAntialiasing;
 //import name spaces for canvas/ gui random bits
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
@@ -18,12 +17,10 @@ using static InventoryEnums;
 using MoreMountains.Feedbacks;
 using static FurnitureBuilder;
 using UnityEngine.InputSystem;
-using Pathfinding.Util;
 using static LanguageTranslation;
 using IngameDebugConsole;
 
 using Pathfinding;
-using Pathfinding.Graphs.Grid;
 #endregion
 
 

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Linq;
 using TMPro;
 using Pathfinding;
-using Pathfinding.Util;
 using UnityEngine.EventSystems;
 using UnityEngine.Rendering.PostProcessing;
 

@@ -12,7 +12,6 @@ using MoreMountains.Tools;
 using UnityEngine.InputSystem;
 using Newtonsoft.Json;
 using MoreMountains.Feedbacks;
-using MoreMountains.FeedbacksForThirdParty;
 using UnityEngine.Audio;
 using KinematicCharacterController;
 using UnityEngine.Video;

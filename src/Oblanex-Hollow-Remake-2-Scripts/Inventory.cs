@@ -266,7 +266,7 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    public void SpawnNPCFaceForDebuggingAtPos(string debugNPCFaceName, Vector3 tempLocationForDebug, float scale, string zoneNameForDebugNPCPath, bool showZoneNameForDebugNPCPath)
+    public void SpawnNPCFaceForDebuggingAtPos(string debugNPCFaceName, Vector3 tempLocationForDebug, float scale, string zoneNameForDebugNPCPath, bool showZoneNameForDebugNPCPath = false)
     {
         abilityIconsAtlas = referenceIconAtlas_otherIcons;
 

@@ -682,7 +682,7 @@ public partial class Inventory : MonoBehaviour
 
     public void ReceiveGift(string nameOfGift)
     {
-        AddItemToInventory(nameOfGift, 1);
+        AddItemToInventory(nameOfGift);
     }
 
     public void SpawnCreatureWithStork(GameObject obj)

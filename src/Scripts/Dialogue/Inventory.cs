@@ -295,7 +295,7 @@ public partial class Inventory : MonoBehaviour
         return tempPath;
     }
 
-    public void spawnFixtureOnGrid(string name, int xPosS, int zPosS, int onlySpawnIfFlatGround = 0, int daysOld = -1, int specialPlacement = 0, bool specialParent = false, GameObject specialParentGameObject = null)
+    public void spawnFixtureOnGrid(string name, int xPosS, int zPosS, int onlySpawnIfFlatGround = 0, int daysOld = -1, int specialPlacement = 0, bool specialParent = false, GameObject specialParentGameObject = null, bool newIsPlacedByHand = true, int reverseInventoryArrayRotation = 0)
     {
 
         try

@@ -12,7 +12,6 @@ using MoreMountains.Tools;
 using UnityEngine.InputSystem;
 using Newtonsoft.Json;
 using MoreMountains.Feedbacks;
-using MoreMountains.FeedbacksForThirdParty;
 using UnityEngine.Audio;
 using KinematicCharacterController;
 using UnityEngine.Video;
@@ -267,7 +266,7 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    public void SpawnNPCFaceForDebuggingAtPos(string debugNPCFaceName, Vector3 tempLocationForDebug, float scale, string zoneNameForDebugNPCPath, bool showZoneNameForDebugNPCPath)
+    public void SpawnNPCFaceForDebuggingAtPos(string debugNPCFaceName, Vector3 tempLocationForDebug, float scale, string zoneNameForDebugNPCPath, bool showZoneNameForDebugNPCPath = false)
     {
         abilityIconsAtlas = referenceIconAtlas_otherIcons;
 

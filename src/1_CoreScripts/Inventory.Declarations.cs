@@ -6,13 +6,13 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 
-// The game's overall state, kept by GameUtility.
+// The game's overall state, kept by GameUtility; the title menu and the main game carry their gameState values.
 public enum GlobalState
 {
-    ManinMenu,
-    NewGame,
-    LoadGame,
-    Maingame
+    ManinMenu = 0,
+    NewGame = 1,
+    LoadGame = 2,
+    Maingame = 50
 }
 
 public partial class Inventory
@@ -308,7 +308,7 @@ public partial class Inventory
     public bool CaughtSwimmingFish;
     public GameObject CaughtSwimmingFishImageReference;
     public Sprite[] CaughtSwimmingFishImages;
-    public float caughtTreasureChestAmt;
+    public int caughtTreasureChestAmt;
     public CraneGameLogic cgl;
     public bool changingZone;
     public GameObject[] CharacterCustomization_BirthdayButtons;
@@ -366,7 +366,7 @@ public partial class Inventory
     public List<string> Collectionist_ListOf_Artisan;
     public List<string> Collectionist_ListOf_Blueprints;
     public List<string> Collectionist_ListOf_Bombs;
-    public List<GameObject> Collectionist_ListOf_Bombs_NoNuclearBomb;
+    public List<string> Collectionist_ListOf_Bombs_NoNuclearBomb;
     public List<string> Collectionist_ListOf_CardPacks;
     public List<string> Collectionist_ListOf_FishWithWeight;
     public List<string> Collectionist_ListOf_FruitAndBerries;
@@ -652,7 +652,7 @@ public partial class Inventory
     public GameObject DatingObjectsJapaneseRestaurantRef;
     public GameObject DatingObjectsRiverRef;
     public GameObject DatingObjectsStarlitSummitRef;
-    public float DaysMungerWasFedInARow;
+    public int DaysMungerWasFedInARow;
     public int daysSinceDidBananasGemstonePlantGrowthCutscene;
     public int DaysSinceMungerWasFed;
     public GameObject deadPetPrefab;
@@ -767,7 +767,7 @@ public partial class Inventory
     public bool enemyInvincibilityMode;
     public bool EnteredFishingFromSmartInteraction;
     public bool Eugene_Bedroom_Unlocked;
-    public List<GameObject> failurePrompts;
+    public List<string> failurePrompts;
     public List<string> FancyCuisine;
     public TextMeshProUGUI FarmName_GrandpasJournalRef;
     public GameObject FastBomb_CraftingMenu_Reference;
@@ -794,7 +794,7 @@ public partial class Inventory
     public bool Finn_Bedroom_Unlocked;
     public GameObject FireExplosion;
     public GameObject FireplaceFlicks;
-    public GameObject FireworkFestivalNPCPositions;
+    public Transform FireworkFestivalNPCPositions;
     public GameObject Fireworks_CraftingMenu_Reference;
     public bool Fireworks_CraftingMenu_Unlocked;
     public bool FireworksCelebration_Attended;
@@ -1020,65 +1020,65 @@ public partial class Inventory
     public GameObject informationSubText3;
     public GameObject informationSubText4;
     public GameObject informationSubText5;
-    public TextMeshProUGUI informationSubText_Text;
-    public TextMeshProUGUI informationSubText_Text2;
-    public TextMeshProUGUI informationSubText_Text3;
-    public TextMeshProUGUI informationSubText_Text4;
-    public TextMeshProUGUI informationSubText_Text5;
+    public TextMeshPro informationSubText_Text;
+    public TextMeshPro informationSubText_Text2;
+    public TextMeshPro informationSubText_Text3;
+    public TextMeshPro informationSubText_Text4;
+    public TextMeshPro informationSubText_Text5;
     public GameObject informationSubTextWithIcon;
     public GameObject informationSubTextWithIcon10;
-    public TextMeshProUGUI informationSubTextWithIcon10_Text;
+    public TextMeshPro informationSubTextWithIcon10_Text;
     public GameObject informationSubTextWithIcon11;
-    public TextMeshProUGUI informationSubTextWithIcon11_Text;
+    public TextMeshPro informationSubTextWithIcon11_Text;
     public GameObject informationSubTextWithIcon12;
-    public TextMeshProUGUI informationSubTextWithIcon12_Text;
+    public TextMeshPro informationSubTextWithIcon12_Text;
     public GameObject informationSubTextWithIcon13;
-    public TextMeshProUGUI informationSubTextWithIcon13_Text;
+    public TextMeshPro informationSubTextWithIcon13_Text;
     public GameObject informationSubTextWithIcon14;
-    public TextMeshProUGUI informationSubTextWithIcon14_Text;
+    public TextMeshPro informationSubTextWithIcon14_Text;
     public GameObject informationSubTextWithIcon15;
-    public TextMeshProUGUI informationSubTextWithIcon15_Text;
+    public TextMeshPro informationSubTextWithIcon15_Text;
     public GameObject informationSubTextWithIcon16;
-    public TextMeshProUGUI informationSubTextWithIcon16_Text;
+    public TextMeshPro informationSubTextWithIcon16_Text;
     public GameObject informationSubTextWithIcon17;
-    public TextMeshProUGUI informationSubTextWithIcon17_Text;
+    public TextMeshPro informationSubTextWithIcon17_Text;
     public GameObject informationSubTextWithIcon18;
-    public TextMeshProUGUI informationSubTextWithIcon18_Text;
+    public TextMeshPro informationSubTextWithIcon18_Text;
     public GameObject informationSubTextWithIcon19;
-    public TextMeshProUGUI informationSubTextWithIcon19_Text;
+    public TextMeshPro informationSubTextWithIcon19_Text;
     public GameObject informationSubTextWithIcon2;
     public GameObject informationSubTextWithIcon20;
-    public TextMeshProUGUI informationSubTextWithIcon20_Text;
+    public TextMeshPro informationSubTextWithIcon20_Text;
     public GameObject informationSubTextWithIcon21;
-    public TextMeshProUGUI informationSubTextWithIcon21_Text;
+    public TextMeshPro informationSubTextWithIcon21_Text;
     public GameObject informationSubTextWithIcon22;
-    public TextMeshProUGUI informationSubTextWithIcon22_Text;
+    public TextMeshPro informationSubTextWithIcon22_Text;
     public GameObject informationSubTextWithIcon23;
     public TextMeshProUGUI informationSubTextWithIcon23TextMeshPro;
-    public TextMeshProUGUI informationSubTextWithIcon2_Text;
+    public TextMeshPro informationSubTextWithIcon2_Text;
     public GameObject informationSubTextWithIcon3;
     public GameObject informationSubTextWithIcon3_Child1;
     public GameObject informationSubTextWithIcon3_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon3_Text;
+    public TextMeshPro informationSubTextWithIcon3_Text;
     public GameObject informationSubTextWithIcon4;
     public GameObject informationSubTextWithIcon4_Child1;
     public GameObject informationSubTextWithIcon4_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon4_Text;
+    public TextMeshPro informationSubTextWithIcon4_Text;
     public GameObject informationSubTextWithIcon5;
     public GameObject informationSubTextWithIcon5_Child1;
     public GameObject informationSubTextWithIcon5_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon5_Text;
+    public TextMeshPro informationSubTextWithIcon5_Text;
     public GameObject informationSubTextWithIcon6;
     public GameObject informationSubTextWithIcon6_Child1;
     public GameObject informationSubTextWithIcon6_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon6_Text;
+    public TextMeshPro informationSubTextWithIcon6_Text;
     public GameObject informationSubTextWithIcon7;
-    public TextMeshProUGUI informationSubTextWithIcon7_Text;
+    public TextMeshPro informationSubTextWithIcon7_Text;
     public GameObject informationSubTextWithIcon8;
-    public TextMeshProUGUI informationSubTextWithIcon8_Text;
+    public TextMeshPro informationSubTextWithIcon8_Text;
     public GameObject informationSubTextWithIcon9;
-    public TextMeshProUGUI informationSubTextWithIcon9_Text;
-    public TextMeshProUGUI informationSubTextWithIcon_Text;
+    public TextMeshPro informationSubTextWithIcon9_Text;
+    public TextMeshPro informationSubTextWithIcon_Text;
     public GameObject informationText;
     public GameObject informationText2;
     public RectTransform informationTextRectTransform;
@@ -1143,9 +1143,9 @@ public partial class Inventory
     public GameObject LightGrayRockBitsPrefab;
     public GameObject LightingEffectPrefab;
     public bool Lindsay_Bedroom_Unlocked;
-    public List<GameObject> ListOf_BerryBushSaplings_BirthdayWish;
-    public List<GameObject> ListOf_Enemy_Debuffs;
-    public List<GameObject> ListOf_FruitTreeSaplings_BirthdayWish;
+    public List<string> ListOf_BerryBushSaplings_BirthdayWish;
+    public List<string> ListOf_Enemy_Debuffs;
+    public List<string> ListOf_FruitTreeSaplings_BirthdayWish;
     public List<string> ListOf_GeneralStore_ItemsForSale;
     public List<string> ListOf_GeneralStore_ItemsForSale_Artisan;
     public List<string> ListOf_GeneralStore_SpecialItemsForSale;
@@ -1153,7 +1153,7 @@ public partial class Inventory
     public List<string> ListOf_GeneralStore_SpecialItemsForSale3;
     public List<string> ListOf_GeneralStore_SpecialItemsForSale4;
     public List<string> ListOf_GeneralStore_SpecialItemsForSale5;
-    public List<GameObject> ListOf_MagicItem;
+    public List<string> ListOf_MagicItem;
     public List<string> ListOf_NPCNames_FemaleDateable;
     public List<string> ListOf_NPCNames_MaleDateable;
     public string[] ListOf_NPCS_ForRotating;
@@ -1162,22 +1162,22 @@ public partial class Inventory
     public List<string> ListOf_PlantShop_SpecialItemsForSale;
     public List<string> ListOf_PlantShop_SpecialItemsForSale2;
     public List<string> ListOf_PlantShop_SpecialItemsForSale3;
-    public List<GameObject> ListOf_RandomCard_Buff;
-    public List<GameObject> ListOf_RandomComposts_Buff;
-    public List<GameObject> ListOf_RandomGem_Buff;
-    public List<GameObject> ListOf_RandomOres_Buff;
-    public List<GameObject> ListOf_RandomTrees_Buff;
+    public List<string> ListOf_RandomCard_Buff;
+    public List<string> ListOf_RandomComposts_Buff;
+    public List<string> ListOf_RandomGem_Buff;
+    public List<string> ListOf_RandomOres_Buff;
+    public List<string> ListOf_RandomTrees_Buff;
     public GameObject[] ListOfGameObjectsToAdjustAudio;
     public GameObject[] listOfGameObjectsToTurnOffOnDemo;
     public GameObject[] listOfGameObjectsToTurnOffOnFullVersion;
     public RepairThis[] ListOfNPCMailbox_RepairThisRefs;
-    public List<GameObject> ListOfReactionsToPlayerMovement;
-    public List<GameObject> ListOfReactionsToPlayerMovement_SecondPerson;
-    public List<GameObject> ListOfReactionsToPlayerMovement_SecondPersonFemale;
-    public List<GameObject> ListOfReactionsToPlayerMovement_SecondPersonMale;
-    public List<GameObject> ListOfReactionsToPlayerMovementFemale;
-    public List<GameObject> ListOfReactionsToPlayerMovementMale;
-    public List<GameObject> ListOfScenesToDestroy_ReturnToTitle;
+    public List<string> ListOfReactionsToPlayerMovement;
+    public List<string> ListOfReactionsToPlayerMovement_SecondPerson;
+    public List<string> ListOfReactionsToPlayerMovement_SecondPersonFemale;
+    public List<string> ListOfReactionsToPlayerMovement_SecondPersonMale;
+    public List<string> ListOfReactionsToPlayerMovementFemale;
+    public List<string> ListOfReactionsToPlayerMovementMale;
+    public List<string> ListOfScenesToDestroy_ReturnToTitle;
     public List<string> ListOfStatusEffectCuringItems;
     public List<string> ListOfVincentBriannaPickupLines;
     public GameObject LoadingCanvasRef;
@@ -1775,7 +1775,7 @@ public partial class Inventory
     public int playerSkill_Encouragement;
     public bool playerSkill_Encouragement_Available;
     public int playerSkill_Encouragement_Max;
-    public float playerSkill_ExplosionRadius;
+    public int playerSkill_ExplosionRadius;
     public bool playerSkill_ExplosionRadius_Available;
     public int playerSkill_ExplosionRadius_Max;
     public int playerSkill_ExpOnKill;
@@ -1999,7 +1999,7 @@ public partial class Inventory
     public GameObject referenceToFishingMinigameGUICatchers;
     public TextMeshProUGUI referenceToFishSizeText;
     public GameObject ReferenceToGumaBedroomDoorInShippingBin;
-    public GameObject referenceToHeartLevelIcon;
+    public Image referenceToHeartLevelIcon;
     public GameObject referenceToHeartLevelMaxedIcon;
     public GameObject referenceToHeatwaveWeather_Beach;
     public GameObject referenceToHeatwaveWeather_Cliff;
@@ -2265,7 +2265,7 @@ public partial class Inventory
     public List<string> SweetBreadsAndPastries;
     public List<string> SweetTreats;
     public int SwimmingFishNumber;
-    public float[] tAlphaMaps;
+    public float[,,] tAlphaMaps;
     public GameObject TanRockBitsPrefab;
     public GameObject TappingBucket_CraftingMenu_Reference;
     public bool TappingBucket_CraftingMenu_Unlocked;
@@ -2298,7 +2298,7 @@ public partial class Inventory
     public string thirdDish;
     public int ThisYearsCookingFestivalTheme_IndexNumber;
     public bool Thomas_Bedroom_Unlocked;
-    public GameObject ThreeDInPlayerHome;
+    public Transform ThreeDInPlayerHome;
     public TicketCraneLogic TicketCraneLogicRef;
     public GameObject TicketCranePrizePrefab;
     public GameObject TicketcranePrizesHolderRef;

@@ -552,7 +552,7 @@ GameObject referenceToCreature,
             {
                 itemGameObject.transform.SetParent(inventoryItemSlot.transform.GetChild(i));
                 itemGameObject.transform.GetComponent<RectTransform>().localPosition = new Vector3(8f, -8f, 0f);
-                referenceAudioScript.PlaySFX("Oxygen Bubble Pop", scale: 0.5f);
+                referenceAudioScript.PlaySFX("Oxygen Bubble Pop", maxVolume: 0.5f);
 
                 tempName = itemGameObject.GetComponent<ItemData>().itemName;
                 addPopUpToList(tempName, 1, true, "To Backpack.", true);
@@ -572,7 +572,7 @@ GameObject referenceToCreature,
             {
                 itemGameObject.transform.SetParent(inventoryItemSlot.transform.GetChild(i));
                 itemGameObject.transform.GetComponent<RectTransform>().localPosition = new Vector3(8f, -8f, 0f);
-                referenceAudioScript.PlaySFX("Oxygen Bubble Pop", scale: 0.5f);
+                referenceAudioScript.PlaySFX("Oxygen Bubble Pop", maxVolume: 0.5f);
 
                 tempName = itemGameObject.GetComponent<ItemData>().itemName;
                 addPopUpToList(tempName, 1, true, "To Hotbar.", true);
@@ -603,7 +603,7 @@ GameObject referenceToCreature,
                 selectedInventoryItemReference.SpecialItemValueModifier);
             Destroy(selectedInventoryItemReference.gameObject);
             SetAsNotItemIsPickedUp();
-            referenceAudioScript.PlaySFX("GUI_Grab_Item", scale: 0.5f);
+            referenceAudioScript.PlaySFX("GUI_Grab_Item", maxVolume: 0.5f);
             clickDelayCounter = -12;
         }
     }

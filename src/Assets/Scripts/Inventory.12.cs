@@ -464,7 +464,7 @@ public partial class Inventory : MonoBehaviour {
 		}
 		else {
 			AddItemToInventory(prizeName, prizeQuantity);
-			referenceAudioScript.PlaySFX("Slot Machine Bonus 5", _volume: 0.5f);
+			referenceAudioScript.PlaySFX("Slot Machine Bonus 5", maxVolume: 0.5f);
 		}
 
 		Object.Destroy(PrizeRef.gameObject);
@@ -519,7 +519,7 @@ public partial class Inventory : MonoBehaviour {
 
 		
 		AddItemToInventory(d.itemName, numAdd, "Loading", d.durabilityAmt, d.durabilityAmtMax, d.durabilityAmt2, d.durabilityAmtMax2, d.fuelAmt, d.gender, d.chickenBeakColorR, d.chickenBeakColorG, d.chickenBeakColorB, d.chickenHeadColorR, d.chickenHeadColorG, d.chickenHeadColorB, d.chickenBodyColorR, d.chickenBodyColorG, d.chickenBodyColorB, d.chickenFeetColorR, d.chickenFeetColorG, d.chickenFeetColorB, d.chickenBeakType, d.chickenHeadType, d.chickenBodyType, d.chickenFeetType, false, true, SpecialItemValueModifier:d.SpecialItemValueModifier);
-		referenceAudioScript.PlaySFX("Ship Item", _volume: 0.5f);
+		referenceAudioScript.PlaySFX("Ship Item", maxVolume: 0.5f);
 		addPopUpToList(d.itemName, numAdd, true, TRRef.T(d.itemName) +" "+ TRRef.T("was Removed from Fridge."));
 		d.stackAmt-=numAdd;
 		((TextMeshProUGUI)d.transform.gameObject.GetComponentInChildren<TextMeshProUGUI>()).text = d.stackAmt.ToString();
@@ -545,8 +545,8 @@ public partial class Inventory : MonoBehaviour {
 			AddItemToInventory(d.itemName, numAdd, "Loading", d.durabilityAmt, d.durabilityAmtMax, d.durabilityAmt2, d.durabilityAmtMax2, d.fuelAmt, d.gender, d.chickenBeakColorR, d.chickenBeakColorG, d.chickenBeakColorB, d.chickenHeadColorR, d.chickenHeadColorG, d.chickenHeadColorB, d.chickenBodyColorR, d.chickenBodyColorG, d.chickenBodyColorB, d.chickenFeetColorR, d.chickenFeetColorG, d.chickenFeetColorB, d.chickenBeakType, d.chickenHeadType, d.chickenBodyType, d.chickenFeetType, false, true, SpecialItemValueModifier:d.SpecialItemValueModifier);
 		}
 		else {
-			referenceAudioScript.PlaySFX("Pickaxe Denied", _volume: 0.5f);
-			addPopUpToList(d.itemName, numAdd, true, "Can't be placed in Fridge.", _forceRed: true);
+			referenceAudioScript.PlaySFX("Pickaxe Denied", maxVolume: 0.5f);
+			addPopUpToList(d.itemName, numAdd, true, "Can't be placed in Fridge.");
 			return;
 		}
 		
@@ -558,7 +558,7 @@ public partial class Inventory : MonoBehaviour {
 		if(d.stackAmt<=0) {
 			Destroy(d.gameObject);
 		}
-		referenceAudioScript.PlaySFX("Ship Item", _volume: 0.5f);
+		referenceAudioScript.PlaySFX("Ship Item", maxVolume: 0.5f);
 		addPopUpToList(d.itemName, numAdd, true, TRRef.T(d.itemName) +" "+ TRRef.T("was Added to your Fridge."));
 
 		updateHotbarInfo();
@@ -578,8 +578,8 @@ public partial class Inventory : MonoBehaviour {
 			AddItemToInventory(d.itemName, numAdd, "Loading", d.durabilityAmt, d.durabilityAmtMax, d.durabilityAmt2, d.durabilityAmtMax2, d.fuelAmt, d.gender, d.chickenBeakColorR, d.chickenBeakColorG, d.chickenBeakColorB, d.chickenHeadColorR, d.chickenHeadColorG, d.chickenHeadColorB, d.chickenBodyColorR, d.chickenBodyColorG, d.chickenBodyColorB, d.chickenFeetColorR, d.chickenFeetColorG, d.chickenFeetColorB, d.chickenBeakType, d.chickenHeadType, d.chickenBodyType, d.chickenFeetType, false, true, SpecialItemValueModifier:d.SpecialItemValueModifier);
 		}
 		else {
-			referenceAudioScript.PlaySFX("Pickaxe Denied", _volume: 0.5f);
-			addPopUpToList(d.itemName, numAdd, true, "Can't be placed in Fridge.", _forceRed: true);
+			referenceAudioScript.PlaySFX("Pickaxe Denied", maxVolume: 0.5f);
+			addPopUpToList(d.itemName, numAdd, true, "Can't be placed in Fridge.");
 			return;
 		}
 		
@@ -592,7 +592,7 @@ public partial class Inventory : MonoBehaviour {
 			SetAsNotItemIsPickedUp();
 			Destroy(d.gameObject);
 		}
-		referenceAudioScript.PlaySFX("Ship Item", _volume: 0.5f);
+		referenceAudioScript.PlaySFX("Ship Item", maxVolume: 0.5f);
 		addPopUpToList(d.itemName, numAdd, true, TRRef.T(d.itemName) +" "+ TRRef.T("was Added to your Fridge."));
 
 		updateHotbarInfo();

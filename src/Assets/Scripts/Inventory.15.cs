@@ -70,7 +70,7 @@ public partial class Inventory : MonoBehaviour
 						charAnimationReference.attackingEnemy = false;
 						if (CardBonus_WateringCanConserveEnergy >= 1 && UnityEngine.Random.Range(0, 4) == 0)
 						{
-							addPopUpToList("Watering Can", 1, boing: true, "Watering Can Conserve Energy.");
+							addPopUpToList("Watering Can", 1, specialCase: true, "Watering Can Conserve Energy.");
 						}
 						else
 						{
@@ -88,7 +88,7 @@ public partial class Inventory : MonoBehaviour
 					gameObject.transform.GetComponentInChildren<ItemData>().SetDurabilityImage2();
 					if (CardBonus_WateringCanConserveEnergy >= 1 && UnityEngine.Random.Range(0, 4) == 0)
 					{
-						addPopUpToList("Watering Can", 1, boing: true, "Watering Can Conserve Energy.");
+						addPopUpToList("Watering Can", 1, specialCase: true, "Watering Can Conserve Energy.");
 					}
 					else
 					{
@@ -156,7 +156,7 @@ public partial class Inventory : MonoBehaviour
 						referenceAudioScript.PlaySFX("Watering Can");
 						if (CardBonus_WateringCanConserveWater >= 1 && UnityEngine.Random.Range(0, 3) == 0)
 						{
-							addPopUpToList("Watering Can", 1, boing: true, "Watering Can Conserve Water.");
+							addPopUpToList("Watering Can", 1, specialCase: true, "Watering Can Conserve Water.");
 						}
 						else
 						{
@@ -253,7 +253,7 @@ public partial class Inventory : MonoBehaviour
 			if (UnityEngine.Random.Range(0, 101) <= 1)
 			{
 				doSoilEnrichmentForWateringCanSpecial = true;
-				addPopUpToList("Boost3", 0, boing: true, "Soil Enriched! Bioactivity Levels Boosted.");
+				addPopUpToList("Boost3", 0, specialCase: true, "Soil Enriched! Bioactivity Levels Boosted.");
 			}
 		}
 		else if (wateringCanSkillLevel <= 9)
@@ -261,20 +261,20 @@ public partial class Inventory : MonoBehaviour
 			if (UnityEngine.Random.Range(0, 101) <= 20)
 			{
 				doSoilEnrichmentForWateringCanSpecial = true;
-				addPopUpToList("Boost3", 0, boing: true, "Soil Enriched! Bioactivity Levels Boosted.");
+				addPopUpToList("Boost3", 0, specialCase: true, "Soil Enriched! Bioactivity Levels Boosted.");
 			}
 		}
 		else if (UnityEngine.Random.Range(0, 101) <= 30 + (wateringCanSkillLevel - 10))
 		{
 			doSoilEnrichmentForWateringCanSpecial = true;
-			addPopUpToList("Boost3", 0, boing: true, "Soil Enriched! Bioactivity Levels Boosted.");
+			addPopUpToList("Boost3", 0, specialCase: true, "Soil Enriched! Bioactivity Levels Boosted.");
 		}
 		if (wateringCanSkillLevel <= 4)
 		{
 			if (UnityEngine.Random.Range(0, 101) <= 1)
 			{
 				doSoilEnrichmentForWateringCanSpecial_PlantGrowth = true;
-				addPopUpToList("EverythingGrew", 0, boing: true, "Plants Supercharged: Rapid Growth!");
+				addPopUpToList("EverythingGrew", 0, specialCase: true, "Plants Supercharged: Rapid Growth!");
 			}
 		}
 		else if (wateringCanSkillLevel <= 9)
@@ -282,13 +282,13 @@ public partial class Inventory : MonoBehaviour
 			if (UnityEngine.Random.Range(0, 101) <= 15)
 			{
 				doSoilEnrichmentForWateringCanSpecial_PlantGrowth = true;
-				addPopUpToList("EverythingGrew", 0, boing: true, "Plants Supercharged: Rapid Growth!");
+				addPopUpToList("EverythingGrew", 0, specialCase: true, "Plants Supercharged: Rapid Growth!");
 			}
 		}
 		else if (UnityEngine.Random.Range(0, 101) <= 25 + (wateringCanSkillLevel - 10))
 		{
 			doSoilEnrichmentForWateringCanSpecial_PlantGrowth = true;
-			addPopUpToList("EverythingGrew", 0, boing: true, "Plants Supercharged: Rapid Growth!");
+			addPopUpToList("EverythingGrew", 0, specialCase: true, "Plants Supercharged: Rapid Growth!");
 		}
 	}
 
@@ -307,7 +307,7 @@ public partial class Inventory : MonoBehaviour
 		{
 			if (referenceToSceneData.transform.GetChild(i).GetComponentInChildren<PlantLogic>() != null && Math.Abs((float)xGridPosS - referenceToSceneData.transform.GetChild(i).transform.position.x + 0.25f) < 0.5f && Math.Abs((float)zGridPosS - referenceToSceneData.transform.GetChild(i).transform.position.z + 0.25f) < 0.5f)
 			{
-				referenceToSceneData.transform.GetChild(i).GetComponentInChildren<PlantLogic>().AgeUpPlantByOneDay(byWateringCanSpecial: true);
+				referenceToSceneData.transform.GetChild(i).GetComponentInChildren<PlantLogic>().AgeUpPlantByOneDay(isFromScytheSpecial: true);
 			}
 		}
 	}
@@ -331,7 +331,7 @@ public partial class Inventory : MonoBehaviour
 				referenceAudioScript.PlaySFX("Watering Can");
 				if (CardBonus_WateringCanConserveWater >= 1 && UnityEngine.Random.Range(0, 3) == 0)
 				{
-					addPopUpToList("Watering Can", 1, boing: true, "Watering Can Conserve Water.");
+					addPopUpToList("Watering Can", 1, specialCase: true, "Watering Can Conserve Water.");
 				}
 				else
 				{

@@ -407,7 +407,7 @@ public partial class Inventory : MonoBehaviour
 	{
 		if (currentlyDoingIntro)
 		{
-			addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+			addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			return;
 		}
 		if (petsReference.transform.childCount > 0)
@@ -448,7 +448,7 @@ public partial class Inventory : MonoBehaviour
 		{
 			if (inventoryOpen)
 			{
-				closeInventory(playSound: true, ForceClose: true);
+				closeInventory(sfx: true, tDoUnPause: true);
 				clickDelayCounter = -10;
 			}
 			else if (ReturnTrue_IfYouCanOpenAnInventoryRightNow() && ForKeyBinding_CanOpenMenu())
@@ -464,14 +464,14 @@ public partial class Inventory : MonoBehaviour
 	{
 		if (currentlyDoingIntro)
 		{
-			addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+			addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			return;
 		}
 		if (clickDelayCounter > clickDelayCounterDelay)
 		{
 			if (currentlyDoingIntro)
 			{
-				addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+				addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			}
 			else if (GrandpasJournalReference.activeSelf)
 			{
@@ -491,14 +491,14 @@ public partial class Inventory : MonoBehaviour
 	{
 		if (currentlyDoingIntro)
 		{
-			addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+			addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			return;
 		}
 		if (clickDelayCounter > clickDelayCounterDelay)
 		{
 			if (currentlyDoingIntro)
 			{
-				addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+				addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			}
 			else if (CardsMenuReference.activeSelf)
 			{
@@ -517,14 +517,14 @@ public partial class Inventory : MonoBehaviour
 	{
 		if (currentlyDoingIntro)
 		{
-			addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+			addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			return;
 		}
 		if (clickDelayCounter > clickDelayCounterDelay)
 		{
 			if (currentlyDoingIntro)
 			{
-				addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+				addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			}
 			else if (GrandpasJournalReference.activeSelf)
 			{
@@ -544,14 +544,14 @@ public partial class Inventory : MonoBehaviour
 	{
 		if (currentlyDoingIntro)
 		{
-			addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+			addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			return;
 		}
 		if (clickDelayCounter > clickDelayCounterDelay)
 		{
 			if (currentlyDoingIntro)
 			{
-				addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+				addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			}
 			else if (GrandpasJournalReference.activeSelf)
 			{
@@ -571,14 +571,14 @@ public partial class Inventory : MonoBehaviour
 	{
 		if (currentlyDoingIntro)
 		{
-			addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+			addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			return;
 		}
 		if (clickDelayCounter > clickDelayCounterDelay)
 		{
 			if (currentlyDoingIntro)
 			{
-				addPopUpToList("Player Face", 1, pauseGame: true, "I can't do that now.");
+				addPopUpToList("Player Face", 1, specialCase: true, "I can't do that now.");
 			}
 			else if (referenceToCalendar.activeSelf)
 			{

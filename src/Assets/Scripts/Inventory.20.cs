@@ -115,7 +115,7 @@ public partial class Inventory : MonoBehaviour
 		yield return null;
 		this.rawTime = 6f;
 		this.UpdatePlayerSkillsIconImage();
-		this.gameState = GlobalState.Maingame;
+		this.gameState = (int)GlobalState.Maingame;
 		this.mainGUIReference.SetActive(true);
 		this.petGUIReference.SetActive(true);
 		this.referenceTo_ScalableInventory.SetActive(true);

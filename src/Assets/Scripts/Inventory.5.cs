@@ -605,7 +605,7 @@ public partial class Inventory : MonoBehaviour
     public IEnumerator PlaySFXDelay(float delayTime = 2, string tempName ="")
     {
         yield return new WaitForSeconds(delayTime);
-        referenceAudioScript.PlaySFX(tempName,volume:0.5f);
+        referenceAudioScript.PlaySFX(tempName,maxVolume:0.5f);
     }
 
     public IEnumerator LoseRandomItemsInInventoryOnDeath(float delayTime = 2)

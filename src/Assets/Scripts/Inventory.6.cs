@@ -370,7 +370,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem1, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem1); tCounter++;
+                AddItemToInventory(harvestItem1, 1); tCounter++;
             }
             else
             {
@@ -383,7 +383,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem2, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem2); tCounter++;
+                AddItemToInventory(harvestItem2, 1); tCounter++;
             }
             else
             {
@@ -396,7 +396,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem3, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem3); tCounter++;
+                AddItemToInventory(harvestItem3, 1); tCounter++;
             }
             else
             {
@@ -409,7 +409,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem4, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem4); tCounter++;
+                AddItemToInventory(harvestItem4, 1); tCounter++;
             }
             else
             {
@@ -422,7 +422,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem5, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem5); tCounter++;
+                AddItemToInventory(harvestItem5, 1); tCounter++;
             }
             else
             {
@@ -435,7 +435,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem6, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem6); tCounter++;
+                AddItemToInventory(harvestItem6, 1); tCounter++;
             }
             else
             {
@@ -448,7 +448,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem7, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem7); tCounter++;
+                AddItemToInventory(harvestItem7, 1); tCounter++;
             }
             else
             {
@@ -461,7 +461,7 @@ public partial class Inventory : MonoBehaviour
             if (isBeingPulledOut)
             {
                 StartCoroutine(AddItemAboveHeadDelay_Normal(0.1f + (tCounter * 0.25f), harvestItem8, 0.2f + (tCounter * 0.2f)));
-                AddItemToInventory(harvestItem8); tCounter++;
+                AddItemToInventory(harvestItem8, 1); tCounter++;
             }
             else
             {

@@ -103,7 +103,7 @@ public partial class Inventory : MonoBehaviour {
 									playerAnimationReference.doRotate = true;
 								}
 								referenceAudioScript.PlaySFX("Cow Kicks Slime");
-								addPopUpToList("Confused", 1, was_a_crit: true, TRRef.T("You attacked") + " " + pet.creatureName + TRRef.T("."));
+								addPopUpToList("Confused", 1, specialCase: true, TRRef.T("You attacked") + " " + pet.creatureName + TRRef.T("."));
 								playerStatsReference.gainHP(-damage);
 							}
 						}
@@ -116,7 +116,7 @@ public partial class Inventory : MonoBehaviour {
 							playerAnimationReference.doRotate = true;
 						}
 						referenceAudioScript.PlaySFX("Cow Kicks Slime");
-						addPopUpToList("Confused", 1, was_a_crit: true, "You attacked yourself.");
+						addPopUpToList("Confused", 1, specialCase: true, "You attacked yourself.");
 						playerStatsReference.gainHP(-damage);
 						return;
 					}
@@ -178,7 +178,7 @@ public partial class Inventory : MonoBehaviour {
 						playerAnimationReference.doRotate = true;
 					}
 					referenceAudioScript.PlaySFX("Cow Kicks Slime");
-					addPopUpToList("Confused", 1, was_a_crit: true, "You attacked yourself.");
+					addPopUpToList("Confused", 1, specialCase: true, "You attacked yourself.");
 					playerStatsReference.gainHP(-damage);
 					return -1;
 				}
@@ -211,13 +211,13 @@ public partial class Inventory : MonoBehaviour {
 		UnityEngine.Random.Range(1, 2);
 		referenceAudioScript.PlaySFX("Prickly Damage");
 		if (tGameObject.GetComponent<CreatureStats>() != null) {
-			tGameObject.GetComponent<CreatureStats>().takeDamageFromStatusEffect(1, isNurish: false);
+			tGameObject.GetComponent<CreatureStats>().takeDamageFromStatusEffect(1, isCrit: false);
 			_ = (GameObject)UnityEngine.Object.Instantiate(Spawn.Load("Effects/Status/Prickly Effect"), tGameObject.GetComponent<CreatureStats>().enemyTarget.transform.position, Quaternion.identity);
 		} else if (tGameObject.GetComponent<enemyStats>() != null) {
-			tGameObject.GetComponent<enemyStats>().takeDamageFromStatusEffect(1, isNurish: false);
+			tGameObject.GetComponent<enemyStats>().takeDamageFromStatusEffect(1, isCrit: false);
 			_ = (GameObject)UnityEngine.Object.Instantiate(Spawn.Load("Effects/Status/Prickly Effect"), tGameObject.GetComponent<enemyStats>().aggroTarget.transform.position, Quaternion.identity);
 		} else if (tGameObject.GetComponent<playerStats>() != null) {
-			tGameObject.GetComponent<playerStats>().takeDamageFromStatusEffect(1, isNurish: false);
+			tGameObject.GetComponent<playerStats>().takeDamageFromStatusEffect(1, isCrit: false);
 			_ = (GameObject)UnityEngine.Object.Instantiate(Spawn.Load("Effects/Status/Prickly Effect"), savedInteractionGameObject_Combat.transform.position, Quaternion.identity);
 		}
 	}
@@ -227,7 +227,7 @@ public partial class Inventory : MonoBehaviour {
 			if (wasSpecial) {
 				RumbleManager.inst.DoMeduimRumble(0.15f);
 			} else {
-				RumbleManager.inst.DoLightRumble();
+				RumbleManager.inst.DoLightRumble(0.1f);
 			}
 			UnityEngine.Object.Instantiate(miningSparkleClickEffectPrefab, savedInteractionV3, Quaternion.identity);
 			int hitTargetType = 0;
@@ -265,12 +265,12 @@ public partial class Inventory : MonoBehaviour {
 				if (wasSpecial && savedInteractionGameObject.transform.childCount > 1) {
 					for (int i = 1; i < savedInteractionGameObject.transform.childCount; i++) {
 						if (savedInteractionGameObject.transform.GetChild(i) != null && savedInteractionGameObject.transform.GetChild(i).GetComponentInChildren<ClickOnBonusOnRock>() != null) {
-							savedInteractionGameObject.transform.GetChild(i).GetComponentInChildren<ClickOnBonusOnRock>().increaseVisibility();
+							savedInteractionGameObject.transform.GetChild(i).GetComponentInChildren<ClickOnBonusOnRock>().increaseVisibility(0.69f);
 						}
 					}
 				}
 				if (savedInteractionGameObject.transform.name.Contains("Bonus") && savedInteractionGameObject.transform.GetComponent<ClickOnBonusOnRock>() != null) {
-					savedInteractionGameObject.transform.GetComponent<ClickOnBonusOnRock>().clickedOnBonus(playerWon: false);
+					savedInteractionGameObject.transform.GetComponent<ClickOnBonusOnRock>().clickedOnBonus(special: false);
 				}
 				if ((playerStatsReference.playerMiningLevel <= 1 && savedInteractionGameObject.transform.parent.name.Contains("T2")) || !(savedInteractionGameObject.transform.GetComponentInChildren<InteractableRock>() != null)) {
 					return;

@@ -400,7 +400,7 @@ public partial class Inventory : MonoBehaviour {
         {
             fileName = ReturnCardFossilItemName();
         }
-        AddItemToInventory(fileName);
+        AddItemToInventory(fileName, 1);
         addPopUpToList(fileName, 0, true, TRRef.T("Found a", true) + " " + TRRef.T(fileName, true) + " " + TRRef.T("in the soil.", true));                        
     }
 

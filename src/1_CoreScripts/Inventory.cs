@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using TMPro;
 using Random = UnityEngine.Random;
 using Steamworks;
-using UnityEngine.AI;
 using UnityEngine.SceneManagement;
 using Newtonsoft.Json;
 using Application = UnityEngine.Application;

@@ -1,17 +1,13 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
-using SWS;
 using System;
 using System.Xml.Serialization;
 using System.Linq;
-using com.ootii.Messages;
 using Pathfinding;
 using System.Collections;
 using System.Collections.Generic;
-using DigitalRuby.LightningBolt;
 using Torvatra.WelroRex;
-using Aura_Namespace;
 
 public partial class Inventory : MonoBehaviour
 {

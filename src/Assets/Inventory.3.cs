@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using SimpleJSON;
 
 public partial class Inventory : MonoBehaviour
 {

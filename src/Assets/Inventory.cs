@@ -6,8 +6,6 @@ using TMPro;							//TMpro for TMPro.TextMeshProUGUI;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.Rendering.PostProcessing; //To turn DOF on & off
-using GameWeatherSystem;
-using CreativeSpore.SuperTilemapEditor;
 using Pathfinding;
 using Pathfinding.Examples;
 using KinematicCharacterController;

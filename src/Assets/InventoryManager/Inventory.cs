@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Items;
 using Newtonsoft.Json;
 using UnityEngine;
 using UnityEngine.UI;

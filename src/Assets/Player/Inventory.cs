@@ -8,7 +8,6 @@ using System;
 using System.Runtime.InteropServices;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.PostProcessing;
-using UnityEngine.Profiling;
 using Newtonsoft.Json;
 
 

@@ -1,6 +1,5 @@
 using Pathfinding;
 using UnityEngine;
-using static dialogueBase;
 
 public partial class Inventory : MonoBehaviour
 {

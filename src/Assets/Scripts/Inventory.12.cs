@@ -1,5 +1,3 @@
-using AeLa.EasyFeedback.APIs;
-using AeLa.EasyFeedback;
 
 using UnityEngine;
 using UnityEngine.Rendering.PostProcessing;
@@ -17,7 +15,6 @@ using Object = UnityEngine.Object;
 using Random = UnityEngine.Random;
 
 using Newtonsoft.Json;
-using Aura2API;
 
 
 

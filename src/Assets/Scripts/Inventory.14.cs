@@ -14,9 +14,6 @@ using UnityEngine.Video;
 using Steamworks;
 using UnityEngine.InputSystem;
 using IngameDebugConsole;
-using IngameDebugConsole.Example;
-using MapMagic;
-using Sirenix.OdinInspector;
 using Pathfinding;
 using LeTai.Asset.TranslucentImage.Demo;
 

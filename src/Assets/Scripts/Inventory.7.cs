@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using Assets.scripts;
 using KinematicCharacterController;
 
 public partial class Inventory : MonoBehaviour {

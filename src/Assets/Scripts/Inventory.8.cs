@@ -1,14 +1,11 @@
 using System;
 using UnityEngine;
 using UnityEngine.SceneManagement;
-using UnityEngine.AI;
 using UnityEngine.UI;
 using TMPro;
 using Random = UnityEngine.Random;
-using UnityEngine.UIElements;
 
 using MoreMountains.Feedbacks;
-using Aura2API;
 using Newtonsoft.Json.Linq;
 
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using UnityEngine.Assertions;
-using DG.Tweening;
 using UnityEngine.SceneManagement;
 using UnityEngine.EventSystems;
 

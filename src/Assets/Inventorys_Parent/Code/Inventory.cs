@@ -5,29 +5,17 @@ using UnityEngine;
 using UnityEngine.UI;
 using BeautifulTransitions.Scripts.Transitions.Components.GameObject;
 using UnityEngine.InputSystem;
-using DG.Tweening;
 using TMPro;
-using static UnityEngine.GraphicsBuffer;
 using Pathfinding;
 using IngameDebugConsole;
 using MoreMountains.Feedbacks;
-using Aura2API;
-using Crest;
-using UnityEngine.Playables;
-using AFPSCounter;
-using GigaPixel;
 using UnityEngine.Video;
 using Steamworks;
-using static PlayerAnimations;
 using MoreMountains.Tools;
 using static UnityEngine.UI.GridLayoutGroup;
 using static Player;
-using Demo;
 using KinematicCharacterController;
 using Newtonsoft.Json;
-using static Player.ScalableInventorySlot;
-using JetBrains.Annotations;
-using static CardDatabase;
 
 public partial class Inventory : MonoBehaviour
 {

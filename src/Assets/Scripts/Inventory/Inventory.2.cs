@@ -5,7 +5,6 @@ using System.Linq;
 using System;
 using UnityEngine.InputSystem;
 using UnityEngine.Rendering;
-using UnityEngine.Scripting.APIUpdating;
 using System.Xml.Serialization;
 using UnityEngine.SceneManagement;
 

@@ -5,7 +5,6 @@ using TMPro;
 
 #region Scroll
 
-using UnityEngine.Playables;
 
 
 #endregion

@@ -5,10 +5,8 @@ using UnityEngine.EventSystems;
 using System;
 using TMPro;
 using UnityEngine.UI;
-using XftWeapon;
 using KinematicCharacterController;
 using Pathfinding;
-using ScionAnimation;
 
 public partial class Inventory : MonoBehaviour
 {

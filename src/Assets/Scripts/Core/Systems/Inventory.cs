@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using TMPro;
 using Newtonsoft.Json;
 using UnityEngine;
-using UnityEngine.AI;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;

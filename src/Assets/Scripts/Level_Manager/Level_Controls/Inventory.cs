@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using UnityEngine.SceneManagement;
 using TMPro;
 using MoreMountains.Feedbacks;
-using static UnityEngine.GraphicsBuffer;
 using System;
 
 public partial class Inventory : MonoBehaviour

@@ -1,31 +1,21 @@
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI.Extensions;
 using UnityEngine.UI;
 using Random = UnityEngine.Random;
-using FMODUnity;
-using UnityEngine.UIElements;
 using Pathfinding;
 using System.Diagnostics.Tracing;
 using IngameDebugConsole;
 using TMPro;
-using Pathfinding.Serialization.JsonFx;
 using Newtonsoft.Json.Bson;
 using UnityEngine.Events;
-using FMOD.Studio;
 using static Inventory;
 using Cinemachine;
-using GameNodes;
 using System;
 
-using StarterAssets;
 
 using Steamworks;
 
 using MoreMountains.Feedbacks;
-using AYellowpaper.SerializedCollections;
-using FishNet.Object;
-using VariableStorage;
 
 public partial class Inventory : MonoBehaviour
 {

@@ -373,7 +373,7 @@ public partial class Inventory
     public List<string> Collectionist_ListOf_Bombs;
     public List<string> Collectionist_ListOf_Bombs_NoNuclearBomb;
     public List<string> Collectionist_ListOf_CardPacks;
-    public List<string> Collectionist_ListOf_FishWithWeight;
+    public List<string> Collectionist_ListOf_FishWithWeight = new List<string> { "Trout", "Snail", "Pike", "Walleye", "Largemouth Bass", "Perch", "Shark", "Anglerfish", "Octopus", "Shrimp", "Eel", "Crab", "Lobster", "Sponge", "Squid", "Hammerhead", "Puffer", "Sawfish", "Turtle", "Seahorse" };
     public List<string> Collectionist_ListOf_FruitAndBerries;
     public List<string> Collectionist_ListOf_MeatPenelopeHates;
     public List<string> Collectionist_ListOf_Medicine;
@@ -382,13 +382,13 @@ public partial class Inventory
     public List<string> Collectionist_ListOf_MiscFishing;
     public List<string> Collectionist_ListOf_MiscFood;
     public List<string> Collectionist_ListOf_MiscGather;
-    public List<string> Collectionist_ListOf_NormalFish;
+    public List<string> Collectionist_ListOf_NormalFish = new List<string> { "Trout", "Pike", "Walleye", "Largemouth Bass", "Perch", "Crappie", "Grayling", "Salmon", "Catfish", "Rainbow Trout", "Snail", "Shark", "Anglerfish", "Octopus", "Shrimp", "Eel", "Crab", "Lobster", "Sponge", "Squid", "Puffer", "Sawfish", "Turtle", "Seahorse" };
     public List<string> Collectionist_ListOf_Nuts;
     public List<string> Collectionist_ListOf_RefinedMining;
     public List<string> Collectionist_ListOf_SoilRelated;
     public List<string> Collectionist_ListOf_Tools;
     public List<string> Collectionist_ListOf_Trees;
-    public List<string> Collectionist_ListOf_VegetableSeeds;
+    public List<string> Collectionist_ListOf_VegetableSeeds = new List<string> { "Rooted Seeds", "Fibrous Seeds", "Leafy Seeds", "Plump Seeds", "Wild Root Seeds", "Carrot Seeds", "Potato Seeds", "Onion Seeds", "Turnip Seeds", "Sweet Potato Seeds", "Garlic Seeds", "Radish Seeds", "Beet Seeds", "Ginger Seeds", "Icy Root Seeds", "Bean Seeds", "Cucumber Seeds", "Herb Seeds", "Pea Seeds", "Gourd Seeds", "Asparagus Seeds", "Corn Seeds", "Pumpkin Seeds", "Rhubarb Seeds", "Hops Seeds", "Sunflower Seeds", "Lettuce Seeds", "Celery Seeds", "Broccoli Seeds", "Spinach Seeds", "Bok Choy Seeds", "Cauliflower Seeds", "Kale Seeds", "Cabbage Seeds", "Kohlrabi Seeds", "Dinosaur Kale Seeds", "Tomato Seeds", "Zucchini Seeds", "Bell Pepper Seeds", "Cantaloupe Seeds", "Squash Seeds", "Chili Pepper Seeds", "Watermelon Seeds", "Eggplant Seeds", "Artichoke Seeds", "Cherry Tomato Seeds", "Strawberry Seeds", "Honeydew Melon Seeds", "Jalapeno Pepper Seeds", "Rice Seeds", "Wheat Seeds", "Barley Seeds", "Rye Seeds", "Oats Seeds", "Millet Seeds" };
     public GameObject combatLVLSkillup;
     public int combatSkillExp;
     public GameObject combatSkillup;

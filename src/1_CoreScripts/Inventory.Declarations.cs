@@ -2494,45 +2494,53 @@ public partial class Inventory
     public bool YouUsedSmartPullOut;
     public bool zoneHasBodyOfWater;
 
-    // Fills itemDictionary (read by ItemData, tooltips and stack limits) with every item that the game's lists name.
+    // Fills itemDictionary (read by ItemData, tooltips and stack limits) with every item that the game's lists name;
+    // each item's value, stack size and food data come from ItemData's own rules for that name.
     public void AddDictionaryItems()
     {
         if (itemDictionary == null)
             itemDictionary = new Dictionary<string, ItemDictionaryInfo>();
 
-        AddDictionaryItemList(Collectionist_ListOf_VegetableSeeds, 0, "Seeds to plant in tilled soil.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Vegetables, 0, "A vegetable grown on the farm.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_FruitAndBerries, 20, "Fruit picked fresh.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Nuts, 15, "A nut gathered from a tree.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Mushrooms, 20, "A mushroom found in the wild.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_WildHerbs, 15, "A wild herb.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_MiscFood, 25, "Something to eat.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_CookedFood, 80, "A cooked dish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_NormalFish, 40, "A fish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_RareFish, 150, "A rare fish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_FishWithWeight, 40, "A fish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_MiscFishing, 10, "Found while fishing.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_FishingBait, 5, "Bait for fishing.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Flowers, 15, "A flower.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Trees, 30, "A sapling to plant.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Mining, 10, "Found while mining.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_RefinedMining, 50, "A refined material.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_MiscGather, 5, "A gathered material.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_SoilRelated, 10, "Improves the soil.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_AnimalRelated, 30, "For the animals.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Artisan, 100, "An artisan good.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Medicine, 40, "Medicine.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Bombs, 30, "A bomb.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_CardPacks, 100, "A pack of cards.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_CookingContainers, 20, "Used for cooking.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_WormComposterWorms, 5, "A worm for the composter.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Tools, 100, "A tool.", 1, false, true);
-        AddDictionaryItemList(Collectionist_ListOf_Blueprints, 200, "A blueprint.", 1);
-        AddDictionaryItemList(Collectionist_ListOf_SpecialItems, 0, "A special item.", 1);
-        AddDictionaryItemList(Collectionist_ListOf_Misc, 10, "", 99);
+        GameObject scratch = new GameObject("Item Dictionary Info");
+        scratch.SetActive(false);
+        ItemData itemRules = scratch.AddComponent<ItemData>();
+        itemRules.inv = this;
+
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_VegetableSeeds, "Seeds to plant in tilled soil.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Vegetables, "A vegetable grown on the farm.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_FruitAndBerries, "Fruit picked fresh.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Nuts, "A nut gathered from a tree.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Mushrooms, "A mushroom found in the wild.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_WildHerbs, "A wild herb.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscFood, "Something to eat.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_CookedFood, "A cooked dish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_NormalFish, "A fish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_RareFish, "A rare fish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_FishWithWeight, "A fish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscFishing, "Found while fishing.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_FishingBait, "Bait for fishing.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Flowers, "A flower.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Trees, "A sapling to plant.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Mining, "Found while mining.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_RefinedMining, "A refined material.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscGather, "A gathered material.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_SoilRelated, "Improves the soil.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_AnimalRelated, "For the animals.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Artisan, "An artisan good.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Medicine, "Medicine.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Bombs, "A bomb.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_CardPacks, "A pack of cards.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_CookingContainers, "Used for cooking.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_WormComposterWorms, "A worm for the composter.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Tools, "A tool.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Blueprints, "A blueprint.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_SpecialItems, "A special item.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Misc, "");
+
+        Destroy(scratch);
     }
 
-    private void AddDictionaryItemList(List<string> items, int value, string description, int maxStackAmt, bool isFood = false, bool hasBar = false)
+    private void AddDictionaryItemList(ItemData itemRules, List<string> items, string description)
     {
         if (items == null)
             return;
@@ -2542,7 +2550,14 @@ public partial class Inventory
                 continue;
             if (itemName.Contains("Seeds") && (seedDictionary == null || !seedDictionary.ContainsKey(itemName)))
                 continue;
-            AddItemToDictionary(itemName, value, description, maxStackAmt, isFood, 0, 0, hasBar);
+            itemRules.itemName = itemName;
+            itemRules.value = 1;
+            itemRules.isFood = false;
+            itemRules.healHPAmt = 1;
+            itemRules.healEnergyAmt = 1;
+            itemRules.hasBar = false;
+            itemRules.setExtraItemInfo(itemName);
+            AddItemToDictionary(itemName, itemRules.value, description, itemRules.maxStackAmt, itemRules.isFood, itemRules.healHPAmt, itemRules.healEnergyAmt, itemRules.hasBar);
         }
     }
 

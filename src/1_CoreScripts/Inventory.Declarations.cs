@@ -2285,7 +2285,7 @@ public partial class Inventory
     public bool Taru_Bedroom_Unlocked;
     public GameObject TastyPetTreat_CraftingMenu_Reference;
     public bool TastyPetTreat_CraftingMenu_Unlocked;
-    public float tcount;
+    public int tcount;
     public float tempLastBlueprintPlacementYPos;
     public string tempNPCNameUsedForDatingCutscene;
     public bool Testing;
@@ -2363,7 +2363,7 @@ public partial class Inventory
     public bool Tsuyoshi_Bedroom_Unlocked;
     public GameObject Tumbler_CraftingMenu_Reference;
     public bool Tumbler_CraftingMenu_Unlocked;
-    public float tyCount;
+    public int tyCount;
     public int typeOfCookingContainer;
     public int TypeOfInt_OpenChooseLanguageGUI;
     public int UnCommonItemCounter;

@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.Rendering.PostProcessing; //To turn DOF on & off
 using Pathfinding;
-using Pathfinding.Examples;
 using KinematicCharacterController;
 using Steamworks;
 using MoreMountains.Feedbacks;

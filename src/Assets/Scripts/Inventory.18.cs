@@ -8,7 +8,6 @@ using UnityEngine.Rendering.PostProcessing;
 using Random = UnityEngine.Random;
 using UnityEngine.SceneManagement;
 using System;
-using Pathfinding.Util;
 using MoreMountains.Tools;
 
 public partial class Inventory : MonoBehaviour

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Pathfinding;
-using Pathfinding.Util;
 using TMPro;
 using UnityEngine.UI;
 using System;

@@ -11,7 +11,6 @@ using Steamworks;
 using UnityEngine.InputSystem;
 using UnityEngine.SceneManagement;
 using VNEngine;
-using UnityEngine.InputSystem.Interactions;
 using UnityEngine.Rendering.PostProcessing;
 
 public partial class Inventory : MonoBehaviour {

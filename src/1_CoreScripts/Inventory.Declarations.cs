@@ -15,18 +15,24 @@ public enum GlobalState
     Maingame = 50
 }
 
+// Values of Inventory's int gameState (0 = title screen, 50 = free to move, 100 = in dialogue, 900 = a menu holds the player),
+// used by Inventory and by the scripts that set or test inv.gameState.
+public class GameState
+{
+    public const int TitleScreen = 0;
+    public const int NormalGameplay = 50;
+    public const int stock = 50;
+    public const int Dialog = 100;
+    public const int BedScene = 200;
+    public const int Managment = 900;
+    public const int Jounral = 900;
+}
+
 public partial class Inventory
 {
-    // Values of the int gameState (0 = title screen, 50 = free to move, 100 = in dialogue, 900 = a menu holds the player).
-    public static class GameState
+    // Inventory.GameState: the values of the top-level GameState, as Inventory.GameState.X.
+    public class GameState : global::GameState
     {
-        public const int TitleScreen = 0;
-        public const int NormalGameplay = 50;
-        public const int stock = 50;
-        public const int Dialog = 100;
-        public const int BedScene = 200;
-        public const int Managment = 900;
-        public const int Jounral = 900;
     }
 
     public static class gameStates

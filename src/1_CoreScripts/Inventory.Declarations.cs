@@ -109,6 +109,8 @@ public partial class Inventory
         string[] result = new string[count];
         foreach (TranslationManager.Language l in Enum.GetValues(typeof(TranslationManager.Language)))
         {
+            if ((int)l < 0)
+                continue;
             string key = l.ToString();
             result[(int)l] = names.TryGetValue(key, out string[] pair) ? pair[native ? 0 : 1] : key;
         }

@@ -6,27 +6,33 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 
-// The game's overall state, kept by GameUtility.
+// The game's overall state, kept by GameUtility; the title menu and the main game carry their gameState values.
 public enum GlobalState
 {
-    ManinMenu,
-    NewGame,
-    LoadGame,
-    Maingame
+    ManinMenu = 0,
+    NewGame = 1,
+    LoadGame = 2,
+    Maingame = 50
+}
+
+// Values of Inventory's int gameState (0 = title screen, 50 = free to move, 100 = in dialogue, 900 = a menu holds the player),
+// used by Inventory and by the scripts that set or test inv.gameState.
+public class GameState
+{
+    public const int TitleScreen = 0;
+    public const int NormalGameplay = 50;
+    public const int stock = 50;
+    public const int Dialog = 100;
+    public const int BedScene = 200;
+    public const int Managment = 900;
+    public const int Jounral = 900;
 }
 
 public partial class Inventory
 {
-    // Values of the int gameState (0 = title screen, 50 = free to move, 100 = in dialogue, 900 = a menu holds the player).
-    public static class GameState
+    // Inventory.GameState: the values of the top-level GameState, as Inventory.GameState.X.
+    public class GameState : global::GameState
     {
-        public const int TitleScreen = 0;
-        public const int NormalGameplay = 50;
-        public const int stock = 50;
-        public const int Dialog = 100;
-        public const int BedScene = 200;
-        public const int Managment = 900;
-        public const int Jounral = 900;
     }
 
     public static class gameStates
@@ -103,6 +109,8 @@ public partial class Inventory
         string[] result = new string[count];
         foreach (TranslationManager.Language l in Enum.GetValues(typeof(TranslationManager.Language)))
         {
+            if ((int)l < 0)
+                continue;
             string key = l.ToString();
             result[(int)l] = names.TryGetValue(key, out string[] pair) ? pair[native ? 0 : 1] : key;
         }
@@ -143,7 +151,7 @@ public partial class Inventory
     public bool AppleGemstoneBossDoorRefUnlocked;
     public bool AppleGemstonePlaced;
     public bool Arcade_Unlocked;
-    public int ArcadeCredits;
+    public int ArcadeCredits = 100;
     public GameObject ArcadePointsAndTimerGUIRef;
     public int ArcadeTicketsEarned;
     public bool Argus_Bedroom_Unlocked;
@@ -160,6 +168,7 @@ public partial class Inventory
     public bool babyChickHasFollowedForTheFirstTime_GiveANamePopupComplete;
     public Texture2D[] BabyHorseStorageTextureArray;
     public string[] BabyHorseTexturePaths;
+    public bool BabyHorseTexturesCreated;
     public GameObject BackpackUpgrade1ForSaleRef;
     public GameObject BackpackUpgrade2ForSaleRef;
     public GameObject BackpackUpgrade3ForSaleRef;
@@ -284,6 +293,7 @@ public partial class Inventory
     public GameObject bugToCollectReference;
     public Texture2D[] bullStorageTextureArray;
     public string[] BullTexturePaths;
+    public bool bullTexturesCreated;
     public GameObject Bumper;
     public List<string> BurgerAndSandwiches;
     public int burgerPoints;
@@ -295,6 +305,7 @@ public partial class Inventory
     public GameObject CakeBombExplosion;
     public Texture2D[] calfStorageTextureArray;
     public string[] CalfTexturePaths;
+    public bool calfTexturesCreated;
     public bool Camellia_Bedroom_Unlocked;
     public float cameraAngleInOutSpeed;
     public float cameraZoomInOutSpeed;
@@ -308,7 +319,7 @@ public partial class Inventory
     public bool CaughtSwimmingFish;
     public GameObject CaughtSwimmingFishImageReference;
     public Sprite[] CaughtSwimmingFishImages;
-    public float caughtTreasureChestAmt;
+    public int caughtTreasureChestAmt;
     public CraneGameLogic cgl;
     public bool changingZone;
     public GameObject[] CharacterCustomization_BirthdayButtons;
@@ -343,8 +354,10 @@ public partial class Inventory
     public GameObject ChickenFestivalRef;
     public Texture2D[] chickenStorageTextureArray;
     public string[] ChickenTexturePaths;
+    public bool chickenTexturesCreated;
     public Texture2D[] chickStorageTextureArray;
     public string[] ChickTexturePaths;
+    public bool chickTexturesCreated;
     public int ChoiceNumber_BirthdayBuffChoice1;
     public int ChoiceNumber_BirthdayBuffChoice2;
     public int ChoiceNumber_BirthdayBuffChoice3;
@@ -366,9 +379,9 @@ public partial class Inventory
     public List<string> Collectionist_ListOf_Artisan;
     public List<string> Collectionist_ListOf_Blueprints;
     public List<string> Collectionist_ListOf_Bombs;
-    public List<GameObject> Collectionist_ListOf_Bombs_NoNuclearBomb;
+    public List<string> Collectionist_ListOf_Bombs_NoNuclearBomb;
     public List<string> Collectionist_ListOf_CardPacks;
-    public List<string> Collectionist_ListOf_FishWithWeight;
+    public List<string> Collectionist_ListOf_FishWithWeight = new List<string> { "Trout", "Snail", "Pike", "Walleye", "Largemouth Bass", "Perch", "Shark", "Anglerfish", "Octopus", "Shrimp", "Eel", "Crab", "Lobster", "Sponge", "Squid", "Hammerhead", "Puffer", "Sawfish", "Turtle", "Seahorse" };
     public List<string> Collectionist_ListOf_FruitAndBerries;
     public List<string> Collectionist_ListOf_MeatPenelopeHates;
     public List<string> Collectionist_ListOf_Medicine;
@@ -377,13 +390,13 @@ public partial class Inventory
     public List<string> Collectionist_ListOf_MiscFishing;
     public List<string> Collectionist_ListOf_MiscFood;
     public List<string> Collectionist_ListOf_MiscGather;
-    public List<string> Collectionist_ListOf_NormalFish;
+    public List<string> Collectionist_ListOf_NormalFish = new List<string> { "Trout", "Pike", "Walleye", "Largemouth Bass", "Perch", "Crappie", "Grayling", "Salmon", "Catfish", "Rainbow Trout", "Snail", "Shark", "Anglerfish", "Octopus", "Shrimp", "Eel", "Crab", "Lobster", "Sponge", "Squid", "Puffer", "Sawfish", "Turtle", "Seahorse" };
     public List<string> Collectionist_ListOf_Nuts;
     public List<string> Collectionist_ListOf_RefinedMining;
     public List<string> Collectionist_ListOf_SoilRelated;
     public List<string> Collectionist_ListOf_Tools;
     public List<string> Collectionist_ListOf_Trees;
-    public List<string> Collectionist_ListOf_VegetableSeeds;
+    public List<string> Collectionist_ListOf_VegetableSeeds = new List<string> { "Rooted Seeds", "Fibrous Seeds", "Leafy Seeds", "Plump Seeds", "Wild Root Seeds", "Carrot Seeds", "Potato Seeds", "Onion Seeds", "Turnip Seeds", "Sweet Potato Seeds", "Garlic Seeds", "Radish Seeds", "Beet Seeds", "Ginger Seeds", "Icy Root Seeds", "Bean Seeds", "Cucumber Seeds", "Herb Seeds", "Pea Seeds", "Gourd Seeds", "Asparagus Seeds", "Corn Seeds", "Pumpkin Seeds", "Rhubarb Seeds", "Hops Seeds", "Sunflower Seeds", "Lettuce Seeds", "Celery Seeds", "Broccoli Seeds", "Spinach Seeds", "Bok Choy Seeds", "Cauliflower Seeds", "Kale Seeds", "Cabbage Seeds", "Kohlrabi Seeds", "Dinosaur Kale Seeds", "Tomato Seeds", "Zucchini Seeds", "Bell Pepper Seeds", "Cantaloupe Seeds", "Squash Seeds", "Chili Pepper Seeds", "Watermelon Seeds", "Eggplant Seeds", "Artichoke Seeds", "Cherry Tomato Seeds", "Strawberry Seeds", "Honeydew Melon Seeds", "Jalapeno Pepper Seeds", "Rice Seeds", "Wheat Seeds", "Barley Seeds", "Rye Seeds", "Oats Seeds", "Millet Seeds" };
     public GameObject combatLVLSkillup;
     public int combatSkillExp;
     public GameObject combatSkillup;
@@ -573,6 +586,7 @@ public partial class Inventory
     public GameObject CowFestivalRef;
     public Texture2D[] cowStorageTextureArray;
     public string[] CowTexturePaths;
+    public bool cowTexturesCreated;
     public RectTransform craftingInformationTextReference_RectTransform;
     public GameObject craftingMenu_CombatTabReference;
     public GameObject craftingMenu_CombatWindowReference;
@@ -652,7 +666,7 @@ public partial class Inventory
     public GameObject DatingObjectsJapaneseRestaurantRef;
     public GameObject DatingObjectsRiverRef;
     public GameObject DatingObjectsStarlitSummitRef;
-    public float DaysMungerWasFedInARow;
+    public int DaysMungerWasFedInARow;
     public int daysSinceDidBananasGemstonePlantGrowthCutscene;
     public int DaysSinceMungerWasFed;
     public GameObject deadPetPrefab;
@@ -767,7 +781,7 @@ public partial class Inventory
     public bool enemyInvincibilityMode;
     public bool EnteredFishingFromSmartInteraction;
     public bool Eugene_Bedroom_Unlocked;
-    public List<GameObject> failurePrompts;
+    public List<string> failurePrompts;
     public List<string> FancyCuisine;
     public TextMeshProUGUI FarmName_GrandpasJournalRef;
     public GameObject FastBomb_CraftingMenu_Reference;
@@ -794,7 +808,7 @@ public partial class Inventory
     public bool Finn_Bedroom_Unlocked;
     public GameObject FireExplosion;
     public GameObject FireplaceFlicks;
-    public GameObject FireworkFestivalNPCPositions;
+    public Transform FireworkFestivalNPCPositions;
     public GameObject Fireworks_CraftingMenu_Reference;
     public bool Fireworks_CraftingMenu_Unlocked;
     public bool FireworksCelebration_Attended;
@@ -861,7 +875,7 @@ public partial class Inventory
     public List<string> FiveRandomMaleNames;
     public LayerMask fixturesMask;
     public float fogPower;
-    public Dictionary<string, string> foodCritiques;
+    public Dictionary<string, string> foodCritiques = new Dictionary<string, string>();
     public bool ForACHIEVEMENT_BredAFemale_Calf;
     public bool ForACHIEVEMENT_BredAFemale_Chick;
     public bool ForACHIEVEMENT_BredAMale_Calf;
@@ -886,6 +900,7 @@ public partial class Inventory
     public List<string> ForSaleInShop_Bakery_ItemsForSaleRef1;
     public List<string> ForSaleInShop_Bakery_ItemsForSaleRef2;
     public List<string> ForSaleInShop_Bar_ItemsForSaleRef1;
+    public GameObject FPSRef;
     public bool FridgeOpenInBackgroundAtSameTimeAsBackpackInventoryOpen;
     public GameObject fruitToCollectReference;
     public GameObject Furnace_CraftingMenu_Reference;
@@ -894,7 +909,7 @@ public partial class Inventory
     public GameObject FurniturePopupTutorialRef;
     public GameObject GamepadKeyboardRef;
     public GameObject GameRef;
-    public float GameSpeedMultiplier;
+    public float GameSpeedMultiplier = 1f;
     public Slider GameSpeedSliderRef;
     public GameObject Gardening_SkillImageGameObjectRef_1;
     public GameObject Gardening_SkillImageGameObjectRef_2;
@@ -967,6 +982,7 @@ public partial class Inventory
     public GameObject HoldsTheGiantLogOnFarmRef;
     public GameObject HoneyCentrifuge_CraftingMenu_Reference;
     public bool HoneyCentrifuge_CraftingMenu_Unlocked;
+    public bool HorseTexturesCreated;
     public bool hotbarReadyToGiftToNPC;
     public bool hotbarSet;
     public GameObject HouseForSale1Ref;
@@ -1020,65 +1036,65 @@ public partial class Inventory
     public GameObject informationSubText3;
     public GameObject informationSubText4;
     public GameObject informationSubText5;
-    public TextMeshProUGUI informationSubText_Text;
-    public TextMeshProUGUI informationSubText_Text2;
-    public TextMeshProUGUI informationSubText_Text3;
-    public TextMeshProUGUI informationSubText_Text4;
-    public TextMeshProUGUI informationSubText_Text5;
+    public TextMeshPro informationSubText_Text;
+    public TextMeshPro informationSubText_Text2;
+    public TextMeshPro informationSubText_Text3;
+    public TextMeshPro informationSubText_Text4;
+    public TextMeshPro informationSubText_Text5;
     public GameObject informationSubTextWithIcon;
     public GameObject informationSubTextWithIcon10;
-    public TextMeshProUGUI informationSubTextWithIcon10_Text;
+    public TextMeshPro informationSubTextWithIcon10_Text;
     public GameObject informationSubTextWithIcon11;
-    public TextMeshProUGUI informationSubTextWithIcon11_Text;
+    public TextMeshPro informationSubTextWithIcon11_Text;
     public GameObject informationSubTextWithIcon12;
-    public TextMeshProUGUI informationSubTextWithIcon12_Text;
+    public TextMeshPro informationSubTextWithIcon12_Text;
     public GameObject informationSubTextWithIcon13;
-    public TextMeshProUGUI informationSubTextWithIcon13_Text;
+    public TextMeshPro informationSubTextWithIcon13_Text;
     public GameObject informationSubTextWithIcon14;
-    public TextMeshProUGUI informationSubTextWithIcon14_Text;
+    public TextMeshPro informationSubTextWithIcon14_Text;
     public GameObject informationSubTextWithIcon15;
-    public TextMeshProUGUI informationSubTextWithIcon15_Text;
+    public TextMeshPro informationSubTextWithIcon15_Text;
     public GameObject informationSubTextWithIcon16;
-    public TextMeshProUGUI informationSubTextWithIcon16_Text;
+    public TextMeshPro informationSubTextWithIcon16_Text;
     public GameObject informationSubTextWithIcon17;
-    public TextMeshProUGUI informationSubTextWithIcon17_Text;
+    public TextMeshPro informationSubTextWithIcon17_Text;
     public GameObject informationSubTextWithIcon18;
-    public TextMeshProUGUI informationSubTextWithIcon18_Text;
+    public TextMeshPro informationSubTextWithIcon18_Text;
     public GameObject informationSubTextWithIcon19;
-    public TextMeshProUGUI informationSubTextWithIcon19_Text;
+    public TextMeshPro informationSubTextWithIcon19_Text;
     public GameObject informationSubTextWithIcon2;
     public GameObject informationSubTextWithIcon20;
-    public TextMeshProUGUI informationSubTextWithIcon20_Text;
+    public TextMeshPro informationSubTextWithIcon20_Text;
     public GameObject informationSubTextWithIcon21;
-    public TextMeshProUGUI informationSubTextWithIcon21_Text;
+    public TextMeshPro informationSubTextWithIcon21_Text;
     public GameObject informationSubTextWithIcon22;
-    public TextMeshProUGUI informationSubTextWithIcon22_Text;
+    public TextMeshPro informationSubTextWithIcon22_Text;
     public GameObject informationSubTextWithIcon23;
     public TextMeshProUGUI informationSubTextWithIcon23TextMeshPro;
-    public TextMeshProUGUI informationSubTextWithIcon2_Text;
+    public TextMeshPro informationSubTextWithIcon2_Text;
     public GameObject informationSubTextWithIcon3;
     public GameObject informationSubTextWithIcon3_Child1;
     public GameObject informationSubTextWithIcon3_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon3_Text;
+    public TextMeshPro informationSubTextWithIcon3_Text;
     public GameObject informationSubTextWithIcon4;
     public GameObject informationSubTextWithIcon4_Child1;
     public GameObject informationSubTextWithIcon4_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon4_Text;
+    public TextMeshPro informationSubTextWithIcon4_Text;
     public GameObject informationSubTextWithIcon5;
     public GameObject informationSubTextWithIcon5_Child1;
     public GameObject informationSubTextWithIcon5_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon5_Text;
+    public TextMeshPro informationSubTextWithIcon5_Text;
     public GameObject informationSubTextWithIcon6;
     public GameObject informationSubTextWithIcon6_Child1;
     public GameObject informationSubTextWithIcon6_Child2;
-    public TextMeshProUGUI informationSubTextWithIcon6_Text;
+    public TextMeshPro informationSubTextWithIcon6_Text;
     public GameObject informationSubTextWithIcon7;
-    public TextMeshProUGUI informationSubTextWithIcon7_Text;
+    public TextMeshPro informationSubTextWithIcon7_Text;
     public GameObject informationSubTextWithIcon8;
-    public TextMeshProUGUI informationSubTextWithIcon8_Text;
+    public TextMeshPro informationSubTextWithIcon8_Text;
     public GameObject informationSubTextWithIcon9;
-    public TextMeshProUGUI informationSubTextWithIcon9_Text;
-    public TextMeshProUGUI informationSubTextWithIcon_Text;
+    public TextMeshPro informationSubTextWithIcon9_Text;
+    public TextMeshPro informationSubTextWithIcon_Text;
     public GameObject informationText;
     public GameObject informationText2;
     public RectTransform informationTextRectTransform;
@@ -1143,9 +1159,9 @@ public partial class Inventory
     public GameObject LightGrayRockBitsPrefab;
     public GameObject LightingEffectPrefab;
     public bool Lindsay_Bedroom_Unlocked;
-    public List<GameObject> ListOf_BerryBushSaplings_BirthdayWish;
-    public List<GameObject> ListOf_Enemy_Debuffs;
-    public List<GameObject> ListOf_FruitTreeSaplings_BirthdayWish;
+    public List<string> ListOf_BerryBushSaplings_BirthdayWish;
+    public List<string> ListOf_Enemy_Debuffs;
+    public List<string> ListOf_FruitTreeSaplings_BirthdayWish;
     public List<string> ListOf_GeneralStore_ItemsForSale;
     public List<string> ListOf_GeneralStore_ItemsForSale_Artisan;
     public List<string> ListOf_GeneralStore_SpecialItemsForSale;
@@ -1153,7 +1169,7 @@ public partial class Inventory
     public List<string> ListOf_GeneralStore_SpecialItemsForSale3;
     public List<string> ListOf_GeneralStore_SpecialItemsForSale4;
     public List<string> ListOf_GeneralStore_SpecialItemsForSale5;
-    public List<GameObject> ListOf_MagicItem;
+    public List<string> ListOf_MagicItem;
     public List<string> ListOf_NPCNames_FemaleDateable;
     public List<string> ListOf_NPCNames_MaleDateable;
     public string[] ListOf_NPCS_ForRotating;
@@ -1162,22 +1178,22 @@ public partial class Inventory
     public List<string> ListOf_PlantShop_SpecialItemsForSale;
     public List<string> ListOf_PlantShop_SpecialItemsForSale2;
     public List<string> ListOf_PlantShop_SpecialItemsForSale3;
-    public List<GameObject> ListOf_RandomCard_Buff;
-    public List<GameObject> ListOf_RandomComposts_Buff;
-    public List<GameObject> ListOf_RandomGem_Buff;
-    public List<GameObject> ListOf_RandomOres_Buff;
-    public List<GameObject> ListOf_RandomTrees_Buff;
+    public List<string> ListOf_RandomCard_Buff;
+    public List<string> ListOf_RandomComposts_Buff;
+    public List<string> ListOf_RandomGem_Buff;
+    public List<string> ListOf_RandomOres_Buff;
+    public List<string> ListOf_RandomTrees_Buff;
     public GameObject[] ListOfGameObjectsToAdjustAudio;
     public GameObject[] listOfGameObjectsToTurnOffOnDemo;
     public GameObject[] listOfGameObjectsToTurnOffOnFullVersion;
     public RepairThis[] ListOfNPCMailbox_RepairThisRefs;
-    public List<GameObject> ListOfReactionsToPlayerMovement;
-    public List<GameObject> ListOfReactionsToPlayerMovement_SecondPerson;
-    public List<GameObject> ListOfReactionsToPlayerMovement_SecondPersonFemale;
-    public List<GameObject> ListOfReactionsToPlayerMovement_SecondPersonMale;
-    public List<GameObject> ListOfReactionsToPlayerMovementFemale;
-    public List<GameObject> ListOfReactionsToPlayerMovementMale;
-    public List<GameObject> ListOfScenesToDestroy_ReturnToTitle;
+    public List<string> ListOfReactionsToPlayerMovement;
+    public List<string> ListOfReactionsToPlayerMovement_SecondPerson;
+    public List<string> ListOfReactionsToPlayerMovement_SecondPersonFemale;
+    public List<string> ListOfReactionsToPlayerMovement_SecondPersonMale;
+    public List<string> ListOfReactionsToPlayerMovementFemale;
+    public List<string> ListOfReactionsToPlayerMovementMale;
+    public List<string> ListOfScenesToDestroy_ReturnToTitle;
     public List<string> ListOfStatusEffectCuringItems;
     public List<string> ListOfVincentBriannaPickupLines;
     public GameObject LoadingCanvasRef;
@@ -1698,20 +1714,20 @@ public partial class Inventory
     public GameObject PlayerBarnTier1Ref;
     public GameObject PlayerBarnTier2InteriorRef;
     public GameObject PlayerBarnTier2Ref;
-    public int PlayerBarnTierLevel;
+    public int PlayerBarnTierLevel = 1;
     public GameObject PlayerCharacterCustomizationSpriteRef;
     public GameObject PlayerChickenCoopMiniModelTier2;
     public GameObject PlayerChickenCoopTier1InteriorRef;
     public GameObject PlayerChickenCoopTier1Ref;
     public GameObject PlayerChickenCoopTier2InteriorRef;
     public GameObject PlayerChickenCoopTier2Ref;
-    public int PlayerChickenCoopTierLevel;
+    public int PlayerChickenCoopTierLevel = 1;
     public float playerDefaultCameraYOffset;
     public float playerDefaultCameraZoom;
     public GameObject PlayerEnergyBarReference;
     public GameObject playerEnergyHoveringInfoRef;
     public int playerExp;
-    public int playerExpToLevelUp;
+    public int playerExpToLevelUp = 50;
     public GameObject PlayerFarmBirthdayObjectsRef;
     public Texture2D[] playerFemaleStorageTextureArray;
     public string[] playerFemaleTexturePaths;
@@ -1721,7 +1737,7 @@ public partial class Inventory
     public GameObject PlayerGreenhouseTier1Ref;
     public GameObject PlayerGreenhouseTier2InteriorRef;
     public GameObject PlayerGreenhouseTier2Ref;
-    public int PlayerGreenhouseTierLevel;
+    public int PlayerGreenhouseTierLevel = 1;
     public GameObject PlayerHealthBarReference;
     public GameObject PlayerHouseTier1InteriorRef;
     public GameObject PlayerHouseTier1Ref;
@@ -1729,7 +1745,7 @@ public partial class Inventory
     public GameObject PlayerHouseTier2Ref;
     public GameObject PlayerHouseTier3InteriorRef;
     public GameObject PlayerHouseTier3Ref;
-    public int PlayerHouseTierLevel;
+    public int PlayerHouseTierLevel = 1;
     public GameObject playerHPHoveringInfoRef;
     public bool playerIsSprinting;
     public int playerLevel;
@@ -1744,136 +1760,136 @@ public partial class Inventory
     public TextMeshProUGUI PlayerName_GrandpasJournalRef;
     public int playerSkill_AnotherMound;
     public bool playerSkill_AnotherMound_Available;
-    public int playerSkill_AnotherMound_Max;
+    public int playerSkill_AnotherMound_Max = 5;
     public int playerSkill_AxeEndurance;
     public bool playerSkill_AxeEndurance_Available;
-    public int playerSkill_AxeEndurance_Max;
+    public int playerSkill_AxeEndurance_Max = 5;
     public int playerSkill_CharmingPersonality;
     public bool playerSkill_CharmingPersonality_Available;
-    public int playerSkill_CharmingPersonality_Max;
+    public int playerSkill_CharmingPersonality_Max = 5;
     public int playerSkill_CombatHardened;
     public bool playerSkill_CombatHardened_Available;
-    public int playerSkill_CombatHardened_Max;
+    public int playerSkill_CombatHardened_Max = 5;
     public int playerSkill_ConsolationPrize;
     public bool playerSkill_ConsolationPrize_Available;
-    public int playerSkill_ConsolationPrize_Max;
+    public int playerSkill_ConsolationPrize_Max = 5;
     public int playerSkill_CriticalHits;
     public bool playerSkill_CriticalHits_Available;
-    public int playerSkill_CriticalHits_Max;
+    public int playerSkill_CriticalHits_Max = 5;
     public int playerSkill_DeepRoots;
     public bool playerSkill_DeepRoots_Available;
-    public int playerSkill_DeepRoots_Max;
+    public int playerSkill_DeepRoots_Max = 5;
     public int playerSkill_DoubleDropsLogging;
     public bool playerSkill_DoubleDropsLogging_Available;
-    public int playerSkill_DoubleDropsLogging_Max;
+    public int playerSkill_DoubleDropsLogging_Max = 5;
     public int playerSkill_DoubleDropsMining;
     public bool playerSkill_DoubleDropsMining_Available;
-    public int playerSkill_DoubleDropsMining_Max;
+    public int playerSkill_DoubleDropsMining_Max = 5;
     public int playerSkill_DoubleKick;
     public bool playerSkill_DoubleKick_Available;
-    public int playerSkill_DoubleKick_Max;
+    public int playerSkill_DoubleKick_Max = 5;
     public int playerSkill_Encouragement;
     public bool playerSkill_Encouragement_Available;
-    public int playerSkill_Encouragement_Max;
-    public float playerSkill_ExplosionRadius;
+    public int playerSkill_Encouragement_Max = 5;
+    public int playerSkill_ExplosionRadius;
     public bool playerSkill_ExplosionRadius_Available;
-    public int playerSkill_ExplosionRadius_Max;
+    public int playerSkill_ExplosionRadius_Max = 5;
     public int playerSkill_ExpOnKill;
     public bool playerSkill_ExpOnKill_Available;
-    public int playerSkill_ExpOnKill_Max;
+    public int playerSkill_ExpOnKill_Max = 5;
     public int playerSkill_FindBombs;
     public bool playerSkill_FindBombs_Available;
-    public int playerSkill_FindBombs_Max;
+    public int playerSkill_FindBombs_Max = 5;
     public int playerSkill_FindGold;
     public bool playerSkill_FindGold_Available;
-    public int playerSkill_FindGold_Max;
+    public int playerSkill_FindGold_Max = 5;
     public int playerSkill_FindTreasure;
     public bool playerSkill_FindTreasure_Available;
-    public int playerSkill_FindTreasure_Max;
+    public int playerSkill_FindTreasure_Max = 5;
     public int playerSkill_Gardener;
     public bool playerSkill_Gardener_Available;
-    public int playerSkill_Gardener_Max;
+    public int playerSkill_Gardener_Max = 5;
     public int playerSkill_GreaterYield;
     public bool playerSkill_GreaterYield_Available;
-    public int playerSkill_GreaterYield_Max;
+    public int playerSkill_GreaterYield_Max = 5;
     public int playerSkill_HealthyRock;
     public bool playerSkill_HealthyRock_Available;
-    public int playerSkill_HealthyRock_Max;
+    public int playerSkill_HealthyRock_Max = 5;
     public int playerSkill_Industry;
     public bool playerSkill_Industry_Available;
-    public int playerSkill_Industry_Max;
+    public int playerSkill_Industry_Max = 5;
     public int playerSkill_ItemBomber;
     public bool playerSkill_ItemBomber_Available;
-    public int playerSkill_ItemBomber_Max;
+    public int playerSkill_ItemBomber_Max = 5;
     public int playerSkill_KickFaster;
     public bool playerSkill_KickFaster_Available;
-    public int playerSkill_KickFaster_Max;
+    public int playerSkill_KickFaster_Max = 5;
     public int playerSkill_KickingEndurance;
     public bool playerSkill_KickingEndurance_Available;
-    public int playerSkill_KickingEndurance_Max;
+    public int playerSkill_KickingEndurance_Max = 5;
     public int playerSkill_Logistics;
     public bool playerSkill_Logistics_Available;
-    public int playerSkill_Logistics_Max;
+    public int playerSkill_Logistics_Max = 5;
     public int playerSkill_LongerBenefits;
     public bool playerSkill_LongerBenefits_Available;
-    public int playerSkill_LongerBenefits_Max;
+    public int playerSkill_LongerBenefits_Max = 5;
     public bool playerSkill_Mounds_Available;
-    public int playerSkill_Mounds_Max;
+    public int playerSkill_Mounds_Max = 5;
     public int playerSkill_OreBomber;
     public bool playerSkill_OreBomber_Available;
-    public int playerSkill_OreBomber_Max;
+    public int playerSkill_OreBomber_Max = 5;
     public int playerSkill_PickaxeEndurance;
     public bool playerSkill_PickaxeEndurance_Available;
-    public int playerSkill_PickaxeEndurance_Max;
+    public int playerSkill_PickaxeEndurance_Max = 5;
     public int playerSkill_PrizedCustomer;
     public bool playerSkill_PrizedCustomer_Available;
-    public int playerSkill_PrizedCustomer_Max;
+    public int playerSkill_PrizedCustomer_Max = 5;
     public int playerSkill_RareBait;
     public bool playerSkill_RareBait_Available;
-    public int playerSkill_RareBait_Max;
+    public int playerSkill_RareBait_Max = 5;
     public bool playerSkill_RecoveredMaterials_Available;
-    public int playerSkill_RecoveredMaterials_Max;
+    public int playerSkill_RecoveredMaterials_Max = 5;
     public int playerSkill_RefinedTaste;
     public bool playerSkill_RefinedTaste_Available;
-    public int playerSkill_RefinedTaste_Max;
+    public int playerSkill_RefinedTaste_Max = 5;
     public int playerSkill_RootingBehavior;
     public bool playerSkill_RootingBehavior_Available;
-    public int playerSkill_RootingBehavior_Max;
+    public int playerSkill_RootingBehavior_Max = 5;
     public int playerSkill_SecondWind;
     public bool playerSkill_SecondWind_Available;
-    public int playerSkill_SecondWind_Max;
+    public int playerSkill_SecondWind_Max = 5;
     public int playerSkill_SecretDropsLogging;
     public bool playerSkill_SecretDropsLogging_Available;
-    public int playerSkill_SecretDropsLogging_Max;
+    public int playerSkill_SecretDropsLogging_Max = 5;
     public int playerSkill_SecretDropsMining;
     public bool playerSkill_SecretDropsMining_Available;
-    public int playerSkill_SecretDropsMining_Max;
+    public int playerSkill_SecretDropsMining_Max = 5;
     public bool playerSkill_SeedConservation_Available;
-    public int playerSkill_SeedConservation_Max;
+    public int playerSkill_SeedConservation_Max = 5;
     public int playerSkill_SeedExtraction;
     public bool playerSkill_SeedExtraction_Available;
-    public int playerSkill_SeedExtraction_Max;
+    public int playerSkill_SeedExtraction_Max = 5;
     public int playerSkill_SkilledTilling;
     public bool playerSkill_SkilledTilling_Available;
-    public int playerSkill_SkilledTilling_Max;
+    public int playerSkill_SkilledTilling_Max = 5;
     public int playerSkill_SpecialDropsLogging;
     public bool playerSkill_SpecialDropsLogging_Available;
-    public int playerSkill_SpecialDropsLogging_Max;
+    public int playerSkill_SpecialDropsLogging_Max = 5;
     public int playerSkill_SpecialDropsMining;
     public bool playerSkill_SpecialDropsMining_Available;
-    public int playerSkill_SpecialDropsMining_Max;
+    public int playerSkill_SpecialDropsMining_Max = 5;
     public int playerSkill_TasteTheDirt;
     public bool playerSkill_TasteTheDirt_Available;
-    public int playerSkill_TasteTheDirt_Max;
+    public int playerSkill_TasteTheDirt_Max = 5;
     public int playerSkill_Thoughtful;
     public bool playerSkill_Thoughtful_Available;
-    public int playerSkill_Thoughtful_Max;
+    public int playerSkill_Thoughtful_Max = 5;
     public int playerSkill_TwinWorms;
     public bool playerSkill_TwinWorms_Available;
-    public int playerSkill_TwinWorms_Max;
+    public int playerSkill_TwinWorms_Max = 5;
     public int playerSkill_UncoverHiddenItem;
     public bool playerSkill_UncoverHiddenItem_Available;
-    public int playerSkill_UncoverHiddenItem_Max;
+    public int playerSkill_UncoverHiddenItem_Max = 5;
     public int playerSkillPointsRemaining;
     public Sprite[] playerSkillTreeMenuTabSprites;
     public float playerToBobberDistance;
@@ -1999,7 +2015,7 @@ public partial class Inventory
     public GameObject referenceToFishingMinigameGUICatchers;
     public TextMeshProUGUI referenceToFishSizeText;
     public GameObject ReferenceToGumaBedroomDoorInShippingBin;
-    public GameObject referenceToHeartLevelIcon;
+    public Image referenceToHeartLevelIcon;
     public GameObject referenceToHeartLevelMaxedIcon;
     public GameObject referenceToHeatwaveWeather_Beach;
     public GameObject referenceToHeatwaveWeather_Cliff;
@@ -2101,6 +2117,7 @@ public partial class Inventory
     public bool Roger_Bedroom_Unlocked;
     public Texture2D[] roosterStorageTextureArray;
     public string[] RoosterTexturePaths;
+    public bool roosterTexturesCreated;
     public GameObject RootedSeeds_CraftingMenu_Reference;
     public bool RootedSeeds_CraftingMenu_Unlocked;
     public bool Rose_Bedroom_Unlocked;
@@ -2153,9 +2170,9 @@ public partial class Inventory
     public bool SeedExtractor_CraftingMenu_Unlocked;
     public List<string> selectedDishes;
     public GameObject SetActiveIfInUnityEditor;
-    public bool SettingsOption_DialogPortraitVersion;
+    public bool SettingsOption_DialogPortraitVersion = true;
     public Toggle SettingsOption_DialogPortraitVersion_ToggleSettingsMenu;
-    public bool SettingsOption_OGSavingLoadingArtwork;
+    public bool SettingsOption_OGSavingLoadingArtwork = true;
     public Toggle SettingsOption_OGSavingLoadingArtwork_ToggleSettingsMenu;
     public Toggle SettingsOption_PopupTutorials_Toggle;
     public Toggle SettingsOption_ShowNPCsOnMap_ToggleSettingsMenu;
@@ -2265,7 +2282,7 @@ public partial class Inventory
     public List<string> SweetBreadsAndPastries;
     public List<string> SweetTreats;
     public int SwimmingFishNumber;
-    public float[] tAlphaMaps;
+    public float[,,] tAlphaMaps;
     public GameObject TanRockBitsPrefab;
     public GameObject TappingBucket_CraftingMenu_Reference;
     public bool TappingBucket_CraftingMenu_Unlocked;
@@ -2276,7 +2293,7 @@ public partial class Inventory
     public bool Taru_Bedroom_Unlocked;
     public GameObject TastyPetTreat_CraftingMenu_Reference;
     public bool TastyPetTreat_CraftingMenu_Unlocked;
-    public float tcount;
+    public int tcount;
     public float tempLastBlueprintPlacementYPos;
     public string tempNPCNameUsedForDatingCutscene;
     public bool Testing;
@@ -2285,7 +2302,7 @@ public partial class Inventory
     public GameObject TestingSphereRef_Green;
     public bool testPopups;
     public Toggle testPopupsToggleRef;
-    public TextAnimatorPlayer TextAnimatorPlayerRef;
+    public Febucci.UI.TextAnimatorPlayer TextAnimatorPlayerRef;
     public TextMeshProUGUI TextMeshProUGUI_GameSpeed_SettingsRef;
     public TextMeshProUGUI TextMeshProUGUI_NameBaby;
     public TextMeshProUGUI TextMeshProUGUI_NameDog;
@@ -2293,12 +2310,12 @@ public partial class Inventory
     public TextMeshProUGUI TextRef_BirthdayBuffChoice1;
     public TextMeshProUGUI TextRef_BirthdayBuffChoice2;
     public TextMeshProUGUI TextRef_BirthdayBuffChoice3;
-    public Dictionary<string, List<string>> themes;
+    public Dictionary<string, List<string>> themes = new Dictionary<string, List<string>>();
     public string thirdCompetitor;
     public string thirdDish;
     public int ThisYearsCookingFestivalTheme_IndexNumber;
     public bool Thomas_Bedroom_Unlocked;
-    public GameObject ThreeDInPlayerHome;
+    public Transform ThreeDInPlayerHome;
     public TicketCraneLogic TicketCraneLogicRef;
     public GameObject TicketCranePrizePrefab;
     public GameObject TicketcranePrizesHolderRef;
@@ -2317,7 +2334,7 @@ public partial class Inventory
     public int timesTriedToSpawnTreasureChest;
     public int TimesWaterCupReciviedToday;
     public int timeTickCounter;
-    public int timeTickCounterLength;
+    public int timeTickCounterLength = 60;
     public GameObject TinyBomb_CraftingMenu_Reference;
     public bool TinyBomb_CraftingMenu_Unlocked;
     public GameObject TinyBombExplosion;
@@ -2354,7 +2371,7 @@ public partial class Inventory
     public bool Tsuyoshi_Bedroom_Unlocked;
     public GameObject Tumbler_CraftingMenu_Reference;
     public bool Tumbler_CraftingMenu_Unlocked;
-    public float tyCount;
+    public int tyCount;
     public int typeOfCookingContainer;
     public int TypeOfInt_OpenChooseLanguageGUI;
     public int UnCommonItemCounter;
@@ -2485,45 +2502,53 @@ public partial class Inventory
     public bool YouUsedSmartPullOut;
     public bool zoneHasBodyOfWater;
 
-    // Fills itemDictionary (read by ItemData, tooltips and stack limits) with every item that the game's lists name.
+    // Fills itemDictionary (read by ItemData, tooltips and stack limits) with every item that the game's lists name;
+    // each item's value, stack size and food data come from ItemData's own rules for that name.
     public void AddDictionaryItems()
     {
         if (itemDictionary == null)
             itemDictionary = new Dictionary<string, ItemDictionaryInfo>();
 
-        AddDictionaryItemList(Collectionist_ListOf_VegetableSeeds, 0, "Seeds to plant in tilled soil.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Vegetables, 0, "A vegetable grown on the farm.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_FruitAndBerries, 20, "Fruit picked fresh.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Nuts, 15, "A nut gathered from a tree.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Mushrooms, 20, "A mushroom found in the wild.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_WildHerbs, 15, "A wild herb.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_MiscFood, 25, "Something to eat.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_CookedFood, 80, "A cooked dish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_NormalFish, 40, "A fish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_RareFish, 150, "A rare fish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_FishWithWeight, 40, "A fish.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_MiscFishing, 10, "Found while fishing.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_FishingBait, 5, "Bait for fishing.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Flowers, 15, "A flower.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Trees, 30, "A sapling to plant.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Mining, 10, "Found while mining.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_RefinedMining, 50, "A refined material.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_MiscGather, 5, "A gathered material.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_SoilRelated, 10, "Improves the soil.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_AnimalRelated, 30, "For the animals.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Artisan, 100, "An artisan good.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Medicine, 40, "Medicine.", 99, true);
-        AddDictionaryItemList(Collectionist_ListOf_Bombs, 30, "A bomb.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_CardPacks, 100, "A pack of cards.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_CookingContainers, 20, "Used for cooking.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_WormComposterWorms, 5, "A worm for the composter.", 99);
-        AddDictionaryItemList(Collectionist_ListOf_Tools, 100, "A tool.", 1, false, true);
-        AddDictionaryItemList(Collectionist_ListOf_Blueprints, 200, "A blueprint.", 1);
-        AddDictionaryItemList(Collectionist_ListOf_SpecialItems, 0, "A special item.", 1);
-        AddDictionaryItemList(Collectionist_ListOf_Misc, 10, "", 99);
+        GameObject scratch = new GameObject("Item Dictionary Info");
+        scratch.SetActive(false);
+        ItemData itemRules = scratch.AddComponent<ItemData>();
+        itemRules.inv = this;
+
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_VegetableSeeds, "Seeds to plant in tilled soil.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Vegetables, "A vegetable grown on the farm.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_FruitAndBerries, "Fruit picked fresh.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Nuts, "A nut gathered from a tree.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Mushrooms, "A mushroom found in the wild.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_WildHerbs, "A wild herb.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscFood, "Something to eat.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_CookedFood, "A cooked dish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_NormalFish, "A fish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_RareFish, "A rare fish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_FishWithWeight, "A fish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscFishing, "Found while fishing.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_FishingBait, "Bait for fishing.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Flowers, "A flower.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Trees, "A sapling to plant.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Mining, "Found while mining.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_RefinedMining, "A refined material.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscGather, "A gathered material.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_SoilRelated, "Improves the soil.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_AnimalRelated, "For the animals.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Artisan, "An artisan good.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Medicine, "Medicine.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Bombs, "A bomb.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_CardPacks, "A pack of cards.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_CookingContainers, "Used for cooking.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_WormComposterWorms, "A worm for the composter.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Tools, "A tool.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Blueprints, "A blueprint.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_SpecialItems, "A special item.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_Misc, "");
+
+        Destroy(scratch);
     }
 
-    private void AddDictionaryItemList(List<string> items, int value, string description, int maxStackAmt, bool isFood = false, bool hasBar = false)
+    private void AddDictionaryItemList(ItemData itemRules, List<string> items, string description)
     {
         if (items == null)
             return;
@@ -2533,7 +2558,14 @@ public partial class Inventory
                 continue;
             if (itemName.Contains("Seeds") && (seedDictionary == null || !seedDictionary.ContainsKey(itemName)))
                 continue;
-            AddItemToDictionary(itemName, value, description, maxStackAmt, isFood, 0, 0, hasBar);
+            itemRules.itemName = itemName;
+            itemRules.value = 1;
+            itemRules.isFood = false;
+            itemRules.healHPAmt = 1;
+            itemRules.healEnergyAmt = 1;
+            itemRules.hasBar = false;
+            itemRules.setExtraItemInfo(itemName);
+            AddItemToDictionary(itemName, itemRules.value, description, itemRules.maxStackAmt, itemRules.isFood, itemRules.healHPAmt, itemRules.healEnergyAmt, itemRules.hasBar);
         }
     }
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System;
 using UnityEngine.InputSystem;
 using UnityEngine.Rendering;
-using UnityEngine.Scripting.APIUpdating;
 using System.Xml.Serialization;
 using UnityEngine.SceneManagement;
 
@@ -400,7 +399,7 @@ public partial class Inventory : MonoBehaviour {
         {
             fileName = ReturnCardFossilItemName();
         }
-        AddItemToInventory(fileName);
+        AddItemToInventory(fileName, 1);
         addPopUpToList(fileName, 0, true, TRRef.T("Found a", true) + " " + TRRef.T(fileName, true) + " " + TRRef.T("in the soil.", true));                        
     }
 

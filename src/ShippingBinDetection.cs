@@ -1,7 +1,6 @@
 using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
-using BeautifulTransitions.Scripts.Transitions.Components.Tools;
 using BeautifulTransitions.Scripts.Transitions.Components.GameObject;
 using Torvatra.WelroRex;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using BeautifulTransitions.Scripts.Transitions.Components.Tools;
 using BeautifulTransitions.Scripts.Transitions.Components.GameObject;
 
 public class ShippingBinLiveBombDetector : MonoBehaviour

@@ -10,6 +10,7 @@ using TMPro;
 public enum GlobalState
 {
     ManinMenu = 0,
+    TitleScreen = ManinMenu,
     NewGame = 1,
     LoadGame = 2,
     Maingame = 50

@@ -489,7 +489,7 @@ public partial class RepairThis : MonoBehaviour
         inv.RepairedSomethingEffectsAtSpecificPosition(transform.position, true);
         inv.ShippingBinRepaired = true;
         inv.Load_ShippingBinRepairedState();
-        inv.AddToCardQuestValue("Produce Tutorial G", 0, 0, false);
+        inv.AddToCardQuestValue("Produce Tutorial G", 0, 0);
     }
     public void RepairRepairableMountainBridge()
     {

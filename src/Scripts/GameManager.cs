@@ -672,7 +672,7 @@ public class GameManager : MonoBehaviour
                                 if (Mathf.Abs(hit2.point.y - tTopHeight) < 0.05f)
                                 {
                                     inv.spawnFixtureOnGrid(name, (int)tSpawnPos.x, (int)tSpawnPos.z, newIsPlacedByHand: false, reverseInventoryArrayRotation: -1,
-                                        fixtureSpawnSpecialPlacementCheck: specialPlacement);
+                                        specialPlacement: specialPlacement);
                                 }
                             }
                         }
@@ -720,7 +720,7 @@ public class GameManager : MonoBehaviour
                             if (Mathf.Abs(hit2.point.y - tTopHeight) < 0.05f)
                             {
                                 inv.spawnFixtureOnGrid(name, (int)tSpawnPos.x, (int)tSpawnPos.z, newIsPlacedByHand: false, reverseInventoryArrayRotation: -1,
-                                    fixtureSpawnSpecialPlacementCheck: specialPlacement);
+                                    specialPlacement: specialPlacement);
                             }
                         }
                     }

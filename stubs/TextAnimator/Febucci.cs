@@ -5,5 +5,7 @@ namespace Febucci.UI
     public partial class TextAnimatorPlayer : UnityEngine.MonoBehaviour
     {
         public bool useTypeWriter = true;
+        public float textPrintingSpeed = 1f;
+        public void ChangeTextPrintingSpeed(float value) => textPrintingSpeed = value;
     }
 }

@@ -105,7 +105,7 @@ public class DebugController : MonoBehaviour
             }
 
             name = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(name.ToLower());
-            inv.AddItemToInventory(name, amtToSpawn, "", 0, 0, 0, 0, 0, "", storageBoxItem: false);
+            inv.AddItemToInventory(name, amtToSpawn, "", 0, 0, 0, 0, 0, "");
             inv.CloseCheatConsole();
         });
 

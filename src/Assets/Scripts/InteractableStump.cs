@@ -8,7 +8,6 @@ using Torvatra.WelroRex;
 
 using UnityEngine.Rendering;
 using System;
-using Pathfinding.Util;
 
 public class InteractableStump : MonoBehaviour
 {

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using TMPro;
 using MoreMountains.Feedbacks;
 using UnityEngine.EventSystems;
-using Pathfinding.Examples;
 using Pathfinding;
 using System.Xml.Serialization;
 //Starter's tutorial

@@ -345,7 +345,7 @@ public partial class CharAnimation : MonoBehaviour
                                 inv.PlayerHitEnemy(1);
                                 if (inv.savedInteractionGameObject_Combat != null)
                                 { 
-                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Mining/Mining Special Effect"), inv.savedInteractionGameObject_Combat.transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
+                                    GameObject newRockEff = (GameObject)Instantiate(Spawn.Load("Effects/Player/Mining/Mining Special Effect"), inv.savedInteractionGameObject_Combat.transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
                                     MiningSpecial_Bombs(specialTempPos);
                                 }
                                 inv.StartCoroutine(inv.SlowTimeIEnumerator(0.01f, transform.position));
@@ -561,7 +561,7 @@ public partial class CharAnimation : MonoBehaviour
                                 inv.PlayerHitEnemy(1);
                                 if (inv.savedInteractionGameObject_Combat != null)
                                 {
-                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), inv.savedInteractionGameObject_Combat.transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
+                                    GameObject newRockEff = (GameObject)Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), inv.savedInteractionGameObject_Combat.transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
                                     LoggingSpecial_Tornado(specialTempPos, inv.savedInteractionGameObject_Combat.transform.position);
                                 }
                                 inv.IncreasePlayerSkill(7);
@@ -601,7 +601,7 @@ public partial class CharAnimation : MonoBehaviour
                                 ChopperLogic temp = inv.Chopper2Ref.transform.GetComponentInChildren<ChopperLogic>();
                                 if(temp.SectionsRef.transform.GetChild(0).transform.GetComponent<ChopperSectionInfo>().ChopperType == 4)
                                 {
-                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
+                                    GameObject newRockEff = (GameObject)Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
                                     Instantiate(inv.FireExplosion, temp.SectionsRef.transform.GetChild(0).transform.position, Quaternion.identity);
                                     inv.referenceAudioScript.PlaySFX("Bomb", gameObject.transform.position, 0.5f, 1f);
                                     Destroy(temp.SectionsRef.transform.GetChild(0).gameObject);
@@ -612,7 +612,7 @@ public partial class CharAnimation : MonoBehaviour
                                 }
                                 else
                                 {
-                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
+                                    GameObject newRockEff = (GameObject)Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
                                     temp.DestroyNextSection();
                                 }
                             }
@@ -621,7 +621,7 @@ public partial class CharAnimation : MonoBehaviour
                                 ChopperLogic temp = inv.ChopperRef.transform.GetComponentInChildren<ChopperLogic>();
                                 if (temp.SectionsRef.transform.GetChild(0).transform.GetComponent<ChopperSectionInfo>().ChopperType == 4)
                                 {
-                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
+                                    GameObject newRockEff = (GameObject)Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
                                     Instantiate(inv.FireExplosion, temp.SectionsRef.transform.GetChild(0).transform.position, Quaternion.identity);
                                     inv.referenceAudioScript.PlaySFX("Bomb", gameObject.transform.position, 0.5f, 1f);
                                     Destroy(temp.SectionsRef.transform.GetChild(0).gameObject);
@@ -632,7 +632,7 @@ public partial class CharAnimation : MonoBehaviour
                                 }
                                 else
                                 {
-                                    GameObject newRockEff = Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
+                                    GameObject newRockEff = (GameObject)Instantiate(Spawn.Load("Effects/Player/Logging/Logging Special Effect"), temp.SectionsRef.transform.GetChild(0).transform.position + new Vector3(0, 0.2f, 0), Quaternion.identity);
                                     temp.DestroyNextSection();
                                 }
                             }

@@ -9,7 +9,6 @@ using TMPro;
 using Newtonsoft.Json.Bson;
 using UnityEngine.Events;
 
-using Cinemachine;
 using Convert = System.Convert;
 
 using static Inventory;

@@ -9,7 +9,6 @@ using TMPro;
 using Newtonsoft.Json.Bson;
 using UnityEngine.Events;
 using static Inventory;
-using Cinemachine;
 using System;
 
 

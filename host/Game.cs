@@ -24,6 +24,8 @@ namespace Host
             SceneManager.Reset();
             SceneHost.Reset();
             PhysicsWorld.Reset();
+            Wire.Reset();
+            SceneHost.Prepare = Wire.Fill;
             Pointer.Reset();
             InputState.Current = new InputState();
             Directory.CreateDirectory(dataFolder);
@@ -33,6 +35,7 @@ namespace Host
             SceneHost.SceneNames = Scenes.Names;
             SceneHost.BuildScene = Scenes.Build;
             SceneHost.BuildPrefab = Prefabs.Build;
+            SceneHost.ListResources = Prefabs.List;
         }
 
         public int Run(TextReader input)
@@ -47,6 +50,10 @@ namespace Host
                 catch (Exception e) when (e is FormatException || e is ArgumentException)
                 {
                     output.WriteLine("host: " + e.Message);
+                }
+                catch (Exception e)
+                {
+                    Debug.LogException(e);
                 }
             }
             output.Flush();

@@ -1,10 +1,37 @@
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
+using UnityEngine.StandIn;
 
 namespace Host
 {
-    /// <summary>The prefabs that the game loads from Resources, built in code; null where the game has none.</summary>
+    /// <summary>
+    /// The prefabs that the game loads from Resources, built in code: an object named after its path, with the
+    /// components and children that the code reaches in it (made as it reaches them) and blank art.
+    /// </summary>
     public static class Prefabs
     {
-        public static GameObject Build(string path) => null;
+        public static GameObject Build(string path)
+        {
+            var prefab = new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(RectTransform));
+            SceneHost.BuildWhenReached(prefab);
+            return prefab;
+        }
+
+        /// <summary>The art in a Resources folder, by name: the item icons are one per item that the game's lists name.</summary>
+        public static string[] List(string folder)
+        {
+            switch (folder.TrimEnd('/'))
+            {
+                case "Items/InventorySprites/itemSprites":
+                    var inv = Object.FindObjectOfType<Inventory>(true);
+                    return typeof(Inventory).GetFields().Where(f => f.Name.StartsWith("Collectionist_ListOf_") && f.FieldType == typeof(List<string>))
+                        .SelectMany(f => (List<string>)f.GetValue(inv) ?? new List<string>())
+                        .Concat(new[] { "Error", "Interior Blueprint" }).Distinct().ToArray();
+                case "GUI/Player GUI/otherIcons":
+                    return new[] { "NamePlayer", "NameFarm", "Stork Bag", "Shipping Bin", "Repaired Fixture", "Kicked Out Of Zone", "Tombstone", "BoughtCow", "BoughtChicken", "PlayerDied", "Error" };
+            }
+            return new string[0];
+        }
     }
 }

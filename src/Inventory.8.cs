@@ -20,7 +20,8 @@ public partial class Inventory : MonoBehaviour
     Vector3 Path_ToGatherPointA_Inside_QuinnBedroom = new Vector3(-45.791f, -0.372f, 27.887f);
     Vector3 Path_ToGatherPointA_Inside_BooBedroom = new Vector3(-60.098f, -0.256f, 31.351f);
 
-    Dictionary<string, Vector3> npcPathsDictionaryInsideBedroomGatherPointA;
+    // The gather point inside each bedroom, by the names of ListOf_NPCNames_PathingInsideBedrooms (no point is set for the Twins, Amu and Hanako).
+    Dictionary<string, Vector3> npcPathsDictionaryInsideBedroomGatherPointA => new Dictionary<string, Vector3> { ["Kyuri"] = Path_ToGatherPointA_Inside_KyuriBedroom, ["Quinn"] = Path_ToGatherPointA_Inside_QuinnBedroom, ["Boo"] = Path_ToGatherPointA_Inside_BooBedroom, ["Twins"] = Vector3.zero, ["Amu"] = Vector3.zero, ["Sayaka"] = Path_ToGatherPointA_Inside_SayakaBedroom, ["Hanako"] = Vector3.zero };
 
     Vector3 Path_ToGatherPointA_Inside_SayakaBedroom = new Vector3(0.8414f, 1.2071f, 5.2988f);
 

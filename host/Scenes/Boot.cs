@@ -5,17 +5,25 @@ namespace Host
 {
     public static partial class Scenes
     {
-        /// <summary>Scene 0: the logo splash (two logos under one parent).</summary>
+        /// <summary>Scene 0: the boot loader, which loads scene 1.</summary>
         static void Boot()
         {
             var canvas = Canvas("Canvas");
-            var splash = UI("StartupLogo", canvas.transform);
+            var loader = new GameObject("LevelLoader").AddComponent<LevelLoader>();
+            loader.loadingScreen = UI("Loading Screen", canvas.transform);
+            loader.slider = UI("Slider", loader.loadingScreen.transform, typeof(Slider)).GetComponent<Slider>();
+            loader.progressText = Label("Progress", loader.loadingScreen.transform, "");
+        }
+
+        /// <summary>The logo splash (two logos under one parent), over the title screen of scene 1.</summary>
+        static GameObject Splash(Transform canvas)
+        {
+            var splash = UI("StartupLogo", canvas);
             var logos = UI("Logos", splash.transform);
-            var first = UI("Logo", logos.transform, typeof(Image)).GetComponent<Image>();
-            var second = UI("Logo2", logos.transform, typeof(Image)).GetComponent<Image>();
             var logo = logos.AddComponent<StartupLogo>();
-            logo.logoImage = first;
-            logo.logoImage2 = second;
+            logo.logoImage = UI("Logo", logos.transform, typeof(Image)).GetComponent<Image>();
+            logo.logoImage2 = UI("Logo2", logos.transform, typeof(Image)).GetComponent<Image>();
+            return splash;
         }
     }
 }

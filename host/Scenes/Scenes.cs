@@ -14,7 +14,7 @@ namespace Host
             switch (name)
             {
                 case "Boot": Boot(); break;
-                case "Game": break;
+                case "Game": Game(); break;
                 default: throw new ArgumentException("no scene " + name);
             }
         }

@@ -44,7 +44,7 @@ public partial class Inventory : MonoBehaviour
     public int resWidth;
     public int resHeight;
 
-    List<string> ListOf_ScreenResolutionOptions;
+    List<string> ListOf_ScreenResolutionOptions = new List<string> { "", "1280x720", "1366x768", "1600x900", "1920x1080", "2560x1440" }; // [0] is the screen's own, set when adjusting
 
     public void AddToStorageShedForNewGame(ItemData d, bool fullStack = false)
     {

@@ -362,7 +362,7 @@ namespace UnityEngine.StandIn
         static GameObject CloneHierarchy(GameObject src, Dictionary<object, object> map)
         {
             var go = new GameObject(src.name, src.transform is RectTransform);
-            go.tag = src.tag; go.layer = src.layer; go.activeSelfState = src.activeSelfState;
+            go.tag = src.tag; go.layer = src.layer; go.activeSelfState = src.activeSelfState; go.builtWhenReached = src.builtWhenReached;
             map[src] = go;
             map[src.transform] = go.transform;
             go.transform.CopyLocal(src.transform);

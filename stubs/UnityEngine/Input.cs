@@ -111,12 +111,25 @@ namespace UnityEngine.StandIn
         public bool PadDown(string b) => padDown.Contains(b);
         public bool PadUp(string b) => padUp.Contains(b);
 
-        public void Press(KeyCode k) { if (held.Add(k)) down.Add(k); }
+        public void Press(KeyCode k)
+        {
+            if (!held.Add(k)) return;
+            down.Add(k);
+            // As Unity's inputString has them: a backspace and a return are typed characters too.
+            if (k == KeyCode.Backspace) Type("\b");
+            else if (k == KeyCode.Return || k == KeyCode.KeypadEnter) Type("\n");
+        }
         public void Release(KeyCode k) { if (held.Remove(k)) up.Add(k); }
         public void PressPad(string b) { gamepadConnected = true; if (padHeld.Add(b)) padDown.Add(b); }
         public void ReleasePad(string b) { if (padHeld.Remove(b)) padUp.Add(b); }
         public void MoveMouse(Vector3 p) { mouseDelta = p - mousePosition; mousePosition = p; }
-        public void Type(string text) { typed += text; foreach (var c in text) TextInput?.Invoke(c); }
+        public void Type(string text)
+        {
+            typed += text;
+            foreach (var c in text)
+                foreach (Action<char> listener in TextInput?.GetInvocationList() ?? new Delegate[0])
+                    try { listener(c); } catch (Exception e) { Debug.LogException(e); }
+        }
         /// <summary>Ends the frame: what went down or up this frame is forgotten.</summary>
         public void ClearFrame() { down.Clear(); up.Clear(); padDown.Clear(); padUp.Clear(); typed = ""; scroll = Vector2.zero; mouseDelta = Vector2.zero; }
 

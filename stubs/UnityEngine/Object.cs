@@ -71,6 +71,7 @@ namespace UnityEngine
         public static T[] FindObjectsOfType<T>() where T : Object => Engine.FindObjects(typeof(T), false).Cast<T>().ToArray();
         public static T[] FindObjectsOfType<T>(bool includeInactive) where T : Object => Engine.FindObjects(typeof(T), includeInactive).Cast<T>().ToArray();
         public static Object[] FindObjectsOfType(Type type) => Engine.FindObjects(type, false).ToArray();
+        public static Object[] FindObjectsOfType(Type type, bool includeInactive) => Engine.FindObjects(type, includeInactive).ToArray();
         public static T[] FindObjectsByType<T>(FindObjectsSortMode sortMode) where T : Object => FindObjectsOfType<T>();
         public static T[] FindObjectsByType<T>(FindObjectsInactive inactive, FindObjectsSortMode sortMode) where T : Object => FindObjectsOfType<T>(inactive == FindObjectsInactive.Include);
     }
@@ -81,6 +82,7 @@ namespace UnityEngine
         [NonSerialized] internal bool activeSelfState = true;
         [NonSerialized] internal bool dontDestroyOnLoad;
         [NonSerialized] internal bool isAsset;
+        [NonSerialized] internal bool builtWhenReached;
         [NonSerialized] internal Scene sceneRef;
         [NonSerialized] Transform transformRef;
         public string tag = "Untagged";
@@ -113,7 +115,8 @@ namespace UnityEngine
         public bool CompareTag(string t) => tag == t;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
-        public Component AddComponent(Type type)
+        public Component AddComponent(Type type) => AddComponent(type, null);
+        internal Component AddComponent(Type type, Action<Component> prepare)
         {
             if (type == typeof(RectTransform) && !(transformRef is RectTransform))
             {
@@ -126,13 +129,14 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObjectRef = this;
             SerializationRules.ApplyDefaults(c);
+            prepare?.Invoke(c);
             components.Add(c);
             Engine.ComponentAdded(c);
             return c;
         }
 
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
-        public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
+        public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)) ?? SceneHost.Reached(this, type);
         public Component GetComponent(string type) => components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type);
         public bool TryGetComponent<T>(out T component) { component = GetComponent<T>(); return component != null && !(component is Object o && !o); }
         public T[] GetComponents<T>() => components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray();
@@ -142,7 +146,8 @@ namespace UnityEngine
         public T GetComponentInChildren<T>(bool includeInactive) => (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         public Component GetComponentInChildren(Type type) => GetComponentInChildren(type, false);
         public Component GetComponentInChildren(Type type, bool includeInactive) =>
-            Engine.Descendants(this, includeInactive).Select(g => g.GetComponent(type)).FirstOrDefault(c => c != null);
+            Engine.Descendants(this, includeInactive).Select(g => g.components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))).FirstOrDefault(c => c != null)
+            ?? SceneHost.Reached(this, type);
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive) => Engine.Descendants(this, includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();
         public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { results.Clear(); results.AddRange(GetComponentsInChildren<T>(includeInactive)); }

@@ -246,9 +246,11 @@ namespace UnityEngine
             }
             return Placeholder.Make(type, path);
         }
-        public static T[] LoadAll<T>(string path) where T : Object => new T[0];
-        public static Object[] LoadAll(string path) => new Object[0];
-        public static Object[] LoadAll(string path, Type type) => new Object[0];
+        public static T[] LoadAll<T>(string path) where T : Object => LoadAll(path, typeof(T)).Cast<T>().ToArray();
+        public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
+        /// <summary>Blank placeholder art for each asset that the start lists in the folder.</summary>
+        public static Object[] LoadAll(string path, Type type) =>
+            (SceneHost.ListResources?.Invoke(path) ?? new string[0]).Select(n => Placeholder.Make(type, n)).ToArray();
         public static ResourceRequest LoadAsync<T>(string path) where T : Object => new ResourceRequest { asset = Load<T>(path) };
         public static ResourceRequest LoadAsync(string path) => new ResourceRequest { asset = Load(path) };
         public static void UnloadAsset(Object o) { }
@@ -361,6 +363,8 @@ namespace UnityEngine.StandIn
         public static string[] SceneNames = new string[0];
         /// <summary>Builds the named scene's objects.</summary>
         public static Action<string> BuildScene;
+        /// <summary>The names of the art assets in a Resources folder.</summary>
+        public static Func<string, string[]> ListResources;
         /// <summary>Builds the prefab at a Resources path, or returns null when there is none.</summary>
         public static Func<string, GameObject> BuildPrefab;
         static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
@@ -373,6 +377,39 @@ namespace UnityEngine.StandIn
             return p;
         }
         public static void Reset() { prefabs.Clear(); PlayerPrefs.Forget(); }
+
+        /// <summary>
+        /// Marks an object that the start builds as the code reaches it: a stand-in component that the code asks it
+        /// for is added then, and a child that the code asks for by index or name is made then (itself built so).
+        /// </summary>
+        public static void BuildWhenReached(GameObject go) => go.builtWhenReached = true;
+        /// <summary>What the start gives a game script made when reached, before it wakes (its scene references).</summary>
+        public static Action<Component> Prepare;
+
+        static readonly Dictionary<Type, Type> concrete = new Dictionary<Type, Type>
+        {
+            [typeof(UI.Graphic)] = typeof(UI.Image), [typeof(UI.MaskableGraphic)] = typeof(UI.Image),
+            [typeof(TMPro.TMP_Text)] = typeof(TMPro.TextMeshProUGUI), [typeof(Renderer)] = typeof(SpriteRenderer),
+            [typeof(Collider)] = typeof(BoxCollider), [typeof(Collider2D)] = typeof(BoxCollider2D),
+        };
+
+        internal static Component Reached(GameObject go, Type type)
+        {
+            if (!go.builtWhenReached || go.destroyed || !typeof(Component).IsAssignableFrom(type)) return null;
+            if (concrete.TryGetValue(type, out var c)) type = c;
+            if (type == typeof(RectTransform)) return go.AddComponent(type);
+            if (type.IsAbstract || type.IsInterface || typeof(Transform).IsAssignableFrom(type)) return null;
+            if (typeof(UI.Graphic).IsAssignableFrom(type) && !(go.transform is RectTransform)) go.AddComponent(typeof(RectTransform));
+            return go.AddComponent(type, Prepare);
+        }
+
+        internal static Transform ReachedChild(Transform parent, string name)
+        {
+            var child = new GameObject(name, parent is RectTransform);
+            child.builtWhenReached = true;
+            child.transform.SetParent(parent, false);
+            return child.transform;
+        }
     }
 
     /// <summary>Blank placeholder art: an object of the asked type, named after its path.</summary>
@@ -381,7 +418,7 @@ namespace UnityEngine.StandIn
         public static Object Make(Type type, string path)
         {
             if (type.IsAbstract || type == typeof(Object)) type = typeof(Texture2D);
-            var o = (Object)Activator.CreateInstance(type, true);
+            var o = type == typeof(Sprite) ? Sprite.Create(new Texture2D(16, 16), new Rect(0, 0, 16, 16), new Vector2(0.5f, 0.5f)) : (Object)Activator.CreateInstance(type, true);
             o.name = path == null ? type.Name : path.Substring(path.LastIndexOf('/') + 1);
             return o;
         }

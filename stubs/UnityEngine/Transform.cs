@@ -24,6 +24,7 @@ namespace UnityEngine
         public int hierarchyCount { get { int n = 1; foreach (var c in children) n += c.hierarchyCount; return n; } }
         public Transform GetChild(int index)
         {
+            while (gameObject.builtWhenReached && index >= children.Count && index < 4096) SceneHost.ReachedChild(this, "Child " + children.Count);
             if (index < 0 || index >= children.Count) throw new UnityException("Transform child out of bounds");
             return children[index];
         }
@@ -139,6 +140,7 @@ namespace UnityEngine
             {
                 Transform next = null;
                 foreach (var c in t.children) if (c.name == part) { next = c; break; }
+                if (next == null && t.gameObject.builtWhenReached) next = SceneHost.ReachedChild(t, part);
                 if (next == null) return null;
                 t = next;
             }

@@ -1,0 +1,109 @@
+using System;
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>Scene 1: the game's one big scene, opening on the title screen.</summary>
+        static void Game()
+        {
+            var inventory = new GameObject("Inventory") { tag = "Inventory" };
+            inventory.AddComponent<GameLoopHelper>();
+            var inv = inventory.AddComponent<Inventory>();
+
+            var system = new GameObject("System") { tag = "System" };
+            system.AddComponent<SavedGameData>();
+            system.AddComponent<TranslationManager>();
+            // The sound effects' sources stand as children by number under the audio object.
+            var audio = new GameObject("Audio");
+            audio.transform.SetParent(system.transform, false);
+            SceneHost.BuildWhenReached(audio);
+            audio.AddComponent<AudioScript>();
+
+            var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+            camera.AddComponent<Camera>();
+            camera.AddComponent<AudioListener>();
+            new GameObject("EventSystem").AddComponent<EventSystem>();
+
+            var player = new GameObject("Player") { tag = "Player" };
+            player.AddComponent<playerStats>();
+            inv.playerReference = player;
+            var sprite = new GameObject("Sprite");
+            sprite.transform.SetParent(player.transform, false);
+            sprite.AddComponent<SpriteRenderer>();
+            sprite.AddComponent<SpriteMaker>();
+            sprite.AddComponent<PlayerSpriteConstruction>();
+
+            TitleScreen(inv);
+            inv.sunAtTimeOfDayArray = new float[24];
+            inv.refTo_HairGUIParent = Objects("Hair GUI", 2);
+            inv.CharacterCustomization_BirthdayButtons = Objects("Birthday", 28);
+            foreach (var kind in new[] { "EyeColor", "Face", "HairColor", "HairType", "PantsColor", "PantsType", "ShirtColor", "ShirtType", "SkinColor" })
+                typeof(Inventory).GetField("CharacterCustomization_" + kind + "Buttons").SetValue(inv, Objects(kind, 16));
+            inv.PlayerCharacterCustomizationSpriteRef = Objects("Character Customization Sprite", 1)[0];
+            inv.PlayerCharacterCustomizationSpriteRef.AddComponent<PlayerCharCustomizationIdle>().Sprites = new Sprite[2];
+            new GameObject("Skybox").AddComponent<SkyboxDayNightCycle>();
+            new GameObject("Item Highlights").AddComponent<ItemHighlightManager>();
+
+            foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
+        }
+
+        /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
+        static void TitleScreen(Inventory inv)
+        {
+            var canvas = Canvas("Title Canvas");
+            Splash(canvas.transform);
+            var title = UI("Title Screen", canvas.transform);
+            inv.titleScreenObjects = title;
+            var menu = UI("Starting Menu", title.transform);
+            inv.referenceToStartingMenuScreen = menu;
+            foreach (var name in new[] { "Continue Game", "Character Selection Screen", "Settings", "Quit Game" })
+                MenuButton(inv, menu.transform, name);
+            inv.TitleScreenVersionTextRef = Label("Version", title.transform, "");
+
+            var creation = UI("Character Creation", canvas.transform);
+            inv.referenceToCharacterSelectionScreen = creation;
+            creation.SetActive(false);
+            inv.PlayerName_Ref = NameField(creation.transform, "Player Name", inv.Set_PlayerName_Text);
+            inv.FarmName_Ref = NameField(creation.transform, "Farm Name", inv.Set_FarmName_Text);
+            MenuButton(inv, creation.transform, "New Game");
+            MenuButton(inv, creation.transform, "Title Screen");
+            var customization = UI("Character Customization Objects", canvas.transform);
+            inv.characterCustomizationScreenObjects = customization;
+            customization.SetActive(false);
+        }
+
+        /// <summary>N objects of one kind, built as the code reaches into them.</summary>
+        static GameObject[] Objects(string name, int n) => Enumerable.Range(0, n).Select(i => (GameObject)Wire.Make(typeof(GameObject), name + " " + i)).ToArray();
+
+        static TextMeshProUGUI Label(string name, Transform parent, string text)
+        {
+            var label = UI(name, parent, typeof(TextMeshProUGUI)).GetComponent<TextMeshProUGUI>();
+            label.text = text;
+            return label;
+        }
+
+        static Button MenuButton(Inventory inv, Transform parent, string name)
+        {
+            var button = UI(name, parent, typeof(Image), typeof(Button)).GetComponent<Button>();
+            Label("Text", button.transform, name);
+            button.onClick.AddListener(() => inv.UseMenuButton(name));
+            return button;
+        }
+
+        /// <summary>A name entry: typing into the field updates its text, then the Inventory method the scene calls.</summary>
+        static TextMeshProUGUI NameField(Transform parent, string name, Action changed)
+        {
+            var field = UI(name, parent, typeof(Image), typeof(TMP_InputField)).GetComponent<TMP_InputField>();
+            field.textComponent = Label("Text", field.transform, "");
+            field.onValueChanged.AddListener(_ => changed());
+            return (TextMeshProUGUI)field.textComponent;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+    /// <summary>
+    /// What the scene file assigns and the code only holds: each object reference of a scene component that the
+    /// start does not build by hand becomes a plain object of the field's type (named after the field, with blank
+    /// art), under one holder object. Game scripts are not invented: those fields stay as the start builds them.
+    /// </summary>
+    static class Wire
+    {
+        static Transform holder;
+
+        public static void Fill(Component c)
+        {
+            if (holder == null) { holder = new GameObject("Scene objects").transform; SceneHost.BuildWhenReached(holder.gameObject); }
+            foreach (var f in SerializationRules.SerializedFields(c.GetType()))
+            {
+                if (f.DeclaringType.Assembly == typeof(GameObject).Assembly) continue;
+                var value = f.GetValue(c) as UnityEngine.Object;
+                if (value != null) continue;
+                var made = Make(f.FieldType, f.Name);
+                if (made != null) f.SetValue(c, made);
+            }
+        }
+
+        static bool StandIn(Type t) => t.Assembly == typeof(GameObject).Assembly || t.Assembly.GetName().Name == "UnityStandIns";
+
+        public static UnityEngine.Object Make(Type t, string name)
+        {
+            if (t == typeof(GameObject)) return Child(name, false);
+            if (typeof(Transform).IsAssignableFrom(t)) return Child(name, t == typeof(RectTransform)).transform;
+            if (typeof(Component).IsAssignableFrom(t) && !StandIn(t))
+                return SceneInstance(t);
+            if (typeof(Component).IsAssignableFrom(t))
+                return StandIn(t) && !t.IsAbstract ? Child(name, typeof(UnityEngine.UI.Graphic).IsAssignableFrom(t)).AddComponent(t) : null;
+            if (typeof(UnityEngine.Object).IsAssignableFrom(t) && !t.IsAbstract && StandIn(t) && !typeof(ScriptableObject).IsAssignableFrom(t))
+                return Placeholder.Make(t, name);
+            return null;
+        }
+
+        /// <summary>A game script that the scene holds once: the reference points at that one.</summary>
+        static UnityEngine.Object SceneInstance(Type t)
+        {
+            var all = UnityEngine.Object.FindObjectsOfType(t, true);
+            if (all.Length == 1) return all[0];
+            if (all.Length > 1 || t.IsAbstract || !typeof(MonoBehaviour).IsAssignableFrom(t)) return null;
+            // A game script that the scene holds and the start does not build by hand waits inactive, as the
+            // scene's panels do, until the game turns it on.
+            var go = Child(t.Name, false);
+            go.SetActive(false);
+            var made = go.AddComponent(t);
+            Fill(made);
+            return made;
+        }
+
+        static GameObject Child(string name, bool rect)
+        {
+            var go = rect ? new GameObject(name, typeof(RectTransform)) : new GameObject(name);
+            go.transform.SetParent(holder, false);
+            SceneHost.BuildWhenReached(go);
+            return go;
+        }
+
+        public static void Reset() => holder = null;
+    }
+}

@@ -9,8 +9,18 @@ namespace Host
     /// The prefabs that the game loads from Resources, built in code: an object named after its path, with the
     /// components and children that the code reaches in it (made as it reaches them) and blank art.
     /// </summary>
-    public static class Prefabs
+    public static partial class Prefabs
     {
+        // What each area of the game lists in Resources folders (host/Prefabs.<Area>.cs).
+        static partial void NewGameClockSave(string folder, List<string> names);
+        static partial void ItemsAndStorage(string folder, List<string> names);
+        static partial void FarmAndWorld(string folder, List<string> names);
+        static partial void NPCs(string folder, List<string> names);
+        static partial void Creatures(string folder, List<string> names);
+        static partial void CookingFishingAuctionCards(string folder, List<string> names);
+        static partial void Minigames(string folder, List<string> names);
+        static partial void MenusAndInput(string folder, List<string> names);
+
         public static GameObject Build(string path)
         {
             var prefab = new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(RectTransform));
@@ -31,7 +41,9 @@ namespace Host
                 case "GUI/Player GUI/otherIcons":
                     return new[] { "NamePlayer", "NameFarm", "Stork Bag", "Shipping Bin", "Repaired Fixture", "Kicked Out Of Zone", "Tombstone", "BoughtCow", "BoughtChicken", "PlayerDied", "Error" };
             }
-            return new string[0];
+            var names = new List<string>();
+            NewGameClockSave(folder, names); ItemsAndStorage(folder, names); FarmAndWorld(folder, names); NPCs(folder, names); Creatures(folder, names); CookingFishingAuctionCards(folder, names); Minigames(folder, names); MenusAndInput(folder, names);
+            return names.ToArray();
         }
     }
 }

@@ -44,6 +44,7 @@ namespace Host
             inv.sunAtTimeOfDayArray = new float[24];
             inv.refTo_HairGUIParent = Objects("Hair GUI", 2);
             inv.CharacterCustomization_BirthdayButtons = Objects("Birthday", 28);
+            inv.LoadingImageOptions = Objects("Loading Image", 3);
             foreach (var kind in new[] { "EyeColor", "Face", "HairColor", "HairType", "PantsColor", "PantsType", "ShirtColor", "ShirtType", "SkinColor" })
                 typeof(Inventory).GetField("CharacterCustomization_" + kind + "Buttons").SetValue(inv, Objects(kind, 16));
             inv.PlayerCharacterCustomizationSpriteRef = Objects("Character Customization Sprite", 1)[0];
@@ -51,8 +52,20 @@ namespace Host
             new GameObject("Skybox").AddComponent<SkyboxDayNightCycle>();
             new GameObject("Item Highlights").AddComponent<ItemHighlightManager>();
 
+            // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
+            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
+            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
         }
+
+        static partial void NewGameClockSave(Inventory inv);
+        static partial void ItemsAndStorage(Inventory inv);
+        static partial void FarmAndWorld(Inventory inv);
+        static partial void NPCs(Inventory inv);
+        static partial void Creatures(Inventory inv);
+        static partial void CookingFishingAuctionCards(Inventory inv);
+        static partial void Minigames(Inventory inv);
+        static partial void MenusAndInput(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

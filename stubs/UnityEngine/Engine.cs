@@ -419,7 +419,7 @@ namespace UnityEngine.StandIn
         static void Finish(Coroutine co)
         {
             co.done = true;
-            co.owner.coroutines.Remove(co);
+            co.owner?.coroutines.Remove(co);
             all.Remove(co);
         }
 

@@ -26,14 +26,18 @@ namespace Host
             SceneHost.BuildWhenReached(audio);
             audio.AddComponent<AudioScript>();
 
-            var camera = new GameObject("Main Camera") { tag = "MainCamera" };
-            camera.AddComponent<Camera>();
-            camera.AddComponent<AudioListener>();
             new GameObject("EventSystem").AddComponent<EventSystem>();
 
-            var player = new GameObject("Player") { tag = "Player" };
+            // The player's character: the camera follows it as its child.
+            var player = new GameObject("Character") { tag = "Player" };
+            player.AddComponent<KinematicCharacterController.KinematicCharacterMotor>();
+            player.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
             player.AddComponent<playerStats>();
             inv.playerReference = player;
+            var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+            camera.transform.SetParent(player.transform, false);
+            inv.cam = camera.AddComponent<Camera>();
+            camera.AddComponent<AudioListener>();
             var sprite = new GameObject("Sprite");
             sprite.transform.SetParent(player.transform, false);
             sprite.AddComponent<SpriteRenderer>();

@@ -4,8 +4,8 @@ public partial class SavedGameData : MonoBehaviour
 {
     /// <summary>
     /// Makes the zone of the given scene the current one before it is saved, loaded or cleared: the zone object of
-    /// that name among inv.ZoneReferences becomes inv.Current_ZoneReference, is activated, and its index becomes
-    /// the current zone number (callers then run inv.SetCurrentSceneReferences_SaveLoad).
+    /// that name (or that name and " Zone", as the zone objects are named) among inv.ZoneReferences becomes
+    /// inv.Current_ZoneReference, is activated, and its index becomes the current zone number (callers then run inv.SetCurrentSceneReferences_SaveLoad).
     /// </summary>
     public void SetSceneAsActive(string sceneName)
     {
@@ -16,7 +16,7 @@ public partial class SavedGameData : MonoBehaviour
 
         for (int i = 0; i < inv.ZoneReferences.Length; i++)
         {
-            if (inv.ZoneReferences[i] != null && inv.ZoneReferences[i].name.Equals(sceneName))
+            if (inv.ZoneReferences[i] != null && (inv.ZoneReferences[i].name.Equals(sceneName) || inv.ZoneReferences[i].name.Equals(sceneName + " Zone")))
             {
                 currentZoneNumber = i;
                 inv.currentZoneNumber = i;

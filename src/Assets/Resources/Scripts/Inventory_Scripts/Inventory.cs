@@ -637,8 +637,8 @@ public partial class Inventory : MonoBehaviour
     }
 
     bool gameHasBeenSetup = false;
-    private List<string> ListOf_ZoneNamesToRecoverPetFrom;
-    private List<string> ListOfScenesToSaveLoadDestroy;
+    private List<string> ListOf_ZoneNamesToRecoverPetFrom = new List<string> { "Spider Caves", "Beach Caves", "Slime Area", "Lava Area", "Frozen Caves" };
+    private List<string> ListOfScenesToSaveLoadDestroy = new List<string> { "Farm", "Player Home", "OtherFarm", "Shop", "NPC Homes", "NPC Homes2", "NPC Homes3", "Junction", "Town", "Beach", "Cliff", "Forest", "Forest2", "Forest3", "Mountain", "Mountain2", "Spider Caves", "Beach Caves", "Slime Area", "Lava Area", "Frozen Caves" };
     public Sprite[] referenceSprites_BlueprintVisualization;
     private int NumberOfZoneYouStartedTheSaveIn;
     private GameObject refToPetThatWasFollowingPlayerBeforeSave;

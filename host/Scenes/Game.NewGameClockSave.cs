@@ -20,11 +20,9 @@ namespace Host
             // The player as the farm needs it: walking (motor, controller, input), its animation on the sprite
             // (child 0), its glow light (child 1) and the mount point (child 2).
             var player = inv.playerReference;
-            player.AddComponent<KinematicCharacterController.KinematicCharacterMotor>();
             player.AddComponent<KinematicCharacterController.KinematicCharacterSystem>();
-            player.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
             player.AddComponent<KinematicCharacterController.Examples.PlayerInputController>();
-            player.transform.GetChild(0).gameObject.AddComponent<CharAnimation>();
+            player.transform.Find("Sprite").gameObject.AddComponent<CharAnimation>();
             inv.playerWalkingSpeed = 6f;
             inv.hasteslowMovementSpeedStatusMultiplier = 1f;
             var glow = new GameObject("Glow Light");

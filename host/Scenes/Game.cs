@@ -35,7 +35,6 @@ namespace Host
             player.AddComponent<playerStats>();
             inv.playerReference = player;
             var camera = new GameObject("Main Camera") { tag = "MainCamera" };
-            camera.transform.SetParent(player.transform, false);
             inv.cam = camera.AddComponent<Camera>();
             camera.AddComponent<AudioListener>();
             var sprite = new GameObject("Sprite");
@@ -59,6 +58,8 @@ namespace Host
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
+            camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
         }
 

@@ -33,9 +33,25 @@ namespace UnityEngine.StandIn
         static Engine() { FixedStep += PhysicsWorld.StepAll; }
         class Invocation { public MonoBehaviour target; public string method; public float time; public float repeat; }
 
-        internal static void Register(GameObject go) => objects.Add(go);
+        internal static void Register(GameObject go) { objects.Add(go); version++; }
 
-        public static IEnumerable<GameObject> SceneObjects() => objects.Where(g => !g.destroyed && !g.isAsset).ToList();
+        // What the scene holds, kept between changes: a query (Find, FindObjectsOfType, a raycast's colliders) walks it
+        // again only when an object, a component, an active state or a parent changed since the last one.
+        internal static int version;
+        static int cachedVersion = -1;
+        static List<GameObject> sceneCache;
+        static readonly Dictionary<(Type, bool), List<Object>> findCache = new Dictionary<(Type, bool), List<Object>>();
+
+        public static IReadOnlyList<GameObject> SceneObjects()
+        {
+            if (cachedVersion != version)
+            {
+                sceneCache = objects.Where(g => !g.destroyed && !g.isAsset).ToList();
+                findCache.Clear();
+                cachedVersion = version;
+            }
+            return sceneCache;
+        }
         public static IEnumerable<GameObject> Roots() => SceneObjects().Where(g => g.transform.parent == null);
 
         /// <summary>Objects made inside this scope are assets (prefabs): outside the scene, no lifecycle until instantiated.</summary>
@@ -67,12 +83,15 @@ namespace UnityEngine.StandIn
                 foreach (var g in Descendants(child.gameObject, includeInactive)) yield return g;
         }
 
-        internal static IEnumerable<Object> FindObjects(Type type, bool includeInactive)
+        internal static IReadOnlyList<Object> FindObjects(Type type, bool includeInactive)
         {
-            if (typeof(GameObject) == type) return SceneObjects().Where(g => includeInactive || g.activeInHierarchy);
-            return SceneObjects().Where(g => includeInactive || g.activeInHierarchy)
+            var scene = SceneObjects();
+            if (findCache.TryGetValue((type, includeInactive), out var found)) return found;
+            if (typeof(GameObject) == type) found = scene.Where(g => includeInactive || g.activeInHierarchy).Cast<Object>().ToList();
+            else found = scene.Where(g => includeInactive || g.activeInHierarchy)
                 .SelectMany(g => g.components).Where(c => !c.destroyed && type.IsInstanceOfType(c)
-                    && (includeInactive || !(c is Behaviour b) || b.enabled));
+                    && (includeInactive || !(c is Behaviour b) || b.enabled)).Cast<Object>().ToList();
+            return findCache[(type, includeInactive)] = found;
         }
 
         internal static GameObject FindByPath(string path)
@@ -123,6 +142,7 @@ namespace UnityEngine.StandIn
         internal static void ComponentAdded(Component c)
         {
             if (c is Behaviour b) behaviours.Add(b);
+            version++;
             if (loading == 0 && c.gameObject.activeInHierarchy) WakeComponent(c);
         }
 
@@ -165,6 +185,7 @@ namespace UnityEngine.StandIn
         internal static void SetActive(GameObject go, bool value)
         {
             if (go.activeSelfState == value) return;
+            version++;
             bool before = go.activeInHierarchy;
             if (!value && before)
             {
@@ -191,6 +212,7 @@ namespace UnityEngine.StandIn
 
         internal static void ParentChanging(GameObject go, Transform newParent, Action change)
         {
+            version++;
             bool before = go.activeInHierarchy;
             if (before && !(newParent == null || newParent.gameObject.activeInHierarchy)) SleepActive(go);
             change();
@@ -199,6 +221,7 @@ namespace UnityEngine.StandIn
 
         internal static void EnabledChanged(Behaviour b)
         {
+            version++;
             if (!b.gameObject.activeInHierarchy || !b.awoken) return;
             if (b.enabledState && !b.onEnableCalled) { b.onEnableCalled = true; if (b is MonoBehaviour) CallMessage(b, "OnEnable", null); else Native(b, true); }
             else if (!b.enabledState && b.onEnableCalled) { b.onEnableCalled = false; if (b is MonoBehaviour) CallMessage(b, "OnDisable", null); else Native(b, false); }
@@ -210,6 +233,7 @@ namespace UnityEngine.StandIn
         internal static void DestroyNow(Object obj)
         {
             if (obj is null || obj.destroyed) return;
+            version++;
             if (obj is GameObject go)
             {
                 if (go.activeInHierarchy) SleepActive(go);
@@ -374,6 +398,7 @@ namespace UnityEngine.StandIn
                 if (c is Behaviour b) ((Behaviour)nc).enabledState = b.enabledState;
                 go.components.Add(nc);
                 if (nc is Behaviour nb) behaviours.Add(nb);
+                version++;
                 map[c] = nc;
             }
             foreach (Transform child in src.transform.children)

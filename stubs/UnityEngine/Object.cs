@@ -131,6 +131,7 @@ namespace UnityEngine
                 var rt = new RectTransform { gameObjectRef = this };
                 rt.TakeOver(transformRef);
                 components[components.IndexOf(transformRef)] = rt;
+                Engine.version++;
                 transformRef = rt;
             }
             if (typeof(Transform).IsAssignableFrom(type)) return transform;

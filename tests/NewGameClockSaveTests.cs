@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Host;
 using KinematicCharacterController;
 using UnityEngine;
 using Xunit;
@@ -8,26 +12,60 @@ namespace Tests
     {
         const string Menu = "Title Canvas/Title Screen/Starting Menu/";
         const string Creation = "Title Canvas/Character Creation/";
+        const string Bed = "Game Canvas/Sleep In Bed/";
 
-        /// <summary>Title -> character creation -> names typed -> New Game; then the given lines on the farm.</summary>
-        internal static Run NewGame(params string[] then)
+        static readonly object[] NewGameLines =
         {
-            var lines = new System.Collections.Generic.List<string>
+            "wait 8", "mouse " + Menu + "Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada",
+            "mouse " + Creation + "Farm Name", "click", "type Acres",
+            "mouse " + Creation + "New Game", "click", "wait 6",
+        };
+
+        /// <summary>
+        /// Input lines, and between them the steps a script cannot click yet: going through the house door (what
+        /// the door does: the home zone) and clicking the bed (what the bed does: its menu).
+        /// </summary>
+        sealed class Steps : TextReader
+        {
+            readonly Queue<object> items;
+            public Steps(IEnumerable<object> items) { this.items = new Queue<object>(items); }
+            public override string ReadLine()
             {
-                "wait 8", "mouse " + Menu + "Character Selection Screen", "click", "wait 1",
-                "mouse " + Creation + "Player Name", "click", "type Ada",
-                "mouse " + Creation + "Farm Name", "click", "type Acres",
-                "mouse " + Creation + "New Game", "click", "wait 6",
-            };
-            lines.AddRange(then);
-            return Run.Script(lines.ToArray());
+                while (items.Count > 0)
+                {
+                    var item = items.Dequeue();
+                    if (item is Action act) act(); else return (string)item;
+                }
+                return null;
+            }
         }
+
+        static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
+        static readonly Action GoHome = () => Inv.StartCoroutine(Inv.SetActiveZoneDelay(200, 0, 0.01f, false, "", true, true, false, 0, false, true, false));
+        static readonly Action ClickBed = () => Inv.OpenSleepInBedGUI();
+
+        static string Play(string folder, params object[] items)
+        {
+            var output = new StringWriter();
+            new Game(folder, output).Run(new Steps(items));
+            return output.ToString();
+        }
+
+        static object[] Join(params object[][] parts)
+        {
+            var all = new List<object>();
+            foreach (var p in parts) all.AddRange(p);
+            return all.ToArray();
+        }
+
+        static string Folder() => Path.Combine(Path.GetTempPath(), "cornucopia-tests", Guid.NewGuid().ToString("N"));
 
         [Fact]
         public void NewGameBringsThePlayerOntoTheFarmOnDayOneAndTheyCanWalk()
         {
-            var run = NewGame("press D", "wait 0.5");
-            var inv = Object.FindObjectOfType<Inventory>();
+            var output = Play(Folder(), Join(NewGameLines, new object[] { "press D", "wait 0.5" }));
+            var inv = Inv;
             Assert.Equal((int)GlobalState.Maingame, inv.gameState);
             Assert.Equal(0, inv.currentZoneNumber);
             Assert.True(inv.ZoneReferences[0].activeSelf);
@@ -36,7 +74,20 @@ namespace Tests
             Assert.Equal(1, inv.timeDay);
             Assert.True(inv.mainGUIReference.activeSelf);
             Assert.True(inv.playerReference.GetComponent<KinematicCharacterMotor>().BaseVelocity.x > 0);
-            Assert.DoesNotContain("Exception", run.Output);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
+        public void TheClockRunsOnTheFarmAndSleepingInTheBedMovesToTheNextMorning()
+        {
+            float hourAfterTwentySeconds = 0;
+            var output = Play(Folder(), Join(NewGameLines, new object[] { "wait 20", (Action)(() => hourAfterTwentySeconds = Inv.rawTime) },
+                new object[] { GoHome, "wait 2", ClickBed, "mouse " + Bed + "Sleep", "click", "wait 6" }));
+            var inv = Inv;
+            Assert.InRange(hourAfterTwentySeconds, 6.4f, 6.6f);
+            Assert.Equal(2, inv.timeDay);
+            Assert.Equal(6, inv.timeHour);
+            Assert.Equal("Tuesday", inv.dayOfTheWeek_Full);
         }
     }
 }

@@ -13,9 +13,12 @@ namespace Host
             inv.transitionSpeedValueSpecial = 0.02f;
             inv.BackpackBG_ForUpgrades_Sprites = Art<Sprite>("Backpack", 4);
             inv.referenceSkillsMenuButtonSprites = Art<Sprite>("Skills", 2);
+            // The clock's pace, a scene value: game hours per second (an hour in 40 seconds).
+            inv.rawTimeSpeedMultiplier = 0.025f;
             // The weather icons by weather number (0 to 25; 30 and 31 underground), by day and by night.
             inv.weatherIconSprites = Art<Sprite>("Weather", 32);
             inv.weatherIconSprites_Night = Art<Sprite>("Weather Night", 32);
+            inv.seasonIconSprites = Art<Sprite>("Season", 4);
 
             // The player as the farm needs it: walking (motor, controller, input), its animation on the sprite
             // (child 0), its glow light (child 1) and the mount point (child 2).
@@ -36,13 +39,24 @@ namespace Host
 
             new GameObject("Game Manager") { tag = "GameManager" }.AddComponent<GameManager>();
             new GameObject("Following Pets") { tag = "FollowingPets" };
-            new GameObject("Repathing Controller").AddComponent<Obvetor.NPCWalkingUp.RepathingController>();
+            // The NPCs' task scheduler; Rufus's watering rounds (a scene asset) with no day of showing up set.
+            var repathing = new GameObject("Repathing Controller").AddComponent<Obvetor.NPCWalkingUp.RepathingController>();
+            repathing.RufusWateringSettings = ScriptableObject.CreateInstance<Obvetor.NPCWalkingUp.RufusWateringSettings>();
+            repathing.RufusWateringSettings.WeekDays = new Obvetor.NPCWalkingUp.WeekDays();
+            for (int i = 0; i < 7; i++) repathing.RufusWateringSettings.WeekDays.Days[i] = new Obvetor.NPCWalkingUp.Day();
             new GameObject("Munger Catch Controller").AddComponent<MungerCatchController>();
             // The footprint tracker that NPCs and animals put under themselves.
             inv.MeshTrackerPrefab = new GameObject("Mesh Tracker");
             inv.MeshTrackerPrefab.AddComponent<MeshTracker.MeshTracker_Track>();
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.NewGameWorld(path) ?? plain(path);
+
+            // The bed's menu: sleep to the next day, or sleep and save.
+            var gui = Canvas("Game Canvas");
+            inv.SleepInBedGUIRef = UI("Sleep In Bed", gui.transform);
+            inv.SleepInBedGUIRef.SetActive(false);
+            MenuButton(inv, inv.SleepInBedGUIRef.transform, "Sleep");
+            MenuButton(inv, inv.SleepInBedGUIRef.transform, "Save");
 
             // The world's zones by their numbers (the numbers the game's zone code uses), each with its holders;
             // the rest of a zone (SceneData, Terrain...) is made as the code reaches it.

@@ -89,5 +89,27 @@ namespace Tests
             Assert.Equal(6, inv.timeHour);
             Assert.Equal("Tuesday", inv.dayOfTheWeek_Full);
         }
+
+        [Fact]
+        public void ASaveWrittenFromTheBedIsLoadedBackByContinueGame()
+        {
+            var folder = Folder();
+            int money = 0;
+            Play(folder, Join(NewGameLines, new object[] { GoHome, "wait 2", ClickBed, "mouse " + Bed + "Save", "click", "wait 12",
+                (Action)(() => money = Inv.playerStatsReference.money) }));
+            Assert.True(money > 0);
+            var global = File.ReadAllText(Path.Combine(folder, "FullGlobalGameInformation_0.json"));
+            Assert.Contains("\"Ada\"", global);
+            Assert.Contains("\"Acres\"", global);
+            Assert.True(File.Exists(Path.Combine(folder, "FullFarm_0.json")));
+            var loading = Play(folder, "wait 8", "mouse " + Menu + "Continue Game", "click", "wait 12");
+            var inv = Inv;
+            Assert.Equal("Ada", inv.PlayerName);
+            Assert.Equal("Acres", inv.FarmName);
+            Assert.Equal(money, inv.playerStatsReference.money);
+            Assert.Equal(2, inv.timeDay);
+            Assert.Equal((int)GlobalState.Maingame, inv.gameState);
+            Assert.DoesNotContain("Exception", loading);
+        }
     }
 }

@@ -51,12 +51,26 @@ namespace Host
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.NewGameWorld(path) ?? plain(path);
 
+            // The camera (on its rig, which the card quests look at) and its post-processing, whose bloom a loaded
+            // game turns on.
+            if (inv.cam == null) inv.cam = Camera.main;
+            if (inv.cam.transform.parent == null) inv.cam.transform.SetParent(new GameObject("Camera Rig").transform, false);
+            var volume = inv.cam.gameObject.AddComponent<UnityEngine.Rendering.PostProcessing.PostProcessVolume>();
+            volume.sharedProfile = ScriptableObject.CreateInstance<UnityEngine.Rendering.PostProcessing.PostProcessProfile>();
+            volume.sharedProfile.AddSettings<UnityEngine.Rendering.PostProcessing.Bloom>();
+
+            // The scene switcher on the System object, which a loaded game asks to set the pets following again.
+            // Its "one already made" mark is static: a fresh start (another run in this process) clears it.
+            typeof(SceneSelector).GetField("created", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            GameObject.FindWithTag("System").AddComponent<SceneSelector>();
+
             // The bed's menu: sleep to the next day, or sleep and save.
             var gui = Canvas("Game Canvas");
             inv.SleepInBedGUIRef = UI("Sleep In Bed", gui.transform);
             inv.SleepInBedGUIRef.SetActive(false);
             MenuButton(inv, inv.SleepInBedGUIRef.transform, "Sleep");
             MenuButton(inv, inv.SleepInBedGUIRef.transform, "Save");
+            inv.SavingImageOptions = Objects("Saving Image", 3);
 
             // The world's zones by their numbers (the numbers the game's zone code uses), each with its holders;
             // the rest of a zone (SceneData, Terrain...) is made as the code reaches it.

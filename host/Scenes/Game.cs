@@ -26,14 +26,17 @@ namespace Host
             SceneHost.BuildWhenReached(audio);
             audio.AddComponent<AudioScript>();
 
-            var camera = new GameObject("Main Camera") { tag = "MainCamera" };
-            camera.AddComponent<Camera>();
-            camera.AddComponent<AudioListener>();
             new GameObject("EventSystem").AddComponent<EventSystem>();
 
-            var player = new GameObject("Player") { tag = "Player" };
+            // The player's character: the camera follows it as its child.
+            var player = new GameObject("Character") { tag = "Player" };
+            player.AddComponent<KinematicCharacterController.KinematicCharacterMotor>();
+            player.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
             player.AddComponent<playerStats>();
             inv.playerReference = player;
+            var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+            inv.cam = camera.AddComponent<Camera>();
+            camera.AddComponent<AudioListener>();
             var sprite = new GameObject("Sprite");
             sprite.transform.SetParent(player.transform, false);
             sprite.AddComponent<SpriteRenderer>();
@@ -55,6 +58,8 @@ namespace Host
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
+            camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
         }
 

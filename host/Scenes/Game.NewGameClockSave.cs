@@ -49,10 +49,7 @@ namespace Host
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.NewGameWorld(path) ?? plain(path);
 
-            // The camera (on its rig, which the card quests look at) and its post-processing, whose bloom a loaded
-            // game turns on.
-            if (inv.cam == null) inv.cam = Camera.main;
-            if (inv.cam.transform.parent == null) inv.cam.transform.SetParent(new GameObject("Camera Rig").transform, false);
+            // The camera's post-processing, whose bloom a loaded game turns on.
             var volume = inv.cam.gameObject.AddComponent<UnityEngine.Rendering.PostProcessing.PostProcessVolume>();
             volume.sharedProfile = ScriptableObject.CreateInstance<UnityEngine.Rendering.PostProcessing.PostProcessProfile>();
             volume.sharedProfile.AddSettings<UnityEngine.Rendering.PostProcessing.Bloom>();

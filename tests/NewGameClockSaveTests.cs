@@ -81,10 +81,13 @@ namespace Tests
         public void TheClockRunsOnTheFarmAndSleepingInTheBedMovesToTheNextMorning()
         {
             float hourAfterTwentySeconds = 0;
-            var output = Play(Folder(), Join(NewGameLines, new object[] { "wait 20", (Action)(() => hourAfterTwentySeconds = Inv.rawTime) },
+            bool bedMenuOnTheFarm = true;
+            Play(Folder(), Join(NewGameLines, new object[] { "wait 20", (Action)(() => hourAfterTwentySeconds = Inv.rawTime) },
+                new object[] { ClickBed, "wait 1", (Action)(() => bedMenuOnTheFarm = Inv.SleepInBedGUIRef.activeSelf) },
                 new object[] { GoHome, "wait 2", ClickBed, "mouse " + Bed + "Sleep", "click", "wait 6" }));
             var inv = Inv;
             Assert.InRange(hourAfterTwentySeconds, 6.4f, 6.6f);
+            Assert.False(bedMenuOnTheFarm);
             Assert.Equal(2, inv.timeDay);
             Assert.Equal(6, inv.timeHour);
             Assert.Equal("Tuesday", inv.dayOfTheWeek_Full);

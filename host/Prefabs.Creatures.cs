@@ -1,0 +1,50 @@
+using System;
+using Pathfinding;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+    public static partial class Prefabs
+    {
+        /// <summary>
+        /// Creatures/Pets/NAME and Creatures/Enemies/NAME: the creature's stats, path-finding and collider on the root,
+        /// its sprite child (index 0) with the renderer and animation; a pet's sprite is built by its SpriteMaker.
+        /// Other paths: null.
+        /// </summary>
+        public static GameObject Creature(string path)
+        {
+            bool pet = path.StartsWith("Creatures/Pets/"), enemy = path.StartsWith("Creatures/Enemies/");
+            if (!pet && !enemy) return null;
+            var root = Build(path);
+            root.AddComponent<AIPath>();
+            root.AddComponent<AIDestinationSetter>();
+            root.AddComponent<SphereCollider>();
+            // The sprite is built whole: a game script asked of it is the one it holds, none is added.
+            var sprite = new GameObject("Sprite");
+            sprite.transform.SetParent(root.transform, false);
+            sprite.AddComponent<SpriteRenderer>();
+            string kind = root.name.Replace(" ", "");
+            if (pet)
+            {
+                var stats = root.AddComponent<CreatureStats>();
+                if (Enum.TryParse<CreatureStats.CreatureTypes>(kind, out var type)) stats.CreatureType = type;
+                stats.creatureName = root.name;
+                sprite.AddComponent<SpriteMaker>();
+                sprite.AddComponent<CreatureSpriteConstruction>();
+                // The animation's slots, as many as the sprite construction fills (up to slot 48).
+                sprite.AddComponent<creatureAnimation>().sprites = new Sprite[49];
+            }
+            else
+            {
+                var stats = root.AddComponent<enemyStats>();
+                if (Enum.TryParse<enemyStats.EnemyTypes>(kind, out var type)) stats.EnemyType = type;
+                stats.enemyName = root.name;
+                sprite.AddComponent<PolygonCollider2D>().points = new[] { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
+                sprite.AddComponent<enemyAnimation>();
+                sprite.AddComponent<Torvatra.WelroRex.EnemyHitEffect>();
+            }
+            return root;
+        }
+    }
+}

@@ -1,0 +1,124 @@
+using System.IO;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Pets and livestock, enemies and combat, the player's EXP: a new game is started as a player would, then the
+    /// game's own spawn, feed and hit calls (those its birthday buffs, cheats, slingshot and inventory make) run in it.
+    /// </summary>
+    public class CreaturesTests
+    {
+        const string Creation = "Title Canvas/Character Creation/";
+        Game game;
+        Inventory inv;
+
+        void NewGame()
+        {
+            game = new Game(Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), TextWriter.Null);
+            game.Run(new StringReader(string.Join("\n", "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
+                "mouse " + Creation + "New Game", "click", "wait 2")));
+            inv = Object.FindObjectOfType<Inventory>();
+        }
+
+        ItemData Food(string name, int stack)
+        {
+            var slot = new GameObject(name, typeof(RectTransform));
+            new GameObject("Stack", typeof(RectTransform), typeof(TMPro.TextMeshProUGUI)).transform.SetParent(slot.transform);
+            var item = slot.AddComponent<ItemData>();
+            item.itemName = name; item.stackAmt = stack; item.isFood = true; item.healHPAmt = 1; item.healEnergyAmt = 1;
+            return item;
+        }
+
+        [Fact]
+        public void ACowSpawnedOnTheFarmFollowsThePlayerAndEatsWhenFed()
+        {
+            NewGame();
+            inv.SpawnPetDebug("Cow");
+            game.Frames(20);
+            var cow = inv.creaturesInSceneReference.GetComponentInChildren<CreatureStats>();
+            Assert.Equal(CreatureStats.CreatureTypes.Cow, cow.CreatureType);
+            Assert.Equal("Female", cow.gender);
+            Assert.NotNull(cow.GetComponentInChildren<creatureAnimation>().sprites[48]);
+
+            cow.followPlayer();
+            game.Frames(20);
+            Assert.Same(inv.petsReference.transform, cow.transform.parent);
+            cow.hunger = 1;
+            var carrots = Food("Carrot", 3);
+            inv.FeedPet(inv.petsReference.transform.GetChild(0).GetChild(0).gameObject, carrots);
+            game.Frames(20);
+            Assert.Equal(2, cow.hunger);
+            Assert.Equal(1, cow.fedToday);
+            Assert.Equal(78, cow.happiness);
+            Assert.Equal(2, carrots.stackAmt);
+            Assert.Equal(2, inv.playerExp);
+
+            cow.hunger = cow.hunger_max;
+            inv.FeedPet(cow.transform.GetChild(0).gameObject, carrots);
+            Assert.Equal(cow.hunger_max, cow.hunger);
+            Assert.Equal(78, cow.happiness);
+        }
+
+        [Fact]
+        public void SlingshotHitsLowerAnEnemysHpUntilItDies()
+        {
+            NewGame();
+            inv.SpawnEnemyDebug("Slime");
+            game.Frames(20);
+            var slime = inv.enemiesInSceneReference.transform.Find("Slime").GetComponent<enemyStats>();
+            Assert.Equal(enemyStats.EnemyTypes.Slime, slime.EnemyType);
+            Assert.Equal(10, slime.hp);
+
+            slime.takeDamageFromPlayer(inv.playerReference, 3);
+            game.Frames(5);
+            Assert.Equal(7, slime.hp);
+            slime.takeDamageFromPlayer(inv.playerReference, 12);
+            game.Frames(5);
+            Assert.Equal(0, slime.hp);
+            Assert.Equal(enemyAnimation.aiStates.Death, slime.enemyAnimationRef.aiState);
+        }
+
+        [Fact]
+        public void StatusEffectsChangeTheDamageAnEnemyTakes()
+        {
+            NewGame();
+            inv.SpawnEnemyDebug("Slime");
+            game.Frames(20);
+            var slime = inv.enemiesInSceneReference.transform.Find("Slime").GetComponent<enemyStats>();
+            slime.status_weakness = true;
+            slime.hpChange(-2);
+            Assert.Equal(6, slime.hp);
+            slime.status_weakness = false;
+            slime.status_Shield = true;
+            slime.hpChange(-2);
+            Assert.Equal(6, slime.hp);
+            slime.hpChange(30);
+            Assert.Equal(slime.hp_max, slime.hp);
+        }
+
+        [Fact]
+        public void EnoughExpLevelsThePlayerUpWithASkillPoint()
+        {
+            NewGame();
+            int needed = inv.playerExpToLevelUp;
+            inv.PlayerGainExp(needed - 1);
+            Assert.Equal(0, inv.playerLevel);
+            inv.PlayerGainExp(3);
+            Assert.Equal(1, inv.playerLevel);
+            Assert.Equal(2, inv.playerExp);
+            Assert.Equal(102, inv.playerExpToLevelUp);
+            Assert.Equal(1, inv.playerSkillPointsRemaining);
+            Assert.Same(inv.referenceSkillsMenuButtonSprites[1], inv.referenceSkillsMenuButton.GetComponent<UnityEngine.UI.Image>().sprite);
+
+            var player = inv.playerReference.GetComponent<playerStats>();
+            player.CauseStatusEffect("Poisoned");
+            Assert.True(player.status_poisoned);
+            player.RemoveAllNegativeStatusEffects();
+            Assert.False(player.status_poisoned);
+        }
+    }
+}

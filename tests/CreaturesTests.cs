@@ -64,6 +64,39 @@ namespace Tests
         }
 
         [Fact]
+        public void AMaleCalfGrowsIntoABullInSevenDaysGettingHungrier()
+        {
+            NewGame();
+            inv.SpawnPetDebugAtPos("Calf", 1, 0, 1);
+            game.Frames(5);
+            var calf = inv.creaturesInSceneReference.GetComponentInChildren<CreatureStats>();
+            calf.gender = "Male";
+            for (int day = 1; day <= 6; day++) calf.AgeUpByOneDay();
+            Assert.Equal(CreatureStats.CreatureTypes.Calf, calf.CreatureType);
+            Assert.Equal(0, calf.hunger);
+            calf.AgeUpByOneDay();
+            Assert.True(calf.fullyGrown);
+            Assert.Equal(CreatureStats.CreatureTypes.Bull, calf.CreatureType);
+            Assert.Equal("Bull", calf.creatureName);
+        }
+
+        [Fact]
+        public void ACowAndABullFedNutsMateAndTheCowIsPregnant()
+        {
+            NewGame();
+            inv.SpawnPetDebugAtPos("Cow", 2, 0, 2);
+            inv.SpawnPetDebugAtPos("Bull", 3, 0, 2);
+            game.Frames(5);
+            var herd = inv.creaturesInSceneReference.GetComponentsInChildren<CreatureStats>();
+            foreach (var c in herd) inv.FeedPet(c.transform.GetChild(0).gameObject, Food("Kiki Nut", 2));
+            Assert.All(herd, c => Assert.True(c.inHeat));
+            game.Frames(1500);
+            Assert.True(herd[0].isPregnant);
+            Assert.False(herd[1].isPregnant);
+            Assert.All(herd, c => Assert.False(c.inHeat));
+        }
+
+        [Fact]
         public void SlingshotHitsLowerAnEnemysHpUntilItDies()
         {
             NewGame();

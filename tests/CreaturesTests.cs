@@ -97,6 +97,23 @@ namespace Tests
         }
 
         [Fact]
+        public void AFollowingPetsPowerGrowsEveryFiveTicksAndItsThirdLevelTeachesADebuff()
+        {
+            NewGame();
+            inv.SpawnPetDebug("Cow");
+            game.Frames(5);
+            var cow = inv.creaturesInSceneReference.GetComponentInChildren<CreatureStats>();
+            cow.followPlayer();
+            for (int tick = 1; tick <= 14; tick++) cow.IncreasePetSkill(0);
+            Assert.Equal(2, cow.powerSkillLevel);
+            Assert.Equal("", cow.DebuffAbility_Name_Enemy ?? "");
+            cow.IncreasePetSkill(0);
+            Assert.Equal(3, cow.powerSkillLevel);
+            Assert.Contains(cow.DebuffAbility_Name_Enemy, cow.ListOf_BuffAbility_Name_Enemy);
+            Assert.Equal(0, cow.speedSkillLevel);
+        }
+
+        [Fact]
         public void SlingshotHitsLowerAnEnemysHpUntilItDies()
         {
             NewGame();

@@ -9,7 +9,7 @@ namespace Host
         /// <summary>
         /// Pets, livestock and enemies: the holders of the creatures and enemies in the current zone (found by tag;
         /// a farm zone holds them while the scene builds no zones) and of the pets following the player; the damage,
-        /// heal and energy numbers' textures (0 to 99); the player's animation; the skills button's two looks; the
+        /// heal and energy numbers' textures (0 to 99); the player's animation (frames up to the slingshot's 294) and the slingshot's stone; the skills button's two looks; the
         /// creature prefabs (host/Prefabs.Creatures.cs) before the plain ones.
         /// </summary>
         static partial void Creatures(Inventory inv)
@@ -23,12 +23,34 @@ namespace Host
             inv.petsReference = GameObject.FindWithTag("FollowingPets") ?? new GameObject("Following Pets") { tag = "FollowingPets" };
             foreach (var kind in new[] { "damage", "damageRed", "damageCrit", "damageCritRed", "energy", "healDamage" })
                 typeof(Inventory).GetField(kind + "Textures").SetValue(inv, Enumerable.Range(0, 100).Select(i => (Texture)Placeholder.Make(typeof(Texture2D), kind + " " + i)).ToArray());
+            // The player's controller, whose jump the card bonuses (a bomb's blast counts to them) set.
+            if (inv.playerReference.GetComponent<KinematicCharacterController.Examples.ExampleCharacterController>() == null)
+                inv.playerReference.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
             var sprite = inv.playerReference.transform.GetChild(0).gameObject;
-            if (sprite.GetComponent<CharAnimation>() == null) sprite.AddComponent<CharAnimation>();
+            var animation = sprite.GetComponent<CharAnimation>() ?? sprite.AddComponent<CharAnimation>();
+            if (animation.sprites.Length < 295) System.Array.Resize(ref animation.sprites, 295);
+            inv.SlingshotProjectile_Reference = Engine.BuildAsset(SlingshotProjectile);
             if (inv.referenceSkillsMenuButtonSprites == null || inv.referenceSkillsMenuButtonSprites.Length < 2)
                 inv.referenceSkillsMenuButtonSprites = new[] { (Sprite)Placeholder.Make(typeof(Sprite), "Skills"), (Sprite)Placeholder.Make(typeof(Sprite), "Skills Points") };
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
+        }
+
+        /// <summary>The slingshot's stone: it flies on; its impact trigger (child 0) sets off its small blast (child 1).</summary>
+        static GameObject SlingshotProjectile()
+        {
+            var shot = new GameObject("Slingshot Projectile");
+            shot.AddComponent<SlingshotProjectile>();
+            var impact = new GameObject("Impact");
+            impact.transform.SetParent(shot.transform, false);
+            impact.AddComponent<SphereCollider>().isTrigger = true;
+            impact.GetComponent<SphereCollider>().radius = 0.2f;
+            impact.AddComponent<SlingshotProjectileImpact>();
+            var blast = new GameObject("Blast");
+            blast.transform.SetParent(shot.transform, false);
+            SceneHost.BuildWhenReached(blast);
+            blast.AddComponent<bomb>();
+            return shot;
         }
 
         static GameObject Holder(GameObject zone, string name, string tag)

@@ -23,10 +23,7 @@ namespace Host
             inv.petsReference = GameObject.FindWithTag("FollowingPets") ?? new GameObject("Following Pets") { tag = "FollowingPets" };
             foreach (var kind in new[] { "damage", "damageRed", "damageCrit", "damageCritRed", "energy", "healDamage" })
                 typeof(Inventory).GetField(kind + "Textures").SetValue(inv, Enumerable.Range(0, 100).Select(i => (Texture)Placeholder.Make(typeof(Texture2D), kind + " " + i)).ToArray());
-            // The player's controller, whose jump the card bonuses (a bomb's blast counts to them) set.
-            if (inv.playerReference.GetComponent<KinematicCharacterController.Examples.ExampleCharacterController>() == null)
-                inv.playerReference.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
-            var sprite = inv.playerReference.transform.GetChild(0).gameObject;
+            var sprite = inv.playerReference.transform.Find("Sprite").gameObject;
             var animation = sprite.GetComponent<CharAnimation>() ?? sprite.AddComponent<CharAnimation>();
             if (animation.sprites.Length < 295) System.Array.Resize(ref animation.sprites, 295);
             inv.SlingshotProjectile_Reference = Engine.BuildAsset(SlingshotProjectile);

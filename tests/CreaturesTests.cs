@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -24,6 +25,14 @@ namespace Tests
             inv = Object.FindObjectOfType<Inventory>();
         }
 
+        /// <summary>The creature that one of the game's spawn calls adds to the scene.</summary>
+        CreatureStats Spawned(System.Action spawn)
+        {
+            var before = Object.FindObjectsOfType<CreatureStats>();
+            spawn();
+            return Object.FindObjectsOfType<CreatureStats>().Except(before).Single();
+        }
+
         ItemData Food(string name, int stack)
         {
             var slot = new GameObject(name, typeof(RectTransform));
@@ -37,9 +46,8 @@ namespace Tests
         public void ACowSpawnedOnTheFarmFollowsThePlayerAndEatsWhenFed()
         {
             NewGame();
-            inv.SpawnPetDebug("Cow");
+            var cow = Spawned(() => inv.SpawnPetDebug("Cow"));
             game.Frames(20);
-            var cow = inv.creaturesInSceneReference.GetComponentInChildren<CreatureStats>();
             Assert.Equal(CreatureStats.CreatureTypes.Cow, cow.CreatureType);
             Assert.Equal("Female", cow.gender);
             Assert.NotNull(cow.GetComponentInChildren<creatureAnimation>().sprites[48]);
@@ -67,9 +75,8 @@ namespace Tests
         public void AMaleCalfGrowsIntoABullInSevenDaysGettingHungrier()
         {
             NewGame();
-            inv.SpawnPetDebugAtPos("Calf", 1, 0, 1);
+            var calf = Spawned(() => inv.SpawnPetDebugAtPos("Calf", 1, 0, 1));
             game.Frames(5);
-            var calf = inv.creaturesInSceneReference.GetComponentInChildren<CreatureStats>();
             calf.gender = "Male";
             for (int day = 1; day <= 6; day++) calf.AgeUpByOneDay();
             Assert.Equal(CreatureStats.CreatureTypes.Calf, calf.CreatureType);
@@ -84,10 +91,8 @@ namespace Tests
         public void ACowAndABullFedNutsMateAndTheCowIsPregnant()
         {
             NewGame();
-            inv.SpawnPetDebugAtPos("Cow", 2, 0, 2);
-            inv.SpawnPetDebugAtPos("Bull", 3, 0, 2);
+            var herd = new[] { Spawned(() => inv.SpawnPetDebugAtPos("Cow", 2, 0, 2)), Spawned(() => inv.SpawnPetDebugAtPos("Bull", 3, 0, 2)) };
             game.Frames(5);
-            var herd = inv.creaturesInSceneReference.GetComponentsInChildren<CreatureStats>();
             foreach (var c in herd) inv.FeedPet(c.transform.GetChild(0).gameObject, Food("Kiki Nut", 2));
             Assert.All(herd, c => Assert.True(c.inHeat));
             game.Frames(1500);
@@ -100,9 +105,8 @@ namespace Tests
         public void AFollowingPetsPowerGrowsEveryFiveTicksAndItsThirdLevelTeachesADebuff()
         {
             NewGame();
-            inv.SpawnPetDebug("Cow");
+            var cow = Spawned(() => inv.SpawnPetDebug("Cow"));
             game.Frames(5);
-            var cow = inv.creaturesInSceneReference.GetComponentInChildren<CreatureStats>();
             cow.followPlayer();
             for (int tick = 1; tick <= 14; tick++) cow.IncreasePetSkill(0);
             Assert.Equal(2, cow.powerSkillLevel);

@@ -43,18 +43,19 @@ namespace Tests
         }
 
         [Fact]
-        public void ACowSpawnedOnTheFarmFollowsThePlayerAndEatsWhenFed()
+        public void ACowSpawnedOnTheFarmWalksAfterThePlayerAndEatsWhenFed()
         {
             NewGame();
-            var cow = Spawned(() => inv.SpawnPetDebug("Cow"));
+            var cow = Spawned(() => inv.SpawnPetDebugAtPos("Cow", 8, 0, 0));
             game.Frames(20);
             Assert.Equal(CreatureStats.CreatureTypes.Cow, cow.CreatureType);
             Assert.Equal("Female", cow.gender);
             Assert.NotNull(cow.GetComponentInChildren<creatureAnimation>().sprites[48]);
 
             cow.followPlayer();
-            game.Frames(20);
+            game.Frames(300);
             Assert.Same(inv.petsReference.transform, cow.transform.parent);
+            Assert.InRange(Vector3.Distance(cow.transform.position, inv.playerReference.transform.position), 0.5f, 3f);
             cow.hunger = 1;
             var carrots = Food("Carrot", 3);
             inv.FeedPet(inv.petsReference.transform.GetChild(0).GetChild(0).gameObject, carrots);

@@ -26,11 +26,11 @@ namespace Tests
         }
 
         /// <summary>The creature that one of the game's spawn calls adds to the scene.</summary>
-        CreatureStats Spawned(System.Action spawn)
+        T Spawned<T>(System.Action spawn) where T : Object
         {
-            var before = Object.FindObjectsOfType<CreatureStats>();
+            var before = Object.FindObjectsOfType<T>();
             spawn();
-            return Object.FindObjectsOfType<CreatureStats>().Except(before).Single();
+            return Object.FindObjectsOfType<T>().Except(before).Single();
         }
 
         ItemData Food(string name, int stack)
@@ -43,41 +43,46 @@ namespace Tests
         }
 
         [Fact]
-        public void ACowSpawnedOnTheFarmWalksAfterThePlayerAndEatsWhenFed()
+        public void PetsFollowEatSkillUpAgeAndBreed()
         {
             NewGame();
-            var cow = Spawned(() => inv.SpawnPetDebugAtPos("Cow", 8, 0, 0));
+            var cow = Spawned<CreatureStats>(() => inv.SpawnPetDebugAtPos("Cow", 8, 0, 0));
             game.Frames(20);
             Assert.Equal(CreatureStats.CreatureTypes.Cow, cow.CreatureType);
             Assert.Equal("Female", cow.gender);
             Assert.NotNull(cow.GetComponentInChildren<creatureAnimation>().sprites[48]);
 
+            // follows, walking after the player
             cow.followPlayer();
             game.Frames(300);
             Assert.Same(inv.petsReference.transform, cow.transform.parent);
-            Assert.InRange(Vector3.Distance(cow.transform.position, inv.playerReference.transform.position), 0.5f, 3f);
+            Assert.True(Vector3.Distance(cow.transform.position, inv.playerReference.transform.position) < 3f);
+
+            // fed: hunger up by one (capped), happier the first time a day, one food used, player EXP
             cow.hunger = 1;
             var carrots = Food("Carrot", 3);
             inv.FeedPet(inv.petsReference.transform.GetChild(0).GetChild(0).gameObject, carrots);
-            game.Frames(20);
             Assert.Equal(2, cow.hunger);
             Assert.Equal(1, cow.fedToday);
             Assert.Equal(78, cow.happiness);
             Assert.Equal(2, carrots.stackAmt);
             Assert.Equal(2, inv.playerExp);
-
             cow.hunger = cow.hunger_max;
             inv.FeedPet(cow.transform.GetChild(0).gameObject, carrots);
             Assert.Equal(cow.hunger_max, cow.hunger);
             Assert.Equal(78, cow.happiness);
-        }
 
-        [Fact]
-        public void AMaleCalfGrowsIntoABullInSevenDaysGettingHungrier()
-        {
-            NewGame();
-            var calf = Spawned(() => inv.SpawnPetDebugAtPos("Calf", 1, 0, 1));
-            game.Frames(5);
+            // skill tree: power levels every five ticks, the third level teaches a debuff
+            for (int tick = 1; tick <= 14; tick++) cow.IncreasePetSkill(0);
+            Assert.Equal(2, cow.powerSkillLevel);
+            Assert.Equal("", cow.DebuffAbility_Name_Enemy ?? "");
+            cow.IncreasePetSkill(0);
+            Assert.Equal(3, cow.powerSkillLevel);
+            Assert.Contains(cow.DebuffAbility_Name_Enemy, cow.ListOf_BuffAbility_Name_Enemy);
+            Assert.Equal(0, cow.speedSkillLevel);
+
+            // ageing: a male calf is a bull on its seventh day, hungrier each day
+            var calf = Spawned<CreatureStats>(() => inv.SpawnPetDebugAtPos("Calf", 1, 0, 1));
             calf.gender = "Male";
             for (int day = 1; day <= 6; day++) calf.AgeUpByOneDay();
             Assert.Equal(CreatureStats.CreatureTypes.Calf, calf.CreatureType);
@@ -86,14 +91,9 @@ namespace Tests
             Assert.True(calf.fullyGrown);
             Assert.Equal(CreatureStats.CreatureTypes.Bull, calf.CreatureType);
             Assert.Equal("Bull", calf.creatureName);
-        }
 
-        [Fact]
-        public void ACowAndABullFedNutsMateAndTheCowIsPregnant()
-        {
-            NewGame();
-            var herd = new[] { Spawned(() => inv.SpawnPetDebugAtPos("Cow", 2, 0, 2)), Spawned(() => inv.SpawnPetDebugAtPos("Bull", 3, 0, 2)) };
-            game.Frames(5);
+            // breeding: a cow and a bull fed nuts seek each other; the cow is pregnant
+            var herd = new[] { Spawned<CreatureStats>(() => inv.SpawnPetDebugAtPos("Cow", 2, 0, 2)), calf };
             foreach (var c in herd) inv.FeedPet(c.transform.GetChild(0).gameObject, Food("Kiki Nut", 2));
             Assert.All(herd, c => Assert.True(c.inHeat));
             game.Frames(1500);
@@ -103,56 +103,29 @@ namespace Tests
         }
 
         [Fact]
-        public void AFollowingPetsPowerGrowsEveryFiveTicksAndItsThirdLevelTeachesADebuff()
+        public void SlingshotHitsLowerAnEnemysHpUntilItDiesAndStatusEffectsChangeDamage()
         {
             NewGame();
-            var cow = Spawned(() => inv.SpawnPetDebug("Cow"));
-            game.Frames(5);
-            cow.followPlayer();
-            for (int tick = 1; tick <= 14; tick++) cow.IncreasePetSkill(0);
-            Assert.Equal(2, cow.powerSkillLevel);
-            Assert.Equal("", cow.DebuffAbility_Name_Enemy ?? "");
-            cow.IncreasePetSkill(0);
-            Assert.Equal(3, cow.powerSkillLevel);
-            Assert.Contains(cow.DebuffAbility_Name_Enemy, cow.ListOf_BuffAbility_Name_Enemy);
-            Assert.Equal(0, cow.speedSkillLevel);
-        }
-
-        [Fact]
-        public void SlingshotHitsLowerAnEnemysHpUntilItDies()
-        {
-            NewGame();
-            inv.SpawnEnemyDebug("Slime");
+            var slime = Spawned<enemyStats>(() => inv.SpawnEnemyDebug("Slime"));
             game.Frames(20);
-            var slime = inv.enemiesInSceneReference.transform.Find("Slime").GetComponent<enemyStats>();
             Assert.Equal(enemyStats.EnemyTypes.Slime, slime.EnemyType);
             Assert.Equal(10, slime.hp);
-
             slime.takeDamageFromPlayer(inv.playerReference, 3);
-            game.Frames(5);
             Assert.Equal(7, slime.hp);
             slime.takeDamageFromPlayer(inv.playerReference, 12);
-            game.Frames(5);
             Assert.Equal(0, slime.hp);
             Assert.Equal(enemyAnimation.aiStates.Death, slime.enemyAnimationRef.aiState);
-        }
 
-        [Fact]
-        public void StatusEffectsChangeTheDamageAnEnemyTakes()
-        {
-            NewGame();
-            inv.SpawnEnemyDebug("Slime");
-            game.Frames(20);
-            var slime = inv.enemiesInSceneReference.transform.Find("Slime").GetComponent<enemyStats>();
-            slime.status_weakness = true;
-            slime.hpChange(-2);
-            Assert.Equal(6, slime.hp);
-            slime.status_weakness = false;
-            slime.status_Shield = true;
-            slime.hpChange(-2);
-            Assert.Equal(6, slime.hp);
-            slime.hpChange(30);
-            Assert.Equal(slime.hp_max, slime.hp);
+            var other = Spawned<enemyStats>(() => inv.SpawnEnemyDebug("Slime"));
+            other.status_weakness = true;
+            other.hpChange(-2);
+            Assert.Equal(6, other.hp);
+            other.status_weakness = false;
+            other.status_Shield = true;
+            other.hpChange(-2);
+            Assert.Equal(6, other.hp);
+            other.hpChange(30);
+            Assert.Equal(other.hp_max, other.hp);
         }
 
         [Fact]

@@ -143,8 +143,11 @@ namespace Tests
             Assert.Same(inv.referenceSkillsMenuButtonSprites[1], inv.referenceSkillsMenuButton.GetComponent<UnityEngine.UI.Image>().sprite);
 
             var player = inv.playerReference.GetComponent<playerStats>();
+            int hp = player.hp;
             player.CauseStatusEffect("Poisoned");
+            game.Frames(300);
             Assert.True(player.status_poisoned);
+            Assert.InRange(hp - player.hp, 2, 5);
             player.RemoveAllNegativeStatusEffects();
             Assert.False(player.status_poisoned);
         }

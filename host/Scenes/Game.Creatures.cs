@@ -7,19 +7,12 @@ namespace Host
     public static partial class Scenes
     {
         /// <summary>
-        /// Pets, livestock and enemies: the holders of the creatures and enemies in the current zone (found by tag;
-        /// a farm zone holds them while the scene builds no zones) and of the pets following the player; the damage,
-        /// heal and energy numbers' textures (0 to 99); the player's animation (frames up to the slingshot's 294) and the slingshot's stone; the skills button's two looks; the
-        /// creature prefabs (host/Prefabs.Creatures.cs) before the plain ones.
+        /// Pets, livestock and enemies: the holder of the pets following the player; the damage, heal and energy
+        /// numbers' textures (0 to 99); the player's animation (frames up to the slingshot's 294) and the slingshot's
+        /// stone; the skills button's two looks; the creature prefabs (host/Prefabs.Creatures.cs) before the plain ones.
         /// </summary>
         static partial void Creatures(Inventory inv)
         {
-            if (inv.ZoneReferences == null || inv.ZoneReferences.Length == 0)
-            {
-                var zone = new GameObject("Farm Zone");
-                inv.creaturesInSceneReference = Holder(zone, "Creatures In Scene", "CreaturesInScene");
-                inv.enemiesInSceneReference = Holder(zone, "Enemies In Scene", "EnemiesInScene");
-            }
             inv.petsReference = GameObject.FindWithTag("FollowingPets") ?? new GameObject("Following Pets") { tag = "FollowingPets" };
             foreach (var kind in new[] { "damage", "damageRed", "damageCrit", "damageCritRed", "energy", "healDamage" })
                 typeof(Inventory).GetField(kind + "Textures").SetValue(inv, Enumerable.Range(0, 100).Select(i => (Texture)Placeholder.Make(typeof(Texture2D), kind + " " + i)).ToArray());
@@ -48,13 +41,6 @@ namespace Host
             SceneHost.BuildWhenReached(blast);
             blast.AddComponent<bomb>();
             return shot;
-        }
-
-        static GameObject Holder(GameObject zone, string name, string tag)
-        {
-            var holder = new GameObject(name) { tag = tag };
-            holder.transform.SetParent(zone.transform, false);
-            return holder;
         }
     }
 }

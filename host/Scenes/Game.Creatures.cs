@@ -1,0 +1,46 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// Pets, livestock and enemies: the holder of the pets following the player; the damage, heal and energy
+        /// numbers' textures (0 to 99); the player's animation (frames up to the slingshot's 294) and the slingshot's
+        /// stone; the skills button's two looks; the creature prefabs (host/Prefabs.Creatures.cs) before the plain ones.
+        /// </summary>
+        static partial void Creatures(Inventory inv)
+        {
+            inv.petsReference = GameObject.FindWithTag("FollowingPets") ?? new GameObject("Following Pets") { tag = "FollowingPets" };
+            foreach (var kind in new[] { "damage", "damageRed", "damageCrit", "damageCritRed", "energy", "healDamage" })
+                typeof(Inventory).GetField(kind + "Textures").SetValue(inv, Enumerable.Range(0, 100).Select(i => (Texture)Placeholder.Make(typeof(Texture2D), kind + " " + i)).ToArray());
+            var sprite = inv.playerReference.transform.Find("Sprite").gameObject;
+            var animation = sprite.GetComponent<CharAnimation>() ?? sprite.AddComponent<CharAnimation>();
+            if (animation.sprites.Length < 295) System.Array.Resize(ref animation.sprites, 295);
+            inv.SlingshotProjectile_Reference = Engine.BuildAsset(SlingshotProjectile);
+            if (inv.referenceSkillsMenuButtonSprites == null || inv.referenceSkillsMenuButtonSprites.Length < 2)
+                inv.referenceSkillsMenuButtonSprites = new[] { (Sprite)Placeholder.Make(typeof(Sprite), "Skills"), (Sprite)Placeholder.Make(typeof(Sprite), "Skills Points") };
+            var plain = SceneHost.BuildPrefab;
+            SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
+        }
+
+        /// <summary>The slingshot's stone: it flies on; its impact trigger (child 0) sets off its small blast (child 1).</summary>
+        static GameObject SlingshotProjectile()
+        {
+            var shot = new GameObject("Slingshot Projectile");
+            shot.AddComponent<SlingshotProjectile>();
+            var impact = new GameObject("Impact");
+            impact.transform.SetParent(shot.transform, false);
+            impact.AddComponent<SphereCollider>().isTrigger = true;
+            impact.GetComponent<SphereCollider>().radius = 0.2f;
+            impact.AddComponent<SlingshotProjectileImpact>();
+            var blast = new GameObject("Blast");
+            blast.transform.SetParent(shot.transform, false);
+            SceneHost.BuildWhenReached(blast);
+            blast.AddComponent<bomb>();
+            return shot;
+        }
+    }
+}

@@ -1,0 +1,155 @@
+using System.IO;
+using System.Linq;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Pets and livestock, enemies and combat, the player's EXP: a new game is started as a player would, then the
+    /// game's own spawn, feed and hit calls (those its birthday buffs, cheats, slingshot and inventory make) run in it.
+    /// </summary>
+    public class CreaturesTests
+    {
+        const string Creation = "Title Canvas/Character Creation/";
+        Game game;
+        Inventory inv;
+
+        void NewGame()
+        {
+            game = new Game(Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), TextWriter.Null);
+            game.Run(new StringReader(string.Join("\n", "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
+                "mouse " + Creation + "New Game", "click", "wait 2")));
+            inv = Object.FindObjectOfType<Inventory>();
+        }
+
+        /// <summary>The creature that one of the game's spawn calls adds to the scene.</summary>
+        T Spawned<T>(System.Action spawn) where T : Object
+        {
+            var before = Object.FindObjectsOfType<T>();
+            spawn();
+            return Object.FindObjectsOfType<T>().Except(before).Single();
+        }
+
+        ItemData Food(string name, int stack)
+        {
+            var slot = new GameObject(name, typeof(RectTransform));
+            new GameObject("Stack", typeof(RectTransform), typeof(TMPro.TextMeshProUGUI)).transform.SetParent(slot.transform);
+            var item = slot.AddComponent<ItemData>();
+            item.itemName = name; item.stackAmt = stack; item.isFood = true; item.healHPAmt = 1; item.healEnergyAmt = 1;
+            return item;
+        }
+
+        [Fact]
+        public void PetsFollowEatSkillUpAgeAndBreed()
+        {
+            NewGame();
+            var cow = Spawned<CreatureStats>(() => inv.SpawnPetDebugAtPos("Cow", 8, 0, 0));
+            game.Frames(20);
+            Assert.Equal(CreatureStats.CreatureTypes.Cow, cow.CreatureType);
+            Assert.Equal("Female", cow.gender);
+            Assert.NotNull(cow.GetComponentInChildren<creatureAnimation>().sprites[48]);
+
+            // follows, walking after the player
+            cow.followPlayer();
+            game.Frames(300);
+            Assert.Same(inv.petsReference.transform, cow.transform.parent);
+            Assert.True(Vector3.Distance(cow.transform.position, inv.playerReference.transform.position) < 3f);
+
+            // fed: hunger up by one (capped), happier the first time a day, one food used, player EXP
+            cow.hunger = 1;
+            var carrots = Food("Carrot", 3);
+            inv.FeedPet(inv.petsReference.transform.GetChild(0).GetChild(0).gameObject, carrots);
+            Assert.Equal(2, cow.hunger);
+            Assert.Equal(1, cow.fedToday);
+            Assert.Equal(78, cow.happiness);
+            Assert.Equal(2, carrots.stackAmt);
+            Assert.Equal(2, inv.playerExp);
+            cow.hunger = cow.hunger_max;
+            inv.FeedPet(cow.transform.GetChild(0).gameObject, carrots);
+            Assert.Equal(cow.hunger_max, cow.hunger);
+            Assert.Equal(78, cow.happiness);
+
+            // skill tree: power levels every five ticks, the third level teaches a debuff
+            for (int tick = 1; tick <= 14; tick++) cow.IncreasePetSkill(0);
+            Assert.Equal(2, cow.powerSkillLevel);
+            Assert.Equal("", cow.DebuffAbility_Name_Enemy ?? "");
+            cow.IncreasePetSkill(0);
+            Assert.Equal(3, cow.powerSkillLevel);
+            Assert.Contains(cow.DebuffAbility_Name_Enemy, cow.ListOf_BuffAbility_Name_Enemy);
+            Assert.Equal(0, cow.speedSkillLevel);
+
+            // ageing: a male calf is a bull on its seventh day, hungrier each day
+            var calf = Spawned<CreatureStats>(() => inv.SpawnPetDebugAtPos("Calf", 1, 0, 1));
+            calf.gender = "Male";
+            for (int day = 1; day <= 6; day++) calf.AgeUpByOneDay();
+            Assert.Equal(CreatureStats.CreatureTypes.Calf, calf.CreatureType);
+            Assert.Equal(0, calf.hunger);
+            calf.AgeUpByOneDay();
+            Assert.True(calf.fullyGrown);
+            Assert.Equal(CreatureStats.CreatureTypes.Bull, calf.CreatureType);
+            Assert.Equal("Bull", calf.creatureName);
+
+            // breeding: a cow and a bull fed nuts seek each other; the cow is pregnant
+            var herd = new[] { Spawned<CreatureStats>(() => inv.SpawnPetDebugAtPos("Cow", 2, 0, 2)), calf };
+            foreach (var c in herd) inv.FeedPet(c.transform.GetChild(0).gameObject, Food("Kiki Nut", 2));
+            Assert.All(herd, c => Assert.True(c.inHeat));
+            game.Frames(1500);
+            Assert.True(herd[0].isPregnant);
+            Assert.False(herd[1].isPregnant);
+            Assert.All(herd, c => Assert.False(c.inHeat));
+        }
+
+        [Fact]
+        public void SlingshotHitsLowerAnEnemysHpUntilItDiesAndStatusEffectsChangeDamage()
+        {
+            NewGame();
+            var slime = Spawned<enemyStats>(() => inv.SpawnEnemyDebug("Slime"));
+            game.Frames(20);
+            Assert.Equal(enemyStats.EnemyTypes.Slime, slime.EnemyType);
+            Assert.Equal(10, slime.hp);
+            slime.takeDamageFromPlayer(inv.playerReference, 3);
+            Assert.Equal(7, slime.hp);
+            slime.takeDamageFromPlayer(inv.playerReference, 12);
+            Assert.Equal(0, slime.hp);
+            Assert.Equal(enemyAnimation.aiStates.Death, slime.enemyAnimationRef.aiState);
+
+            var other = Spawned<enemyStats>(() => inv.SpawnEnemyDebug("Slime"));
+            other.status_weakness = true;
+            other.hpChange(-2);
+            Assert.Equal(6, other.hp);
+            other.status_weakness = false;
+            other.status_Shield = true;
+            other.hpChange(-2);
+            Assert.Equal(6, other.hp);
+            other.hpChange(30);
+            Assert.Equal(other.hp_max, other.hp);
+        }
+
+        [Fact]
+        public void EnoughExpLevelsThePlayerUpWithASkillPoint()
+        {
+            NewGame();
+            int needed = inv.playerExpToLevelUp;
+            inv.PlayerGainExp(needed - 1);
+            Assert.Equal(0, inv.playerLevel);
+            inv.PlayerGainExp(3);
+            Assert.Equal(1, inv.playerLevel);
+            Assert.Equal(2, inv.playerExp);
+            Assert.Equal(102, inv.playerExpToLevelUp);
+            Assert.Equal(1, inv.playerSkillPointsRemaining);
+            Assert.Same(inv.referenceSkillsMenuButtonSprites[1], inv.referenceSkillsMenuButton.GetComponent<UnityEngine.UI.Image>().sprite);
+
+            var player = inv.playerReference.GetComponent<playerStats>();
+            int hp = player.hp;
+            player.CauseStatusEffect("Poisoned");
+            game.Frames(300);
+            Assert.True(player.status_poisoned);
+            Assert.InRange(hp - player.hp, 2, 5);
+            player.RemoveAllNegativeStatusEffects();
+            Assert.False(player.status_poisoned);
+        }
+    }
+}

@@ -37,13 +37,18 @@ namespace Host
                     var inv = Object.FindObjectOfType<Inventory>(true);
                     return typeof(Inventory).GetFields().Where(f => f.Name.StartsWith("Collectionist_ListOf_") && f.FieldType == typeof(List<string>))
                         .SelectMany(f => (List<string>)f.GetValue(inv) ?? new List<string>())
-                        .Concat(new[] { "Error", "Interior Blueprint" }).Distinct().ToArray();
+                        .Concat(new[] { "Error", "Interior Blueprint" }).Concat(Areas(folder)).Distinct().ToArray();
                 case "GUI/Player GUI/otherIcons":
                     return new[] { "NamePlayer", "NameFarm", "Stork Bag", "Shipping Bin", "Repaired Fixture", "Kicked Out Of Zone", "Tombstone", "BoughtCow", "BoughtChicken", "PlayerDied", "Error" };
             }
+            return Areas(folder).ToArray();
+        }
+
+        static List<string> Areas(string folder)
+        {
             var names = new List<string>();
             NewGameClockSave(folder, names); ItemsAndStorage(folder, names); FarmAndWorld(folder, names); NPCs(folder, names); Creatures(folder, names); CookingFishingAuctionCards(folder, names); Minigames(folder, names); MenusAndInput(folder, names);
-            return names.ToArray();
+            return names;
         }
     }
 }

@@ -1265,7 +1265,7 @@ public class SlotMachineLogic : MonoBehaviour
         //if reel 1 is currently locking..
         if (Reel1IsSpinningLocking)
         {
-            int tempYVal = (int)(Math.Floor((double)(SlotMachineReel1Ref.transform.localPosition.y)));
+            int tempYVal = (int)(Math.Round((double)(SlotMachineReel1Ref.transform.localPosition.y)));
             float tempDif = SlotMachineReel1Ref.transform.localPosition.y - tempYVal;
 
             if ((tempDif <= 0.01f) && (tempDif >= -0.01f))
@@ -1288,7 +1288,7 @@ public class SlotMachineLogic : MonoBehaviour
         //if reel 2 is currently locking..
         if (Reel2IsSpinningLocking)
         {
-            int tempYVal = (int)(Math.Floor((double)(SlotMachineReel2Ref.transform.localPosition.y)));
+            int tempYVal = (int)(Math.Round((double)(SlotMachineReel2Ref.transform.localPosition.y)));
             float tempDif = SlotMachineReel2Ref.transform.localPosition.y - tempYVal;
 
             if ((tempDif <= 0.01f) && (tempDif >= -0.01f))
@@ -1311,7 +1311,7 @@ public class SlotMachineLogic : MonoBehaviour
         //if reel 3 is currently locking..
         if (Reel3IsSpinningLocking)
         {
-            int tempYVal = (int)(Math.Floor((double)(SlotMachineReel3Ref.transform.localPosition.y)));
+            int tempYVal = (int)(Math.Round((double)(SlotMachineReel3Ref.transform.localPosition.y)));
             float tempDif = SlotMachineReel3Ref.transform.localPosition.y - tempYVal;
 
             if ((tempDif <= 0.01f) && (tempDif >= -0.01f))

@@ -1,0 +1,110 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class MinigamesTests
+    {
+        const string Arcade = "Arcade Canvas/";
+
+        /// <summary>Input lines with steps between them: what the farm does to open a machine, until New Game reaches the farm.</summary>
+        sealed class Steps : TextReader
+        {
+            readonly Queue<object> items;
+            public Steps(object[] items) => this.items = new Queue<object>(items);
+            public override string ReadLine()
+            {
+                while (items.Count > 0)
+                {
+                    var item = items.Dequeue();
+                    if (item is Action<Inventory> step) step(UnityEngine.Object.FindObjectOfType<Inventory>());
+                    else return (string)item;
+                }
+                return null;
+            }
+        }
+
+        static string Play(params object[] items)
+        {
+            var output = new StringWriter();
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", Guid.NewGuid().ToString("N"));
+            new Game(folder, output).Run(new Steps(new object[] { "wait 8" }.Concat(items).ToArray()));
+            return output.ToString();
+        }
+
+        /// <summary>As a machine's RepairThis does when clicked: the panel opens and the game waits in the minigame state.</summary>
+        static Action<Inventory> Open(Func<Inventory, GameObject> panel, int money = 0) => inv =>
+        {
+            inv.playerReference.GetComponent<playerStats>().money = money;
+            panel(inv).SetActive(true);
+            inv.gameState = 900;
+        };
+
+        const string Slot = "mouse " + Arcade + "Slot Machine/";
+
+        /// <summary>Pins what each reel shows wherever it stops (the reels' symbol order, shuffled when the machine boots).</summary>
+        static Action<Inventory> Reels(int a, int b, int c) => inv =>
+        {
+            var slot = inv.SlotMachineRef.GetComponent<SlotMachineLogic>();
+            slot.Reel1PositionsRemapped = Enumerable.Repeat(a, 9).ToArray();
+            slot.Reel2PositionsRemapped = Enumerable.Repeat(b, 9).ToArray();
+            slot.Reel3PositionsRemapped = Enumerable.Repeat(c, 9).ToArray();
+        };
+
+        static string[] SpinAndStop => new[] { Slot + "Spin", "click", "wait 1", Slot + "Stop Reel 1", "click", Slot + "Stop Reel 2", "click", Slot + "Stop Reel 3", "click", "wait 3" };
+
+        static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
+
+        [Fact]
+        public void SlotMachineSpinCostsTenAndThreeOfASymbolPaysItsPrizeInTickets()
+        {
+            Play(new object[] { Open(inv => inv.SlotMachineRef, 100), "wait 1", Reels(1, 1, 1) }.Concat(SpinAndStop).ToArray());
+            Assert.Equal(90, Inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal(15, Inv.ArcadeTicketsEarned);
+            Assert.Equal(21, Inv.SlotMachineRef.GetComponent<SlotMachineLogic>().SlotMachineState);
+        }
+
+        [Theory]
+        [InlineData(2, 2, 4, 3)]   // two alike
+        [InlineData(2, 2, 0, 5)]   // two alike and the bonus symbol
+        [InlineData(2, 3, 4, 0)]   // nothing alike
+        public void SlotMachinePaysFewerTicketsForTwoAlike(int a, int b, int c, int tickets)
+        {
+            Play(new object[] { Open(inv => inv.SlotMachineRef, 100), "wait 1", Reels(a, b, c) }.Concat(SpinAndStop).ToArray());
+            Assert.Equal(tickets, Inv.ArcadeTicketsEarned);
+        }
+
+        [Fact]
+        public void SlotMachineWithoutTenDollarsDoesNotSpin()
+        {
+            var output = Play(Open(inv => inv.SlotMachineRef, 5), "wait 1", Slot + "Spin", "click", "wait 1", "screen");
+            Assert.Equal(5, Inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal(0, Inv.SlotMachineRef.GetComponent<SlotMachineLogic>().SlotMachineState);
+            Assert.Contains("Requires $10 to Play.", output);
+        }
+
+        [Fact]
+        public void PrizeWheelStopCosts25CreditsAndGivesThePrizeItLandsOn()
+        {
+            string[] shown = null;
+            var output = Play(Open(inv => inv.PrizeWheelRef), "wait 1", (Action<Inventory>)(inv => shown = inv.PrizeWheelRef.GetComponent<SpinToWinLogic>().prizeNames.ToArray()),
+                "mouse " + Arcade + "Prize Wheel/Stop Wheel", "click", "wait 10");
+            Assert.Equal(75, Inv.ArcadeCredits);
+            var prize = output.Split('\n').Single(l => l.StartsWith("Prize: ")).Trim().Substring(7);
+            Assert.Contains(prize, shown);
+        }
+
+        [Fact]
+        public void PrizeWheelWithoutCreditsKeepsTurning()
+        {
+            Play(Open(inv => inv.PrizeWheelRef), (Action<Inventory>)(inv => inv.ArcadeCredits = 20), "wait 1", "mouse " + Arcade + "Prize Wheel/Stop Wheel", "click", "wait 10");
+            Assert.Equal(20, Inv.ArcadeCredits);
+            Assert.Equal(0, Inv.PrizeWheelRef.GetComponent<SpinToWinLogic>().wheelState);
+        }
+    }
+}

@@ -106,5 +106,43 @@ namespace Tests
             Assert.Equal(20, Inv.ArcadeCredits);
             Assert.Equal(0, Inv.PrizeWheelRef.GetComponent<SpinToWinLogic>().wheelState);
         }
+
+        [Fact]
+        public void CoinPusherTokenCostsTenDollarsAndLandsOnTheTray()
+        {
+            Play(Open(inv => inv.CoinPusherRef, 100), "wait 1", "mouse " + Arcade + "Coin Pusher/Drop Coin", "click", "wait 1", "click", "wait 1");
+            Assert.Equal(80, Inv.playerReference.GetComponent<playerStats>().money);
+            // Two dropped; an eruption of the volcano (one drop in six) shoots more onto the tray.
+            Assert.True(Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.transform.childCount >= 2);
+        }
+
+        [Fact]
+        public void CoinPusherWithoutMoneyDropsNothing()
+        {
+            var output = Play(Open(inv => inv.CoinPusherRef, 5), "wait 1", "mouse " + Arcade + "Coin Pusher/Drop Coin", "click", "wait 1", "screen");
+            Assert.Equal(5, Inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal(0, Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.transform.childCount);
+            Assert.Contains("Not enough money to Play.", output);
+        }
+
+        [Fact]
+        public void CraneRoundCosts150AndTheClawGoesRoundBackToTheStart()
+        {
+            const string Crane = "mouse " + Arcade + "Crane Game/";
+            Play(Open(inv => inv.CraneGameRef, 200), "wait 1", Crane + "Start", "click", "wait 1",
+                Crane + "Main Button", "click", "wait 1", "click", "wait 1", "click", "wait 15", "screen");
+            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal(0, Inv.CraneGameRef.GetComponent<CraneGameLogic>().GameState);
+            Assert.True(Inv.CraneGameRef.GetComponent<CraneGameLogic>().StartButtonRef.activeSelf);
+        }
+
+        [Fact]
+        public void SnowboardingBonusesBecomeTicketsAtTheFinishLine()
+        {
+            Play((Action<Inventory>)(inv => { inv.GameRef.SetActive(false); inv.SnowboardingGameRef.SetActive(true); }), "wait 5");
+            Assert.Equal(2, Inv.ArcadeTicketsEarned);
+            Assert.False(Inv.SnowboardingGameRef.activeSelf);
+            Assert.True(Inv.GameRef.activeSelf);
+        }
     }
 }

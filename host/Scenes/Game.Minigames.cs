@@ -17,6 +17,9 @@ namespace Host
             var canvas = Canvas("Arcade Canvas");
             inv.SlotMachineRef = SlotMachine(canvas.transform);
             inv.PrizeWheelRef = PrizeWheel(canvas.transform);
+            inv.CoinPusherRef = CoinPusher(canvas.transform);
+            inv.CraneGameRef = Crane(canvas.transform);
+            Snowboarding(inv);
         }
 
         static GameObject Panel(string name, Transform parent)
@@ -29,11 +32,15 @@ namespace Host
 
         static void Buttons(Transform parent, params (string name, Action action)[] buttons)
         {
-            foreach (var (name, action) in buttons)
-            {
-                var button = UI(name, parent, typeof(Image), typeof(Button)).GetComponent<Button>();
-                button.onClick.AddListener(() => action());
-            }
+            foreach (var (name, action) in buttons) Button(parent, name, action);
+        }
+
+        static GameObject Button(Transform parent, string name, Action action)
+        {
+            var button = UI(name, parent, typeof(Image), typeof(Button));
+            SceneHost.BuildWhenReached(button);
+            button.GetComponent<Button>().onClick.AddListener(() => action());
+            return button;
         }
 
         static Sprite[] Art(string name, int n) => Enumerable.Range(0, n).Select(i => (Sprite)Placeholder.Make(typeof(Sprite), name + " " + i)).ToArray();
@@ -65,6 +72,69 @@ namespace Host
             var wheel = panel.AddComponent<SpinToWinLogic>();
             Buttons(panel.transform, ("Stop Wheel", wheel.PressStopWheelButton), ("Close", wheel.CloseMinigame));
             return panel;
+        }
+
+        /// <summary>The lava coin pusher: a slider aims the dropper, a button drops a token onto the tokens' tray.</summary>
+        static GameObject CoinPusher(Transform parent)
+        {
+            var panel = Panel("Coin Pusher", parent);
+            var pusher = panel.AddComponent<CoinPusherLogic>();
+            pusher.DropCoinButtonRef = Button(panel.transform, "Drop Coin", pusher.DropCoin);
+            Buttons(panel.transform, ("Close", pusher.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>The treasure crane: a start button, then one main button that moves, lowers and closes the claw.</summary>
+        static GameObject Crane(Transform parent)
+        {
+            var panel = Panel("Crane Game", parent);
+            var crane = panel.AddComponent<CraneGameLogic>();
+            crane.buttonSprites = Art("Crane Button", 6);
+            crane.StartButtonRef = Button(panel.transform, "Start", crane.StartGame);
+            crane.MainButtonRef = Button(panel.transform, "Main Button", crane.PressMainButton);
+            Buttons(panel.transform, ("Close", crane.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>
+        /// The snowboarding run: its manager, the rider (moving down the slope as the snowboarding level's controller moves it),
+        /// two bonus pickups on the way and the finish line.
+        /// </summary>
+        static void Snowboarding(Inventory inv)
+        {
+            var root = new GameObject("Snowboarding");
+            root.SetActive(false);
+            inv.SnowboardingGameRef = root;
+            inv.SnowboardingRef = root;
+            var manager = new GameObject("Snowboarding Manager");
+            manager.transform.SetParent(root.transform, false);
+            var level = manager.AddComponent<Snowboard.UILevel>();
+            var logic = manager.AddComponent<SnowboardingLogic>();
+            logic.UILevelRef = level;
+            manager.AddComponent<SnowboardingManager>().SnowboardingLogicRef = logic;
+            var start = new GameObject("Start");
+            start.transform.SetParent(root.transform, false);
+            var rider = new GameObject("Snowboarder") { tag = "Player" };
+            rider.transform.SetParent(root.transform, false);
+            rider.AddComponent<BoxCollider>();
+            var body = rider.AddComponent<Rigidbody>();
+            body.useGravity = false;
+            body.velocity = new Vector3(0, 0, 5);
+            foreach (var z in new[] { 5f, 10f })
+            {
+                var pickup = new GameObject("Bonus");
+                pickup.transform.SetParent(root.transform, false);
+                pickup.transform.localPosition = new Vector3(0, 0, z);
+                pickup.AddComponent<BoxCollider>().isTrigger = true;
+                pickup.AddComponent<SnowboardingObjectTrigger>();
+            }
+            var finish = new GameObject("Finish Line");
+            finish.transform.SetParent(root.transform, false);
+            finish.transform.localPosition = new Vector3(0, 0, 20);
+            finish.AddComponent<BoxCollider>().isTrigger = true;
+            var detector = finish.AddComponent<SnowboardingFinishLineDetector>();
+            detector.startPositionRef = start;
+            detector.snowboardingPlayerRef = rider;
         }
     }
 }

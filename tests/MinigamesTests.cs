@@ -12,17 +12,24 @@ namespace Tests
     {
         const string Arcade = "Arcade Canvas/";
 
-        /// <summary>Input lines with steps between them: what the farm does to open a machine, until New Game reaches the farm.</summary>
+        /// <summary>
+        /// Input lines with steps between them: what the farm does to open a machine, until New Game reaches the farm;
+        /// and lines chosen on what the screen shows then, as a player reacts to it.
+        /// </summary>
         sealed class Steps : TextReader
         {
-            readonly Queue<object> items;
-            public Steps(object[] items) => this.items = new Queue<object>(items);
+            readonly LinkedList<object> items;
+            public Steps(object[] items) => this.items = new LinkedList<object>(items);
+            void Push(string line) => items.AddFirst(line);
             public override string ReadLine()
             {
                 while (items.Count > 0)
                 {
-                    var item = items.Dequeue();
-                    if (item is Action<Inventory> step) step(UnityEngine.Object.FindObjectOfType<Inventory>());
+                    var item = items.First.Value;
+                    items.RemoveFirst();
+                    var inv = UnityEngine.Object.FindObjectOfType<Inventory>();
+                    if (item is Action<Inventory> step) step(inv);
+                    else if (item is Func<Inventory, string[]> look) foreach (var line in look(inv).Reverse()) Push(line);
                     else return (string)item;
                 }
                 return null;
@@ -143,6 +150,36 @@ namespace Tests
             Assert.Equal(2, Inv.ArcadeTicketsEarned);
             Assert.False(Inv.SnowboardingGameRef.activeSelf);
             Assert.True(Inv.GameRef.activeSelf);
+        }
+
+        /// <summary>Waits for the first pose to reach the middle, then holds the arrow it shows (up, down, left, right).</summary>
+        static readonly Func<Inventory, string[]> DanceTheFirstPose = inv =>
+        {
+            var pose = inv.ChickenDanceMinigameLogicRef.HoldsPosesRef.transform.GetChild(0);
+            var key = new[] { "UpArrow", "DownArrow", "LeftArrow", "RightArrow" }[pose.GetComponent<ChickenPoseInfo>().arrowType];
+            var wait = (pose.localPosition.magnitude - 0.2f) / inv.ChickenDanceMinigameLogicRef.speed;
+            return new[] { "wait " + wait.ToString(System.Globalization.CultureInfo.InvariantCulture), "press " + key, "frames 4", "release " + key };
+        };
+
+        [Fact]
+        public void EggFestivalChickenDanceScoresAPerfectPoseThenAMissEndsTheRound()
+        {
+            int scored = -1;
+            Play((Action<Inventory>)(inv => { inv.ChickenDanceMinigameRef.SetActive(true); inv.ChickenDanceMinigameLogicRef.TypeOfChickenDanceMinigame = 0; inv.gameState = 900; }),
+                "wait 1", "mouse " + Arcade + "Chicken Dance/Start", "click", "wait 1.5", DanceTheFirstPose,
+                (Action<Inventory>)(inv => scored = inv.ChickenDanceMinigameLogicRef.points), "wait 10");
+            Assert.Equal(3, scored);
+            // A pose left in the middle costs 30 seconds, which ends the round.
+            Assert.True(Inv.ChickenDanceMinigameLogicRef.SecondsRemaining <= 0);
+        }
+
+        [Fact]
+        public void ArcadeChickenDanceCosts100DollarsToStart()
+        {
+            Play((Action<Inventory>)(inv => { Open(i => i.ChickenDanceMinigameRef, 150)(inv); inv.ChickenDanceMinigameLogicRef.TypeOfChickenDanceMinigame = 1; }),
+                "wait 1", "mouse " + Arcade + "Chicken Dance/Start", "click", "wait 1");
+            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal(100, Inv.ChickenDanceMinigameLogicRef.GameState);
         }
     }
 }

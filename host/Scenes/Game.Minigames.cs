@@ -14,12 +14,17 @@ namespace Host
             // Paying to play adds to the card quests, which reset the player's movement bonuses on its controller.
             if (inv.playerReference.GetComponent<KinematicCharacterController.Examples.ExampleCharacterController>() == null)
                 inv.playerReference.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
+            // The minigames read the pad's direction from the scene's one input reader.
+            if (UnityEngine.Object.FindObjectOfType<NewInputSecondAttempt>(true) == null) new GameObject("Input").AddComponent<NewInputSecondAttempt>();
+            inv.FadedPoseSprites = Art("Faded Pose", 4);
             var canvas = Canvas("Arcade Canvas");
             inv.SlotMachineRef = SlotMachine(canvas.transform);
             inv.PrizeWheelRef = PrizeWheel(canvas.transform);
             inv.CoinPusherRef = CoinPusher(canvas.transform);
             inv.CraneGameRef = Crane(canvas.transform);
             Snowboarding(inv);
+            inv.ChickenDanceMinigameRef = ChickenDance(canvas.transform);
+            inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
         }
 
         static GameObject Panel(string name, Transform parent)
@@ -93,6 +98,17 @@ namespace Host
             crane.StartButtonRef = Button(panel.transform, "Start", crane.StartGame);
             crane.MainButtonRef = Button(panel.transform, "Main Button", crane.PressMainButton);
             Buttons(panel.transform, ("Close", crane.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>The chicken dance (the egg festival's and the arcade's): poses slide in from four sides to the middle.</summary>
+        static GameObject ChickenDance(Transform parent)
+        {
+            var panel = Panel("Chicken Dance", parent);
+            var dance = panel.AddComponent<ChickenDanceMinigameLogic>();
+            dance.PoseSprites = Art("Chicken Pose", 4);
+            dance.ReferenceToStartButtonRef = Button(panel.transform, "Start", () => dance.SetGameState(100));
+            Buttons(panel.transform, ("Close", dance.CloseMinigame));
             return panel;
         }
 

@@ -11,9 +11,6 @@ namespace Host
         /// <summary>The arcade's minigame panels: inactive until a machine opens one; their buttons call the logic as the prefabs' events do.</summary>
         static partial void Minigames(Inventory inv)
         {
-            // Paying to play adds to the card quests, which reset the player's movement bonuses on its controller.
-            if (inv.playerReference.GetComponent<KinematicCharacterController.Examples.ExampleCharacterController>() == null)
-                inv.playerReference.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
             // The minigames read the pad's direction from the scene's one input reader.
             if (UnityEngine.Object.FindObjectOfType<NewInputSecondAttempt>(true) == null) new GameObject("Input").AddComponent<NewInputSecondAttempt>();
             inv.FadedPoseSprites = Art("Faded Pose", 4);

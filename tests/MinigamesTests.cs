@@ -181,5 +181,17 @@ namespace Tests
             Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
             Assert.Equal(100, Inv.ChickenDanceMinigameLogicRef.GameState);
         }
+
+        [Fact]
+        public void SlimeHoopsCosts150AndPaysATicketPerBallThroughTheHoop()
+        {
+            const string Hoops = "mouse " + Arcade + "Slime Hoops/";
+            string shown = null;
+            Play(Open(inv => inv.SlimeHoopsRef, 200), "wait 1", Hoops + "Play", "click", "wait 1", Hoops + "Shoot", "click", "wait 2",
+                (Action<Inventory>)(inv => shown = inv.SlimeHoopsRef.GetComponent<BasketballLogic>().pointsTextRef.text), "wait 25");
+            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal("1", shown);
+            Assert.Equal(1, Inv.ArcadeTicketsEarned);
+        }
     }
 }

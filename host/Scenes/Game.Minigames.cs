@@ -19,6 +19,7 @@ namespace Host
             inv.PrizeWheelRef = PrizeWheel(canvas.transform);
             inv.CoinPusherRef = CoinPusher(canvas.transform);
             inv.CraneGameRef = Crane(canvas.transform);
+            inv.SlimeHoopsRef = SlimeHoops(canvas.transform);
             Snowboarding(inv);
             inv.ChickenDanceMinigameRef = ChickenDance(canvas.transform);
             inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
@@ -106,6 +107,40 @@ namespace Host
             dance.PoseSprites = Art("Chicken Pose", 4);
             dance.ReferenceToStartButtonRef = Button(panel.transform, "Start", () => dance.SetGameState(100));
             Buttons(panel.transform, ("Close", dance.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>Slime hoops: three slimeballs to throw from the aiming arrow at the net, whose hoop counts the balls through it.</summary>
+        static GameObject SlimeHoops(Transform parent)
+        {
+            var panel = Panel("Slime Hoops", parent);
+            var hoops = panel.AddComponent<BasketballLogic>();
+            Buttons(panel.transform, ("Play", () => hoops.SelectGameMode(1)), ("Shoot", hoops.Shoot), ("Close", hoops.CloseMinigame));
+            var court = new GameObject("Court").transform;
+            court.SetParent(panel.transform, false);
+            GameObject Part(string name, Transform under, Vector3 at)
+            {
+                var go = new GameObject(name);
+                go.transform.SetParent(under, false);
+                go.transform.localPosition = at;
+                return go;
+            }
+            hoops.AimingArrowRef = Part("Aiming Arrow", court, new Vector3(0, -5, -5));
+            hoops.SlimeballsInPlayRef = Part("Slimeballs", court, Vector3.zero);
+            hoops.SlimeballsMovingRef = Part("Slimeballs Moving", court, Vector3.zero);
+            for (int i = 0; i < 3; i++)
+            {
+                var ball = Part("Slimeball", hoops.SlimeballsInPlayRef.transform, Vector3.zero);
+                ball.tag = "Slimeball";
+                ball.AddComponent<SphereCollider>().radius = 0.2f;
+                ball.AddComponent<Rigidbody>();
+            }
+            hoops.Net1Ref = Part("Net", court, Vector3.zero);
+            var hoop = Part("Hoop", hoops.Net1Ref.transform, Vector3.zero);
+            var box = hoop.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(2, 1, 20);
+            hoop.AddComponent<SlimeballPointDetector>().BasketballLogicRef = hoops;
             return panel;
         }
 

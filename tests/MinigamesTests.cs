@@ -193,5 +193,16 @@ namespace Tests
             Assert.Equal("1", shown);
             Assert.Equal(1, Inv.ArcadeTicketsEarned);
         }
+
+        [Fact]
+        public void TargetShootingCosts150AndAHitTargetScoresItsPoint()
+        {
+            string shown = null;
+            Play(Open(inv => inv.TargetShootingRef, 200), "wait 1", "mouse Target Shooting/Target Shooting Menu/Start", "click", "wait 1",
+                (Func<Inventory, string[]>)(inv => new[] { "mouse Target Shooting/Targets/" + inv.TargetShootingLogicRef.TargetsHolderRef.transform.GetChild(0).name, "click", "wait 0.5" }),
+                (Action<Inventory>)(inv => shown = inv.TargetShootingLogicRef.pointsTextRef.text));
+            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal("1", shown);
+        }
     }
 }

@@ -21,6 +21,7 @@ namespace Host
             inv.CraneGameRef = Crane(canvas.transform);
             inv.SlimeHoopsRef = SlimeHoops(canvas.transform);
             Snowboarding(inv);
+            TargetShooting(inv);
             inv.ChickenDanceMinigameRef = ChickenDance(canvas.transform);
             inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
         }
@@ -142,6 +143,35 @@ namespace Host
             box.size = new Vector3(2, 1, 20);
             hoop.AddComponent<SlimeballPointDetector>().BasketballLogicRef = hoops;
             return panel;
+        }
+
+        /// <summary>Target shooting: targets pop up at three spots in front of the camera; its menu's start button.</summary>
+        static void TargetShooting(Inventory inv)
+        {
+            var root = new GameObject("Target Shooting");
+            root.SetActive(false);
+            inv.TargetShootingRef = root;
+            var shooting = inv.TargetShootingLogicRef = root.AddComponent<TargetShootingLogic>();
+            var menu = Canvas("Target Shooting Menu");
+            menu.transform.SetParent(root.transform, true);
+            shooting.StartMenuRef = Button(menu.transform, "Start", shooting.StartGame);
+            shooting.TargetsHolderRef = new GameObject("Targets");
+            shooting.TargetsHolderRef.transform.SetParent(root.transform, false);
+            var prefabs = new GameObject("Target Prefabs");
+            prefabs.transform.SetParent(root.transform, false);
+            prefabs.SetActive(false);
+            var target = new GameObject("Target");
+            target.transform.SetParent(prefabs.transform, false);
+            target.AddComponent<BoxCollider>();
+            target.AddComponent<ShootingTargetInfo>();
+            shooting.TargetPrefabs = new[] { target };
+            shooting.TargetSpawnPoints = new[] { -3f, 0f, 3f }.Select(x =>
+            {
+                var spot = new GameObject("Target Spot").transform;
+                spot.SetParent(root.transform, false);
+                spot.localPosition = new Vector3(x, 0, 10);
+                return spot;
+            }).ToArray();
         }
 
         /// <summary>

@@ -20,16 +20,14 @@ namespace Tests
         {
             readonly LinkedList<object> items;
             public Steps(object[] items) => this.items = new LinkedList<object>(items);
-            void Push(string line) => items.AddFirst(line);
             public override string ReadLine()
             {
                 while (items.Count > 0)
                 {
                     var item = items.First.Value;
                     items.RemoveFirst();
-                    var inv = UnityEngine.Object.FindObjectOfType<Inventory>();
-                    if (item is Action<Inventory> step) step(inv);
-                    else if (item is Func<Inventory, string[]> look) foreach (var line in look(inv).Reverse()) Push(line);
+                    if (item is Action<Inventory> step) step(Inv);
+                    else if (item is Func<Inventory, object[]> look) foreach (var next in look(Inv).Reverse()) items.AddFirst(next);
                     else return (string)item;
                 }
                 return null;
@@ -152,21 +150,21 @@ namespace Tests
             Assert.True(Inv.GameRef.activeSelf);
         }
 
-        /// <summary>Waits for the first pose to reach the middle, then holds the arrow it shows (up, down, left, right).</summary>
-        static readonly Func<Inventory, string[]> DanceTheFirstPose = inv =>
+        /// <summary>Watches the first pose come in; when it is in the middle, holds the arrow it shows (up, down, left, right).</summary>
+        static object[] DanceTheFirstPose(Inventory inv)
         {
-            var pose = inv.ChickenDanceMinigameLogicRef.HoldsPosesRef.transform.GetChild(0);
-            var key = new[] { "UpArrow", "DownArrow", "LeftArrow", "RightArrow" }[pose.GetComponent<ChickenPoseInfo>().arrowType];
-            var wait = (pose.localPosition.magnitude - 0.2f) / inv.ChickenDanceMinigameLogicRef.speed;
-            return new[] { "wait " + wait.ToString(System.Globalization.CultureInfo.InvariantCulture), "press " + key, "frames 4", "release " + key };
-        };
+            var poses = inv.ChickenDanceMinigameLogicRef.HoldsPosesRef.transform;
+            if (poses.childCount == 0 || poses.GetChild(0).localPosition.magnitude > 0.4f) return new object[] { "frames 1", (Func<Inventory, object[]>)DanceTheFirstPose };
+            var key = new[] { "UpArrow", "DownArrow", "LeftArrow", "RightArrow" }[poses.GetChild(0).GetComponent<ChickenPoseInfo>().arrowType];
+            return new object[] { "press " + key, "frames 4", "release " + key };
+        }
 
         [Fact]
         public void EggFestivalChickenDanceScoresAPerfectPoseThenAMissEndsTheRound()
         {
             int scored = -1;
             Play((Action<Inventory>)(inv => { inv.ChickenDanceMinigameRef.SetActive(true); inv.ChickenDanceMinigameLogicRef.TypeOfChickenDanceMinigame = 0; inv.gameState = 900; }),
-                "wait 1", "mouse " + Arcade + "Chicken Dance/Start", "click", "wait 1.5", DanceTheFirstPose,
+                "wait 1", "mouse " + Arcade + "Chicken Dance/Start", "click", (Func<Inventory, object[]>)DanceTheFirstPose,
                 (Action<Inventory>)(inv => scored = inv.ChickenDanceMinigameLogicRef.points), "wait 10");
             Assert.Equal(3, scored);
             // A pose left in the middle costs 30 seconds, which ends the round.
@@ -199,10 +197,20 @@ namespace Tests
         {
             string shown = null;
             Play(Open(inv => inv.TargetShootingRef, 200), "wait 1", "mouse Target Shooting/Target Shooting Menu/Start", "click", "wait 1",
-                (Func<Inventory, string[]>)(inv => new[] { "mouse Target Shooting/Targets/" + inv.TargetShootingLogicRef.TargetsHolderRef.transform.GetChild(0).name, "click", "wait 0.5" }),
+                (Func<Inventory, object[]>)(inv => new object[] { "mouse Target Shooting/Targets/" + inv.TargetShootingLogicRef.TargetsHolderRef.transform.GetChild(0).name, "click", "wait 0.5" }),
                 (Action<Inventory>)(inv => shown = inv.TargetShootingLogicRef.pointsTextRef.text));
             Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
             Assert.Equal("1", shown);
+        }
+
+        [Fact]
+        public void ChopperCosts50AndStacksALogOfEightSectionsWithTheBombOnTop()
+        {
+            Play(Open(inv => inv.ChopperRef, 60), "wait 1", "mouse " + Arcade + "Chopper/Start", "click", "wait 1");
+            Assert.Equal(10, Inv.playerReference.GetComponent<playerStats>().money);
+            var sections = Inv.ChopperRef.GetComponent<ChopperLogic>().SectionsRef.transform;
+            Assert.Equal(8, sections.childCount);
+            Assert.Equal(4, sections.GetChild(7).GetComponent<ChopperSectionInfo>().ChopperType);
         }
     }
 }

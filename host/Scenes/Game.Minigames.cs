@@ -22,6 +22,7 @@ namespace Host
             inv.SlimeHoopsRef = SlimeHoops(canvas.transform);
             Snowboarding(inv);
             TargetShooting(inv);
+            inv.ChopperRef = Chopper(canvas.transform);
             inv.ChickenDanceMinigameRef = ChickenDance(canvas.transform);
             inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
         }
@@ -107,6 +108,15 @@ namespace Host
             var dance = panel.AddComponent<ChickenDanceMinigameLogic>();
             dance.PoseSprites = Art("Chicken Pose", 4);
             dance.ReferenceToStartButtonRef = Button(panel.transform, "Start", () => dance.SetGameState(100));
+            // The poses move in the world and are judged by their place in their holder: the holder stands at the origin.
+            dance.HoldsPosesRef = new GameObject("Chicken Dance Poses");
+            var templates = new GameObject("Chicken Dance Templates");
+            templates.SetActive(false);
+            dance.PoseRef = new GameObject("Pose");
+            dance.PoseRef.transform.SetParent(templates.transform, false);
+            dance.PoseRef.AddComponent<SpriteRenderer>();
+            dance.PoseRef.AddComponent<Rigidbody2D>();
+            dance.PoseRef.AddComponent<ChickenPoseInfo>();
             Buttons(panel.transform, ("Close", dance.CloseMinigame));
             return panel;
         }
@@ -172,6 +182,22 @@ namespace Host
                 spot.localPosition = new Vector3(x, 0, 10);
                 return spot;
             }).ToArray();
+        }
+
+        /// <summary>The chopper: a start button and a chop button; the log's sections stack up from one section template.</summary>
+        static GameObject Chopper(Transform parent)
+        {
+            var panel = Panel("Chopper", parent);
+            var chopper = panel.AddComponent<ChopperLogic>();
+            chopper.StartMenuRef = Button(panel.transform, "Start", chopper.StartGame);
+            Buttons(panel.transform, ("Chop", chopper.PressButton), ("Close", chopper.CloseMinigame));
+            var templates = new GameObject("Chopper Templates");
+            templates.SetActive(false);
+            chopper.SectionPrefab = new GameObject("Section");
+            chopper.SectionPrefab.transform.SetParent(templates.transform, false);
+            chopper.SectionPrefab.AddComponent<SpriteRenderer>();
+            chopper.SectionPrefab.AddComponent<ChopperSectionInfo>();
+            return panel;
         }
 
         /// <summary>

@@ -13,7 +13,7 @@ namespace Host
         {
             // The minigames read the pad's direction from the scene's one input reader.
             if (UnityEngine.Object.FindObjectOfType<NewInputSecondAttempt>(true) == null) new GameObject("Input").AddComponent<NewInputSecondAttempt>();
-            inv.FadedPoseSprites = Art("Faded Pose", 4);
+            inv.FadedPoseSprites = ArcadeArt("Faded Pose", 4);
             var canvas = Canvas("Arcade Canvas");
             inv.SlotMachineRef = SlotMachine(canvas.transform);
             inv.PrizeWheelRef = PrizeWheel(canvas.transform);
@@ -27,7 +27,7 @@ namespace Host
             inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
         }
 
-        static GameObject Panel(string name, Transform parent)
+        static GameObject ArcadePanel(string name, Transform parent)
         {
             var panel = UI(name, parent);
             SceneHost.BuildWhenReached(panel);
@@ -35,12 +35,12 @@ namespace Host
             return panel;
         }
 
-        static void Buttons(Transform parent, params (string name, Action action)[] buttons)
+        static void ArcadeButtons(Transform parent, params (string name, Action action)[] buttons)
         {
-            foreach (var (name, action) in buttons) Button(parent, name, action);
+            foreach (var (name, action) in buttons) ArcadeButton(parent, name, action);
         }
 
-        static GameObject Button(Transform parent, string name, Action action)
+        static GameObject ArcadeButton(Transform parent, string name, Action action)
         {
             var button = UI(name, parent, typeof(Image), typeof(Button));
             SceneHost.BuildWhenReached(button);
@@ -48,24 +48,24 @@ namespace Host
             return button;
         }
 
-        static Sprite[] Art(string name, int n) => Enumerable.Range(0, n).Select(i => (Sprite)Placeholder.Make(typeof(Sprite), name + " " + i)).ToArray();
+        static Sprite[] ArcadeArt(string name, int n) => Enumerable.Range(0, n).Select(i => (Sprite)Placeholder.Make(typeof(Sprite), name + " " + i)).ToArray();
 
         /// <summary>The slot machine: three reels of nine symbols, a lever and three reel stoppers.</summary>
         static GameObject SlotMachine(Transform parent)
         {
-            var panel = Panel("Slot Machine", parent);
+            var panel = ArcadePanel("Slot Machine", parent);
             var slot = panel.AddComponent<SlotMachineLogic>();
-            slot.buttonSprites = Art("Slot Button", 4);
-            slot.spinKnobSprites = Art("Spin Knob", 7);
-            slot.StopperIndictorLightSprites = Art("Stopper Light", 3);
-            slot.SlotMachineSprites = Art("Slot Symbol", 10);
-            slot.SlotMachineSprites_Fishing = Art("Slot Fish", 10);
-            slot.SlotMachineSprites_FishingBonus = Art("Slot Fish Bonus", 10);
+            slot.buttonSprites = ArcadeArt("Slot Button", 4);
+            slot.spinKnobSprites = ArcadeArt("Spin Knob", 7);
+            slot.StopperIndictorLightSprites = ArcadeArt("Stopper Light", 3);
+            slot.SlotMachineSprites = ArcadeArt("Slot Symbol", 10);
+            slot.SlotMachineSprites_Fishing = ArcadeArt("Slot Fish", 10);
+            slot.SlotMachineSprites_FishingBonus = ArcadeArt("Slot Fish Bonus", 10);
             slot.PrizeValues = new[] { 10, 15, 20, 25, 30, 40, 50, 75, 100 };
             slot.Reel1PositionsRemapped = Enumerable.Range(0, 9).ToArray();
             slot.Reel2PositionsRemapped = Enumerable.Range(0, 9).ToArray();
             slot.Reel3PositionsRemapped = Enumerable.Range(0, 9).ToArray();
-            Buttons(panel.transform, ("Spin", slot.PullLever), ("Auto Spin", slot.PullLever_Auto),
+            ArcadeButtons(panel.transform, ("Spin", slot.PullLever), ("Auto Spin", slot.PullLever_Auto),
                 ("Stop Reel 1", slot.StopReel1), ("Stop Reel 2", slot.StopReel2), ("Stop Reel 3", slot.StopReel3), ("Close", slot.CloseMinigame));
             return panel;
         }
@@ -73,41 +73,41 @@ namespace Host
         /// <summary>The prize wheel: eight prizes round a wheel, one stop button.</summary>
         static GameObject PrizeWheel(Transform parent)
         {
-            var panel = Panel("Prize Wheel", parent);
+            var panel = ArcadePanel("Prize Wheel", parent);
             var wheel = panel.AddComponent<SpinToWinLogic>();
-            Buttons(panel.transform, ("Stop Wheel", wheel.PressStopWheelButton), ("Close", wheel.CloseMinigame));
+            ArcadeButtons(panel.transform, ("Stop Wheel", wheel.PressStopWheelButton), ("Close", wheel.CloseMinigame));
             return panel;
         }
 
         /// <summary>The lava coin pusher: a slider aims the dropper, a button drops a token onto the tokens' tray.</summary>
         static GameObject CoinPusher(Transform parent)
         {
-            var panel = Panel("Coin Pusher", parent);
+            var panel = ArcadePanel("Coin Pusher", parent);
             var pusher = panel.AddComponent<CoinPusherLogic>();
-            pusher.DropCoinButtonRef = Button(panel.transform, "Drop Coin", pusher.DropCoin);
-            Buttons(panel.transform, ("Close", pusher.CloseMinigame));
+            pusher.DropCoinButtonRef = ArcadeButton(panel.transform, "Drop Coin", pusher.DropCoin);
+            ArcadeButtons(panel.transform, ("Close", pusher.CloseMinigame));
             return panel;
         }
 
         /// <summary>The treasure crane: a start button, then one main button that moves, lowers and closes the claw.</summary>
         static GameObject Crane(Transform parent)
         {
-            var panel = Panel("Crane Game", parent);
+            var panel = ArcadePanel("Crane Game", parent);
             var crane = panel.AddComponent<CraneGameLogic>();
-            crane.buttonSprites = Art("Crane Button", 6);
-            crane.StartButtonRef = Button(panel.transform, "Start", crane.StartGame);
-            crane.MainButtonRef = Button(panel.transform, "Main Button", crane.PressMainButton);
-            Buttons(panel.transform, ("Close", crane.CloseMinigame));
+            crane.buttonSprites = ArcadeArt("Crane Button", 6);
+            crane.StartButtonRef = ArcadeButton(panel.transform, "Start", crane.StartGame);
+            crane.MainButtonRef = ArcadeButton(panel.transform, "Main Button", crane.PressMainButton);
+            ArcadeButtons(panel.transform, ("Close", crane.CloseMinigame));
             return panel;
         }
 
         /// <summary>The chicken dance (the egg festival's and the arcade's): poses slide in from four sides to the middle.</summary>
         static GameObject ChickenDance(Transform parent)
         {
-            var panel = Panel("Chicken Dance", parent);
+            var panel = ArcadePanel("Chicken Dance", parent);
             var dance = panel.AddComponent<ChickenDanceMinigameLogic>();
-            dance.PoseSprites = Art("Chicken Pose", 4);
-            dance.ReferenceToStartButtonRef = Button(panel.transform, "Start", () => dance.SetGameState(100));
+            dance.PoseSprites = ArcadeArt("Chicken Pose", 4);
+            dance.ReferenceToStartButtonRef = ArcadeButton(panel.transform, "Start", () => dance.SetGameState(100));
             // The poses move in the world and are judged by their place in their holder: the holder stands at the origin.
             dance.HoldsPosesRef = new GameObject("Chicken Dance Poses");
             var templates = new GameObject("Chicken Dance Templates");
@@ -117,16 +117,16 @@ namespace Host
             dance.PoseRef.AddComponent<SpriteRenderer>();
             dance.PoseRef.AddComponent<Rigidbody2D>();
             dance.PoseRef.AddComponent<ChickenPoseInfo>();
-            Buttons(panel.transform, ("Close", dance.CloseMinigame));
+            ArcadeButtons(panel.transform, ("Close", dance.CloseMinigame));
             return panel;
         }
 
         /// <summary>Slime hoops: three slimeballs to throw from the aiming arrow at the net, whose hoop counts the balls through it.</summary>
         static GameObject SlimeHoops(Transform parent)
         {
-            var panel = Panel("Slime Hoops", parent);
+            var panel = ArcadePanel("Slime Hoops", parent);
             var hoops = panel.AddComponent<BasketballLogic>();
-            Buttons(panel.transform, ("Play", () => hoops.SelectGameMode(1)), ("Shoot", hoops.Shoot), ("Close", hoops.CloseMinigame));
+            ArcadeButtons(panel.transform, ("Play", () => hoops.SelectGameMode(1)), ("Shoot", hoops.Shoot), ("Close", hoops.CloseMinigame));
             var court = new GameObject("Court").transform;
             court.SetParent(panel.transform, false);
             GameObject Part(string name, Transform under, Vector3 at)
@@ -164,7 +164,7 @@ namespace Host
             var shooting = inv.TargetShootingLogicRef = root.AddComponent<TargetShootingLogic>();
             var menu = Canvas("Target Shooting Menu");
             menu.transform.SetParent(root.transform, true);
-            shooting.StartMenuRef = Button(menu.transform, "Start", shooting.StartGame);
+            shooting.StartMenuRef = ArcadeButton(menu.transform, "Start", shooting.StartGame);
             shooting.TargetsHolderRef = new GameObject("Targets");
             shooting.TargetsHolderRef.transform.SetParent(root.transform, false);
             var prefabs = new GameObject("Target Prefabs");
@@ -187,10 +187,10 @@ namespace Host
         /// <summary>The chopper: a start button and a chop button; the log's sections stack up from one section template.</summary>
         static GameObject Chopper(Transform parent)
         {
-            var panel = Panel("Chopper", parent);
+            var panel = ArcadePanel("Chopper", parent);
             var chopper = panel.AddComponent<ChopperLogic>();
-            chopper.StartMenuRef = Button(panel.transform, "Start", chopper.StartGame);
-            Buttons(panel.transform, ("Chop", chopper.PressButton), ("Close", chopper.CloseMinigame));
+            chopper.StartMenuRef = ArcadeButton(panel.transform, "Start", chopper.StartGame);
+            ArcadeButtons(panel.transform, ("Chop", chopper.PressButton), ("Close", chopper.CloseMinigame));
             var templates = new GameObject("Chopper Templates");
             templates.SetActive(false);
             chopper.SectionPrefab = new GameObject("Section");

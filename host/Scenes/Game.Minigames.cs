@@ -1,0 +1,244 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>The arcade's minigame panels: inactive until a machine opens one; their buttons call the logic as the prefabs' events do.</summary>
+        static partial void Minigames(Inventory inv)
+        {
+            // The minigames read the pad's direction from the scene's one input reader.
+            if (UnityEngine.Object.FindObjectOfType<NewInputSecondAttempt>(true) == null) new GameObject("Input").AddComponent<NewInputSecondAttempt>();
+            inv.FadedPoseSprites = ArcadeArt("Faded Pose", 4);
+            var canvas = Canvas("Arcade Canvas");
+            inv.SlotMachineRef = SlotMachine(canvas.transform);
+            inv.PrizeWheelRef = PrizeWheel(canvas.transform);
+            inv.CoinPusherRef = CoinPusher(canvas.transform);
+            inv.CraneGameRef = Crane(canvas.transform);
+            inv.SlimeHoopsRef = SlimeHoops(canvas.transform);
+            Snowboarding(inv);
+            TargetShooting(inv);
+            inv.ChopperRef = Chopper(canvas.transform);
+            inv.ChickenDanceMinigameRef = ChickenDance(canvas.transform);
+            inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
+        }
+
+        static GameObject ArcadePanel(string name, Transform parent)
+        {
+            var panel = UI(name, parent);
+            SceneHost.BuildWhenReached(panel);
+            panel.SetActive(false);
+            return panel;
+        }
+
+        static void ArcadeButtons(Transform parent, params (string name, Action action)[] buttons)
+        {
+            foreach (var (name, action) in buttons) ArcadeButton(parent, name, action);
+        }
+
+        static GameObject ArcadeButton(Transform parent, string name, Action action)
+        {
+            var button = UI(name, parent, typeof(Image), typeof(Button));
+            SceneHost.BuildWhenReached(button);
+            button.GetComponent<Button>().onClick.AddListener(() => action());
+            return button;
+        }
+
+        static Sprite[] ArcadeArt(string name, int n) => Enumerable.Range(0, n).Select(i => (Sprite)Placeholder.Make(typeof(Sprite), name + " " + i)).ToArray();
+
+        /// <summary>The slot machine: three reels of nine symbols, a lever and three reel stoppers.</summary>
+        static GameObject SlotMachine(Transform parent)
+        {
+            var panel = ArcadePanel("Slot Machine", parent);
+            var slot = panel.AddComponent<SlotMachineLogic>();
+            slot.buttonSprites = ArcadeArt("Slot Button", 4);
+            slot.spinKnobSprites = ArcadeArt("Spin Knob", 7);
+            slot.StopperIndictorLightSprites = ArcadeArt("Stopper Light", 3);
+            slot.SlotMachineSprites = ArcadeArt("Slot Symbol", 10);
+            slot.SlotMachineSprites_Fishing = ArcadeArt("Slot Fish", 10);
+            slot.SlotMachineSprites_FishingBonus = ArcadeArt("Slot Fish Bonus", 10);
+            slot.PrizeValues = new[] { 10, 15, 20, 25, 30, 40, 50, 75, 100 };
+            slot.Reel1PositionsRemapped = Enumerable.Range(0, 9).ToArray();
+            slot.Reel2PositionsRemapped = Enumerable.Range(0, 9).ToArray();
+            slot.Reel3PositionsRemapped = Enumerable.Range(0, 9).ToArray();
+            ArcadeButtons(panel.transform, ("Spin", slot.PullLever), ("Auto Spin", slot.PullLever_Auto),
+                ("Stop Reel 1", slot.StopReel1), ("Stop Reel 2", slot.StopReel2), ("Stop Reel 3", slot.StopReel3), ("Close", slot.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>The prize wheel: eight prizes round a wheel, one stop button.</summary>
+        static GameObject PrizeWheel(Transform parent)
+        {
+            var panel = ArcadePanel("Prize Wheel", parent);
+            var wheel = panel.AddComponent<SpinToWinLogic>();
+            ArcadeButtons(panel.transform, ("Stop Wheel", wheel.PressStopWheelButton), ("Close", wheel.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>The lava coin pusher: a slider aims the dropper, a button drops a token onto the tokens' tray.</summary>
+        static GameObject CoinPusher(Transform parent)
+        {
+            var panel = ArcadePanel("Coin Pusher", parent);
+            var pusher = panel.AddComponent<CoinPusherLogic>();
+            pusher.DropCoinButtonRef = ArcadeButton(panel.transform, "Drop Coin", pusher.DropCoin);
+            ArcadeButtons(panel.transform, ("Close", pusher.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>The treasure crane: a start button, then one main button that moves, lowers and closes the claw.</summary>
+        static GameObject Crane(Transform parent)
+        {
+            var panel = ArcadePanel("Crane Game", parent);
+            var crane = panel.AddComponent<CraneGameLogic>();
+            crane.buttonSprites = ArcadeArt("Crane Button", 6);
+            crane.StartButtonRef = ArcadeButton(panel.transform, "Start", crane.StartGame);
+            crane.MainButtonRef = ArcadeButton(panel.transform, "Main Button", crane.PressMainButton);
+            ArcadeButtons(panel.transform, ("Close", crane.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>The chicken dance (the egg festival's and the arcade's): poses slide in from four sides to the middle.</summary>
+        static GameObject ChickenDance(Transform parent)
+        {
+            var panel = ArcadePanel("Chicken Dance", parent);
+            var dance = panel.AddComponent<ChickenDanceMinigameLogic>();
+            dance.PoseSprites = ArcadeArt("Chicken Pose", 4);
+            dance.ReferenceToStartButtonRef = ArcadeButton(panel.transform, "Start", () => dance.SetGameState(100));
+            // The poses move in the world and are judged by their place in their holder: the holder stands at the origin.
+            dance.HoldsPosesRef = new GameObject("Chicken Dance Poses");
+            var templates = new GameObject("Chicken Dance Templates");
+            templates.SetActive(false);
+            dance.PoseRef = new GameObject("Pose");
+            dance.PoseRef.transform.SetParent(templates.transform, false);
+            dance.PoseRef.AddComponent<SpriteRenderer>();
+            dance.PoseRef.AddComponent<Rigidbody2D>();
+            dance.PoseRef.AddComponent<ChickenPoseInfo>();
+            ArcadeButtons(panel.transform, ("Close", dance.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>Slime hoops: three slimeballs to throw from the aiming arrow at the net, whose hoop counts the balls through it.</summary>
+        static GameObject SlimeHoops(Transform parent)
+        {
+            var panel = ArcadePanel("Slime Hoops", parent);
+            var hoops = panel.AddComponent<BasketballLogic>();
+            ArcadeButtons(panel.transform, ("Play", () => hoops.SelectGameMode(1)), ("Shoot", hoops.Shoot), ("Close", hoops.CloseMinigame));
+            var court = new GameObject("Court").transform;
+            court.SetParent(panel.transform, false);
+            GameObject Part(string name, Transform under, Vector3 at)
+            {
+                var go = new GameObject(name);
+                go.transform.SetParent(under, false);
+                go.transform.localPosition = at;
+                return go;
+            }
+            hoops.AimingArrowRef = Part("Aiming Arrow", court, new Vector3(0, -5, -5));
+            hoops.SlimeballsInPlayRef = Part("Slimeballs", court, Vector3.zero);
+            hoops.SlimeballsMovingRef = Part("Slimeballs Moving", court, Vector3.zero);
+            for (int i = 0; i < 3; i++)
+            {
+                var ball = Part("Slimeball", hoops.SlimeballsInPlayRef.transform, Vector3.zero);
+                ball.tag = "Slimeball";
+                ball.AddComponent<SphereCollider>().radius = 0.2f;
+                ball.AddComponent<Rigidbody>();
+            }
+            hoops.Net1Ref = Part("Net", court, Vector3.zero);
+            var hoop = Part("Hoop", hoops.Net1Ref.transform, Vector3.zero);
+            var box = hoop.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(2, 1, 20);
+            hoop.AddComponent<SlimeballPointDetector>().BasketballLogicRef = hoops;
+            return panel;
+        }
+
+        /// <summary>Target shooting: targets pop up at three spots in front of the camera; its menu's start button.</summary>
+        static void TargetShooting(Inventory inv)
+        {
+            var root = new GameObject("Target Shooting");
+            root.SetActive(false);
+            inv.TargetShootingRef = root;
+            var shooting = inv.TargetShootingLogicRef = root.AddComponent<TargetShootingLogic>();
+            var menu = Canvas("Target Shooting Menu");
+            menu.transform.SetParent(root.transform, true);
+            shooting.StartMenuRef = ArcadeButton(menu.transform, "Start", shooting.StartGame);
+            shooting.TargetsHolderRef = new GameObject("Targets");
+            shooting.TargetsHolderRef.transform.SetParent(root.transform, false);
+            var prefabs = new GameObject("Target Prefabs");
+            prefabs.transform.SetParent(root.transform, false);
+            prefabs.SetActive(false);
+            var target = new GameObject("Target");
+            target.transform.SetParent(prefabs.transform, false);
+            target.AddComponent<BoxCollider>();
+            target.AddComponent<ShootingTargetInfo>();
+            shooting.TargetPrefabs = new[] { target };
+            shooting.TargetSpawnPoints = new[] { -3f, 0f, 3f }.Select(x =>
+            {
+                var spot = new GameObject("Target Spot").transform;
+                spot.SetParent(root.transform, false);
+                spot.localPosition = new Vector3(x, 0, 10);
+                return spot;
+            }).ToArray();
+        }
+
+        /// <summary>The chopper: a start button and a chop button; the log's sections stack up from one section template.</summary>
+        static GameObject Chopper(Transform parent)
+        {
+            var panel = ArcadePanel("Chopper", parent);
+            var chopper = panel.AddComponent<ChopperLogic>();
+            chopper.StartMenuRef = ArcadeButton(panel.transform, "Start", chopper.StartGame);
+            ArcadeButtons(panel.transform, ("Chop", chopper.PressButton), ("Close", chopper.CloseMinigame));
+            var templates = new GameObject("Chopper Templates");
+            templates.SetActive(false);
+            chopper.SectionPrefab = new GameObject("Section");
+            chopper.SectionPrefab.transform.SetParent(templates.transform, false);
+            chopper.SectionPrefab.AddComponent<SpriteRenderer>();
+            chopper.SectionPrefab.AddComponent<ChopperSectionInfo>();
+            return panel;
+        }
+
+        /// <summary>
+        /// The snowboarding run: its manager, the rider (moving down the slope as the snowboarding level's controller moves it),
+        /// two bonus pickups on the way and the finish line.
+        /// </summary>
+        static void Snowboarding(Inventory inv)
+        {
+            var root = new GameObject("Snowboarding");
+            root.SetActive(false);
+            inv.SnowboardingGameRef = root;
+            inv.SnowboardingRef = root;
+            var manager = new GameObject("Snowboarding Manager");
+            manager.transform.SetParent(root.transform, false);
+            var level = manager.AddComponent<Snowboard.UILevel>();
+            var logic = manager.AddComponent<SnowboardingLogic>();
+            logic.UILevelRef = level;
+            manager.AddComponent<SnowboardingManager>().SnowboardingLogicRef = logic;
+            var start = new GameObject("Start");
+            start.transform.SetParent(root.transform, false);
+            var rider = new GameObject("Snowboarder") { tag = "Player" };
+            rider.transform.SetParent(root.transform, false);
+            rider.AddComponent<BoxCollider>();
+            var body = rider.AddComponent<Rigidbody>();
+            body.useGravity = false;
+            body.velocity = new Vector3(0, 0, 5);
+            foreach (var z in new[] { 5f, 10f })
+            {
+                var pickup = new GameObject("Bonus");
+                pickup.transform.SetParent(root.transform, false);
+                pickup.transform.localPosition = new Vector3(0, 0, z);
+                pickup.AddComponent<BoxCollider>().isTrigger = true;
+                pickup.AddComponent<SnowboardingObjectTrigger>();
+            }
+            var finish = new GameObject("Finish Line");
+            finish.transform.SetParent(root.transform, false);
+            finish.transform.localPosition = new Vector3(0, 0, 20);
+            finish.AddComponent<BoxCollider>().isTrigger = true;
+            var detector = finish.AddComponent<SnowboardingFinishLineDetector>();
+            detector.startPositionRef = start;
+            detector.snowboardingPlayerRef = rider;
+        }
+    }
+}

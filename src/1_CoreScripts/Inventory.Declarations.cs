@@ -55,7 +55,7 @@ public partial class Inventory
     public static class SettingMenuState
     {
         public const int NotInAnyMenu = 0;
-        public const int AboutScreen = 1;
+        public const int AboutScreen = 5;
     }
 
     // The popup types of addPopUpToList (1 = a plain text popup).

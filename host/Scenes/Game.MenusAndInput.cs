@@ -1,0 +1,132 @@
+using UnityEngine;
+using UnityEngine.InputSystem;
+using UnityEngine.Rendering.PostProcessing;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// The settings menu (opened by the title's Settings button), its language chooser, audio and input device
+        /// options, the settings keeper GameSettingsExtention, and Steam (manager and achievements).
+        /// </summary>
+        static partial void MenusAndInput(Inventory inv)
+        {
+            // The settings file's path is fixed when the file manager is first used, once per process: here once per run.
+            var path = new System.Reflection.Emit.DynamicMethod("SettingsPath", null, new[] { typeof(string) }, typeof(CornucopiaFileManager), true);
+            var il = path.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+            il.Emit(System.Reflection.Emit.OpCodes.Stsfld, typeof(CornucopiaFileManager).GetField("LEGACY_SETTINGS_FILE"));
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            path.Invoke(null, new object[] { Application.persistentDataPath + "/settingsData.txt" });
+            var canvas = inv.titleScreenObjects.transform.parent;
+            inv.referenceToStartingMenuScreen.transform.Find("Settings").GetComponent<Button>().onClick.AddListener(inv.OpenSettingsMenu_FromTitle);
+
+            var settings = UI("Settings Menu", canvas);
+            settings.SetActive(false);
+            inv.EscapeSettingsMenuReference = settings;
+            inv.SettingsMenu_OnlyForInTitle = UI("Title Only", settings.transform);
+            inv.SettingsMenu_OnlyForInGame2Ref = UI("In Game Only", settings.transform);
+            Button(settings.transform, "Language", inv.OpenChooseLanguageGUI);
+            Button(settings.transform, "Back", () => inv.closeAllMenus(true));
+            // Menus that the scene holds closed and closing the settings looks at.
+            foreach (var name in new[] { "ChooseBirthdayBuffMenuRef", "ChooseBuffMenuRef", "TutorialReplayMenuRef", "PopupTutorialMenuRef", "CreditsScreenRef" })
+            {
+                var field = typeof(Inventory).GetField(name);
+                if ((GameObject)field.GetValue(inv) == null) field.SetValue(inv, UI(name, canvas));
+                ((GameObject)field.GetValue(inv)).SetActive(false);
+            }
+
+            // The keyboard bindings (rows of the rebinding menu, in the order ResetAllRebinds gives their keys) and
+            // the player input's events that call Inventory's key binding methods.
+            var bindings = UI("Key Bindings", settings.transform);
+            inv.HoldsKeyboardRebindingDisplaysRef = bindings;
+            var events = new GameObject("Player Input").AddComponent<KeyBindingEvents>();
+            foreach (var (name, key, call) in new (string, string, UnityEngine.Events.UnityAction)[] {
+                ("Inventory", "i", inv.CallKeyBinding_OpenInventory), ("Crafting", "c", inv.CallKeyBinding_OpenCrafting),
+                ("Map", "m", inv.CallKeyBinding_OpenMap), ("Cards", "y", inv.CallKeyBinding_OpenCardMenu),
+                ("Journal", "j", inv.CallKeyBinding_OpenJournal), ("Calendar", "t", inv.CallKeyBinding_OpenCalendar),
+                ("Close", "escape", inv.CallKeyBinding_Close) })
+            {
+                var action = new InputAction(name, "<Keyboard>/" + key);
+                action.Enable();
+                events.Calls.Add((action, call));
+                var row = UI(name, bindings.transform).AddComponent<RebindingDisplay>();
+                row.tempInputActionRef = InputActionReference.Create(action);
+                row.bindingDisplayNameText = Label("Key", row.transform, "");
+                row.startRebindObject = Button(row.transform, "Rebind", row.StartRebinding).gameObject;
+                row.waitingForInputObject = UI("Waiting", row.transform);
+                row.waitingForInputObject.SetActive(false);
+            }
+
+            var languages = UI("Choose Language", canvas);
+            languages.SetActive(false);
+            inv.ChooseLanguageGUIRef = languages;
+            inv.TranslationButtonHolderRef = UI("Languages", languages.transform);
+            Button(languages.transform, "Back", inv.CloseChooseLanguageGUI);
+            inv.TranslationButtonPrefab = Engine.BuildAsset(() =>
+            {
+                var prefab = new GameObject("Language Button", typeof(RectTransform));
+                var button = UI("Button", prefab.transform, typeof(Image), typeof(Button), typeof(SetLanguageButton), typeof(CallsSetLanguage));
+                Label("Text", button.transform, "");
+                return prefab;
+            });
+
+            // The camera's post-processing, whose effects the settings turn on and off.
+            if (inv.cam == null) inv.cam = Camera.main;
+            var volume = inv.cam.GetComponent<PostProcessVolume>() ?? inv.cam.gameObject.AddComponent<PostProcessVolume>();
+            if (inv.cam.GetComponent<PostProcessLayer>() == null) inv.cam.gameObject.AddComponent<PostProcessLayer>();
+            volume.sharedProfile = ScriptableObject.CreateInstance<PostProcessProfile>();
+            volume.sharedProfile.AddSettings<DepthOfField>(); volume.sharedProfile.AddSettings<Bloom>();
+            volume.sharedProfile.AddSettings<ChromaticAberration>(); volume.sharedProfile.AddSettings<Vignette>();
+
+            var system = new GameObject("Settings");
+            var extention = system.AddComponent<GameSettingsExtention>();
+            var audio = new AudioSettings();
+            Set(extention, "AudioSettings", audio);
+            Set(audio, "audioScript", Object.FindObjectOfType<AudioScript>(true));
+            Set(audio, "MuteButtons", new Button[0]);
+            foreach (var kind in new[] { "Master", "Effects", "Dialog", "Music", "Ambients" })
+            {
+                var toggle = UI(kind + " Audio", settings.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();
+                Set(audio, kind + "Audio_Toggle", toggle);
+                Set(audio, kind + "Audio_Slider", UI("Volume", toggle.transform, typeof(Slider)).GetComponent<Slider>());
+            }
+            var device = UI("Input Device", settings.transform).AddComponent<CustomOptionInput>();
+            var toggles = new Toggle[4];
+            for (int i = 0; i < toggles.Length; i++) toggles[i] = UI(i.ToString(), device.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();
+            Set(device, "Toggles", toggles);
+            Set(extention, "InputDevice_dropdown", device);
+
+            var steam = new GameObject("Steam");
+            inv.SteamManagerRef = steam.AddComponent<SteamManager>();
+            inv.SteamStatsAndAchievementsRef = steam.AddComponent<SteamStatsAndAchievements>();
+        }
+
+        static void Set(object target, string field, object value) =>
+            target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(target, value);
+
+        static Button Button(Transform parent, string name, UnityEngine.Events.UnityAction click)
+        {
+            var button = UI(name, parent, typeof(Image), typeof(Button)).GetComponent<Button>();
+            Label("Text", button.transform, name);
+            button.onClick.AddListener(click);
+            return button;
+        }
+    }
+
+    /// <summary>The player input's Unity events: each action, when pressed, calls the method the scene gives it.</summary>
+    class KeyBindingEvents : MonoBehaviour
+    {
+        public readonly System.Collections.Generic.List<(InputAction action, UnityEngine.Events.UnityAction call)> Calls = new System.Collections.Generic.List<(InputAction, UnityEngine.Events.UnityAction)>();
+        void Update() { foreach (var (action, call) in Calls) if (action.WasPressedThisFrame()) call(); }
+    }
+
+    /// <summary>The language button prefab's click, as its scene event holds it: the button's own SetLanguageButton.</summary>
+    class CallsSetLanguage : MonoBehaviour
+    {
+        void Awake() => GetComponent<Button>().onClick.AddListener(GetComponent<SetLanguageButton>().SetLanguageBasedOnChildPos);
+    }
+}

@@ -1,0 +1,42 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class MenusAndInputTests
+    {
+        const string Settings = "Title Canvas/Settings Menu/";
+        static readonly string[] OpenSettings = { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1" };
+        static string[] Then(string[] first, params string[] more) { var all = new string[first.Length + more.Length]; first.CopyTo(all, 0); more.CopyTo(all, first.Length); return all; }
+
+        [Fact]
+        public void SettingsChosenFromTheTitleAreSavedToTheDataFolder()
+        {
+            var run = Run.Script(Then(OpenSettings,
+                "mouse " + Settings + "Language", "click", "wait 1",
+                "mouse Title Canvas/Choose Language/Languages/French/Button", "click", "wait 1",
+                "mouse Title Canvas/Choose Language/Back", "click", "wait 1",
+                "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Input Device/3", "click",
+                "mouse " + Settings + "Back", "click", "wait 1"));
+            var saved = File.ReadAllText(Path.Combine(run.DataFolder, "settingsData.txt"));
+            Assert.Contains("\"hasManuallySetLanguage_Language\":1", saved);
+            Assert.Contains("\"isDialogOn\":false", saved);
+            Assert.Contains("\"inputDevice6\":3", saved);
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.Equal(TranslationManager.Language.French, inv.TRRef.Return_CurrentLanguage());
+            Assert.Equal(0f, inv.referenceAudioScript.dialogVolume);
+            Assert.True(inv.referenceToStartingMenuScreen.activeInHierarchy);
+        }
+
+        [Fact]
+        public void AKeyIsReboundByTheNextKeyPressedAndEscapeCancelsARebinding()
+        {
+            var run = Run.Script(Then(OpenSettings,
+                "mouse " + Settings + "Key Bindings/Inventory/Rebind", "click", "wait 0.5", "tap K", "wait 0.5",
+                "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5", "screen"));
+            Assert.Contains(Settings + "Key Bindings/Inventory/Key: K", run.Output);
+            Assert.Contains(Settings + "Key Bindings/Map/Key: M", run.Output);
+        }
+    }
+}

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -37,6 +38,30 @@ namespace Tests
                 "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5", "screen"));
             Assert.Contains(Settings + "Key Bindings/Inventory/Key: K", run.Output);
             Assert.Contains(Settings + "Key Bindings/Map/Key: M", run.Output);
+        }
+
+        static string[] Key(string k) => new[] { "mouse Title Canvas/Onscreen Keyboard/Gamepad Keyboard/" + k, "click", "wait 0.2" };
+
+        [Fact]
+        public void TheGamepadOpensTheOnScreenKeyboardThatTypesThePlayersName()
+        {
+            var script = Then(new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+                "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1",
+                "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1", "tap pad:buttonNorth", "wait 1" },
+                Key("A").Concat(Key("D")).Concat(Key("X")).Concat(Key("Back")).Concat(Key("A")).Concat(Key("Enter")).Append("screen").ToArray());
+            var run = Run.Script(script);
+            Assert.True(ControllerDetector.isController);
+            Assert.Equal("Ada", Object.FindObjectOfType<Inventory>().PlayerName);
+            Assert.Contains("Character Creation/Player Name/PlayerName: Ada", run.Output);
+        }
+
+        [Theory]
+        [InlineData("0", false)]
+        [InlineData("1", true)]
+        public void AGamepadPressSwitchesToTheGamepadOnlyWhenTheInputDeviceIsDetected(string device, bool controller)
+        {
+            Run.Script(Then(OpenSettings, "mouse " + Settings + "Input Device/" + device, "click", "wait 1", "tap pad:buttonSouth", "wait 0.5"));
+            Assert.Equal(controller, ControllerDetector.isController);
         }
     }
 }

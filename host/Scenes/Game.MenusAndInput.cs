@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.Rendering.PostProcessing;
@@ -99,6 +100,38 @@ namespace Host
             for (int i = 0; i < toggles.Length; i++) toggles[i] = UI(i.ToString(), device.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();
             Set(device, "Toggles", toggles);
             Set(extention, "InputDevice_dropdown", device);
+
+            // Gamepad: the controller detector and the input reader with its button sprites.
+            var input = new GameObject("Gamepad Input");
+            input.AddComponent<ControllerDetector>();
+            var reader = input.AddComponent<NewInputSecondAttempt>();
+            var pad = ScriptableObject.CreateInstance<ControllerSprite>();
+            Set(pad, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select((ControllerKeyType[])System.Enum.GetValues(typeof(ControllerKeyType)),
+                k => new controllerKeySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));
+            Set(reader, "Xbox", pad);
+
+            // The on-screen keyboard: its keys, the line it shows, and the gamepad button (Y) of character creation that opens it for the name.
+            var keyboard = UI("Onscreen Keyboard", canvas);
+            keyboard.SetActive(false);
+            var manager = keyboard.AddComponent<OnscreenKeyboardManager>();
+            var keys = UI("Gamepad Keyboard", keyboard.transform);
+            manager.NormalGamepadKeyboard = inv.GamepadKeyboardRef = keys;
+            manager.onScreenDisplay = Label("Display", keys.transform, "");
+            foreach (var k in "ABCDEFGHIJKLMNOPQRSTUVWXYZ".Select(c => c.ToString()).Concat(new[] { "Space", "Back", "Cap", "Enter" }))
+            {
+                var go = UI(k, keys.transform, typeof(Image), typeof(Button));
+                Label("Text", go.transform, k);
+                var key = go.AddComponent<key>();
+                Set(key, "Key", k); Set(key, "isLetter", k.Length == 1);
+                Set(key, "button", go.GetComponent<Button>()); Set(key, "image", go.GetComponent<Image>());
+                manager.keys.Add(key);
+            }
+            inv.PlayerName_Ref.name = "PlayerName";
+            var open = UI("Name Keyboard Button", inv.referenceToCharacterSelectionScreen.transform).AddComponent<UIControllerRemapper>();
+            Set(open, "buttonSprite", UI("Y", open.transform, typeof(Image)).GetComponent<Image>());
+            Set(open, "key", ControllerKeyType.buttonNorth);
+            open.OnDown = new UnityEngine.Events.UnityEvent();
+            open.OnDown.AddListener(() => { inv.SetAsActive_OnScreenKeyboard(); manager.OnStartInput(inv.PlayerName_Ref); });
 
             var steam = new GameObject("Steam");
             inv.SteamManagerRef = steam.AddComponent<SteamManager>();

@@ -15,11 +15,12 @@ namespace Tests
         public void SettingsChosenFromTheTitleAreSavedToTheDataFolder()
         {
             var run = Run.Script(Then(OpenSettings,
-                "mouse " + Settings + "Language", "click", "wait 1",
+                "mouse " + Settings + "Language", "click", "wait 1", "screen",
                 "mouse Title Canvas/Choose Language/Languages/French/Button", "click", "wait 1",
                 "mouse Title Canvas/Choose Language/Back", "click", "wait 1",
                 "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Input Device/3", "click",
                 "mouse " + Settings + "Back", "click", "wait 1"));
+            Assert.Contains("Choose Language/Languages/French/Button/Text: Français", run.Output);
             var saved = File.ReadAllText(Path.Combine(run.DataFolder, "settingsData.txt"));
             Assert.Contains("\"hasManuallySetLanguage_Language\":1", saved);
             Assert.Contains("\"isDialogOn\":false", saved);

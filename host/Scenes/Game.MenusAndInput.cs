@@ -133,6 +133,10 @@ namespace Host
             open.OnDown = new UnityEngine.Events.UnityEvent();
             open.OnDown.AddListener(() => { inv.SetAsActive_OnScreenKeyboard(); manager.OnStartInput(inv.PlayerName_Ref); });
 
+            // The player stands on the ground (a scene value that no code sets), which the menus' key bindings ask.
+            var walk = inv.charAnimationReference != null ? inv.charAnimationReference : inv.playerReference.GetComponentInChildren<CharAnimation>(true);
+            if (walk != null) walk.onGround = true;
+
             var steam = new GameObject("Steam");
             inv.SteamManagerRef = steam.AddComponent<SteamManager>();
             inv.SteamStatsAndAchievementsRef = steam.AddComponent<SteamStatsAndAchievements>();

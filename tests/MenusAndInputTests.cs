@@ -19,15 +19,17 @@ namespace Tests
                 "mouse Title Canvas/Choose Language/Languages/French/Button", "click", "wait 1",
                 "mouse Title Canvas/Choose Language/Back", "click", "wait 1",
                 "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Input Device/3", "click",
-                "mouse " + Settings + "Back", "click", "wait 1"));
+                "mouse " + Settings + "Antialiasing", "click", "mouse " + Settings + "Back", "click", "wait 1"));
             Assert.Contains("Choose Language/Languages/French/Button/Text: Français", run.Output);
             var saved = File.ReadAllText(Path.Combine(run.DataFolder, "settingsData.txt"));
             Assert.Contains("\"hasManuallySetLanguage_Language\":1", saved);
             Assert.Contains("\"isDialogOn\":false", saved);
             Assert.Contains("\"inputDevice6\":3", saved);
+            Assert.Contains("\"antialiasing\":true", saved);
             var inv = Object.FindObjectOfType<Inventory>();
             Assert.Equal(TranslationManager.Language.French, inv.TRRef.Return_CurrentLanguage());
             Assert.Equal(0f, inv.referenceAudioScript.dialogVolume);
+            Assert.Equal(UnityEngine.Rendering.PostProcessing.PostProcessLayer.Antialiasing.FastApproximateAntialiasing, inv.cam.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().antialiasingMode);
             Assert.True(inv.referenceToStartingMenuScreen.activeInHierarchy);
         }
 

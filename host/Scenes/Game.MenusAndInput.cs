@@ -95,6 +95,8 @@ namespace Host
                 Set(audio, kind + "Audio_Toggle", toggle);
                 Set(audio, kind + "Audio_Slider", UI("Volume", toggle.transform, typeof(Slider)).GetComponent<Slider>());
             }
+            foreach (var (name, field) in new[] { ("Antialiasing", "Antialiasing_toggle"), ("Depth Of Field", "DepthOfField_toggle"), ("Onscreen Keyboard", "OnscreenKeyboard_toggle") })
+                Set(extention, field, UI(name, settings.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>());
             var device = UI("Input Device", settings.transform).AddComponent<CustomOptionInput>();
             var toggles = new Toggle[4];
             for (int i = 0; i < toggles.Length; i++) toggles[i] = UI(i.ToString(), device.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();

@@ -32,8 +32,9 @@ namespace Host
             inv.SettingsMenu_OnlyForInGame2Ref = UI("In Game Only", settings.transform);
             Button(settings.transform, "Language", inv.OpenChooseLanguageGUI);
             Button(settings.transform, "Back", () => inv.closeAllMenus(true));
-            // Menus that the scene holds closed and closing the settings looks at.
-            foreach (var name in new[] { "ChooseBirthdayBuffMenuRef", "ChooseBuffMenuRef", "TutorialReplayMenuRef", "PopupTutorialMenuRef", "CreditsScreenRef" })
+            // Menus that the scene holds closed: opening and closing the others, and the key bindings, look at them.
+            foreach (var name in new[] { "ChooseBirthdayBuffMenuRef", "ChooseBuffMenuRef", "TutorialReplayMenuRef", "PopupTutorialMenuRef", "CreditsScreenRef",
+                "ShippingBinInventoryRef", "FridgeInventoryRef", "StorageBinInventoryRef", "craftingMenuReference", "CardsMenuReference", "referenceToCalendar", "GrandpasJournalReference" })
             {
                 var field = typeof(Inventory).GetField(name);
                 if ((GameObject)field.GetValue(inv) == null) field.SetValue(inv, UI(name, canvas));
@@ -111,6 +112,10 @@ namespace Host
             Set(pad, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select((ControllerKeyType[])System.Enum.GetValues(typeof(ControllerKeyType)),
                 k => new controllerKeySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));
             Set(reader, "Xbox", pad);
+
+            // The enemy HP bar stands in its own panel, which the game shows and hides while playing (the cheat console is opened then).
+            if (inv.referenceToEnemyHPBar_MMProgressBar == null)
+                inv.referenceToEnemyHPBar_MMProgressBar = UI("Bar", UI("Enemy HP Bar", canvas).transform).AddComponent<MoreMountains.Tools.MMProgressBar>();
 
             // The on-screen keyboard: its keys, the line it shows, and the gamepad button (Y) of character creation that opens it for the name.
             var keyboard = UI("Onscreen Keyboard", canvas);

@@ -34,10 +34,13 @@ namespace Host
             Button(settings.transform, "Back", () => inv.closeAllMenus(true));
             // Menus that the scene holds closed: opening and closing the others, and the key bindings, look at them.
             foreach (var name in new[] { "ChooseBirthdayBuffMenuRef", "ChooseBuffMenuRef", "TutorialReplayMenuRef", "PopupTutorialMenuRef", "CreditsScreenRef",
-                "ShippingBinInventoryRef", "FridgeInventoryRef", "StorageBinInventoryRef", "craftingMenuReference", "CardsMenuReference", "referenceToCalendar", "GrandpasJournalReference" })
+                "ShippingBinInventoryRef", "FridgeInventoryRef", "StorageBinInventoryRef", "craftingMenuReference", "CardsMenuReference", "referenceToCalendar", "GrandpasJournalReference",
+                "ChickenDanceMinigameRef", "Chopper2Ref", "ChopperRef", "CoinPusherRef", "CraneGameRef", "HungryCowsRef", "NameYourPetGUIRef", "PickaxePower2Ref",
+                "PickaxePowerRef", "PrizeWheelRef", "SelectFloorLevelGUIRef", "SlimeHoopsRef", "SlotMachineRef", "SnowboardingRef", "TargetShooting2Ref", "TargetShootingRef" })
             {
                 var field = typeof(Inventory).GetField(name);
-                if ((GameObject)field.GetValue(inv) == null) field.SetValue(inv, UI(name, canvas));
+                if (field.FieldType != typeof(GameObject)) continue;
+                if ((GameObject)field.GetValue(inv) == null) { field.SetValue(inv, UI(name, canvas)); SceneHost.BuildWhenReached((GameObject)field.GetValue(inv)); }
                 ((GameObject)field.GetValue(inv)).SetActive(false);
             }
 
@@ -62,6 +65,9 @@ namespace Host
                 row.waitingForInputObject = UI("Waiting", row.transform);
                 row.waitingForInputObject.SetActive(false);
             }
+
+            // The journal's tab buttons: a normal sprite for each tab, and from 20 on the open tab's.
+            inv.GrandpasOldJournal_TabButtonSprites = new Sprite[30];
 
             var languages = UI("Choose Language", canvas);
             languages.SetActive(false);

@@ -66,5 +66,55 @@ namespace Tests
             Run.Script(Then(OpenSettings, "mouse " + Settings + "Input Device/" + device, "click", "wait 1", "tap pad:buttonSouth", "wait 0.5"));
             Assert.Equal(controller, ControllerDetector.isController);
         }
+
+        // These run once New Game brings the player onto the farm (branch j1, not yet on main); checked with it merged.
+        const string NeedsTheFarm = "needs New Game to reach the farm";
+
+        /// <summary>From the title: settings (each given toggle clicked), then a new game onto the farm, then the given lines.</summary>
+        static Run OnTheFarm(string[] toggles, params string[] then)
+        {
+            var lines = OpenSettings.ToList();
+            foreach (var t in toggles) lines.AddRange(new[] { "mouse " + Settings + t, "click" });
+            lines.AddRange(new[] { "mouse " + Settings + "Back", "click", "wait 1",
+                "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse Title Canvas/Character Creation/Player Name", "click", "type Ada",
+                "mouse Title Canvas/Character Creation/Farm Name", "click", "type Acres",
+                "mouse Title Canvas/Character Creation/New Game", "click", "wait 6" });
+            lines.AddRange(then);
+            return Run.Script(lines.ToArray());
+        }
+
+        static readonly string[] CheatMoney = { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X",
+            "type money 10000", "tap Return", "wait 1" };
+
+        [Fact(Skip = NeedsTheFarm)]
+        public void TheCheatConsoleGivesMoneyOnlyWithDialogAndAmbientSoundOff()
+        {
+            OnTheFarm(new string[0], CheatMoney);
+            Assert.Equal(0, Object.FindObjectOfType<Inventory>().playerStatsReference.money);
+            OnTheFarm(new[] { "Dialog Audio", "Ambients Audio" }, CheatMoney);
+            Assert.Equal(10000, Object.FindObjectOfType<Inventory>().playerStatsReference.money);
+        }
+
+        [Fact(Skip = NeedsTheFarm)]
+        public void EarningTenThousandGoldUnlocksItsSteamAchievement()
+        {
+            var run = OnTheFarm(new[] { "Dialog Audio", "Ambients Audio" }, CheatMoney);
+            var steam = Object.FindObjectOfType<SteamStatsAndAchievements>();
+            Assert.Contains(SteamStatsAndAchievements.AchievementForEnum_Remade.ACHIEVEMENT_EARN10KGOLD, steam.UnlockedAchievements);
+            Assert.True(Steamworks.SteamUserStats.GetAchievement("ACHIEVEMENT_EARN10KGOLD", out var achieved) && achieved);
+            Assert.Contains("Achievement 'ACHIEVEMENT_EARN10KGOLD' unlocked!", run.Output);
+        }
+
+        [Fact(Skip = NeedsTheFarm)]
+        public void TheCalendarJournalAndMapOpenByTheirKeysOnTheFarm()
+        {
+            OnTheFarm(new string[0], "tap T", "wait 0.5");
+            Assert.True(Object.FindObjectOfType<Inventory>().referenceToCalendar.activeSelf);
+            OnTheFarm(new string[0], "tap M", "wait 0.5");
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.True(inv.GrandpasJournalReference.activeSelf);
+            Assert.True(inv.GrandpasOldJournal_TabsRef.transform.GetChild(3).gameObject.activeSelf);
+        }
     }
 }

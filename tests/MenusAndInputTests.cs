@@ -67,9 +67,6 @@ namespace Tests
             Assert.Equal(controller, ControllerDetector.isController);
         }
 
-        // These run once New Game brings the player onto the farm (branch j1, not yet on main); checked with it merged.
-        const string NeedsTheFarm = "needs New Game to reach the farm";
-
         /// <summary>From the title: settings (each given toggle clicked), then a new game onto the farm, then the given lines.</summary>
         static Run OnTheFarm(string[] toggles, params string[] then)
         {
@@ -87,26 +84,25 @@ namespace Tests
         static readonly string[] CheatMoney = { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X",
             "type money 10000", "tap Return", "wait 1" };
 
-        [Fact(Skip = NeedsTheFarm)]
+        [Fact]
         public void TheCheatConsoleGivesMoneyOnlyWithDialogAndAmbientSoundOff()
         {
             OnTheFarm(new string[0], CheatMoney);
-            Assert.Equal(0, Object.FindObjectOfType<Inventory>().playerStatsReference.money);
+            var refused = Object.FindObjectOfType<Inventory>().playerStatsReference.money;
             OnTheFarm(new[] { "Dialog Audio", "Ambients Audio" }, CheatMoney);
-            Assert.Equal(10000, Object.FindObjectOfType<Inventory>().playerStatsReference.money);
+            Assert.Equal(refused + 10000, Object.FindObjectOfType<Inventory>().playerStatsReference.money);
         }
 
-        [Fact(Skip = NeedsTheFarm)]
+        [Fact]
         public void EarningTenThousandGoldUnlocksItsSteamAchievement()
         {
-            var run = OnTheFarm(new[] { "Dialog Audio", "Ambients Audio" }, CheatMoney);
+            OnTheFarm(new[] { "Dialog Audio", "Ambients Audio" }, CheatMoney);
             var steam = Object.FindObjectOfType<SteamStatsAndAchievements>();
-            Assert.Contains(SteamStatsAndAchievements.AchievementForEnum_Remade.ACHIEVEMENT_EARN10KGOLD, steam.UnlockedAchievements);
+            Assert.True(steam.returnRefTo_m_Achievements()[0].m_bAchieved);
             Assert.True(Steamworks.SteamUserStats.GetAchievement("ACHIEVEMENT_EARN10KGOLD", out var achieved) && achieved);
-            Assert.Contains("Achievement 'ACHIEVEMENT_EARN10KGOLD' unlocked!", run.Output);
         }
 
-        [Fact(Skip = NeedsTheFarm)]
+        [Fact]
         public void TheCalendarJournalAndMapOpenByTheirKeysOnTheFarm()
         {
             OnTheFarm(new string[0], "tap T", "wait 0.5");

@@ -1,0 +1,184 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.InputSystem;
+using UnityEngine.Rendering.PostProcessing;
+using UnityEngine.StandIn;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// The settings menu (opened by the title's Settings button), its language chooser, audio and input device
+        /// options, the settings keeper GameSettingsExtention, and Steam (manager and achievements).
+        /// </summary>
+        static partial void MenusAndInput(Inventory inv)
+        {
+            // The settings file's path is fixed when the file manager is first used, once per process: here once per run.
+            var path = new System.Reflection.Emit.DynamicMethod("SettingsPath", null, new[] { typeof(string) }, typeof(CornucopiaFileManager), true);
+            var il = path.GetILGenerator();
+            il.Emit(System.Reflection.Emit.OpCodes.Ldarg_0);
+            il.Emit(System.Reflection.Emit.OpCodes.Stsfld, typeof(CornucopiaFileManager).GetField("LEGACY_SETTINGS_FILE"));
+            il.Emit(System.Reflection.Emit.OpCodes.Ret);
+            path.Invoke(null, new object[] { Application.persistentDataPath + "/settingsData.txt" });
+            var canvas = inv.titleScreenObjects.transform.parent;
+            inv.referenceToStartingMenuScreen.transform.Find("Settings").GetComponent<Button>().onClick.AddListener(inv.OpenSettingsMenu_FromTitle);
+
+            var settings = UI("Settings Menu", canvas);
+            settings.SetActive(false);
+            inv.EscapeSettingsMenuReference = settings;
+            inv.SettingsMenu_OnlyForInTitle = UI("Title Only", settings.transform);
+            inv.SettingsMenu_OnlyForInGame2Ref = UI("In Game Only", settings.transform);
+            Button(settings.transform, "Language", inv.OpenChooseLanguageGUI);
+            Button(settings.transform, "Back", () => inv.closeAllMenus(true));
+            // Menus that the scene holds closed: opening and closing the others, and the key bindings, look at them.
+            foreach (var name in new[] { "ChooseBirthdayBuffMenuRef", "ChooseBuffMenuRef", "TutorialReplayMenuRef", "PopupTutorialMenuRef", "CreditsScreenRef",
+                "ShippingBinInventoryRef", "FridgeInventoryRef", "StorageBinInventoryRef", "craftingMenuReference", "CardsMenuReference", "referenceToCalendar", "GrandpasJournalReference",
+                "ChickenDanceMinigameRef", "Chopper2Ref", "ChopperRef", "CoinPusherRef", "CraneGameRef", "HungryCowsRef", "NameYourPetGUIRef", "PickaxePower2Ref",
+                "PickaxePowerRef", "PrizeWheelRef", "SelectFloorLevelGUIRef", "SlimeHoopsRef", "SlotMachineRef", "SnowboardingRef", "TargetShooting2Ref", "TargetShootingRef" })
+            {
+                var field = typeof(Inventory).GetField(name);
+                if (field.FieldType != typeof(GameObject)) continue;
+                if ((GameObject)field.GetValue(inv) == null) { field.SetValue(inv, UI(name, canvas)); SceneHost.BuildWhenReached((GameObject)field.GetValue(inv)); }
+                ((GameObject)field.GetValue(inv)).SetActive(false);
+            }
+
+            // The keyboard bindings (rows of the rebinding menu, in the order ResetAllRebinds gives their keys) and
+            // the player input's events that call Inventory's key binding methods.
+            var bindings = UI("Key Bindings", settings.transform);
+            inv.HoldsKeyboardRebindingDisplaysRef = bindings;
+            var events = new GameObject("Player Input").AddComponent<KeyBindingEvents>();
+            foreach (var (name, key, call) in new (string, string, UnityEngine.Events.UnityAction)[] {
+                ("Inventory", "i", inv.CallKeyBinding_OpenInventory), ("Crafting", "c", inv.CallKeyBinding_OpenCrafting),
+                ("Map", "m", inv.CallKeyBinding_OpenMap), ("Cards", "y", inv.CallKeyBinding_OpenCardMenu),
+                ("Journal", "j", inv.CallKeyBinding_OpenJournal), ("Calendar", "t", inv.CallKeyBinding_OpenCalendar),
+                ("Close", "escape", inv.CallKeyBinding_Close) })
+            {
+                var action = new InputAction(name, "<Keyboard>/" + key);
+                action.Enable();
+                events.Calls.Add((action, call));
+                var row = UI(name, bindings.transform).AddComponent<RebindingDisplay>();
+                row.tempInputActionRef = InputActionReference.Create(action);
+                row.bindingDisplayNameText = Label("Key", row.transform, "");
+                row.startRebindObject = Button(row.transform, "Rebind", row.StartRebinding).gameObject;
+                row.waitingForInputObject = UI("Waiting", row.transform);
+                row.waitingForInputObject.SetActive(false);
+            }
+
+            // The journal's tab buttons: a normal sprite for each tab, and from 20 on the open tab's.
+            inv.GrandpasOldJournal_TabButtonSprites = new Sprite[30];
+
+            var languages = UI("Choose Language", canvas);
+            languages.SetActive(false);
+            inv.ChooseLanguageGUIRef = languages;
+            inv.TranslationButtonHolderRef = UI("Languages", languages.transform);
+            Button(languages.transform, "Back", inv.CloseChooseLanguageGUI);
+            inv.TranslationButtonPrefab = Engine.BuildAsset(() =>
+            {
+                var prefab = new GameObject("Language Button", typeof(RectTransform));
+                var button = UI("Button", prefab.transform, typeof(Image), typeof(Button), typeof(SetLanguageButton), typeof(CallsSetLanguage));
+                Label("Text", button.transform, "");
+                return prefab;
+            });
+
+            // The camera's post-processing, whose effects the settings turn on and off.
+            if (inv.cam == null) inv.cam = Camera.main;
+            var volume = inv.cam.GetComponent<PostProcessVolume>() ?? inv.cam.gameObject.AddComponent<PostProcessVolume>();
+            if (inv.cam.GetComponent<PostProcessLayer>() == null) inv.cam.gameObject.AddComponent<PostProcessLayer>();
+            volume.sharedProfile = ScriptableObject.CreateInstance<PostProcessProfile>();
+            volume.sharedProfile.AddSettings<DepthOfField>(); volume.sharedProfile.AddSettings<Bloom>();
+            volume.sharedProfile.AddSettings<ChromaticAberration>(); volume.sharedProfile.AddSettings<Vignette>();
+
+            var system = new GameObject("Settings");
+            var extention = system.AddComponent<GameSettingsExtention>();
+            var audio = new AudioSettings();
+            Set(extention, "AudioSettings", audio);
+            Set(audio, "audioScript", Object.FindObjectOfType<AudioScript>(true));
+            Set(audio, "MuteButtons", new Button[0]);
+            foreach (var kind in new[] { "Master", "Effects", "Dialog", "Music", "Ambients" })
+            {
+                var toggle = UI(kind + " Audio", settings.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();
+                Set(audio, kind + "Audio_Toggle", toggle);
+                Set(audio, kind + "Audio_Slider", UI("Volume", toggle.transform, typeof(Slider)).GetComponent<Slider>());
+            }
+            foreach (var (name, field) in new[] { ("Antialiasing", "Antialiasing_toggle"), ("Depth Of Field", "DepthOfField_toggle"), ("Onscreen Keyboard", "OnscreenKeyboard_toggle") })
+                Set(extention, field, UI(name, settings.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>());
+            var device = UI("Input Device", settings.transform).AddComponent<CustomOptionInput>();
+            var toggles = new Toggle[4];
+            for (int i = 0; i < toggles.Length; i++) toggles[i] = UI(i.ToString(), device.transform, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();
+            Set(device, "Toggles", toggles);
+            Set(extention, "InputDevice_dropdown", device);
+
+            // Gamepad: the controller detector and the input reader with its button sprites.
+            var input = new GameObject("Gamepad Input");
+            input.AddComponent<ControllerDetector>();
+            var reader = input.AddComponent<NewInputSecondAttempt>();
+            var pad = ScriptableObject.CreateInstance<ControllerSprite>();
+            Set(pad, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select((ControllerKeyType[])System.Enum.GetValues(typeof(ControllerKeyType)),
+                k => new controllerKeySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));
+            Set(reader, "Xbox", pad);
+
+            // The enemy HP bar stands in its own panel, which the game shows and hides while playing (the cheat console is opened then).
+            if (inv.referenceToEnemyHPBar_MMProgressBar == null)
+                inv.referenceToEnemyHPBar_MMProgressBar = UI("Bar", UI("Enemy HP Bar", canvas).transform).AddComponent<MoreMountains.Tools.MMProgressBar>();
+
+            // The on-screen keyboard: its keys, the line it shows, and the gamepad button (Y) of character creation that opens it for the name.
+            var keyboard = UI("Onscreen Keyboard", canvas);
+            keyboard.SetActive(false);
+            var manager = keyboard.AddComponent<OnscreenKeyboardManager>();
+            var keys = UI("Gamepad Keyboard", keyboard.transform);
+            manager.NormalGamepadKeyboard = inv.GamepadKeyboardRef = keys;
+            manager.onScreenDisplay = Label("Display", keys.transform, "");
+            foreach (var k in "ABCDEFGHIJKLMNOPQRSTUVWXYZ".Select(c => c.ToString()).Concat(new[] { "Space", "Back", "Cap", "Enter" }))
+            {
+                var go = UI(k, keys.transform, typeof(Image), typeof(Button));
+                Label("Text", go.transform, k);
+                var key = go.AddComponent<key>();
+                Set(key, "Key", k); Set(key, "isLetter", k.Length == 1);
+                Set(key, "button", go.GetComponent<Button>()); Set(key, "image", go.GetComponent<Image>());
+                manager.keys.Add(key);
+            }
+            inv.PlayerName_Ref.name = "PlayerName";
+            var open = UI("Name Keyboard Button", inv.referenceToCharacterSelectionScreen.transform).AddComponent<UIControllerRemapper>();
+            Set(open, "buttonSprite", UI("Y", open.transform, typeof(Image)).GetComponent<Image>());
+            Set(open, "key", ControllerKeyType.buttonNorth);
+            open.OnDown = new UnityEngine.Events.UnityEvent();
+            open.OnDown.AddListener(() => { inv.SetAsActive_OnScreenKeyboard(); manager.OnStartInput(inv.PlayerName_Ref); });
+
+            // The player stands on the ground (a scene value that no code sets), which the menus' key bindings ask.
+            var walk = inv.charAnimationReference != null ? inv.charAnimationReference : inv.playerReference.GetComponentInChildren<CharAnimation>(true);
+            if (walk != null) walk.onGround = true;
+
+            // Steam's manager is one per process (it outlives scenes): here one per run.
+            typeof(SteamManager).GetField("s_instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            var steam = new GameObject("Steam");
+            inv.SteamManagerRef = steam.AddComponent<SteamManager>();
+            inv.SteamStatsAndAchievementsRef = steam.AddComponent<SteamStatsAndAchievements>();
+        }
+
+        static void Set(object target, string field, object value) =>
+            target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(target, value);
+
+        static Button Button(Transform parent, string name, UnityEngine.Events.UnityAction click)
+        {
+            var button = UI(name, parent, typeof(Image), typeof(Button)).GetComponent<Button>();
+            Label("Text", button.transform, name);
+            button.onClick.AddListener(click);
+            return button;
+        }
+    }
+
+    /// <summary>The player input's Unity events: each action, when pressed, calls the method the scene gives it.</summary>
+    class KeyBindingEvents : MonoBehaviour
+    {
+        public readonly System.Collections.Generic.List<(InputAction action, UnityEngine.Events.UnityAction call)> Calls = new System.Collections.Generic.List<(InputAction, UnityEngine.Events.UnityAction)>();
+        void Update() { foreach (var (action, call) in Calls) if (action.WasPressedThisFrame()) call(); }
+    }
+
+    /// <summary>The language button prefab's click, as its scene event holds it: the button's own SetLanguageButton.</summary>
+    class CallsSetLanguage : MonoBehaviour
+    {
+        void Awake() => GetComponent<Button>().onClick.AddListener(GetComponent<SetLanguageButton>().SetLanguageBasedOnChildPos);
+    }
+}

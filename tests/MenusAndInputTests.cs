@@ -1,0 +1,116 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class MenusAndInputTests
+    {
+        const string Settings = "Title Canvas/Settings Menu/";
+        static readonly string[] OpenSettings = { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1" };
+        static string[] Then(string[] first, params string[] more) { var all = new string[first.Length + more.Length]; first.CopyTo(all, 0); more.CopyTo(all, first.Length); return all; }
+
+        [Fact]
+        public void SettingsChosenFromTheTitleAreSavedToTheDataFolder()
+        {
+            var run = Run.Script(Then(OpenSettings,
+                "mouse " + Settings + "Language", "click", "wait 1", "screen",
+                "mouse Title Canvas/Choose Language/Languages/French/Button", "click", "wait 1",
+                "mouse Title Canvas/Choose Language/Back", "click", "wait 1",
+                "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Input Device/3", "click",
+                "mouse " + Settings + "Antialiasing", "click", "mouse " + Settings + "Back", "click", "wait 1"));
+            Assert.Contains("Choose Language/Languages/French/Button/Text: Français", run.Output);
+            var saved = File.ReadAllText(Path.Combine(run.DataFolder, "settingsData.txt"));
+            Assert.Contains("\"hasManuallySetLanguage_Language\":1", saved);
+            Assert.Contains("\"isDialogOn\":false", saved);
+            Assert.Contains("\"inputDevice6\":3", saved);
+            Assert.Contains("\"antialiasing\":true", saved);
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.Equal(TranslationManager.Language.French, inv.TRRef.Return_CurrentLanguage());
+            Assert.Equal(0f, inv.referenceAudioScript.dialogVolume);
+            Assert.Equal(UnityEngine.Rendering.PostProcessing.PostProcessLayer.Antialiasing.FastApproximateAntialiasing, inv.cam.GetComponent<UnityEngine.Rendering.PostProcessing.PostProcessLayer>().antialiasingMode);
+            Assert.True(inv.referenceToStartingMenuScreen.activeInHierarchy);
+        }
+
+        [Fact]
+        public void AKeyIsReboundByTheNextKeyPressedAndEscapeCancelsARebinding()
+        {
+            var run = Run.Script(Then(OpenSettings,
+                "mouse " + Settings + "Key Bindings/Inventory/Rebind", "click", "wait 0.5", "tap K", "wait 0.5",
+                "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5", "screen"));
+            Assert.Contains(Settings + "Key Bindings/Inventory/Key: K", run.Output);
+            Assert.Contains(Settings + "Key Bindings/Map/Key: M", run.Output);
+        }
+
+        static string[] Key(string k) => new[] { "mouse Title Canvas/Onscreen Keyboard/Gamepad Keyboard/" + k, "click", "wait 0.2" };
+
+        [Fact]
+        public void TheGamepadOpensTheOnScreenKeyboardThatTypesThePlayersName()
+        {
+            var script = Then(new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+                "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1",
+                "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1", "tap pad:buttonNorth", "wait 1" },
+                Key("A").Concat(Key("D")).Concat(Key("X")).Concat(Key("Back")).Concat(Key("A")).Concat(Key("Enter")).Append("screen").ToArray());
+            var run = Run.Script(script);
+            Assert.True(ControllerDetector.isController);
+            Assert.Equal("Ada", Object.FindObjectOfType<Inventory>().PlayerName);
+            Assert.Contains("Character Creation/Player Name/PlayerName: Ada", run.Output);
+        }
+
+        [Theory]
+        [InlineData("0", false)]
+        [InlineData("1", true)]
+        public void AGamepadPressSwitchesToTheGamepadOnlyWhenTheInputDeviceIsDetected(string device, bool controller)
+        {
+            Run.Script(Then(OpenSettings, "mouse " + Settings + "Input Device/" + device, "click", "wait 1", "tap pad:buttonSouth", "wait 0.5"));
+            Assert.Equal(controller, ControllerDetector.isController);
+        }
+
+        /// <summary>From the title: settings (each given toggle clicked), then a new game onto the farm, then the given lines.</summary>
+        static Run OnTheFarm(string[] toggles, params string[] then)
+        {
+            var lines = OpenSettings.ToList();
+            foreach (var t in toggles) lines.AddRange(new[] { "mouse " + Settings + t, "click" });
+            lines.AddRange(new[] { "mouse " + Settings + "Back", "click", "wait 1",
+                "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse Title Canvas/Character Creation/Player Name", "click", "type Ada",
+                "mouse Title Canvas/Character Creation/Farm Name", "click", "type Acres",
+                "mouse Title Canvas/Character Creation/New Game", "click", "wait 6" });
+            lines.AddRange(then);
+            return Run.Script(lines.ToArray());
+        }
+
+        static readonly string[] CheatMoney = { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X",
+            "type money 10000", "tap Return", "wait 1" };
+
+        [Fact]
+        public void TheCheatConsoleGivesMoneyOnlyWithDialogAndAmbientSoundOff()
+        {
+            OnTheFarm(new string[0], CheatMoney);
+            var refused = Object.FindObjectOfType<Inventory>().playerStatsReference.money;
+            OnTheFarm(new[] { "Dialog Audio", "Ambients Audio" }, CheatMoney);
+            Assert.Equal(refused + 10000, Object.FindObjectOfType<Inventory>().playerStatsReference.money);
+        }
+
+        [Fact]
+        public void EarningTenThousandGoldUnlocksItsSteamAchievement()
+        {
+            OnTheFarm(new[] { "Dialog Audio", "Ambients Audio" }, CheatMoney);
+            var steam = Object.FindObjectOfType<SteamStatsAndAchievements>();
+            Assert.True(steam.returnRefTo_m_Achievements()[0].m_bAchieved);
+            Assert.True(Steamworks.SteamUserStats.GetAchievement("ACHIEVEMENT_EARN10KGOLD", out var achieved) && achieved);
+        }
+
+        [Fact]
+        public void TheCalendarJournalAndMapOpenByTheirKeysOnTheFarm()
+        {
+            OnTheFarm(new string[0], "tap T", "wait 0.5");
+            Assert.True(Object.FindObjectOfType<Inventory>().referenceToCalendar.activeSelf);
+            OnTheFarm(new string[0], "tap M", "wait 0.5");
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.True(inv.GrandpasJournalReference.activeSelf);
+            Assert.True(inv.GrandpasOldJournal_TabsRef.transform.GetChild(3).gameObject.activeSelf);
+        }
+    }
+}

@@ -86,7 +86,8 @@ namespace Tests
                 new object[] { ClickBed, "wait 1", (Action)(() => bedMenuOnTheFarm = Inv.SleepInBedGUIRef.activeSelf) },
                 new object[] { GoHome, "wait 2", ClickBed, "mouse " + Bed + "Sleep", "click", "wait 6" }));
             var inv = Inv;
-            Assert.InRange(hourAfterTwentySeconds, 6.4f, 6.6f);
+            // Day 1 is the Cooking Festival's day (Spring 1): on a festival day the clock runs at a quarter of its speed.
+            Assert.InRange(hourAfterTwentySeconds, 6.1f, 6.2f);
             Assert.False(bedMenuOnTheFarm);
             Assert.Equal(2, inv.timeDay);
             Assert.Equal(6, inv.timeHour);

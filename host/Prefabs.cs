@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.StandIn;
 
@@ -35,7 +36,7 @@ namespace Host
             {
                 case "Items/InventorySprites/itemSprites":
                     var inv = Object.FindObjectOfType<Inventory>(true);
-                    return typeof(Inventory).GetFields().Where(f => f.Name.StartsWith("Collectionist_ListOf_") && f.FieldType == typeof(List<string>))
+                    return typeof(Inventory).GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.Name.StartsWith("Collectionist_ListOf_") && f.FieldType == typeof(List<string>))
                         .SelectMany(f => (List<string>)f.GetValue(inv) ?? new List<string>())
                         .Concat(new[] { "Error", "Interior Blueprint" }).Distinct().ToArray();
                 case "GUI/Player GUI/otherIcons":

@@ -1,0 +1,101 @@
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// The inventory's canvas: the 11 hotbar slots (the backpack's slots are made by the game from the slot prefab),
+        /// the holder of the item on the pointer, and the shipping bin's, fridge's and storage shed's panels with their
+        /// slots; the item and slot prefabs that the game instantiates. The bins' slots stay active when their panels
+        /// close: the game counts and sells what they hold (GetComponentInChildren) with the panels shut.
+        /// </summary>
+        static partial void ItemsAndStorage(Inventory inv)
+        {
+            var canvas = Canvas("Inventory Canvas");
+            var scalable = UI("Inventory", canvas.transform);
+            inv.referenceTo_ScalableInventory = scalable;
+            inv.referenceTo_InventoryParent = scalable;
+            inv.referenceTo_InventorySlots = Slots(UI("Inventory Slots", scalable.transform), "Inventory Slot - Hotbar", 11, -300, -480);
+            inv.referenceTo_PickedUpInventoryHolder = UI("Picked Up Item", canvas.transform);
+            inv.InventoryItemHoldingGameObject = UI("Item Holding", canvas.transform);
+            // The hovered item's information box, kept beside the pointer by its parent's rectangle.
+            inv.informationText2 = UI("Information Text", UI("Information", canvas.transform).transform, typeof(TextMeshPro));
+
+            inv.ShippingBinInventoryRef = UI("Shipping Bin Inventory", canvas.transform);
+            inv.ShippingBin_InventorySlotsRef = Slots(UI("Shipping Bin Slots", canvas.transform), "Inventory Slot - Shipping Bin", 33, -930, 400);
+            inv.ShippingBinTotalValueText = Label("Total Value", inv.ShippingBinInventoryRef.transform, "0");
+            inv.ShippingBinInventoryRef.SetActive(false);
+
+            inv.FridgeInventoryRef = UI("Fridge Inventory", canvas.transform);
+            inv.Fridge_InventorySlotsRef = Slots(UI("Fridge Slots", canvas.transform), "Inventory Slot - Fridge", 33, -260, 400);
+            inv.FridgeInventoryRef.SetActive(false);
+
+            inv.StorageBinInventoryRef = UI("Storage Bin Inventory", canvas.transform);
+            var tabs = new GameObject[6];
+            for (int i = 0; i < 6; i++)
+                tabs[i] = Slots(UI("Storage Bin Slots " + (i + 1), canvas.transform), "Inventory Slot - Storage Bin", 33, 300, 400);
+            inv.StorageBin_InventorySlotsRef = tabs[0];
+            inv.StorageBin_InventorySlotsRef_Tab2 = tabs[1]; inv.StorageBin_InventorySlotsRef_Tab3 = tabs[2];
+            inv.StorageBin_InventorySlotsRef_Tab4 = tabs[3]; inv.StorageBin_InventorySlotsRef_Tab5 = tabs[4];
+            inv.StorageBin_InventorySlotsRef_Tab6 = tabs[5];
+            for (int i = 1; i < 6; i++) tabs[i].SetActive(false);
+            inv.StorageBin_TabButtonsRef = UI("Tab Buttons", inv.StorageBinInventoryRef.transform);
+            for (int i = 0; i < 6; i++) UI("Tab " + (i + 1), inv.StorageBin_TabButtonsRef.transform, typeof(Image), typeof(Button));
+            inv.StorageBinInventoryRef.SetActive(false);
+
+            // The game's input reader, which the inventory asks each frame for the quick-ship key.
+            new GameObject("Input").AddComponent<NewInputSecondAttempt>();
+
+            // The buttons shown while the player stands by a bin, shed or fridge.
+            inv.InRangeOfShippingBinGUIRef = RangeButton(canvas.transform, "Open Shipping Bin", HoveringInformation.TextTypes.OpenShippingBin);
+            inv.InRangeOfStorageBinGUIRef = RangeButton(canvas.transform, "Open Storage Bin", HoveringInformation.TextTypes.OpenStorageBin);
+            inv.InRangeOfFridgeGUIRef = RangeButton(canvas.transform, "Open Fridge", HoveringInformation.TextTypes.OpenFridge);
+
+            // Prefabs: kept under an inactive holder; a copy made at the root is active as a prefab's copy is.
+            var prefabs = new GameObject("Inventory Prefabs");
+            prefabs.SetActive(false);
+            var item = UI("Inventory Item", prefabs.transform, typeof(Image), typeof(Canvas), typeof(ItemData));
+            UI("Stack Amount", item.transform, typeof(Canvas), typeof(TextMeshProUGUI));
+            UI("Bar Back", item.transform, typeof(Image));
+            UI("Bar", item.transform, typeof(Image));
+            // An item lets the pointer through to its slot, which takes the clicks.
+            foreach (var g in item.GetComponentsInChildren<Graphic>(true)) g.raycastTarget = false;
+            inv.inventoryItem = item;
+            inv.referenceTo_InstantiatableInventoryBackpackSlot = UI("Inventory Slot", prefabs.transform, typeof(Image), typeof(InventorySlot));
+            inv.BackpackInventorySlotStartingPositionReference = UI("Backpack Start", scalable.transform);
+            inv.BackpackBG_ForUpgrades_Sprites = Sprites("Backpack Level", 4);
+        }
+
+        static GameObject RangeButton(Transform parent, string name, HoveringInformation.TextTypes type)
+        {
+            var button = UI(name, parent, typeof(Image));
+            button.transform.localPosition = new Vector3(0, -380, 0);
+            button.SetActive(false);
+            button.AddComponent<HoveringInformation>().TextType = type;
+            return button;
+        }
+
+        static Sprite[] Sprites(string name, int n)
+        {
+            var sprites = new Sprite[n];
+            for (int i = 0; i < n; i++) sprites[i] = (Sprite)UnityEngine.StandIn.Placeholder.Make(typeof(Sprite), name + " " + i);
+            return sprites;
+        }
+
+        /// <summary>N slots in rows of 11, 60 pixels apart, the first row at the holder's place (from the canvas's middle); each 50 pixels square.</summary>
+        static GameObject Slots(GameObject holder, string name, int n, float x, float y)
+        {
+            holder.transform.localPosition = new Vector3(x, y, 0);
+            for (int i = 0; i < n; i++)
+            {
+                var slot = UI(name, holder.transform, typeof(Image), typeof(InventorySlot));
+                ((RectTransform)slot.transform).sizeDelta = new Vector2(50, 50);
+                slot.transform.localPosition = new Vector3(60 * (i % 11), -60 * (i / 11), 0);
+            }
+            return holder;
+        }
+    }
+}

@@ -9,8 +9,8 @@ namespace Host
         /// <summary>
         /// The inventory's canvas: the 11 hotbar slots (the backpack's slots are made by the game from the slot prefab),
         /// the holder of the item on the pointer, and the shipping bin's, fridge's and storage shed's panels with their
-        /// slots; the item and slot prefabs that the game instantiates. The bins' slots stay active when their panels
-        /// close: the game counts and sells what they hold (GetComponentInChildren) with the panels shut.
+        /// slots; the item and slot prefabs that the game instantiates. The slots stay active when the menus hide the
+        /// inventory and the bins close: the game counts, takes from and sells what they hold (GetComponentInChildren).
         /// </summary>
         static partial void ItemsAndStorage(Inventory inv)
         {
@@ -18,7 +18,7 @@ namespace Host
             var scalable = UI("Inventory", canvas.transform);
             inv.referenceTo_ScalableInventory = scalable;
             inv.referenceTo_InventoryParent = scalable;
-            inv.referenceTo_InventorySlots = Slots(UI("Inventory Slots", scalable.transform), "Inventory Slot - Hotbar", 11, -300, -480);
+            inv.referenceTo_InventorySlots = Slots(UI("Inventory Slots", canvas.transform), "Inventory Slot - Hotbar", 11, -300, -480);
             inv.referenceTo_PickedUpInventoryHolder = UI("Picked Up Item", canvas.transform);
             inv.InventoryItemHoldingGameObject = UI("Item Holding", canvas.transform);
             // The hovered item's information box, kept beside the pointer by its parent's rectangle.
@@ -54,6 +54,16 @@ namespace Host
             inv.InRangeOfStorageBinGUIRef = RangeButton(canvas.transform, "Open Storage Bin", HoveringInformation.TextTypes.OpenStorageBin);
             inv.InRangeOfFridgeGUIRef = RangeButton(canvas.transform, "Open Fridge", HoveringInformation.TextTypes.OpenFridge);
 
+            Crafting(inv, canvas.transform);
+
+            // The item lists that the scene holds and no code fills: the tools the game hands out and the
+            // materials its crafting recipes ask for (the item art and dictionary are made from these lists).
+            Fill(inv.Collectionist_ListOf_Tools, "Pickaxe", "Axe", "Hoe", "Scythe", "Watering Can", "Fishing Rod", "Brush", "Milker", "Magnifying Glass", "Torch",
+                "Iron Pickaxe", "Iron Axe", "Iron Hoe", "Iron Scythe", "Iron Watering Can", "Orichalcum Pickaxe", "Orichalcum Axe", "Orichalcum Hoe", "Orichalcum Scythe", "Orichalcum Watering Can");
+            Fill(inv.Collectionist_ListOf_MiscGather, "Plant Fibre", "Log", "Lumber", "Hardwood Log", "Hardwood Lumber");
+            Fill(inv.Collectionist_ListOf_Mining, "Stone", "Coal", "Sandstone", "Pumice", "Quartz", "Garnet", "Opal", "Emerald", "Diamond");
+            Fill(inv.Collectionist_ListOf_RefinedMining, "Copper Ingot", "Iron Ingot", "Gold Ingot", "Platinum Ingot", "Mythril Ingot", "Blocks");
+
             // Prefabs: kept under an inactive holder; a copy made at the root is active as a prefab's copy is.
             var prefabs = new GameObject("Inventory Prefabs");
             prefabs.SetActive(false);
@@ -67,6 +77,65 @@ namespace Host
             inv.referenceTo_InstantiatableInventoryBackpackSlot = UI("Inventory Slot", prefabs.transform, typeof(Image), typeof(InventorySlot));
             inv.BackpackInventorySlotStartingPositionReference = UI("Backpack Start", scalable.transform);
             inv.BackpackBG_ForUpgrades_Sprites = Sprites("Backpack Level", 4);
+        }
+
+        /// <summary>
+        /// The crafting menu: its three recipe pages (mining, scythe, tilling; the tilling page holds the seed
+        /// recipes), the scroller, the selected recipe's panel (its picture, three materials with their counts, and
+        /// the craft button as child 7) and the materials' information box. The Inventory object's first child is
+        /// the one the material count reads.
+        /// </summary>
+        static void Crafting(Inventory inv, Transform canvas)
+        {
+            new GameObject("Crafting Reference").transform.SetParent(inv.transform, false);
+            var menu = UI("Crafting Menu", canvas);
+            inv.craftingMenuReference = menu;
+            inv.MiningRecipesPage_Reference = inv.CraftingPage1Ref = UI("Mining Recipes", menu.transform);
+            inv.ScytheRecipesPage_Reference = inv.CraftingPage2Ref = UI("Scythe Recipes", menu.transform);
+            inv.TillingRecipesPage_Reference = inv.CraftingPage3Ref = UI("Tilling Recipes", menu.transform);
+            inv.WildRootSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Wild Root Seeds");
+            inv.RootedSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Rooted Seeds");
+            inv.LeafySeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Leafy Seeds");
+            inv.PlumpSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Plump Seeds");
+            inv.FibrousSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Fibrous Seeds");
+
+            var scroller = UI("Crafting Scrollbar", menu.transform, typeof(Image), typeof(Scrollbar), typeof(CustomScroll));
+            UI("Handle", scroller.transform, typeof(Image));
+            scroller.GetComponent<CustomScroll>().ScrollbarRef = scroller.GetComponent<Scrollbar>();
+            inv.CraftingVerticalScrollbarRef = scroller;
+            inv.CraftingScrollRectRef = UI("Crafting Scroll", menu.transform, typeof(ScrollRect)).GetComponent<ScrollRect>();
+
+            var selected = UI("Selected Recipe", menu.transform);
+            inv.HighlightedCraftingObjectRef = selected;
+            UI("Picture", selected.transform, typeof(Image));
+            for (int i = 1; i <= 3; i++)
+            {
+                UI("Material " + i, selected.transform, typeof(Image));
+                UI("Material " + i + " Count", selected.transform, typeof(TextMeshPro));
+            }
+            var craft = UI("Craft", selected.transform, typeof(Image)).AddComponent<CraftingOnHover>();
+            craft.sprites = Sprites("Craft", 1);
+            craft.isCraftingButton = true;
+            craft.isCraftingSelectionButton = false;
+
+            var info = UI("Crafting Information", canvas);
+            inv.craftingInformationTextReference = info;
+            for (int i = 0; i < 5; i++) UI("Line " + i, info.transform, typeof(TextMeshPro));
+            menu.SetActive(false);
+        }
+
+        static GameObject Recipe(GameObject page, string item)
+        {
+            var recipe = UI(item, page.transform, typeof(Image));
+            var hover = recipe.AddComponent<CraftingOnHover>();
+            hover.craftingItem = item;
+            hover.sprites = Sprites(item, 1);
+            return recipe;
+        }
+
+        static void Fill(System.Collections.Generic.List<string> list, params string[] names)
+        {
+            foreach (var name in names) if (!list.Contains(name)) list.Add(name);
         }
 
         static GameObject RangeButton(Transform parent, string name, HoveringInformation.TextTypes type)

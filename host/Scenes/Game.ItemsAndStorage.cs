@@ -56,6 +56,15 @@ namespace Host
 
             Crafting(inv, canvas.transform);
 
+            // The player's animation state, which the scene saves as standing on the ground (no code sets it; the
+            // inventory, bins and menus open only then).
+            var sprite = inv.playerReference.transform.Find("Sprite");
+            var animation = inv.playerReference.GetComponentInChildren<CharAnimation>(true) ?? sprite.gameObject.AddComponent<CharAnimation>();
+            animation.onGround = true;
+            // The player's character controller, whose jump and gravity the card bonuses reset on every quest count.
+            if (inv.playerReference.GetComponent<KinematicCharacterController.Examples.ExampleCharacterController>() == null)
+                inv.playerReference.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
+
             // The item lists that the scene holds and no code fills: the tools the game hands out and the
             // materials its crafting recipes ask for (the item art and dictionary are made from these lists).
             Fill(inv.Collectionist_ListOf_Tools, "Pickaxe", "Axe", "Hoe", "Scythe", "Watering Can", "Fishing Rod", "Brush", "Milker", "Magnifying Glass", "Torch",
@@ -81,7 +90,7 @@ namespace Host
 
         /// <summary>
         /// The crafting menu: its three recipe pages (mining, scythe, tilling; the tilling page holds the seed
-        /// recipes), the scroller, the selected recipe's panel (its picture, three materials with their counts, and
+        /// recipes) and their tab buttons, the scroller, the selected recipe's panel (its picture, three materials with their counts, and
         /// the craft button as child 7) and the materials' information box. The Inventory object's first child is
         /// the one the material count reads.
         /// </summary>
@@ -98,6 +107,12 @@ namespace Host
             inv.LeafySeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Leafy Seeds");
             inv.PlumpSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Plump Seeds");
             inv.FibrousSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Fibrous Seeds");
+            var tabs = new[] { "Mining Tab", "Scythe Tab", "Tilling Tab" };
+            for (int i = 0; i < tabs.Length; i++)
+            {
+                int tab = i;
+                UI(tabs[i], menu.transform, typeof(Image), typeof(Button)).GetComponent<Button>().onClick.AddListener(() => inv.ClickedOnCraftingMenuTab(tab));
+            }
 
             var scroller = UI("Crafting Scrollbar", menu.transform, typeof(Image), typeof(Scrollbar), typeof(CustomScroll));
             UI("Handle", scroller.transform, typeof(Image));

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class ItemsAndStorageTests
+    {
+        const string Creation = "Title Canvas/Character Creation/";
+        // Screen points of the slots (Inventory Canvas): hotbar slot i, shipping bin / fridge / storage shed slot i.
+        static string Hotbar(int i) => "mouse " + (660 + 60 * i) + " 60";
+        static string Bin(int i) => "mouse " + (30 + 60 * i) + " 940";
+        static string Fridge(int i) => "mouse " + (700 + 60 * i) + " 940";
+        static string Shed(int i) => "mouse " + (1260 + 60 * i) + " 940";
+
+        /// <summary>
+        /// Runs the start as Run.Script does (title, character creation, New Game, then the given lines), with steps
+        /// between the lines where the farm is not reachable yet: a step does what the farm's object would (a pickup
+        /// hands its item to the inventory, a bin's trigger shows its open button).
+        /// </summary>
+        static (Inventory inv, string output) Play(params object[] steps)
+        {
+            var start = new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Dale",
+                "mouse " + Creation + "New Game", "click", "wait 3" };
+            var output = new StringWriter();
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", Guid.NewGuid().ToString("N"));
+            new Host.Game(folder, output).Run(new Steps(start.Concat(steps)));
+            return (UnityEngine.Object.FindObjectOfType<Inventory>(), output.ToString());
+        }
+
+        sealed class Steps : TextReader
+        {
+            readonly Queue<object> queue;
+            public Steps(IEnumerable<object> steps) { queue = new Queue<object>(steps); }
+            public override string ReadLine()
+            {
+                while (queue.Count > 0 && queue.Peek() is Action step) { queue.Dequeue(); step(); }
+                return queue.Count > 0 ? (string)queue.Dequeue() : null;
+            }
+        }
+
+        static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
+        /// <summary>What a picked-up item does on reaching the player (suctionPickup).</summary>
+        static Action Pickup(string item, int amount) => () => Inv.AddItemToInventory(item, amount, "", 0, 0, 0, 0, 0, "", 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 0, false, true, 0, false, 1);
+        /// <summary>What a bin's, shed's or fridge's trigger does when the player walks up to it (ShippingBinDetection).</summary>
+        static Action StandBy(Func<Inventory, GameObject> button) => () => button(Inv).SetActive(true);
+
+        static string[] Items(GameObject slots) => Enumerable.Range(0, slots.transform.childCount)
+            .Select(i => slots.transform.GetChild(i).GetComponentInChildren<ItemData>())
+            .Select(d => d == null ? "" : d.itemName + " x" + d.stackAmt).ToArray();
+
+        [Fact]
+        public void PickupsStackThenCtrlClickSplitsTheStackAndAClickPlacesTheHalf()
+        {
+            var (inv, output) = Play(Pickup("Turnip", 5), Pickup("Turnip", 3),
+                Hotbar(0), "press LeftControl", "click", "release LeftControl", Hotbar(2), "click", "frames 2");
+            var slots = Items(inv.referenceTo_InventorySlots);
+            Assert.Equal(new[] { "Turnip x4", "", "Turnip x4" }, slots.Take(3));
+            Assert.False(inv.itemIsPickedUp);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
+        public void StacksStopAtNinetyNineAndUnknownItemsAreNotAdded()
+        {
+            var (inv, _) = Play(Pickup("Potato", 120), Pickup("Moon Pebble", 1));
+            var slots = Items(inv.referenceTo_InventorySlots);
+            Assert.Equal(new[] { "Potato x99", "Potato x21" }, slots.Where(s => s != ""));
+        }
+
+        [Fact]
+        public void ClickingAStackOntoTheSameItemMergesThemAndADifferentItemSwaps()
+        {
+            var (inv, _) = Play(Pickup("Turnip", 5), Pickup("Potato", 2), Pickup("Turnip", 99),
+                Hotbar(0), "click", Hotbar(2), "click", "frames 2", Hotbar(1), "click", Hotbar(0), "click", "frames 2");
+            // The third pickup fills slot 0 to 99 and leaves 5 in slot 2. 99 onto those 5: the slot fills to 99, 5 stay
+            // in hand; 5 turnips onto the potatoes swap them; the potatoes go to the empty slot 0.
+            Assert.Equal(new[] { "Potato x2", "Turnip x5", "Turnip x99" }, Items(inv.referenceTo_InventorySlots).Take(3));
+            Assert.False(inv.itemIsPickedUp);
+        }
+
+        [Fact]
+        public void ShippedItemsShowTheirTotalAndArePaidAtTheEndOfTheDay()
+        {
+            var (inv, output) = Play(Pickup("Turnip", 8), Pickup("Potato", 20), StandBy(i => i.InRangeOfShippingBinGUIRef),
+                "mouse Inventory Canvas/Open Shipping Bin", "click", "frames 2",
+                Hotbar(0), "click", Bin(0), "click", Hotbar(1), "click", Bin(1), "click", "frames 2", "screen",
+                (Action)(() => Inv.SellTheShippingBinContents(true, true)), "frames 2");
+            Assert.True(inv.ShippingBinInventoryRef.activeSelf);
+            var total = inv.totalShippingBinValue;
+            Assert.True(total > 0);
+            Assert.Contains("Inventory Canvas/Shipping Bin Inventory/Total Value: " + total, output);
+            Assert.Equal(total, inv.playerReference.GetComponent<playerStats>().money);
+            Assert.All(Items(inv.ShippingBin_InventorySlotsRef), s => Assert.Equal("", s));
+            Assert.All(Items(inv.referenceTo_InventorySlots), s => Assert.Equal("", s));
+        }
+
+        [Fact]
+        public void TheStorageShedKeepsWhatIsPutInIt()
+        {
+            var (inv, _) = Play(Pickup("Potato", 20), StandBy(i => i.InRangeOfStorageBinGUIRef),
+                "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", Hotbar(0), "click", Shed(0), "click", "frames 2");
+            Assert.True(inv.StorageBinInventoryRef.activeSelf);
+            Assert.Equal("Potato x20", Items(inv.StorageBin_InventorySlotsRef)[0]);
+            Assert.Equal("", Items(inv.referenceTo_InventorySlots)[0]);
+        }
+
+        [Fact]
+        public void TheFridgeTakesFoodAndRefusesAnAxe()
+        {
+            var (inv, _) = Play(Pickup("Axe", 1), Pickup("Turnip", 4), StandBy(i => i.InRangeOfFridgeGUIRef),
+                "mouse Inventory Canvas/Open Fridge", "click", "frames 2",
+                Hotbar(0), "click", Fridge(0), "click", "frames 2", Hotbar(0), "click", "frames 2",
+                Hotbar(1), "click", Fridge(1), "click", "frames 2");
+            Assert.True(inv.FridgeInventoryRef.activeSelf);
+            Assert.Equal(new[] { "Turnip x4" }, Items(inv.Fridge_InventorySlotsRef).Where(s => s != ""));
+            Assert.Equal(new[] { "Axe x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.False(inv.itemIsPickedUp);
+        }
+
+        [Fact]
+        public void CraftingRootedSeedsTakesThreeWildRootSeeds()
+        {
+            var (inv, _) = Play(Pickup("Wild Root Seeds", 5),
+                (Action)(() => Inv.RootedSeeds_CraftingMenu_Reference.GetComponent<CraftingOnHover>().SetAsDefaultSprite()),
+                (Action)(() => Inv.openCloseCraftingMenu(false)),
+                "mouse Inventory Canvas/Crafting Menu/Tilling Tab", "click",
+                "mouse Inventory Canvas/Crafting Menu/Tilling Recipes/Rooted Seeds", "click",
+                "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2");
+            var items = Items(inv.referenceTo_InventorySlots).Where(s => s != "");
+            Assert.Equal(new[] { "Wild Root Seeds x2", "Rooted Seeds x1" }, items);
+        }
+
+        [Fact]
+        public void CraftingCountsMaterialsInTheStorageShedButRefusesWithoutEnough()
+        {
+            var (inv, _) = Play(Pickup("Wild Root Seeds", 2),
+                (Action)(() => { Inv.AddingItemToInventoryVariation = 3; Inv.AddItemToInventory("Wild Root Seeds", 1); }),
+                (Action)(() => Inv.RootedSeeds_CraftingMenu_Reference.GetComponent<CraftingOnHover>().SetAsDefaultSprite()),
+                (Action)(() => Inv.openCloseCraftingMenu(false)),
+                "mouse Inventory Canvas/Crafting Menu/Tilling Tab", "click",
+                "mouse Inventory Canvas/Crafting Menu/Tilling Recipes/Rooted Seeds", "click",
+                "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2",
+                "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2");
+            Assert.Equal(new[] { "Rooted Seeds x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.All(Items(inv.StorageBin_InventorySlotsRef), s => Assert.Equal("", s));
+        }
+    }
+}

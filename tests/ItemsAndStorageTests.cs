@@ -110,6 +110,26 @@ namespace Tests
         }
 
         [Fact]
+        public void TheUpgradedShedShowsSixTabsAndKeepsItemsInTheOneOpen()
+        {
+            var (inv, _) = Play(Pickup("Potato", 20), (Action)(() => Inv.PlayerStorageShedTierLevel = 2), StandBy(i => i.InRangeOfStorageBinGUIRef),
+                "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", "mouse Inventory Canvas/Storage Bin Inventory/Tab Buttons/Tab 2", "click", "frames 2",
+                Hotbar(0), "click", Shed(0), "click", "frames 2");
+            Assert.True(inv.StorageBin_TabButtonsRef.activeSelf);
+            Assert.False(inv.StorageBin_InventorySlotsRef.activeSelf);
+            Assert.Equal("Potato x20", Items(inv.StorageBin_InventorySlotsRef_Tab2)[0]);
+            Assert.All(Items(inv.StorageBin_InventorySlotsRef), s => Assert.Equal("", s));
+        }
+
+        [Fact]
+        public void WhatAFullInventoryCannotHoldGoesToTheStorageShed()
+        {
+            var (inv, _) = Play((Action)(() => Pickup("Potato", Inv.referenceTo_InventorySlots.transform.childCount * 99 + 5)()));
+            Assert.All(Items(inv.referenceTo_InventorySlots), s => Assert.Equal("Potato x99", s));
+            Assert.Equal(new[] { "Potato x5" }, Items(inv.StorageBin_InventorySlotsRef).Where(s => s != ""));
+        }
+
+        [Fact]
         public void TheFridgeTakesFoodAndRefusesAnAxe()
         {
             var (inv, _) = Play(Pickup("Axe", 1), Pickup("Turnip", 4), StandBy(i => i.InRangeOfFridgeGUIRef),

@@ -43,7 +43,11 @@ namespace Host
             inv.StorageBin_InventorySlotsRef_Tab6 = tabs[5];
             for (int i = 1; i < 6; i++) tabs[i].SetActive(false);
             inv.StorageBin_TabButtonsRef = UI("Tab Buttons", inv.StorageBinInventoryRef.transform);
-            for (int i = 0; i < 6; i++) UI("Tab " + (i + 1), inv.StorageBin_TabButtonsRef.transform, typeof(Image), typeof(Button));
+            for (int i = 0; i < 6; i++)
+            {
+                int tab = i + 1;
+                UI("Tab " + tab, inv.StorageBin_TabButtonsRef.transform, typeof(Image), typeof(Button)).GetComponent<Button>().onClick.AddListener(() => inv.OpenStorageBinTab(tab));
+            }
             inv.StorageBinInventoryRef.SetActive(false);
 
             // The game's input reader, which the inventory asks each frame for the quick-ship key.

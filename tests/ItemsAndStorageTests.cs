@@ -25,7 +25,7 @@ namespace Tests
         {
             var start = new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
                 "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Dale",
-                "mouse " + Creation + "New Game", "click", "wait 3" };
+                "mouse " + Creation + "New Game", "click", "wait 6" };
             var output = new StringWriter();
             var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", Guid.NewGuid().ToString("N"));
             new Host.Game(folder, output).Run(new Steps(start.Concat(steps)));
@@ -57,9 +57,9 @@ namespace Tests
         public void PickupsStackThenCtrlClickSplitsTheStackAndAClickPlacesTheHalf()
         {
             var (inv, output) = Play(Pickup("Turnip", 5), Pickup("Turnip", 3),
-                Hotbar(0), "press LeftControl", "click", "release LeftControl", Hotbar(2), "click", "frames 2");
+                Hotbar(1), "press LeftControl", "click", "release LeftControl", Hotbar(3), "click", "frames 2");
             var slots = Items(inv.referenceTo_InventorySlots);
-            Assert.Equal(new[] { "Turnip x4", "", "Turnip x4" }, slots.Take(3));
+            Assert.Equal(new[] { "Pickaxe x1", "Turnip x4", "", "Turnip x4" }, slots.Take(4));
             Assert.False(inv.itemIsPickedUp);
             Assert.DoesNotContain("Exception", output);
         }
@@ -69,44 +69,47 @@ namespace Tests
         {
             var (inv, _) = Play(Pickup("Potato", 120), Pickup("Moon Pebble", 1));
             var slots = Items(inv.referenceTo_InventorySlots);
-            Assert.Equal(new[] { "Potato x99", "Potato x21" }, slots.Where(s => s != ""));
+            Assert.Equal(new[] { "Pickaxe x1", "Potato x99", "Potato x21" }, slots.Where(s => s != ""));
         }
 
         [Fact]
         public void ClickingAStackOntoTheSameItemMergesThemAndADifferentItemSwaps()
         {
             var (inv, _) = Play(Pickup("Turnip", 5), Pickup("Potato", 2), Pickup("Turnip", 99),
-                Hotbar(0), "click", Hotbar(2), "click", "frames 2", Hotbar(1), "click", Hotbar(0), "click", "frames 2");
-            // The third pickup fills slot 0 to 99 and leaves 5 in slot 2. 99 onto those 5: the slot fills to 99, 5 stay
-            // in hand; 5 turnips onto the potatoes swap them; the potatoes go to the empty slot 0.
-            Assert.Equal(new[] { "Potato x2", "Turnip x5", "Turnip x99" }, Items(inv.referenceTo_InventorySlots).Take(3));
+                Hotbar(1), "click", Hotbar(3), "click", "frames 2", Hotbar(2), "click", Hotbar(1), "click", "frames 2");
+            // New Game's pickaxe is in slot 0. The third pickup fills slot 1 to 99 and leaves 5 in slot 3. 99 onto those 5:
+            // the slot fills to 99, 5 stay in hand; 5 turnips onto the potatoes swap them; the potatoes go to the empty slot 1.
+            Assert.Equal(new[] { "Potato x2", "Turnip x5", "Turnip x99" }, Items(inv.referenceTo_InventorySlots).Skip(1).Take(3));
             Assert.False(inv.itemIsPickedUp);
         }
 
         [Fact]
         public void ShippedItemsShowTheirTotalAndArePaidAtTheEndOfTheDay()
         {
+            int money = 0;
             var (inv, output) = Play(Pickup("Turnip", 8), Pickup("Potato", 20), StandBy(i => i.InRangeOfShippingBinGUIRef),
                 "mouse Inventory Canvas/Open Shipping Bin", "click", "frames 2",
-                Hotbar(0), "click", Bin(0), "click", Hotbar(1), "click", Bin(1), "click", "frames 2", "screen",
-                (Action)(() => Inv.SellTheShippingBinContents(true, true)), "frames 2");
+                Hotbar(1), "click", Bin(0), "click", Hotbar(2), "click", Bin(1), "click", "frames 2", "screen",
+                (Action)(() => { money = Inv.playerReference.GetComponent<playerStats>().money; Inv.SellTheShippingBinContents(true, true); }), "frames 2");
             Assert.True(inv.ShippingBinInventoryRef.activeSelf);
             var total = inv.totalShippingBinValue;
             Assert.True(total > 0);
             Assert.Contains("Inventory Canvas/Shipping Bin Inventory/Total Value: " + total, output);
-            Assert.Equal(total, inv.playerReference.GetComponent<playerStats>().money);
+            Assert.Equal(money + total, inv.playerReference.GetComponent<playerStats>().money);
             Assert.All(Items(inv.ShippingBin_InventorySlotsRef), s => Assert.Equal("", s));
-            Assert.All(Items(inv.referenceTo_InventorySlots), s => Assert.Equal("", s));
+            Assert.Equal(new[] { "Pickaxe x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
         }
 
         [Fact]
         public void TheStorageShedKeepsWhatIsPutInIt()
         {
             var (inv, _) = Play(Pickup("Potato", 20), StandBy(i => i.InRangeOfStorageBinGUIRef),
-                "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", Hotbar(0), "click", Shed(0), "click", "frames 2");
+                "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", Hotbar(1), "click", Shed(9), "click", "frames 2");
             Assert.True(inv.StorageBinInventoryRef.activeSelf);
-            Assert.Equal("Potato x20", Items(inv.StorageBin_InventorySlotsRef)[0]);
-            Assert.Equal("", Items(inv.referenceTo_InventorySlots)[0]);
+            // New Game stocks the shed's first nine slots (Dog Food x25 first).
+            var shed = Items(inv.StorageBin_InventorySlotsRef);
+            Assert.Equal(new[] { "Dog Food x25", "Potato x20" }, new[] { shed[0], shed[9] });
+            Assert.Equal("", Items(inv.referenceTo_InventorySlots)[1]);
         }
 
         [Fact]
@@ -114,31 +117,35 @@ namespace Tests
         {
             var (inv, _) = Play(Pickup("Potato", 20), (Action)(() => Inv.PlayerStorageShedTierLevel = 2), StandBy(i => i.InRangeOfStorageBinGUIRef),
                 "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", "mouse Inventory Canvas/Storage Bin Inventory/Tab Buttons/Tab 2", "click", "frames 2",
-                Hotbar(0), "click", Shed(0), "click", "frames 2");
+                Hotbar(1), "click", Shed(0), "click", "frames 2");
             Assert.True(inv.StorageBin_TabButtonsRef.activeSelf);
             Assert.False(inv.StorageBin_InventorySlotsRef.activeSelf);
             Assert.Equal("Potato x20", Items(inv.StorageBin_InventorySlotsRef_Tab2)[0]);
-            Assert.All(Items(inv.StorageBin_InventorySlotsRef), s => Assert.Equal("", s));
+            Assert.DoesNotContain("Potato x20", Items(inv.StorageBin_InventorySlotsRef));
         }
 
         [Fact]
         public void WhatAFullInventoryCannotHoldGoesToTheStorageShed()
         {
-            var (inv, _) = Play((Action)(() => Pickup("Potato", Inv.referenceTo_InventorySlots.transform.childCount * 99 + 5)()));
-            Assert.All(Items(inv.referenceTo_InventorySlots), s => Assert.Equal("Potato x99", s));
-            Assert.Equal(new[] { "Potato x5" }, Items(inv.StorageBin_InventorySlotsRef).Where(s => s != ""));
+            // The backpack's slots are shown while the inventory is open (the player's inventory key).
+            var (inv, _) = Play((Action)(() => Inv.CallKeyBinding_OpenInventory()), "frames 2",
+                (Action)(() => Pickup("Potato", (Inv.referenceTo_InventorySlots.transform.childCount - 1) * 99 + 5)()));
+            Assert.All(Items(inv.referenceTo_InventorySlots).Skip(1), s => Assert.Equal("Potato x99", s));
+            Assert.Equal(new[] { "Potato x5" }, Items(inv.StorageBin_InventorySlotsRef).Where(s => s.StartsWith("Potato")));
         }
 
         [Fact]
-        public void TheFridgeTakesFoodAndRefusesAnAxe()
+        public void TheFridgeTakesFoodAndRefusesAPickaxe()
         {
-            var (inv, _) = Play(Pickup("Axe", 1), Pickup("Turnip", 4), StandBy(i => i.InRangeOfFridgeGUIRef),
+            var (inv, _) = Play(Pickup("Turnip", 4), StandBy(i => i.InRangeOfFridgeGUIRef),
                 "mouse Inventory Canvas/Open Fridge", "click", "frames 2",
-                Hotbar(0), "click", Fridge(0), "click", "frames 2", Hotbar(0), "click", "frames 2",
+                Hotbar(0), "click", Fridge(1), "click", "frames 2", Hotbar(0), "click", "frames 2",
                 Hotbar(1), "click", Fridge(1), "click", "frames 2");
             Assert.True(inv.FridgeInventoryRef.activeSelf);
-            Assert.Equal(new[] { "Turnip x4" }, Items(inv.Fridge_InventorySlotsRef).Where(s => s != ""));
-            Assert.Equal(new[] { "Axe x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+            // New Game puts a soda in the fridge's first slot.
+            Assert.Equal(new[] { "Turnip x4" }, Items(inv.Fridge_InventorySlotsRef).Skip(1).Where(s => s != ""));
+            Assert.EndsWith("Soda x1", Items(inv.Fridge_InventorySlotsRef)[0]);
+            Assert.Equal(new[] { "Pickaxe x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
             Assert.False(inv.itemIsPickedUp);
         }
 
@@ -152,7 +159,7 @@ namespace Tests
                 "mouse Inventory Canvas/Crafting Menu/Tilling Recipes/Rooted Seeds", "click",
                 "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2");
             var items = Items(inv.referenceTo_InventorySlots).Where(s => s != "");
-            Assert.Equal(new[] { "Wild Root Seeds x2", "Rooted Seeds x1" }, items);
+            Assert.Equal(new[] { "Pickaxe x1", "Wild Root Seeds x2", "Rooted Seeds x1" }, items);
         }
 
         [Fact]
@@ -166,8 +173,8 @@ namespace Tests
                 "mouse Inventory Canvas/Crafting Menu/Tilling Recipes/Rooted Seeds", "click",
                 "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2",
                 "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2");
-            Assert.Equal(new[] { "Rooted Seeds x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
-            Assert.All(Items(inv.StorageBin_InventorySlotsRef), s => Assert.Equal("", s));
+            Assert.Equal(new[] { "Pickaxe x1", "Rooted Seeds x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.DoesNotContain(Items(inv.StorageBin_InventorySlotsRef), s => s.StartsWith("Wild Root Seeds"));
         }
     }
 }

@@ -69,13 +69,19 @@ namespace Host
             if (inv.playerReference.GetComponent<KinematicCharacterController.Examples.ExampleCharacterController>() == null)
                 inv.playerReference.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
 
-            // The item lists that the scene holds and no code fills: the tools the game hands out and the
+            // The item lists that the scene holds and no code fills: the tools the game hands out, the
             // materials its crafting recipes ask for (the item art and dictionary are made from these lists).
             Fill(inv.Collectionist_ListOf_Tools, "Pickaxe", "Axe", "Hoe", "Scythe", "Watering Can", "Fishing Rod", "Brush", "Milker", "Magnifying Glass", "Torch",
                 "Iron Pickaxe", "Iron Axe", "Iron Hoe", "Iron Scythe", "Iron Watering Can", "Orichalcum Pickaxe", "Orichalcum Axe", "Orichalcum Hoe", "Orichalcum Scythe", "Orichalcum Watering Can");
             Fill(inv.Collectionist_ListOf_MiscGather, "Plant Fibre", "Log", "Lumber", "Hardwood Log", "Hardwood Lumber");
             Fill(inv.Collectionist_ListOf_Mining, "Stone", "Coal", "Sandstone", "Pumice", "Quartz", "Garnet", "Opal", "Emerald", "Diamond");
             Fill(inv.Collectionist_ListOf_RefinedMining, "Copper Ingot", "Iron Ingot", "Gold Ingot", "Platinum Ingot", "Mythril Ingot", "Blocks");
+            // What a new game puts in the fridge and the storage shed.
+            Fill(inv.Collectionist_ListOf_MiscFood, "Soda", "Slime Soda");
+            Fill(inv.Collectionist_ListOf_AnimalRelated, "Dog Food", "Pet Treat");
+            Fill(inv.Collectionist_ListOf_CardPacks, "Quest Card Pack");
+            Fill(inv.Collectionist_ListOf_SoilRelated, "Quality Vermicompost", "Bag of Sand", "Bag of Clay", "Bag of Silt");
+            Fill(inv.Collectionist_ListOf_Bombs, "Spooky Bomb", "Ice Bomb", "Nuclear Bomb");
 
             // Prefabs: kept under an inactive holder; a copy made at the root is active as a prefab's copy is.
             var prefabs = new GameObject("Inventory Prefabs");

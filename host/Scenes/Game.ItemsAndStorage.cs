@@ -62,12 +62,7 @@ namespace Host
 
             // The player's animation state, which the scene saves as standing on the ground (no code sets it; the
             // inventory, bins and menus open only then).
-            var sprite = inv.playerReference.transform.Find("Sprite");
-            var animation = inv.playerReference.GetComponentInChildren<CharAnimation>(true) ?? sprite.gameObject.AddComponent<CharAnimation>();
-            animation.onGround = true;
-            // The player's character controller, whose jump and gravity the card bonuses reset on every quest count.
-            if (inv.playerReference.GetComponent<KinematicCharacterController.Examples.ExampleCharacterController>() == null)
-                inv.playerReference.AddComponent<KinematicCharacterController.Examples.ExampleCharacterController>();
+            inv.playerReference.GetComponentInChildren<CharAnimation>(true).onGround = true;
 
             // The item lists that the scene holds and no code fills: the tools the game hands out, the
             // materials its crafting recipes ask for (the item art and dictionary are made from these lists).

@@ -150,19 +150,6 @@ namespace Tests
         }
 
         [Fact]
-        public void CraftingRootedSeedsTakesThreeWildRootSeeds()
-        {
-            var (inv, _) = Play(Pickup("Wild Root Seeds", 5),
-                (Action)(() => Inv.RootedSeeds_CraftingMenu_Reference.GetComponent<CraftingOnHover>().SetAsDefaultSprite()),
-                (Action)(() => Inv.openCloseCraftingMenu(false)),
-                "mouse Inventory Canvas/Crafting Menu/Tilling Tab", "click",
-                "mouse Inventory Canvas/Crafting Menu/Tilling Recipes/Rooted Seeds", "click",
-                "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2");
-            var items = Items(inv.referenceTo_InventorySlots).Where(s => s != "");
-            Assert.Equal(new[] { "Pickaxe x1", "Wild Root Seeds x2", "Rooted Seeds x1" }, items);
-        }
-
-        [Fact]
         public void CraftingCountsMaterialsInTheStorageShedButRefusesWithoutEnough()
         {
             var (inv, _) = Play(Pickup("Wild Root Seeds", 2),

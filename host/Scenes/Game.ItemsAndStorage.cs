@@ -1,0 +1,190 @@
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// The inventory's canvas: the 11 hotbar slots (the backpack's slots are made by the game from the slot prefab),
+        /// the holder of the item on the pointer, and the shipping bin's, fridge's and storage shed's panels with their
+        /// slots; the item and slot prefabs that the game instantiates. The slots stay active when the menus hide the
+        /// inventory and the bins close: the game counts, takes from and sells what they hold (GetComponentInChildren).
+        /// </summary>
+        static partial void ItemsAndStorage(Inventory inv)
+        {
+            var canvas = Canvas("Inventory Canvas");
+            var scalable = UI("Inventory", canvas.transform);
+            inv.referenceTo_ScalableInventory = scalable;
+            inv.referenceTo_InventoryParent = scalable;
+            inv.referenceTo_InventorySlots = Slots(UI("Inventory Slots", canvas.transform), "Inventory Slot - Hotbar", 11, -300, -480);
+            inv.referenceTo_PickedUpInventoryHolder = UI("Picked Up Item", canvas.transform);
+            inv.InventoryItemHoldingGameObject = UI("Item Holding", canvas.transform);
+            // The hovered item's information box, kept beside the pointer by its parent's rectangle.
+            inv.informationText2 = UI("Information Text", UI("Information", canvas.transform).transform, typeof(TextMeshPro));
+
+            inv.ShippingBinInventoryRef = UI("Shipping Bin Inventory", canvas.transform);
+            inv.ShippingBin_InventorySlotsRef = Slots(UI("Shipping Bin Slots", canvas.transform), "Inventory Slot - Shipping Bin", 33, -930, 400);
+            inv.ShippingBinTotalValueText = Label("Total Value", inv.ShippingBinInventoryRef.transform, "0");
+            inv.ShippingBinInventoryRef.SetActive(false);
+
+            inv.FridgeInventoryRef = UI("Fridge Inventory", canvas.transform);
+            inv.Fridge_InventorySlotsRef = Slots(UI("Fridge Slots", canvas.transform), "Inventory Slot - Fridge", 33, -260, 400);
+            inv.FridgeInventoryRef.SetActive(false);
+
+            inv.StorageBinInventoryRef = UI("Storage Bin Inventory", canvas.transform);
+            var tabs = new GameObject[6];
+            for (int i = 0; i < 6; i++)
+                tabs[i] = Slots(UI("Storage Bin Slots " + (i + 1), canvas.transform), "Inventory Slot - Storage Bin", 33, 300, 400);
+            inv.StorageBin_InventorySlotsRef = tabs[0];
+            inv.StorageBin_InventorySlotsRef_Tab2 = tabs[1]; inv.StorageBin_InventorySlotsRef_Tab3 = tabs[2];
+            inv.StorageBin_InventorySlotsRef_Tab4 = tabs[3]; inv.StorageBin_InventorySlotsRef_Tab5 = tabs[4];
+            inv.StorageBin_InventorySlotsRef_Tab6 = tabs[5];
+            for (int i = 1; i < 6; i++) tabs[i].SetActive(false);
+            inv.StorageBin_TabButtonsRef = UI("Tab Buttons", inv.StorageBinInventoryRef.transform);
+            for (int i = 0; i < 6; i++)
+            {
+                int tab = i + 1;
+                UI("Tab " + tab, inv.StorageBin_TabButtonsRef.transform, typeof(Image), typeof(Button)).GetComponent<Button>().onClick.AddListener(() => inv.OpenStorageBinTab(tab));
+            }
+            inv.StorageBinInventoryRef.SetActive(false);
+
+            // The game's input reader, which the inventory asks each frame for the quick-ship key.
+            new GameObject("Input").AddComponent<NewInputSecondAttempt>();
+
+            // The buttons shown while the player stands by a bin, shed or fridge.
+            inv.InRangeOfShippingBinGUIRef = RangeButton(canvas.transform, "Open Shipping Bin", HoveringInformation.TextTypes.OpenShippingBin);
+            inv.InRangeOfStorageBinGUIRef = RangeButton(canvas.transform, "Open Storage Bin", HoveringInformation.TextTypes.OpenStorageBin);
+            inv.InRangeOfFridgeGUIRef = RangeButton(canvas.transform, "Open Fridge", HoveringInformation.TextTypes.OpenFridge);
+
+            Crafting(inv, canvas.transform);
+
+            // The player's animation state, which the scene saves as standing on the ground (no code sets it; the
+            // inventory, bins and menus open only then).
+            inv.playerReference.GetComponentInChildren<CharAnimation>(true).onGround = true;
+
+            // The item lists that the scene holds and no code fills: the tools the game hands out, the
+            // materials its crafting recipes ask for (the item art and dictionary are made from these lists).
+            Fill(inv.Collectionist_ListOf_Tools, "Pickaxe", "Axe", "Hoe", "Scythe", "Watering Can", "Fishing Rod", "Brush", "Milker", "Magnifying Glass", "Torch",
+                "Iron Pickaxe", "Iron Axe", "Iron Hoe", "Iron Scythe", "Iron Watering Can", "Orichalcum Pickaxe", "Orichalcum Axe", "Orichalcum Hoe", "Orichalcum Scythe", "Orichalcum Watering Can");
+            Fill(inv.Collectionist_ListOf_MiscGather, "Plant Fibre", "Log", "Lumber", "Hardwood Log", "Hardwood Lumber");
+            Fill(inv.Collectionist_ListOf_Mining, "Stone", "Coal", "Sandstone", "Pumice", "Quartz", "Garnet", "Opal", "Emerald", "Diamond");
+            Fill(inv.Collectionist_ListOf_RefinedMining, "Copper Ingot", "Iron Ingot", "Gold Ingot", "Platinum Ingot", "Mythril Ingot", "Blocks");
+            // What a new game puts in the fridge and the storage shed.
+            Fill(inv.Collectionist_ListOf_MiscFood, "Soda", "Slime Soda");
+            Fill(inv.Collectionist_ListOf_AnimalRelated, "Dog Food", "Pet Treat");
+            Fill(inv.Collectionist_ListOf_CardPacks, "Quest Card Pack");
+            Fill(inv.Collectionist_ListOf_SoilRelated, "Quality Vermicompost", "Bag of Sand", "Bag of Clay", "Bag of Silt");
+            Fill(inv.Collectionist_ListOf_Bombs, "Spooky Bomb", "Ice Bomb", "Nuclear Bomb");
+
+            // Prefabs: kept under an inactive holder; a copy made at the root is active as a prefab's copy is.
+            var prefabs = new GameObject("Inventory Prefabs");
+            prefabs.SetActive(false);
+            var item = UI("Inventory Item", prefabs.transform, typeof(Image), typeof(Canvas), typeof(ItemData));
+            UI("Stack Amount", item.transform, typeof(Canvas), typeof(TextMeshProUGUI));
+            UI("Bar Back", item.transform, typeof(Image));
+            UI("Bar", item.transform, typeof(Image));
+            // An item lets the pointer through to its slot, which takes the clicks.
+            foreach (var g in item.GetComponentsInChildren<Graphic>(true)) g.raycastTarget = false;
+            inv.inventoryItem = item;
+            inv.referenceTo_InstantiatableInventoryBackpackSlot = UI("Inventory Slot", prefabs.transform, typeof(Image), typeof(InventorySlot));
+            inv.BackpackInventorySlotStartingPositionReference = UI("Backpack Start", scalable.transform);
+            inv.BackpackBG_ForUpgrades_Sprites = Sprites("Backpack Level", 4);
+        }
+
+        /// <summary>
+        /// The crafting menu: its three recipe pages (mining, scythe, tilling; the tilling page holds the seed
+        /// recipes) and their tab buttons, the scroller, the selected recipe's panel (its picture, three materials with their counts, and
+        /// the craft button as child 7) and the materials' information box. The Inventory object's first child is
+        /// the one the material count reads.
+        /// </summary>
+        static void Crafting(Inventory inv, Transform canvas)
+        {
+            new GameObject("Crafting Reference").transform.SetParent(inv.transform, false);
+            var menu = UI("Crafting Menu", canvas);
+            inv.craftingMenuReference = menu;
+            inv.MiningRecipesPage_Reference = inv.CraftingPage1Ref = UI("Mining Recipes", menu.transform);
+            inv.ScytheRecipesPage_Reference = inv.CraftingPage2Ref = UI("Scythe Recipes", menu.transform);
+            inv.TillingRecipesPage_Reference = inv.CraftingPage3Ref = UI("Tilling Recipes", menu.transform);
+            inv.WildRootSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Wild Root Seeds");
+            inv.RootedSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Rooted Seeds");
+            inv.LeafySeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Leafy Seeds");
+            inv.PlumpSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Plump Seeds");
+            inv.FibrousSeeds_CraftingMenu_Reference = Recipe(inv.TillingRecipesPage_Reference, "Fibrous Seeds");
+            var tabs = new[] { "Mining Tab", "Scythe Tab", "Tilling Tab" };
+            for (int i = 0; i < tabs.Length; i++)
+            {
+                int tab = i;
+                UI(tabs[i], menu.transform, typeof(Image), typeof(Button)).GetComponent<Button>().onClick.AddListener(() => inv.ClickedOnCraftingMenuTab(tab));
+            }
+
+            var scroller = UI("Crafting Scrollbar", menu.transform, typeof(Image), typeof(Scrollbar), typeof(CustomScroll));
+            UI("Handle", scroller.transform, typeof(Image));
+            scroller.GetComponent<CustomScroll>().ScrollbarRef = scroller.GetComponent<Scrollbar>();
+            inv.CraftingVerticalScrollbarRef = scroller;
+            inv.CraftingScrollRectRef = UI("Crafting Scroll", menu.transform, typeof(ScrollRect)).GetComponent<ScrollRect>();
+
+            var selected = UI("Selected Recipe", menu.transform);
+            inv.HighlightedCraftingObjectRef = selected;
+            UI("Picture", selected.transform, typeof(Image));
+            for (int i = 1; i <= 3; i++)
+            {
+                UI("Material " + i, selected.transform, typeof(Image));
+                UI("Material " + i + " Count", selected.transform, typeof(TextMeshPro));
+            }
+            var craft = UI("Craft", selected.transform, typeof(Image)).AddComponent<CraftingOnHover>();
+            craft.sprites = Sprites("Craft", 1);
+            craft.isCraftingButton = true;
+            craft.isCraftingSelectionButton = false;
+
+            var info = UI("Crafting Information", canvas);
+            inv.craftingInformationTextReference = info;
+            for (int i = 0; i < 5; i++) UI("Line " + i, info.transform, typeof(TextMeshPro));
+            menu.SetActive(false);
+        }
+
+        static GameObject Recipe(GameObject page, string item)
+        {
+            var recipe = UI(item, page.transform, typeof(Image));
+            var hover = recipe.AddComponent<CraftingOnHover>();
+            hover.craftingItem = item;
+            hover.sprites = Sprites(item, 1);
+            return recipe;
+        }
+
+        static void Fill(System.Collections.Generic.List<string> list, params string[] names)
+        {
+            foreach (var name in names) if (!list.Contains(name)) list.Add(name);
+        }
+
+        static GameObject RangeButton(Transform parent, string name, HoveringInformation.TextTypes type)
+        {
+            var button = UI(name, parent, typeof(Image));
+            button.transform.localPosition = new Vector3(0, -380, 0);
+            button.SetActive(false);
+            button.AddComponent<HoveringInformation>().TextType = type;
+            return button;
+        }
+
+        static Sprite[] Sprites(string name, int n)
+        {
+            var sprites = new Sprite[n];
+            for (int i = 0; i < n; i++) sprites[i] = (Sprite)UnityEngine.StandIn.Placeholder.Make(typeof(Sprite), name + " " + i);
+            return sprites;
+        }
+
+        /// <summary>N slots in rows of 11, 60 pixels apart, the first row at the holder's place (from the canvas's middle); each 50 pixels square.</summary>
+        static GameObject Slots(GameObject holder, string name, int n, float x, float y)
+        {
+            holder.transform.localPosition = new Vector3(x, y, 0);
+            for (int i = 0; i < n; i++)
+            {
+                var slot = UI(name, holder.transform, typeof(Image), typeof(InventorySlot));
+                ((RectTransform)slot.transform).sizeDelta = new Vector2(50, 50);
+                slot.transform.localPosition = new Vector3(60 * (i % 11), -60 * (i / 11), 0);
+            }
+            return holder;
+        }
+    }
+}

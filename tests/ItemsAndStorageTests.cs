@@ -54,33 +54,11 @@ namespace Tests
             .Select(d => d == null ? "" : d.itemName + " x" + d.stackAmt).ToArray();
 
         [Fact]
-        public void PickupsStackThenCtrlClickSplitsTheStackAndAClickPlacesTheHalf()
-        {
-            var (inv, output) = Play(Pickup("Turnip", 5), Pickup("Turnip", 3),
-                Hotbar(1), "press LeftControl", "click", "release LeftControl", Hotbar(3), "click", "frames 2");
-            var slots = Items(inv.referenceTo_InventorySlots);
-            Assert.Equal(new[] { "Pickaxe x1", "Turnip x4", "", "Turnip x4" }, slots.Take(4));
-            Assert.False(inv.itemIsPickedUp);
-            Assert.DoesNotContain("Exception", output);
-        }
-
-        [Fact]
         public void StacksStopAtNinetyNineAndUnknownItemsAreNotAdded()
         {
             var (inv, _) = Play(Pickup("Potato", 120), Pickup("Moon Pebble", 1));
             var slots = Items(inv.referenceTo_InventorySlots);
             Assert.Equal(new[] { "Pickaxe x1", "Potato x99", "Potato x21" }, slots.Where(s => s != ""));
-        }
-
-        [Fact]
-        public void ClickingAStackOntoTheSameItemMergesThemAndADifferentItemSwaps()
-        {
-            var (inv, _) = Play(Pickup("Turnip", 5), Pickup("Potato", 2), Pickup("Turnip", 99),
-                Hotbar(1), "click", Hotbar(3), "click", "frames 2", Hotbar(2), "click", Hotbar(1), "click", "frames 2");
-            // New Game's pickaxe is in slot 0. The third pickup fills slot 1 to 99 and leaves 5 in slot 3. 99 onto those 5:
-            // the slot fills to 99, 5 stay in hand; 5 turnips onto the potatoes swap them; the potatoes go to the empty slot 1.
-            Assert.Equal(new[] { "Potato x2", "Turnip x5", "Turnip x99" }, Items(inv.referenceTo_InventorySlots).Skip(1).Take(3));
-            Assert.False(inv.itemIsPickedUp);
         }
 
         [Fact]

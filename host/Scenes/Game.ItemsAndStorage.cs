@@ -50,9 +50,6 @@ namespace Host
             }
             inv.StorageBinInventoryRef.SetActive(false);
 
-            // The game's input reader, which the inventory asks each frame for the quick-ship key.
-            new GameObject("Input").AddComponent<NewInputSecondAttempt>();
-
             // The buttons shown while the player stands by a bin, shed or fridge.
             inv.InRangeOfShippingBinGUIRef = RangeButton(canvas.transform, "Open Shipping Bin", HoveringInformation.TextTypes.OpenShippingBin);
             inv.InRangeOfStorageBinGUIRef = RangeButton(canvas.transform, "Open Storage Bin", HoveringInformation.TextTypes.OpenStorageBin);

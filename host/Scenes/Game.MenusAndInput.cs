@@ -113,7 +113,7 @@ namespace Host
             // Gamepad: the controller detector and the input reader with its button sprites.
             var input = new GameObject("Gamepad Input");
             input.AddComponent<ControllerDetector>();
-            var reader = input.AddComponent<NewInputSecondAttempt>();
+            var reader = Object.FindObjectOfType<NewInputSecondAttempt>(true);
             var pad = ScriptableObject.CreateInstance<ControllerSprite>();
             Set(pad, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select((ControllerKeyType[])System.Enum.GetValues(typeof(ControllerKeyType)),
                 k => new controllerKeySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));

@@ -27,6 +27,8 @@ namespace Host
             audio.AddComponent<AudioScript>();
 
             new GameObject("EventSystem").AddComponent<EventSystem>();
+            // The game's one input reader (NewInputSecondAttempt.inst): keys, mouse and gamepad as the game reads them.
+            new GameObject("Input").AddComponent<NewInputSecondAttempt>();
 
             // The player's character: the camera follows it as its child.
             var player = new GameObject("Character") { tag = "Player" };
@@ -57,7 +59,7 @@ namespace Host
 
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
-            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv); WorldInput(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -71,6 +73,7 @@ namespace Host
         static partial void CookingFishingAuctionCards(Inventory inv);
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
+        static partial void WorldInput(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

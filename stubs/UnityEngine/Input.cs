@@ -68,6 +68,8 @@ namespace UnityEngine
             ["Jump"] = (new[] { KeyCode.Space }, new KeyCode[0]),
             ["Submit"] = (new[] { KeyCode.Return, KeyCode.KeypadEnter, KeyCode.JoystickButton0 }, new KeyCode[0]),
             ["Cancel"] = (new[] { KeyCode.Escape, KeyCode.JoystickButton1 }, new KeyCode[0]),
+            // The game's own axis: its tools' special ability, shown as "Left Alt for Tool Special".
+            ["Tool Special"] = (new[] { KeyCode.LeftAlt }, new KeyCode[0]),
         };
         static (KeyCode[] pos, KeyCode[] neg) Axis(string name) =>
             axes.TryGetValue(name, out var a) ? a : throw new ArgumentException("Input Axis " + name + " is not setup.");

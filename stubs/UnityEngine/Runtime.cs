@@ -379,8 +379,8 @@ namespace UnityEngine.StandIn
         public static void Reset() { prefabs.Clear(); PlayerPrefs.Forget(); }
 
         /// <summary>
-        /// Marks an object that the start builds as the code reaches it: a stand-in component that the code asks it
-        /// for is added then, and a child that the code asks for by index or name is made then (itself built so).
+        /// Marks an object that the start builds as the code reaches it: a stand-in component (never a game script) that
+        /// the code asks it for is added then, and a child that the code asks for by index or name is made then (itself built so).
         /// </summary>
         public static void BuildWhenReached(GameObject go) => go.builtWhenReached = true;
         /// <summary>What the start gives a game script made when reached, before it wakes (its scene references).</summary>
@@ -399,6 +399,9 @@ namespace UnityEngine.StandIn
             if (concrete.TryGetValue(type, out var c)) type = c;
             if (type == typeof(RectTransform)) return go.AddComponent(type);
             if (type.IsAbstract || type.IsInterface || typeof(Transform).IsAssignableFrom(type)) return null;
+            // Only the engine's own parts (renderers, colliders, UI, texts, the packages' parts); a game script is
+            // only where the scene or the prefab puts it.
+            if (type.Assembly != typeof(GameObject).Assembly) return null;
             if (typeof(UI.Graphic).IsAssignableFrom(type) && !(go.transform is RectTransform)) go.AddComponent(typeof(RectTransform));
             return go.AddComponent(type, Prepare);
         }

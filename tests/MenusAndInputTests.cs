@@ -38,7 +38,9 @@ namespace Tests
         {
             var run = Run.Script(Then(OpenSettings,
                 "mouse " + Settings + "Key Bindings/Inventory/Rebind", "click", "wait 0.5", "tap K", "wait 0.5",
-                "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5", "screen"));
+                "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5",
+                // Escape also closes the settings menu: opened again, it shows the keys.
+                "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1", "screen"));
             Assert.Contains(Settings + "Key Bindings/Inventory/Key: K", run.Output);
             Assert.Contains(Settings + "Key Bindings/Map/Key: M", run.Output);
         }

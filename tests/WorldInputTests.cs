@@ -16,6 +16,40 @@ namespace Tests
         static Run Play(params string[] lines) => Run.Script(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(NewGame, lines)));
         static Inventory Inv => Object.FindObjectOfType<Inventory>();
 
+        /// <summary>The start run with input lines, reading the game's state where a line is a reading.</summary>
+        static string PlayReading(params object[] items)
+        {
+            var output = new System.IO.StringWriter();
+            var all = new System.Collections.Generic.Queue<object>(System.Linq.Enumerable.Concat(NewGame, items));
+            new Host.Game(new Run().DataFolder, output).Run(new Lines(all));
+            return output.ToString();
+        }
+
+        sealed class Lines : System.IO.TextReader
+        {
+            readonly System.Collections.Generic.Queue<object> items;
+            public Lines(System.Collections.Generic.Queue<object> items) { this.items = items; }
+            public override string ReadLine()
+            {
+                while (items.Count > 0 && items.Peek() is System.Action read) { items.Dequeue(); read(); }
+                return items.Count > 0 ? (string)items.Dequeue() : null;
+            }
+        }
+
+        [Fact]
+        public void NumberKeysSelectHotbarSlotsAndIOpensTheBackpackThatEscapeCloses()
+        {
+            int slot = -1;
+            bool open = false;
+            var output = PlayReading("tap Alpha2", (System.Action)(() => slot = Inv.hotbarLocation),
+                // The pointer over the pickaxe in hotbar slot 1, then the backpack's key.
+                "mouse 660 60", "wait 1", "tap I", "wait 0.5", (System.Action)(() => open = Inv.inventoryOpen), "tap Escape", "wait 0.5");
+            Assert.Equal(1, slot);
+            Assert.True(open);
+            Assert.False(Inv.inventoryOpen);
+            Assert.DoesNotContain("Exception", output);
+        }
+
         [Fact]
         public void ALeftClickOnTheRockBesideThePlayerSwingsTheStartingPickaxe()
         {

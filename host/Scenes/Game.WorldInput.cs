@@ -63,6 +63,24 @@ namespace Host
             stone.transform.SetParent(rock.transform, false);
             stone.AddComponent<InteractableRock>();
 
+            // The number keys select the hotbar's slots: the player input's actions Hotbar1..Hotbar9, Hotbar0 and
+            // HotbarMinus call the Inventory's key bindings of those names.
+            var events = Object.FindObjectOfType<KeyBindingEvents>(true);
+            foreach (var key in new[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "0", "Minus" })
+            {
+                var action = new UnityEngine.InputSystem.InputAction("Hotbar" + key, "<Keyboard>/" + key.ToLowerInvariant());
+                action.Enable();
+                var call = (System.Action)System.Delegate.CreateDelegate(typeof(System.Action), inv, "CallKeyBinding_Hotbar" + key);
+                events.Calls.Add((action, () => call()));
+            }
+
+            // The hover box's backgrounds (an item's, a tool's) and the keys' pictures that its hints show.
+            inv.popupBGSprites = Art<Sprite>("Popup BG", 2);
+            var keys = ScriptableObject.CreateInstance<keySprites>();
+            Set(keys, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Distinct((KeyCode[])System.Enum.GetValues(typeof(KeyCode))),
+                k => new keySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));
+            Set(Object.FindObjectOfType<NewInputSecondAttempt>(true), "keyboard", keys);
+
             // The texts over the world that the clicks' hovering fills: a fixture's repair needs (five lines), and the magnifying glass's.
             inv.repairingInformationTextReference = TopInfo<GUITopInfoLogic>("Repairing Information");
             inv.repairingInformationTextReference2 = TopInfo<GUITopInfoLogic>("Repairing Information 2");

@@ -33,7 +33,13 @@ namespace Host
 
         public static UnityEngine.Object Make(Type t, string name)
         {
-            if (t == typeof(GameObject)) return Child(name, false);
+            if (t == typeof(GameObject))
+            {
+                // A panel, menu or festival object that the game's code switches on starts off, as the scene has it.
+                var go = Child(name, false);
+                if (SwitchedOn.Contains(name)) go.SetActive(false);
+                return go;
+            }
             if (typeof(Transform).IsAssignableFrom(t)) return Child(name, t == typeof(RectTransform)).transform;
             if (typeof(Component).IsAssignableFrom(t) && !StandIn(t))
                 return SceneInstance(t);
@@ -68,5 +74,38 @@ namespace Host
         }
 
         public static void Reset() => holder = null;
+
+        static HashSet<string> switchedOn;
+        /// <summary>
+        /// The GameObject fields that the game's code turns on (field.SetActive(true), read from its compiled code:
+        /// a load of the field, then true, then the SetActive call).
+        /// </summary>
+        static HashSet<string> SwitchedOn => switchedOn ??= FindSwitchedOn();
+
+        static HashSet<string> FindSwitchedOn()
+        {
+            var found = new HashSet<string>();
+            var setActive = typeof(GameObject).GetMethod("SetActive");
+            var game = typeof(Inventory).Assembly;
+            foreach (var type in game.GetTypes())
+                foreach (var m in type.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var il = m.GetMethodBody()?.GetILAsByteArray();
+                    if (il == null) continue;
+                    // ldfld <token> (7B t t t t), ldc.i4.1 (17), callvirt <token> (6F t t t t)
+                    for (int i = 0; i + 10 < il.Length; i++)
+                    {
+                        if (il[i] != 0x7B || il[i + 5] != 0x17 || il[i + 6] != 0x6F) continue;
+                        try
+                        {
+                            if (!Equals(m.Module.ResolveMethod(BitConverter.ToInt32(il, i + 7)), setActive)) continue;
+                            var f = m.Module.ResolveField(BitConverter.ToInt32(il, i + 1));
+                            if (f.FieldType == typeof(GameObject)) found.Add(f.Name);
+                        }
+                        catch (ArgumentException) { }
+                    }
+                }
+            return found;
+        }
     }
 }

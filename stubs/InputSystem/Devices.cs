@@ -123,7 +123,9 @@ namespace UnityEngine.InputSystem
             get
             {
                 var code = ToKeyCode(key);
-                return new KeyControl { name = key.ToString(), device = this, keyCode = key, held = () => S.Held(code), down = () => S.Down(code), up = () => S.Up(code) };
+                // Unity names the digit keys' controls by their digit ("<Keyboard>/1").
+                var name = key >= Key.Digit1 && key <= Key.Digit0 ? key.ToString().Substring(5) : key.ToString();
+                return new KeyControl { name = name, device = this, keyCode = key, held = () => S.Held(code), down = () => S.Down(code), up = () => S.Up(code) };
             }
         }
         public ButtonControl anyKey => new ButtonControl { name = "anyKey", device = this, held = () => S.held.Count > 0, down = () => S.down.Count > 0, up = () => S.up.Count > 0 };

@@ -45,11 +45,7 @@ namespace Host
 
             TitleScreen(inv);
             inv.sunAtTimeOfDayArray = new float[24];
-            inv.refTo_HairGUIParent = Objects("Hair GUI", 2);
-            inv.CharacterCustomization_BirthdayButtons = Objects("Birthday", 28);
             inv.LoadingImageOptions = Objects("Loading Image", 3);
-            foreach (var kind in new[] { "EyeColor", "Face", "HairColor", "HairType", "PantsColor", "PantsType", "ShirtColor", "ShirtType", "SkinColor" })
-                typeof(Inventory).GetField("CharacterCustomization_" + kind + "Buttons").SetValue(inv, Objects(kind, 16));
             inv.PlayerCharacterCustomizationSpriteRef = Objects("Character Customization Sprite", 1)[0];
             inv.PlayerCharacterCustomizationSpriteRef.AddComponent<PlayerCharCustomizationIdle>().Sprites = new Sprite[2];
             new GameObject("Skybox").AddComponent<SkyboxDayNightCycle>();
@@ -58,6 +54,7 @@ namespace Host
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            TitleAndSaves(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -71,6 +68,7 @@ namespace Host
         static partial void CookingFishingAuctionCards(Inventory inv);
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
+        static partial void TitleAndSaves(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

@@ -1,0 +1,117 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// The title screen's parts beyond its menu: character creation's appearance tabs (buttons and colour sliders),
+        /// the intro switch, the loading menu with the save slots, and the Save-anywhere button.
+        /// </summary>
+        static partial void TitleAndSaves(Inventory inv)
+        {
+            Appearance(inv);
+            SaveAnywhere(inv);
+        }
+
+        /// <summary>The player's GUI opens the settings menu, whose in-game part holds Save (save anywhere).</summary>
+        static void SaveAnywhere(Inventory inv)
+        {
+            if (inv.mainGUIReference == null) inv.mainGUIReference = UI("Player GUI", GameObject.Find("Game Canvas").transform);
+            Button(inv.mainGUIReference.transform, "Settings", () => inv.OpenCloseEscapeSettingsMenu(true));
+            Button(inv.SettingsMenu_OnlyForInGame2Ref.transform, "Save", inv.SaveAnywhere);
+        }
+
+        /// <summary>Character creation's tabs: a row of tab buttons over the pages, each page with its choices.</summary>
+        static void Appearance(Inventory inv)
+        {
+            var creation = inv.referenceToCharacterSelectionScreen.transform;
+            var tabNames = new[] { "Body", "Face", "Hair", "Shirt", "Pants", "Shoes", "Accessories", "Birthday" };
+            var tabButtons = UI("Tab Buttons", creation);
+            var tabs = UI("Tabs", creation);
+            inv.CharacterCustomizationTabsButtons = tabButtons;
+            inv.CharacterCustomizationTabs = tabs;
+            var pages = new Transform[tabNames.Length];
+            for (int i = 0; i < tabNames.Length; i++)
+            {
+                int tab = i;
+                Button(tabButtons.transform, tabNames[i], () => inv.A_ChangeToCharacterCustomizationTab(tab));
+                pages[i] = UI(tabNames[i], tabs.transform).transform;
+                pages[i].gameObject.SetActive(false);
+            }
+
+            Button(creation, "Male", inv.CharacterSelectionScreen_MakeMaleButtonOnly);
+            Button(creation, "Female", inv.CharacterSelectionScreen_MakeFemaleButtonOnly);
+            Button(creation, "Randomize", () => inv.CharacterSelectionScreen_RandomizeCharacter());
+            inv.ArrowMale = UI("Arrow Male", creation);
+            inv.ArrowFemale = UI("Arrow Female", creation);
+            inv.ArrowOther = UI("Arrow Other", creation);
+
+            // Body: skin colours and the skin sliders, the body arrows.
+            inv.CharacterCustomization_SkinColorButtons = Choices(pages[0], "Skin Color", 7, inv.CharacterSelectionScreen_SetSkinColor);
+            Arrows(pages[0], "Body", inv.CharacterSelectionScreen_LeftArrowBody, inv.CharacterSelectionScreen_RightArrowBody);
+            Arrows(pages[0], "Body Color", inv.CharacterSelectionScreen_LeftArrowBodyColor, inv.CharacterSelectionScreen_RightArrowBodyColor);
+            ColourSliders(inv, pages[0], "Skin", () => inv.MovedSkinColorSlider());
+            // Face: faces and eye colours.
+            inv.CharacterCustomization_FaceButtons = Choices(pages[1], "Face", 3, inv.CharacterSelectionScreen_SetFace);
+            inv.CharacterCustomization_EyeColorButtons = Choices(pages[1], "Eye Color", 13, inv.CharacterSelectionScreen_SetEyeColor);
+            Arrows(pages[1], "Face", inv.CharacterSelectionScreen_LeftArrowFace, inv.CharacterSelectionScreen_RightArrowFace);
+            Arrows(pages[1], "Eye Color", inv.CharacterSelectionScreen_LeftArrowEyeColor, inv.CharacterSelectionScreen_RightArrowEyeColor);
+            // Hair: the hair styles (two pages of 12) for him and for her, the hair colours and sliders.
+            inv.refTo_HairGUIParent = new[] { UI("Hair Styles", pages[2]), UI("Female Hair Styles", pages[2]) };
+            inv.CharacterCustomization_HairTypeButtons = Choices(inv.refTo_HairGUIParent[0].transform, null, 24, inv.CharacterSelectionScreen_SetHairType);
+            Choices(inv.refTo_HairGUIParent[1].transform, null, 24, inv.CharacterSelectionScreen_SetHairType);
+            inv.CharacterSelection_Hair_MaxRange = inv.CharacterSelection_HairFemale_MaxRange = 23;
+            inv.CharacterCustomization_HairColorButtons = Choices(pages[2], "Hair Color", 13, inv.CharacterSelectionScreen_SetHairColor);
+            Arrows(pages[2], "Hair", inv.CharacterSelectionScreen_LeftArrowHair, inv.CharacterSelectionScreen_RightArrowHair);
+            Arrows(pages[2], "Hair Color", inv.CharacterSelectionScreen_LeftArrowHairColor, inv.CharacterSelectionScreen_RightArrowHairColor);
+            ColourSliders(inv, pages[2], "Hair", () => inv.MovedHairColorSlider());
+            // Shirt and pants: types and colours, and their sliders.
+            inv.CharacterCustomization_ShirtTypeButtons = Choices(pages[3], "Shirt Type", 8, inv.CharacterSelectionScreen_SetShirtType);
+            inv.CharacterCustomization_ShirtColorButtons = Choices(pages[3], "Shirt Color", 13, inv.CharacterSelectionScreen_SetShirtColor);
+            Arrows(pages[3], "Shirt Color", inv.CharacterSelectionScreen_LeftArrowBodyShirtColor, inv.CharacterSelectionScreen_RightArrowBodyShirtColor);
+            ColourSliders(inv, pages[3], "Shirt", () => inv.MovedShirtColorSlider());
+            inv.CharacterCustomization_PantsTypeButtons = Choices(pages[4], "Pants Type", 8, inv.CharacterSelectionScreen_SetPantsType);
+            inv.CharacterCustomization_PantsColorButtons = Choices(pages[4], "Pants Color", 13, inv.CharacterSelectionScreen_SetPantsColor);
+            Arrows(pages[4], "Pants Color", inv.CharacterSelectionScreen_LeftArrowPantsColor, inv.CharacterSelectionScreen_RightArrowPantsColor);
+            ColourSliders(inv, pages[4], "Pants", () => inv.MovedPantsColorSlider());
+            Arrows(pages[5], "Shoes Color", inv.CharacterSelectionScreen_LeftArrowShoesColor, inv.CharacterSelectionScreen_RightArrowShoesColor);
+            ColourSliders(inv, pages[5], "Shoes", () => inv.MovedShoesColorSlider());
+            ColourSliders(inv, pages[6], "Accessories", () => inv.MovedAccessoriesColorSlider());
+            // Birthday: one button a season.
+            inv.CharacterCustomization_BirthdayButtons = Choices(pages[7], "Birthday", 4, inv.CharacterSelectionScreen_SetBirthday);
+        }
+
+        /// <summary>A group of numbered buttons, each calling the choice with its number.</summary>
+        static GameObject[] Choices(Transform parent, string name, int n, Action<int> choose)
+        {
+            var group = name == null ? parent : UI(name, parent).transform;
+            return Enumerable.Range(0, n).Select(i => Button(group, i.ToString(), () => choose(i)).gameObject).ToArray();
+        }
+
+        static void Arrows(Transform parent, string name, Action<int> left, Action<int> right)
+        {
+            Button(parent, name + " Left", () => left(0));
+            Button(parent, name + " Right", () => right(0));
+        }
+
+        /// <summary>Hue, saturation and light sliders (0 to 100) of one part, with their value texts; moving one recolours it.</summary>
+        static void ColourSliders(Inventory inv, Transform parent, string part, Action moved)
+        {
+            foreach (var (kind, text) in new[] { ("", "Hue"), ("Saturation", "Saturation"), ("Light", "Light") })
+            {
+                var slider = UI(part + " " + text, parent, typeof(Slider)).GetComponent<Slider>();
+                slider.maxValue = 100;
+                // The bar (child 0) and the fill area with its bar (child 1, its child 0) show the gradient.
+                UI("Background", slider.transform, typeof(Image));
+                UI("Fill", UI("Fill Area", slider.transform).transform, typeof(Image));
+                typeof(Inventory).GetField("refTo" + part + kind + "ColorSlider").SetValue(inv, slider);
+                typeof(Inventory).GetField(part + text + "Value_Text").SetValue(inv, Label("Value", slider.transform, ""));
+                slider.onValueChanged.AddListener(_ => moved());
+            }
+        }
+    }
+}

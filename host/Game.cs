@@ -123,12 +123,28 @@ namespace Host
             }
             else
             {
-                var go = GameObject.Find(rest) ?? throw new ArgumentException("no active object at " + rest);
+                var go = (rest.Contains('[') ? Find(rest) : GameObject.Find(rest)) ?? throw new ArgumentException("no active object at " + rest);
                 EventSystem.PointerTarget = go;
                 InputState.Current.MoveMouse(ScreenPoint(go));
             }
             Pointer.Moved();
             MouseMessages.Moved();
+        }
+
+        /// <summary>An active object by path where a part "NAME[N]" is the Nth of the children so named (clones share a name).</summary>
+        static GameObject Find(string path)
+        {
+            var parts = path.Split('/');
+            Transform t = null;
+            foreach (var part in parts)
+            {
+                int open = part.LastIndexOf('['), n = 0;
+                var name = open > 0 && part.EndsWith("]") && int.TryParse(part.Substring(open + 1, part.Length - open - 2), out n) ? part.Substring(0, open) : part;
+                var candidates = t == null ? Engine.Roots().Select(g => g.transform) : Enumerable.Range(0, t.childCount).Select(t.GetChild);
+                t = candidates.Where(c => c.name == name && c.gameObject.activeInHierarchy).Skip(n).FirstOrDefault();
+                if (t == null) return null;
+            }
+            return t.gameObject;
         }
 
         /// <summary>Where an object stands on the screen: UI in screen space as it is, world objects through the main camera.</summary>

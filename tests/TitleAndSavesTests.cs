@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using Host;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +35,51 @@ namespace Tests
             var saved = File.ReadAllText(Path.Combine(run.DataFolder, "FullGlobalGameInformation_0.json"));
             Assert.Contains("\"hairType\":5", saved);
             Assert.Contains("\"bodyShirtColorG\":" + (226f / 255f).ToString("R", System.Globalization.CultureInfo.InvariantCulture), saved);
+        }
+    
+        /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
+        static string Play(string folder, params string[] lines)
+        {
+            var output = new StringWriter();
+            new Game(folder, output).Run(new StringReader(string.Join("\n", lines)));
+            return output.ToString();
+        }
+
+        const string Entries = "Title Canvas/Loading Menu/Save Files/Save File(Clone)";
+        static readonly string[] OpenLoadingMenu = { "wait 8", "mouse " + Menu + "Loading Menu", "click", "wait 1" };
+
+        /// <summary>Games saved by Ada (slot 0) and Bob (slot 1), in a fresh data folder.</summary>
+        static string TwoSavedGames()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, Lines(OpenCreation, NewGame("Ada"), SaveAnywhere));
+            Play(folder, Lines(OpenCreation, NewGame("Bob"), SaveAnywhere));
+            return folder;
+        }
+
+        [Fact]
+        public void TheLoadingMenuListsEverySaveAndLoadsTheOneChosen()
+        {
+            var folder = TwoSavedGames();
+            var output = Play(folder, Lines(OpenLoadingMenu, new[] { "screen" }, Click(Entries + "[0]/Panel"), new[] { "wait 12" }));
+            Assert.Contains(Entries + "/Panel/Player: Bob", output);
+            Assert.Contains(Entries + "/Panel/Player: Ada", output);
+            Assert.Equal("Bob", Inv.PlayerName);
+            Assert.Equal(1, Inv.saveNumber);
+            Assert.Equal(1, Inv.timeDay);
+            Assert.Equal((int)GlobalState.Maingame, Inv.gameState);
+        }
+
+        [Fact]
+        public void DeletingASaveFromTheLoadingMenuRemovesItsFilesAndItsEntry()
+        {
+            var folder = TwoSavedGames();
+            var output = Play(folder, Lines(OpenLoadingMenu, Click(Entries + "[1]/Panel/Delete"), new[] { "wait 1" },
+                Click("Title Canvas/Confirm Delete File/Yes Delete File"), new[] { "wait 1", "screen" }));
+            Assert.Empty(Directory.GetFiles(folder, "*_0.json"));
+            Assert.True(File.Exists(Path.Combine(folder, "FullGlobalGameInformation_1.json")));
+            Assert.Contains(Entries + "/Panel/Player: Bob", output);
+            Assert.DoesNotContain("Player: Ada", output);
         }
     }
 }

@@ -15,6 +15,52 @@ namespace Host
         {
             Appearance(inv);
             SaveAnywhere(inv);
+            LoadingMenu(inv);
+        }
+
+        /// <summary>
+        /// The title's loading menu: one entry a save file (cloned from the save file prefab, filled in by SavedGameData),
+        /// a click loads it, its delete button opens the confirm-delete screen.
+        /// </summary>
+        static void LoadingMenu(Inventory inv)
+        {
+            var canvas = inv.titleScreenObjects.transform.parent;
+            MenuButton(inv, inv.referenceToStartingMenuScreen.transform, "Loading Menu");
+            inv.titleScreenGUIButtonSprites = Art<Sprite>("Title Button", 8);
+            inv.LoadingMenuRef = UI("Loading Menu", canvas);
+            inv.LoadingMenuRef.SetActive(false);
+            inv.LoadingCanvasRef = UI("Save Files", inv.LoadingMenuRef.transform);
+            MenuButton(inv, inv.LoadingMenuRef.transform, "Title Screen");
+
+            inv.ConfirmDeleteFileScreenRef = UI("Confirm Delete File", canvas);
+            inv.ConfirmDeleteFileScreenRef.SetActive(false);
+            UI("Save File To Delete", inv.ConfirmDeleteFileScreenRef.transform);
+            MenuButton(inv, inv.ConfirmDeleteFileScreenRef.transform, "Yes Delete File");
+            MenuButton(inv, inv.ConfirmDeleteFileScreenRef.transform, "Loading Menu").name = "No";
+
+            // The player whose look each entry's picture is drawn from.
+            var look = new GameObject("Loading Sprite Player");
+            look.AddComponent<playerStats>();
+            var sprite = new GameObject("Sprite");
+            sprite.transform.SetParent(look.transform, false);
+            sprite.AddComponent<SpriteRenderer>();
+            sprite.AddComponent<SpriteMaker>();
+            sprite.AddComponent<PlayerSpriteConstruction>();
+            inv.UsedForCreatingPlayerLoadingSpriteRef = look;
+
+            inv.SaveFilePrefab = UnityEngine.StandIn.Engine.BuildAsset(() =>
+            {
+                var prefab = new GameObject("Save File", typeof(RectTransform));
+                prefab.AddComponent<SaveFile>();
+                var panel = UI("Panel", prefab.transform, typeof(Image), typeof(Button), typeof(UIOnHoverEvent));
+                // By child number: the slot's number, the picture (2), player (4), farm (6), date (7), money (9),
+                // day saved (10), play time (11) and the delete button (12).
+                foreach (var name in new[] { "Number", "Frame", "Picture", "Player Label", "Player", "Farm Label", "Farm", "Date", "Money Label", "Money", "Saved On", "Play Time" })
+                    if (name == "Frame" || name == "Picture") UI(name, panel.transform, typeof(Image)); else Label(name, panel.transform, "");
+                UI("Delete", panel.transform, typeof(Image), typeof(Button));
+                prefab.AddComponent<SaveFileButtons>();
+                return prefab;
+            });
         }
 
         /// <summary>The player's GUI opens the settings menu, whose in-game part holds Save (save anywhere).</summary>
@@ -112,6 +158,18 @@ namespace Host
                 typeof(Inventory).GetField(part + text + "Value_Text").SetValue(inv, Label("Value", slider.transform, ""));
                 slider.onValueChanged.AddListener(_ => moved());
             }
+        }
+    }
+
+    /// <summary>The save file prefab's clicks, as its scene events hold them: the panel loads the slot, Delete asks to delete it.</summary>
+    class SaveFileButtons : MonoBehaviour
+    {
+        void Awake()
+        {
+            var file = GetComponent<SaveFile>();
+            var panel = transform.GetChild(0);
+            panel.GetComponent<Button>().onClick.AddListener(file.LoadThisSaveFile);
+            panel.GetChild(12).GetComponent<Button>().onClick.AddListener(file.DeleteThisSaveFile);
         }
     }
 }

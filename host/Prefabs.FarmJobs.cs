@@ -1,0 +1,65 @@
+using System;
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+    public static partial class Prefabs
+    {
+        static Sprite[] fixtureArt;
+
+        /// <summary>
+        /// The fixtures that world generation and the tools reach (Environment/...), or null for other paths: the
+        /// root named after the fixture (the code reads "Rock", "Mound", "Giant" in it) with its Wiggle, and child 0
+        /// with the fixture's script, its sprite and the 2D collider that the pointer's rays hit. A rock's size and
+        /// colour, a log's size and a tree's kind come from the name, as the game's prefabs are named.
+        /// </summary>
+        public static GameObject FarmFixture(string path)
+        {
+            if (!path.StartsWith("Environment/")) return null;
+            var name = path.Substring(path.LastIndexOf('/') + 1);
+            fixtureArt ??= Scenes.Art<Sprite>("Fixture Sprite", 12);
+            var root = new GameObject(name);
+            root.AddComponent<Wiggle>();
+            var body = Child(root, "Sprite");
+            body.AddComponent<SpriteRenderer>().sprite = fixtureArt[0];
+            if (path.StartsWith("Environment/Rocks/"))
+            {
+                var rock = body.AddComponent<InteractableRock>();
+                rock.RockSize = Size<InteractableRock.RockSizes>(name, InteractableRock.RockSizes.Small);
+                foreach (InteractableRock.RockTypes t in Enum.GetValues(typeof(InteractableRock.RockTypes)))
+                    if (name.Replace(" ", "").Contains(t.ToString())) rock.RockType = t;
+            }
+            else if (path.StartsWith("Environment/Trees/") || path.StartsWith("Environment/Bushes/") || path.StartsWith("Environment/Logs/"))
+            {
+                var stump = body.AddComponent<InteractableStump>();
+                stump.sprites = (Sprite[])fixtureArt.Clone();
+                if (path.StartsWith("Environment/Logs/"))
+                {
+                    stump.LogType = name.Contains("Giant") ? InteractableStump.LogTypes.Giant : Size<InteractableStump.LogTypes>(name, InteractableStump.LogTypes.Small);
+                    stump.hp = new[] { 3, 6, 10, 15, 350 }[(int)stump.LogType];
+                }
+                else if (path.StartsWith("Environment/Bushes/")) stump.isBush = true;
+                else
+                {
+                    stump.isTree = true;
+                    foreach (InteractableStump.TreeTypes t in Enum.GetValues(typeof(InteractableStump.TreeTypes)))
+                        if (name.Replace(" ", "").StartsWith(t.ToString())) stump.TreeType = t;
+                }
+            }
+            else if (path.StartsWith("Environment/Mounds/")) body.AddComponent<InteractableMound>();
+            // Weeds, flowers, mushrooms and the rest are scenery that the code only places.
+            else return root;
+            body.AddComponent<PolygonCollider2D>().points = new[] { new Vector2(-0.5f, 0), new Vector2(0.5f, 0), new Vector2(0.5f, 1), new Vector2(-0.5f, 1) };
+            return root;
+        }
+
+        /// <summary>The size a fixture's name starts with ("Very Small", "Small Tall", "Medium"...).</summary>
+        static T Size<T>(string name, T fallback) where T : struct, Enum
+        {
+            var words = name.Replace(" ", "");
+            foreach (T s in Enum.GetValues(typeof(T))) if (words.StartsWith(s.ToString())) fallback = s;
+            return fallback;
+        }
+    }
+}

@@ -19,6 +19,85 @@ namespace Host
             inv.HoldsTheGiantLogOnFarmRef = new GameObject("Giant Log On Farm Holder");
             inv.HoldsTheGiantLogOnFarmRef.transform.SetParent(farm, false);
             inv.HoldsTheGiantLogOnFarmRef.transform.position = new Vector3(66f, 10.75f, 38f);
+
+            Buildings(inv);
+        }
+
+        /// <summary>
+        /// Land and houses for sale (a sign with its RepairThis; the land or house the purchase turns on), and the
+        /// furniture edit mode's toggle: child 1 is the button shown where furniture can be edited, 2 and 3 the
+        /// vignettes.
+        /// </summary>
+        static void Buildings(Inventory inv)
+        {
+            inv.LandForSale1SignRef = Repairable("Land For Sale 1", inv.ZoneReferences[0].transform, new Vector3(90f, 10.75f, 38f), RepairThis.Types.LandForSale1);
+            inv.LandForSale1Ref = new GameObject("Farm Land 1");
+            inv.LandForSale1Ref.transform.SetParent(inv.ZoneReferences[0].transform, false);
+            inv.LandForSale1Ref.SetActive(false);
+            var houses = new[] { (31, "Pine Hideaway", RepairThis.Types.HouseForSale1), (15, "Beach Villa", RepairThis.Types.HouseForSale2), (32, "Treehouse", RepairThis.Types.HouseForSale3) };
+            var signs = new GameObject[3];
+            var owned = new GameObject[3];
+            for (int i = 0; i < 3; i++)
+            {
+                var (zone, name, type) = houses[i];
+                var zoneT = inv.ZoneReferences[zone].transform;
+                owned[i] = new GameObject(name);
+                owned[i].transform.SetParent(zoneT, false);
+                owned[i].transform.position = new Vector3(60f + 12f * i, 10.75f, 40f);
+                signs[i] = Repairable(name + " For Sale", zoneT, new Vector3(60f + 12f * i, 10.75f, 36f), type);
+            }
+            (inv.HouseForSale1SignRef, inv.HouseForSale2SignRef, inv.HouseForSale3SignRef) = (signs[0], signs[1], signs[2]);
+            (inv.HouseForSale1Ref, inv.HouseForSale2Ref, inv.HouseForSale3Ref) = (owned[0], owned[1], owned[2]);
+
+            // The farm's upgrades: each asks for its materials (the scene's costs), added by clicking with them in hand.
+            inv.UpgradePlayerHouseToTier2_RepairThis = Upgrade("Upgrade House", inv, new Vector3(84f, 10.75f, 44f), RepairThis.Types.Upgrade_Tier2_PlayerHouse, ("Lumber", 50), ("Stone", 50), ("", 0));
+            inv.UpgradeStorageShedToTier2_RepairThis = Upgrade("Upgrade Storage Shed", inv, new Vector3(72f, 10.75f, 44f), RepairThis.Types.Upgrade_StorageShed, ("Lumber", 25), ("Stone", 25), ("", 0));
+            // The other repairable fixtures that the inventory holds and these jobs don't reach wait inactive, one each.
+            foreach (var f in typeof(Inventory).GetFields())
+                if (f.FieldType == typeof(RepairThis) && f.GetValue(inv) == null)
+                {
+                    var held = Repairable(f.Name, null, Vector3.zero, RepairThis.Types.Default, false);
+                    held.SetActive(false);
+                    f.SetValue(inv, held.GetComponentInChildren<RepairThis>(true));
+                }
+
+            var canvas = Canvas("Furniture Canvas");
+            var edit = UI("Furniture Edit Mode", canvas.transform);
+            inv.FurnitureEditModeRef = edit;
+            UI("Frame", edit.transform, typeof(UnityEngine.UI.Image));
+            var toggle = UI("Edit Mode", edit.transform, typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
+            toggle.transform.localPosition = new Vector3(880f, 300f, 0f);
+            toggle.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(inv.Toggle_FurnitureEditMode);
+            inv.FurnitureEditModeStatusTextRef = Label("Status", toggle.transform, "OFF");
+            UI("Vignette", edit.transform, typeof(UnityEngine.UI.Image)).SetActive(false);
+            UI("Vignette Text", edit.transform, typeof(UnityEngine.UI.Image)).SetActive(false);
+            toggle.SetActive(false);
+        }
+
+        static RepairThis Upgrade(string name, Inventory inv, Vector3 position, RepairThis.Types type, params (string item, int amount)[] costs)
+        {
+            var repair = Repairable(name, inv.ZoneReferences[0].transform, position, type, false).GetComponentInChildren<RepairThis>(true);
+            repair.infoText = name + ".";
+            (repair.requiredRepairMaterial1Name, repair.requiredRepairMaterial1AmtMax) = costs[0];
+            (repair.requiredRepairMaterial2Name, repair.requiredRepairMaterial2AmtMax) = costs[1];
+            (repair.requiredRepairMaterial3Name, repair.requiredRepairMaterial3AmtMax) = costs[2];
+            return repair;
+        }
+
+        /// <summary>A fixture that the pointer reaches: the named parent, and its child with RepairThis and the 2D collider.</summary>
+        static GameObject Repairable(string name, Transform parent, Vector3 position, RepairThis.Types type, bool repaired = true)
+        {
+            var fixture = new GameObject(name);
+            fixture.transform.SetParent(parent, false);
+            fixture.transform.position = position;
+            var body = new GameObject("Sprite");
+            body.transform.SetParent(fixture.transform, false);
+            body.AddComponent<SpriteRenderer>();
+            body.AddComponent<BoxCollider2D>().size = new Vector2(1.5f, 1.5f);
+            var repair = body.AddComponent<RepairThis>();
+            repair.Type = type;
+            repair.repaired = repaired;
+            return fixture;
         }
     }
 }

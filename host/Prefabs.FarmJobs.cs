@@ -48,10 +48,39 @@ namespace Host
                 }
             }
             else if (path.StartsWith("Environment/Mounds/")) body.AddComponent<InteractableMound>();
-            // Weeds, flowers, mushrooms and the rest are scenery that the code only places.
+            else if (path.StartsWith("Environment/Weeds/")) body.AddComponent<Weed>().weedType = name;
+            // The rest is scenery that the code only places.
             else return root;
             body.AddComponent<PolygonCollider2D>().points = new[] { new Vector2(-0.5f, 0), new Vector2(0.5f, 0), new Vector2(0.5f, 1), new Vector2(-0.5f, 1) };
             return root;
+        }
+
+        /// <summary>
+        /// The crops that seeds grow into (the scene's plant prefabs, "NAME Plant"), each maturing in the days its
+        /// seeds take: child 0 with PlantLogic, its sprite, wind and 2D collider.
+        /// </summary>
+        public static GameObject[] Plants(Transform holder)
+        {
+            var days = new (string, int)[] { ("Wild Root", 3), ("Beet", 5), ("Onion", 6), ("Turnip", 4), ("Potato", 5), ("Radish", 4),
+                ("Bok Choy", 5), ("Spinach", 4), ("Lettuce", 5), ("Cherry Tomato", 5), ("Bell Pepper", 5), ("Eggplant", 6),
+                ("Herb", 5), ("Hops", 8), ("Artichoke", 6) };
+            fixtureArt ??= Scenes.Art<Sprite>("Fixture Sprite", 12);
+            var plants = new GameObject[days.Length];
+            for (int i = 0; i < days.Length; i++)
+            {
+                var plant = plants[i] = new GameObject(days[i].Item1 + " Plant");
+                plant.transform.SetParent(holder, false);
+                var body = Child(plant, "Sprite");
+                body.AddComponent<SpriteRenderer>();
+                body.AddComponent<Torvatra.WelroRex.SpriteWind>();
+                body.AddComponent<PolygonCollider2D>();
+                var logic = body.AddComponent<PlantLogic>();
+                logic.ageOfMaturityInDays = days[i].Item2;
+                logic.sprite_0 = logic.sprite_1 = logic.sprite_2 = logic.sprite_3 = logic.sprite_4 = logic.sprite_5 = fixtureArt[0];
+                logic.sprite_6 = logic.sprite_7 = logic.sprite_8 = logic.sprite_9 = logic.sprite_10 = fixtureArt[1];
+                logic.sprite_Expired = logic.sprite_Expired2 = fixtureArt[2];
+            }
+            return plants;
         }
 
         /// <summary>The size a fixture's name starts with ("Very Small", "Small Tall", "Medium"...).</summary>

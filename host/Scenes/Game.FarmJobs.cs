@@ -20,6 +20,11 @@ namespace Host
             inv.HoldsTheGiantLogOnFarmRef.transform.SetParent(farm, false);
             inv.HoldsTheGiantLogOnFarmRef.transform.position = new Vector3(66f, 10.75f, 38f);
 
+            // The crops' prefabs, kept under an inactive holder.
+            var prefabs = new GameObject("Farm Prefabs");
+            prefabs.SetActive(false);
+            inv.plantPrefabs = Prefabs.Plants(prefabs.transform);
+
             Buildings(inv);
         }
 

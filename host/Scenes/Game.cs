@@ -56,7 +56,7 @@ namespace Host
             new GameObject("Item Highlights").AddComponent<ItemHighlightManager>();
 
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
-            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
+            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);

@@ -1,0 +1,37 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The ways between zones, the townsfolk and their day: played from a new game by input lines.</summary>
+    public class NPCsTests
+    {
+        const string Creation = "Title Canvas/Character Creation/";
+
+        static readonly string[] NewGame =
+        {
+            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
+            "mouse " + Creation + "New Game", "click", "wait 6",
+        };
+
+        static Run Play(params string[] lines) => Run.Script(NewGame.Concat(lines).ToArray());
+        static Inventory Inv => Object.FindObjectOfType<Inventory>();
+
+        [Fact]
+        public void WalkingWestFromTheFarmHouseThroughTheJunctionReachesTheTown()
+        {
+            var run = Play("press A", "wait 20", "release A");
+            Assert.Equal(10, Inv.currentZoneNumber);
+            Assert.True(Inv.ZoneReferences[10].activeSelf);
+            Assert.False(Inv.ZoneReferences[5].activeSelf);
+            Assert.False(Inv.ZoneReferences[0].activeSelf);
+            // Arrived at the town's end of the Junction's path (388, 9.2, -1.05) and walked on west.
+            var at = Inv.playerReference.transform.position;
+            Assert.InRange(at.x, 360f, 388f);
+            Assert.Equal(-1.05f, at.z, 2);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+    }
+}

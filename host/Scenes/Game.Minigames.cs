@@ -27,6 +27,27 @@ namespace Host
             inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
         }
 
+        /// <summary>
+        /// The input reader's key pictures (two scene assets: the keyboard's keys and the pad's buttons), which the
+        /// machines' "Click to Use" hints show: a blank picture for every key and button.
+        /// </summary>
+        static void KeyArt(NewInputSecondAttempt input)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var keyboard = typeof(NewInputSecondAttempt).GetField("keyboard", flags);
+            var xbox = typeof(NewInputSecondAttempt).GetField("Xbox", flags);
+            if (keyboard.GetValue(input) != null && xbox.GetValue(input) != null) return;
+            var keys = ScriptableObject.CreateInstance<keySprites>();
+            typeof(keySprites).GetField("keys", flags).SetValue(keys, Enum.GetValues(typeof(KeyCode)).Cast<KeyCode>().Distinct()
+                .Select(k => new keySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), "Key " + k) }).ToArray());
+            if (keyboard.GetValue(input) == null) keyboard.SetValue(input, keys);
+            if (xbox.GetValue(input) != null) return;
+            var pad = ScriptableObject.CreateInstance<ControllerSprite>();
+            typeof(ControllerSprite).GetField("keys", flags).SetValue(pad, Enum.GetValues(typeof(ControllerKeyType)).Cast<ControllerKeyType>().Distinct()
+                .Select(k => new controllerKeySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), "Button " + k) }).ToArray());
+            xbox.SetValue(input, pad);
+        }
+
         static GameObject ArcadePanel(string name, Transform parent)
         {
             var panel = UI(name, parent);

@@ -58,6 +58,7 @@ namespace Host
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            Shops(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -71,6 +72,7 @@ namespace Host
         static partial void CookingFishingAuctionCards(Inventory inv);
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
+        static partial void Shops(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

@@ -1,0 +1,176 @@
+using UnityEngine;
+using UnityEngine.StandIn;
+
+namespace Host
+{
+    public static partial class Scenes
+    {
+        /// <summary>
+        /// The town's shop doors and what lies behind them in the Shop Zone (210): The Game Hall's rooms with their
+        /// machines (RepairThis of each machine's type), the racetrack's entrance and the livestock auction house.
+        /// A door is clicked by its "&lt;Name&gt; - Door" collider; the rooms are joined by WarpWithinZone triggers.
+        /// </summary>
+        static partial void Shops(Inventory inv)
+        {
+            var town = inv.ZoneReferences[10].transform;
+            var shop = inv.ZoneReferences[210].transform;
+            // Outside the arcade, where the town puts the player leaving it (variation 210), a few steps from the junction's road.
+            if (inv.Path_TownZone_ToArcade == Vector3.zero) inv.Path_TownZone_ToArcade = new Vector3(228f, 0f, 12f);
+            var outside = inv.Path_TownZone_ToArcade;
+            Door(town, "Arcade", outside + new Vector3(0, 1, 2.5f));
+            Door(town, "Racetrack", outside + new Vector3(-6, 1, 2.5f));
+            Door(town, "Auction Building", outside + new Vector3(6, 1, 2.5f));
+
+            // The machines' hints show the keys' pictures.
+            foreach (var input in UnityEngine.Object.FindObjectsOfType<NewInputSecondAttempt>(true)) KeyArt(input);
+            GameHall(inv, shop);
+            RepairBoards(inv);
+            // Leaving the racetrack's and the auction's halls: back to the town before their doors.
+            Warp(shop, "To Town", new Vector3(3011f, 10f, -4f), 10, 210);
+            Warp(shop, "To Town", new Vector3(1011.04f, 10f, -4f), 10, 210);
+        }
+
+        /// <summary>
+        /// The Game Hall: the main hall (spot 220) with the slot machine, prize wheel, coin pusher, ticket machine and
+        /// scratch cards; the back rooms through its warps (221 and 222, 223 and 224) with the crane games, slime hoops,
+        /// target shooting, hungry cows and pickaxe power; room 3 (225) with the chopper and the chicken dance.
+        /// </summary>
+        static void GameHall(Inventory inv, Transform shop)
+        {
+            var hall = new GameObject("The Game Hall").transform;
+            hall.SetParent(shop, false);
+            var entrance = new Vector3(710.95f, 10f, -0.8f);
+            Warp(hall, "To Town", entrance + new Vector3(0, 0, -3.5f), 10, 210);
+            Machine(hall, "Slot Machine", RepairThis.Types.SlotMachine, entrance + new Vector3(-2, 1, 2));
+            Machine(hall, "Prize Wheel", RepairThis.Types.PrizeWheel, entrance + new Vector3(2, 1, 2));
+            Machine(hall, "Coin Pusher", RepairThis.Types.CoinPusher, entrance + new Vector3(-5, 1, 4));
+            Machine(hall, "Ticket Machine", RepairThis.Types.TicketMachine, entrance + new Vector3(5, 1, 4));
+            // The doors to the back rooms; each room's arrival spot, and its way back.
+            Warp(hall, "To Room 2", new Vector3(704f, 10f, 13.5f), 210, 222);
+            Warp(hall, "To Room 4", new Vector3(727.48f, 10f, 18.5f), 210, 224);
+            Door(hall, "Arcade Room 3", entrance + new Vector3(8, 1, 2));
+
+            var room2 = new Vector3(1303.96f, 10f, 11.02f);
+            Warp(hall, "To Hall", room2 + new Vector3(0, 0, -3.5f), 210, 221);
+            Machine(hall, "Crane Game", RepairThis.Types.CraneGame, room2 + new Vector3(-2, 1, 2));
+            Machine(hall, "Slime Hoops", RepairThis.Types.SlimeHoops, room2 + new Vector3(2, 1, 2));
+            TicketCrane(inv, hall, room2 + new Vector3(5, 0, 3));
+
+            var room4 = new Vector3(1297.44f, 10f, 15.38f);
+            Warp(hall, "To Hall", room4 + new Vector3(0, 0, -3.5f), 210, 223);
+            Machine(hall, "Target Shooting", RepairThis.Types.TargetShooting, room4 + new Vector3(-2, 1, 2));
+            Machine(hall, "Hungry Cows", RepairThis.Types.HungryCows, room4 + new Vector3(2, 1, 2));
+            Machine(hall, "Pickaxe Power", RepairThis.Types.PickaxePower, room4 + new Vector3(5, 1, 3));
+
+            var room3 = new Vector3(1400f, 10f, -0.25f);
+            Warp(hall, "To Hall", room3 + new Vector3(0, 0, -3.5f), 210, 220);
+            Machine(hall, "Chopper", RepairThis.Types.Chopper, room3 + new Vector3(-2, 1, 2));
+            Machine(hall, "Chicken Dance", RepairThis.Types.ChickenDance2, room3 + new Vector3(2, 1, 2));
+        }
+
+        /// <summary>
+        /// The ticket crane: four prize spots, each bought by its own button (RepairThis of type TicketCraneButton by
+        /// spot number); the claw (six fingers and the holder of a grabbed prize) and the prize template.
+        /// </summary>
+        static void TicketCrane(Inventory inv, Transform hall, Vector3 at)
+        {
+            var root = new GameObject("Ticket Crane");
+            root.transform.SetParent(hall, false);
+            root.transform.position = at;
+            var crane = inv.TicketCraneLogicRef = root.AddComponent<TicketCraneLogic>();
+            crane.PrizesRef = inv.TicketcranePrizesHolderRef = new GameObject("Prizes");
+            crane.PrizesRef.transform.SetParent(root.transform, false);
+            for (int i = 0; i < 4; i++)
+            {
+                var spot = new GameObject("Prize Spot " + i);
+                spot.transform.SetParent(crane.PrizesRef.transform, false);
+                spot.transform.localPosition = new Vector3(4f + 2f * i, 1f, 0f);
+            }
+            crane.ClawRef = new GameObject("Claw");
+            crane.ClawRef.transform.SetParent(root.transform, false);
+            for (int i = 0; i < 6; i++) new GameObject("Finger " + i).transform.SetParent(crane.ClawRef.transform, false);
+            crane.ParentToStorePickedUpBallRef = new GameObject("Grabbed Prize");
+            crane.ParentToStorePickedUpBallRef.transform.SetParent(crane.ClawRef.transform, false);
+            var templates = new GameObject("Ticket Crane Templates");
+            templates.SetActive(false);
+            var prize = new GameObject("Crane Prize");
+            prize.transform.SetParent(templates.transform, false);
+            prize.AddComponent<SpriteRenderer>();
+            prize.AddComponent<SphereCollider>().radius = 0.3f;
+            prize.AddComponent<Rigidbody>().useGravity = false;
+            prize.AddComponent<CranePrizeInfo>();
+            crane.CranePrizePrefab = inv.TicketCranePrizePrefab = prize;
+            var buttons = new RepairThis[4];
+            for (int i = 0; i < 4; i++)
+            {
+                buttons[i] = Machine(root.transform, "Ticket Crane Button " + (i + 1), RepairThis.Types.TicketCraneButton, at + new Vector3(-1.5f + i, 0.5f, -1f));
+                buttons[i].TicketCraneButtonNumber = i;
+            }
+            inv.PrizeCraneRepairThis0Ref = buttons[0]; inv.PrizeCraneRepairThis1Ref = buttons[1];
+            inv.PrizeCraneRepairThis2Ref = buttons[2]; inv.PrizeCraneRepairThis3Ref = buttons[3];
+        }
+
+        /// <summary>
+        /// The farm's upgrade boards and the beach bridge's repair board, which the save and the return to the title
+        /// screen reach by their fields: each its own RepairThis of its type, on the farm's back edge and by the beach.
+        /// </summary>
+        static void RepairBoards(Inventory inv)
+        {
+            var farm = inv.ZoneReferences[0].transform;
+            RepairThis Board(string name, RepairThis.Types type, float x) => Machine(farm, name, type, new Vector3(x, 1, 120));
+            inv.UpgradePlayerHouseToTier2_RepairThis = Board("Upgrade House", RepairThis.Types.Upgrade_Tier2_PlayerHouse, 20);
+            inv.UpgradePlayerHouseToTier3_RepairThis = Board("Upgrade House Tier 3", RepairThis.Types.Upgrade_Tier3_PlayerHouse, 30);
+            inv.UpgradeBarnToTier2_RepairThis = Board("Upgrade Barn", RepairThis.Types.Upgrade_Barn, 40);
+            inv.UpgradeChickenCoopToTier2_RepairThis = Board("Upgrade Chicken Coop", RepairThis.Types.Upgrade_ChickenCoop, 50);
+            inv.UpgradeGreenhouseToTier2_RepairThis = Board("Upgrade Greenhouse", RepairThis.Types.Upgrade_Greenhouse, 60);
+            inv.UpgradeBathHouse_RepairThis = Board("Upgrade Bath House", RepairThis.Types.Upgrade_BathHouse, 70);
+            inv.UpgradeStorageShedToTier2_RepairThis = Board("Upgrade Storage Shed", RepairThis.Types.Upgrade_StorageShed, 80);
+            foreach (var board in new[] { inv.UpgradePlayerHouseToTier2_RepairThis, inv.UpgradePlayerHouseToTier3_RepairThis, inv.UpgradeBarnToTier2_RepairThis,
+                inv.UpgradeChickenCoopToTier2_RepairThis, inv.UpgradeGreenhouseToTier2_RepairThis, inv.UpgradeBathHouse_RepairThis, inv.UpgradeStorageShedToTier2_RepairThis })
+                board.repaired = false;
+            inv.BeachBridge_RepairThis = Machine(inv.ZoneReferences[15].transform, "Repair Beach Bridge", RepairThis.Types.RepairableBeachBridge, new Vector3(60, 1, 20));
+            inv.BeachBridge_RepairThis.repaired = false;
+        }
+
+        /// <summary>A door: clicked through its 2D collider, by the name the door code reads.</summary>
+        static GameObject Door(Transform parent, string name, Vector3 at)
+        {
+            var door = new GameObject(name + " - Door");
+            door.transform.SetParent(parent, false);
+            door.transform.position = at;
+            door.AddComponent<SpriteRenderer>();
+            door.AddComponent<BoxCollider2D>().size = new Vector2(1.5f, 2f);
+            return door;
+        }
+
+        /// <summary>A machine: its named parent, and the clickable part with the RepairThis of its type, in working order.</summary>
+        static RepairThis Machine(Transform parent, string name, RepairThis.Types type, Vector3 at)
+        {
+            var machine = new GameObject(name);
+            machine.transform.SetParent(parent, false);
+            machine.transform.position = at;
+            var part = new GameObject(name + " Fixture");
+            part.transform.SetParent(machine.transform, false);
+            part.AddComponent<SpriteRenderer>();
+            part.AddComponent<BoxCollider2D>().size = new Vector2(1.5f, 2f);
+            var repair = part.AddComponent<RepairThis>();
+            repair.Type = type;
+            repair.repaired = true;
+            return repair;
+        }
+
+        /// <summary>A walk-in trigger to another zone and spot.</summary>
+        static void Warp(Transform parent, string name, Vector3 at, int zone, int spot)
+        {
+            var warp = new GameObject(name);
+            warp.transform.SetParent(parent, false);
+            warp.transform.position = at;
+            var box = warp.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(3, 4, 1);
+            var to = warp.AddComponent<WarpWithinZone>();
+            to.toZone = zone;
+            to.playerPositionVariation = spot;
+        }
+    }
+}

@@ -1,10 +1,11 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace Host
 {
     public static partial class Prefabs
     {
-        /// <summary>Item icons of what the arcade gives: tickets, the prize wheel's mining finds (Inventory.Return*MiningItemName), the crane's prizes.</summary>
+        /// <summary>Item icons of what the arcade gives: tickets, the prize wheel's mining finds (Inventory.Return*MiningItemName), the crane's prizes, the auction's lots.</summary>
         static partial void Minigames(string folder, List<string> names)
         {
             if (folder.TrimEnd('/') != "Items/InventorySprites/itemSprites") return;
@@ -32,6 +33,30 @@ namespace Host
                 "Retro Cluster", "Retro Rock Candy", "Rock Candy", "Rooted Seeds", "Salmonberry Bush Sapling", "Saskatoon Berry Tree Sapling", "Scratch Card Pack",
                 "Sea Buckthorn Bush Sapling", "Sea Grapes", "Sea Moss", "Seaweed", "Slime Soda", "Soda", "Soil Bomb", "Starapple Tree Sapling", "Starfruit Tree Sapling",
                 "Sugarapple Tree Sapling", "Tamarind Tree Sapling", "Uncommon Cluster", "Water Crystal", "Wind Crystal" });
+            // What the auction house puts up (Inventory.ReturnAuctionItemName).
+            names.AddRange(new[] {
+                "Aderlium Ore", "Aerinite", "Agate", "Amazonite", "Amber", "Amethyst", "Ametrine", "Ancient Cluster", "Angelite", "Apatite", "Aquamarine", "Aurora Moonstone",
+                "Bain Marie", "Bismuth", "Boulder Opal", "Bronzite", "Cachemirine", "Calcite", "Carnelian", "Citrine", "Cluster", "Cooking Pot", "Copper Ore",
+                "Coral Cluster", "Crystal Frying Pan", "Diamond", "Dolomite", "Emerald", "Fluorapatite", "Fluorite", "Frying Pan", "Fusion Cooker", "Garnet", "Geminite",
+                "Geode", "Gold Ore", "Graphite", "Heliodor", "Hematite", "Ice Cluster", "Iron Ore", "Jade", "Jasper", "Kyanite", "Lapis Lazuli", "Larimar", "Luniro",
+                "Magma Cluster", "Magnetic Ore", "Malachite", "Moldavite", "Moonstone", "Morganite", "Mythril Ore", "Obsidian", "Olivine", "Onyx", "Opal", "Orichalcum Ore",
+                "Peridot", "Plastic", "Platinum Ore", "Pressure Cooker", "Pyrite", "Quartz", "Rare Cluster", "Raw Agate", "Raw Amber", "Raw Amethyst", "Raw Aquamarine",
+                "Raw Aurora Moonstone", "Raw Bismuth", "Raw Citrine", "Raw Diamond", "Raw Fluorite", "Raw Garnet", "Raw Heliodor", "Raw Hematite", "Raw Jade", "Raw Jasper",
+                "Raw Lapis Lazuli", "Raw Malachite", "Raw Moonstone", "Raw Obsidian", "Raw Onyx", "Raw Opal", "Raw Peridot", "Raw Quartz", "Raw Ruby", "Raw Sapphire",
+                "Raw Sphene", "Raw Spinel", "Raw Sunstone", "Raw Tiger Eye", "Raw Topaz", "Raw Turquoise", "Raw Violet Opal", "Raw Zebrastone", "Raw Zircon", "Retro Cluster",
+                "Ruby", "Sapphire", "Sauce Pot", "Siberite", "Silver Ore", "Simbirsite", "Smoky Quartz", "Sphene", "Spinel", "Stove Top Oven", "Sunstone", "Tashmarine",
+                "Teal Fluorite", "Tiger Eye", "Topaz", "Turquoise", "Uncommon Cluster", "Violet Fluorite", "Violet Opal", "Wok", "Zebrastone", "Zircon" });
+        }
+
+        /// <summary>Items/Default Item: an item lying in the world (the auction's lot): its data, its picture and its pick-up.</summary>
+        public static GameObject ShopItem(string path)
+        {
+            if (path != "Items/Default Item") return null;
+            var item = Build(path);
+            item.AddComponent<SpriteRenderer>();
+            item.AddComponent<ItemData>();
+            item.AddComponent<suctionPickup>();
+            return item;
         }
     }
 }

@@ -27,7 +27,9 @@ namespace Host
             RepairBoards(inv);
             // Leaving the racetrack's and the auction's halls: back to the town before their doors.
             Warp(shop, "To Town", new Vector3(3011f, 10f, -4f), 10, 210);
-            Warp(shop, "To Town", new Vector3(1011.04f, 10f, -4f), 10, 210);
+            AuctionHouse(inv, shop);
+            var plain = SceneHost.BuildPrefab;
+            SceneHost.BuildPrefab = path => Prefabs.ShopItem(path) ?? plain(path);
         }
 
         /// <summary>
@@ -130,6 +132,58 @@ namespace Host
                 board.repaired = false;
             inv.BeachBridge_RepairThis = Machine(inv.ZoneReferences[15].transform, "Repair Beach Bridge", RepairThis.Types.RepairableBeachBridge, new Vector3(60, 1, 20));
             inv.BeachBridge_RepairThis.repaired = false;
+        }
+
+        /// <summary>
+        /// The livestock auction house (spot 280): AuctionLogic, off until the player enters; its board (bids, next bid,
+        /// who listed the lot, titles, "sold"), the lot's stand and the up-to-bat pictures, the eight bidders' pictures with
+        /// their names, the "B to Bid" hint; the confirm menu for auctioning off a pet (closed).
+        /// </summary>
+        static void AuctionHouse(Inventory inv, Transform shop)
+        {
+            var spot = new Vector3(1011.04f, 10f, -0.24f);
+            var root = new GameObject("Livestock Auction House");
+            root.transform.SetParent(shop, false);
+            root.transform.position = spot + new Vector3(0, 2, 5);
+            Warp(root.transform, "To Town", spot + new Vector3(0, -2, -3.5f), 10, 210);
+            var auction = inv.referenceToAuctionLogic = root.AddComponent<AuctionLogic>();
+            auction.enabled = false;
+            GameObject Part(string name, Transform under)
+            {
+                var go = new GameObject(name);
+                go.transform.SetParent(under, false);
+                return go;
+            }
+            TMPro.TextMeshPro Text(string name, Transform under) => Part(name, under).AddComponent<TMPro.TextMeshPro>();
+            var board = auction.referenceToAuctionGUI = Part("Auction Board", root.transform);
+            auction.referenceToAuctionGUI_BidText = Text("Bids", board.transform);
+            auction.referenceToAuctionGUI_nextBidText = Text("Next Bid", board.transform);
+            auction.referenceToAuctionGUI_AdditionalInfoText = Text("Listed By", board.transform);
+            auction.referenceToAuctionGUI_BidsTitle = Text("Bids Title", root.transform);
+            auction.referenceToAuctionGUI_UptoBatTitle = Text("Up Next", root.transform);
+            auction.referenceToAuctionGUI_SoldText = Text("Sold", root.transform);
+            board.SetActive(false);
+            // The hint shows the key's picture as its child.
+            auction.ToBidTextRef = Text("To Bid", root.transform);
+            SceneHost.BuildWhenReached(auction.ToBidTextRef.gameObject);
+            auction.referenceToAuctionStand = Part("Auction Stand", root.transform);
+            auction.referenceToItemsToBeAuctioned = Part("Lot", auction.referenceToAuctionStand.transform);
+            auction.HolderOfUptoBatLivestockRef = Part("Up Next Livestock", root.transform);
+            var upNext = Part("Up Next Picture", root.transform);
+            auction.UptoBatSpriteRef = upNext.AddComponent<SpriteRenderer>();
+            upNext.AddComponent<ItemData>();
+            auction.UptoBatLivestockSpriteRef = Part("Up Next Livestock Picture", root.transform).AddComponent<SpriteRenderer>();
+            auction.ListOfNPCsOnDisplayRef = Part("Bidders", root.transform);
+            for (int i = 0; i < 8; i++)
+            {
+                var bidder = Part("Bidder " + (i + 1), auction.ListOfNPCsOnDisplayRef.transform);
+                bidder.AddComponent<SpriteRenderer>();
+                Text("Name", bidder.transform);
+            }
+            var canvas = Canvas("Auction Canvas");
+            var confirm = inv.ConfirmYesAuctionOffPetSettingsMenuRef = UI("Auction Off Pet", canvas.transform);
+            ArcadeButtons(confirm.transform, ("Yes", auction.YesAuctionOffPet), ("No", auction.NoAuctionOffPet));
+            confirm.SetActive(false);
         }
 
         /// <summary>A door: clicked through its 2D collider, by the name the door code reads.</summary>

@@ -56,6 +56,7 @@ namespace Host
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
             TitleAndSaves(inv);
             FarmJobs(inv);
+            Shops(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -71,6 +72,7 @@ namespace Host
         static partial void MenusAndInput(Inventory inv);
         static partial void TitleAndSaves(Inventory inv);
         static partial void FarmJobs(Inventory inv);
+        static partial void Shops(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

@@ -72,8 +72,8 @@ namespace Tests
             Assert.Equal(cow.hunger_max, cow.hunger);
             Assert.Equal(78, cow.happiness);
 
-            // skill tree: power levels every five ticks, the third level teaches a debuff
-            for (int tick = 1; tick <= 14; tick++) cow.IncreasePetSkill(0);
+            // skill tree: five ticks make an EXP and five EXP a power level; the third level teaches a debuff
+            for (int tick = 1; tick <= 74; tick++) cow.IncreasePetSkill(0);
             Assert.Equal(2, cow.powerSkillLevel);
             Assert.Equal("", cow.DebuffAbility_Name_Enemy ?? "");
             cow.IncreasePetSkill(0);

@@ -491,12 +491,12 @@ public partial class Inventory : MonoBehaviour
     }
     
     
-    private int expToSkillUp = 0;
-    private int destructionCounterLengthForSkillUp = 0;
+    private int expToSkillUp = 5;
+    private int destructionCounterLengthForSkillUp = 215;
     
-    private float quadraticGrowthRate;
-    private float linearGrowthRate;
-    private int baseExperienceNeeded;
+    private float quadraticGrowthRate = 0.5f;
+    private float linearGrowthRate = 2f;
+    private int baseExperienceNeeded = 10;
     
     public GameObject NameYourPetGUIRef;
     

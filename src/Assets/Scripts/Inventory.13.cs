@@ -673,10 +673,77 @@ public partial class Inventory : MonoBehaviour
     public CookingWater_Manager referenceTo_CookingWaterManager;
     public GameObject referenceToCookingPotWater;
 
-    List<string> cardList = new List<string>();
-    List<string> cardList2 = new List<string>();
-    List<string> cardList3 = new List<string>();
-    List<string> cardList4 = new List<string>();
-    List<string> cardList5 = new List<string>();
-    List<string> cardList8 = new List<string>();
+    List<string> cardList = new List<string> // 141: the lasting bonuses (Update_ActiveCardBonuses) and the plain one-use cards
+    {
+        "Jump Higher", "Run Faster", "Jump Further", "Less Gravity", "More Pickaxe Drops", "Increased Pickaxe Speed", "Pickaxe Conserve Energy",
+        "More Mining Drops", "More Pickaxe Bonus Items", "More Bonus Gems", "Player Glow", "Find More Gold", "Random Torch Color", "Brighter Torch",
+        "More Axe Bonus Items", "More Axe Drops", "Increased Axe Speed", "Axe Conserve Energy", "More Logging Drops", "More Scythe Drops",
+        "Scythe Conserve Energy", "Increased Scythe Speed", "Find More Rare Herbs", "Chance To Find Better Seeds", "Find More Herbs",
+        "Watering Can Conserve Energy", "Increased Watering Can Speed", "Watering Can Conserve Water", "Increased Hoe Speed", "Hoe Conserve Energy",
+        "Hoe Find More Worms", "Hoe Find More Insects", "More Mound Bonus Items", "Hoe More Beetles", "Hoe More Fossils", "Conserve Tool Special Tp",
+        "Bonus Tool Tp Gain", "More Items From Pots", "More Gold From Pots", "Player Recover Energy When Passing Out", "More Rare Items From Pots",
+        "Underwater Air Bubbles Last Longer", "Drop Tiny Bombs With Bombs", "Slot Machines Half Price Per Spin", "Chance To Conserve Energy",
+        "Fishing Conserve Energy", "Increased Fish Biting Chance", "More Fishing Treasure", "Larger Fish Chance", "Less Chance Losing Bait",
+        "Larger Fish", "Greater Chance Of Rare Fish", "Night Fishing Bonus", "More Rare Fish", "Glowing Fishing Bait", "More Game Fish",
+        "More Sharks", "More Jellies", "Chance To Catch Extra Fishing Bait", "Bigger Fishing Bearings", "Catch Metallic Items Fishing",
+        "Free Fishing Bait", "More Enemy Damage More Drops", "More Enemy Drops", "Weaker Enemies", "Attack Damage", "Chance Of Bonus Attack Damage",
+        "Critical Hit Chance", "Critical Hit Damage", "Restore Hp", "Restore Energy", "Gain Status Shield", "Chance To Take No Damage",
+        "Bomb Resistant", "Gain Status Prickly", "Animal Brush Is More Effective", "Milking More Effective", "Farm Animal Poops More",
+        "Pets Are Weather Resistant Overnight", "Higher Chance Of Rare Racing Competitor", "Pets Gains Skill Ups Faster", "Larger Milk",
+        "Racing Restore Energy", "Racing Recover Energy Faster", "Racing Faster Sprint", "Racing Better Prizes", "Pet Racing Speed",
+        "Increased Bomb Damage", "Increased Bomb Radius", "Bomb Recycle Chance", "To Drop Two Bombs As One", "Chance To Find Bombs With Bonus",
+        "Take Less Bomb Damage", "Chance At Larger Vegetable Harvesting", "Chance To Conserve Seeds", "Chance For Trees To Age Faster",
+        "Chance For Bushes To Age Faster", "Chance For Vegetables To Age Faster", "Harvest More Berries", "Compost Is More Effective",
+        "Chance To Earn Money When Harvesting Crops", "Plant Growth Increases Compost Levels", "Faster Refining Time",
+        "Chance To Recycle Crafting Ingredients", "Chance To Conserve All Crafting Ingredients", "Refine Ingots Faster",
+        "Receive Random Building Materials", "Store Discount", "General Store Discount", "Barn Shop Discount", "Bakery Discount",
+        "Gardening Shop Discount", "Saplings Cost Less", "Auctioned Items Sell For More", "Less Competition Bidding On Auctions",
+        "Earn More Tickets From Arcade Games", "Cheaper Arcade Prizes", "Small Refund On All Purchases", "Vending Machine Partial Refunds",
+        "More Effective Food", "More Valuable Cooked Dishes", "Chance to Increase Compost Quality", "Shield", "Change Weather To Sunny",
+        "Change Weather To Sunny Snowy", "Change Weather To Cloudy", "Change Weather To Cloudy Snowy", "Change Weather To Rainy",
+        "Change Weather To Cloudy Rainy", "Change Weather To Thunder Storm", "Change Weather To Blizzard", "Change Outfit", "Random Burger",
+        "Spawn Pots", "Spawn Random Enemy", "Free Loafs", "Free Money", "Free Poops", "Musical Card", "Cause Random Weather",
+        "Obtain Crafting Ingredients",
+    };
+    List<string> cardList2 = new List<string> // 35: the rarer one-use cards (warps, festivals, birthdays, family) and the monster slaying quest
+    {
+        "Monster Slaying Quest", "Cherry Blossom Festival", "Spring Planting Festival", "Fireworks Festival", "Summer Beach Dance Festival",
+        "Rare Animal Auction Festival", "Racing Tournament Festival", "Cow Festival", "Sunflower Harvest Dance Festival", "Christmas Festival",
+        "New Years Festival", "Ramen Eating Festival", "Winter Festival", "Secret Festival", "Fishing Festival", "Chicken Festival", "Farm Warp",
+        "Home Warp", "Town Warp", "Barn Warp", "Beach Warp", "Beach Caves Warp", "Forest Warp", "Mountain Warp", "Change Birthday To Spring",
+        "Change Birthday To Summer", "Change Birthday To Fall", "Change Birthday To Winter", "Name Your Child", "Name Your Dog", "Lover",
+        "Cornucopia Piece", "More Affection", "Receive Gift", "Charge All Electrical Fixtures",
+    };
+    List<string> cardList3 = new List<string> // 9: the scratch cards (the cooking recipe card is the cooking pack's, number 3)
+    {
+        "Pick a Shell Scratch Card", "Dig And Win Scratch Card", "Fun In The Woods Scratch Card", "Cooking Recipe Scratch Card",
+        "Farming Fantasy Scratch Card", "Big Haul Scratch Card", "Tropical Escape Scratch Card", "Snowy Paradise Scratch Card",
+        "Cornucopia Of Abundance Scratch Card",
+    };
+    List<string> cardList4 = new List<string> // 50: talk to a villager for a reward (the villagers of the collection list)
+    {
+        "Kyoko", "Brianna", "Rees", "Penelope", "Versailles", "Sierra", "Naomi", "Kerrin", "Andre", "Phillip", "Thomas", "Byron", "Eugene", "Magnus",
+        "Taru", "Vincent", "Richard", "Tsuyoshi", "Simon", "Roger", "Aderly", "Rufus", "Stanley", "Wyatt", "Mr. Fuji", "Argus", "Harold", "Finn",
+        "Camellia", "Daphne", "Noela", "Gertrude", "Anastasia", "Sakura", "Kaho", "Lindsay", "Rose", "Kyuri", "Guma", "Winter", "Quinn", "Nancy",
+        "Boo", "Charlotte", "Bradley", "Mia", "Munger", "Sayaka", "Pickle", "Hanako",
+    };
+    List<string> cardList5 = new List<string> // 48: the strongest bonuses
+    {
+        "Double Jump", "Twin Mining Bonus Drops", "Twin Logging Bonus Drops", "Next Herb Found Is Rare", "Plants Automatically Watered Overnight",
+        "Infinite Energy", "Bottle Of Luck", "Lucky Clover", "Breathe Underwater", "Next Fishing Catch Bonus Item",
+        "Next Fishing Catch Bonus Treasure", "Instantly Snag", "Instakill Regular Enemy", "Auto Revive", "Lots Of Critical Hits On Regular Enemies",
+        "Lava Proof", "Revive At Full Hp", "Revive At Full Energy", "Pet Has Infinite Interaction Energy", "Double Poop",
+        "Racing Double Consolation Prizes", "Luckier Racing", "Harvest Next Fruit At 5x Yield", "Harvest Next Berry At 5x Yield",
+        "Chance At Double Vegetable Harvesting", "Chance At Double Fruit Harvesting", "Chance At Double Berry Harvesting",
+        "Chance At Triple Vegetable Harvesting", "Chance At Triple Fruit Harvesting", "Chance At Triple Berry Harvesting",
+        "Harvest Next Vegetable At 5x Yield", "Vegetables Skip Sprout Phase", "Plants Skip Next Growth Phase", "Conserve Next Crafting Ingredients",
+        "Chance For Double Refining Yield", "Chance For Triple Refining Yield", "Get Double From Next Vending Machine", "Recycle Next Food Eaten",
+        "Earn Money After Cooking Next Meal", "Halved Refining Time", "Triple Crystallizer Yield", "Triple Fishing Yield", "Triple Crafting Yield",
+        "Double Refining Yield", "Triple Refining Yield", "Slime Slayer", "Bomb As Bait", "Player Gains Skill Ups Faster",
+    };
+    List<string> cardList8 = new List<string> // 5: the boss monster quests
+    {
+        "Spider Boss Monster Quest", "Lava Crab Boss Monster Quest", "Slime Boss Monster Quest", "Ogre Boss Monster Quest",
+        "Squid Boss Monster Quest",
+    };
 }

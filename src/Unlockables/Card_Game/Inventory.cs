@@ -275,8 +275,9 @@ public partial class Inventory : MonoBehaviour
     };
     List<string> cardList7 = new List<string> //240 Pool
     {
-        "Card Pack", "Mini Mine Card", "Produce Power Guide", "Mountains Pack", "Interactions Pack",
-        "Well Machine", "Needy Crow Card", "Pest Control Card", "Fish Printing Pack", "Granting Wishes", 
+        "Mining Quest", "Foraging Quest", "Tilling Quest", "Logging Quest", "Watering Quest", "Gardening Quest", "Animal Quest",
+        "Fishing Quest", "Monster Quest", "Bomb Quest", "Racing Quest", "Cooking Quest", "Refining Quest", "Minigame Quest",
+        "Social Quest", "Shop Quest", "Auction Quest", "Crafting Quest", "Shipping Quest", "Misc Quest",
     };
     List<string> cardList9 = new List<string> //480 Pool
     {

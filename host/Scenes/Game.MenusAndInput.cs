@@ -68,6 +68,7 @@ namespace Host
 
             // The journal's tab buttons: a normal sprite for each tab, and from 20 on the open tab's.
             inv.GrandpasOldJournal_TabButtonSprites = new Sprite[30];
+            Journal(inv);
 
             var languages = UI("Choose Language", canvas);
             languages.SetActive(false);
@@ -155,6 +156,41 @@ namespace Host
             var steam = new GameObject("Steam");
             inv.SteamManagerRef = steam.AddComponent<SteamManager>();
             inv.SteamStatsAndAchievementsRef = steam.AddComponent<SteamStatsAndAchievements>();
+        }
+
+        /// <summary>
+        /// The journal's pages (skills, people, a person's page, map, collection, crafting), each holding the texts
+        /// that its tab fills, and one button a tab that opens it.
+        /// </summary>
+        static void Journal(Inventory inv)
+        {
+            var journal = inv.GrandpasJournalReference.transform;
+            var tabs = UI("Tabs", journal);
+            var buttons = UI("Tab Buttons", journal);
+            inv.GrandpasOldJournal_TabsRef = tabs;
+            inv.GrandpasOldJournal_TabButtonsRef = buttons;
+            var names = new[] { "Skills", "People", "Person", "Map", "Collection", "Crafting" };
+            for (int i = 0; i < names.Length; i++)
+            {
+                var tab = UI(names[i], tabs.transform);
+                SceneHost.BuildWhenReached(tab);
+                tab.SetActive(false);
+                int n = i;
+                Button(buttons.transform, names[i], () => inv.ClickOnGrandpasOldJournalTabButton(n));
+            }
+            var skills = tabs.transform.GetChild(0);
+            inv.PlayerName_GrandpasJournalRef = Label("Player Name", skills, "");
+            inv.FarmName_GrandpasJournalRef = Label("Farm Name", skills, "");
+            inv.PlayerSkillsGUI_PlayerSkillBarsRef = UI("Skill Bars", skills);
+            SceneHost.BuildWhenReached(inv.PlayerSkillsGUI_PlayerSkillBarsRef);
+            // The people page's and the collection page's lists come first (the code reaches them by index), then their counts.
+            var people = tabs.transform.GetChild(1);
+            SceneHost.BuildWhenReached(UI("Page", people));
+            inv.NPCCountTextRef = Label("People Met", people, "");
+            var collection = tabs.transform.GetChild(4);
+            SceneHost.BuildWhenReached(UI("Page", collection));
+            inv.CompletionistCountTextRef = Label("Discovered", collection, "");
+            UI("Scrollbar", collection, typeof(Scrollbar));
         }
 
         static void Set(object target, string field, object value) =>

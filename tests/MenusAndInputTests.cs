@@ -119,6 +119,23 @@ namespace Tests
         }
 
         [Fact]
+        public void TheQuestDisplayShowsTheTutorialQuestAndItsToggleCyclesThreeStates()
+        {
+            var run = OnTheFarm(new string[0], "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
+                "click", "wait 0.3", "screen", "click", "wait 0.3", "screen");
+            var screens = run.Output.Split("scene: Game").TakeLast(4).ToArray();
+            const string Quest = "Title Canvas/Quest Display/Story Quests/Rows/Quest 1/";
+            Assert.Contains(Quest + "Name: Produce Tutorial", screens[0]);
+            Assert.Contains(Quest + "Step: Gather 12 Stone: 0/12", screens[0]);
+            Assert.DoesNotContain(Quest, screens[1]);
+            Assert.Contains(": Displaying Active Cards", screens[1]);
+            Assert.Contains(": Off", screens[2]);
+            Assert.DoesNotContain(Quest, screens[2]);
+            Assert.Contains(Quest + "Step: Gather 12 Stone: 0/12", screens[3]);
+            Assert.Contains(": Displaying Story Quests", screens[3]);
+        }
+
+        [Fact]
         public void TheCalendarJournalAndMapOpenByTheirKeysOnTheFarm()
         {
             OnTheFarm(new string[0], "tap T", "wait 0.5");

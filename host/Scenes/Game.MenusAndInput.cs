@@ -69,6 +69,7 @@ namespace Host
             // The journal's tab buttons: a normal sprite for each tab, and from 20 on the open tab's.
             inv.GrandpasOldJournal_TabButtonSprites = new Sprite[30];
             Journal(inv);
+            QuestDisplay(inv, canvas);
 
             var languages = UI("Choose Language", canvas);
             languages.SetActive(false);
@@ -191,6 +192,46 @@ namespace Host
             SceneHost.BuildWhenReached(UI("Page", collection));
             inv.CompletionistCountTextRef = Label("Discovered", collection, "");
             UI("Scrollbar", collection, typeof(Scrollbar));
+        }
+
+        /// <summary>
+        /// The quest display: its two panels (the story's quests, the active cards), each with four rows of name,
+        /// step and time (even children) and a card picture (odd), and the button that cycles what it shows.
+        /// The active card slots that it reads (the first four bonus cards, then the quests) and the cards' pictures.
+        /// </summary>
+        static void QuestDisplay(Inventory inv, Transform canvas)
+        {
+            var display = UI("Quest Display", canvas);
+            inv.referenceToQuestDisplayParent = display;
+            foreach (var name in new[] { "Story Quests", "Active Cards" })
+            {
+                var rows = UI("Rows", UI(name, display.transform).transform);
+                for (int i = 0; i < 8; i++)
+                {
+                    var row = UI(i % 2 == 0 ? "Quest " + (i / 2 + 1) : "Card " + (i / 2 + 1), rows.transform, typeof(Image));
+                    if (i % 2 == 0) foreach (var text in new[] { "Name", "Step", "Time" }) Label(text, row.transform, "");
+                    row.SetActive(false);
+                }
+            }
+            display.transform.GetChild(1).gameObject.SetActive(false);
+            inv.referenceToQuestDisplay = display.transform.GetChild(0).gameObject;
+            inv.referenceToQuestDisplay.SetActive(false);
+            // The toggle's hover text (what it shows now) goes to the hover texts, which its script takes on waking.
+            for (int i = 0; i < 5; i++)
+            {
+                var field = typeof(Inventory).GetField("petInformationTextReference" + i);
+                if (field.GetValue(inv) == null) field.SetValue(inv, Wire.Make(field.FieldType, field.Name));
+            }
+            var toggle = Button(canvas, "Quest Display Toggle", inv.ToggleQuestDisplay).gameObject;
+            inv.QuestDisplayToggleIconImageGameObjectRef = toggle;
+            inv.HoveringInformation_QuestToggle = toggle.AddComponent<HoveringInformation>();
+            inv.HoveringInformation_QuestToggle.TextType = HoveringInformation.TextTypes.ToggleQuestDisplay;
+            if (inv.referenceTo_ActiveCardSlots == null)
+            {
+                inv.referenceTo_ActiveCardSlots = UI("Active Card Slots", canvas);
+                for (int i = 0; i < 8; i++) UI("Slot " + i, inv.referenceTo_ActiveCardSlots.transform);
+            }
+            if ((inv.cardSprites?.Length ?? 0) == 0) inv.cardSprites = Art<Sprite>("Card", 1000);
         }
 
         static void Set(object target, string field, object value) =>

@@ -27,6 +27,8 @@ namespace Host
             audio.AddComponent<AudioScript>();
 
             new GameObject("EventSystem").AddComponent<EventSystem>();
+            // The game's one input reader (NewInputSecondAttempt.inst): keys, mouse and gamepad as the game reads them.
+            new GameObject("Input").AddComponent<NewInputSecondAttempt>();
 
             // The player's character: the camera follows it as its child.
             var player = new GameObject("Character") { tag = "Player" };
@@ -54,6 +56,7 @@ namespace Host
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            WorldInput(inv);
             TitleAndSaves(inv);
             FarmJobs(inv);
             Shops(inv);
@@ -73,6 +76,7 @@ namespace Host
         static partial void TitleAndSaves(Inventory inv);
         static partial void FarmJobs(Inventory inv);
         static partial void Shops(Inventory inv);
+        static partial void WorldInput(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

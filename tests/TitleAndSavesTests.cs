@@ -37,6 +37,17 @@ namespace Tests
             Assert.Contains("\"bodyShirtColorG\":" + (226f / 255f).ToString("R", System.Globalization.CultureInfo.InvariantCulture), saved);
         }
     
+        [Fact]
+        public void SaveAnywhereWritesTheSlotAndRefusesDuringTheIntro()
+        {
+            var saved = Run.Script(Lines(OpenCreation, NewGame("Ada"), SaveAnywhere, new[] { "screen" }));
+            Assert.True(File.Exists(Path.Combine(saved.DataFolder, "FullFarm_0.json")));
+            Assert.Contains("Hooray! Your game is saved!", saved.Output);
+            var refused = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"), SaveAnywhere, new[] { "screen" }));
+            Assert.Contains("Hold on! Let's finish the intro first before making memories.", refused.Output);
+            Assert.Empty(Directory.GetFiles(refused.DataFolder, "*.json"));
+        }
+
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
         static string Play(string folder, params string[] lines)
         {

@@ -47,6 +47,12 @@ namespace Host
             sprite.AddComponent<SpriteMaker>();
             sprite.AddComponent<PlayerSpriteConstruction>();
             inv.UsedForCreatingPlayerLoadingSpriteRef = look;
+            // Each sprite builder draws with the sprite maker and renderer beside it.
+            foreach (var builder in new[] { sprite, inv.playerReference.transform.Find("Sprite").gameObject }.Select(s => s.GetComponent<PlayerSpriteConstruction>()))
+            {
+                builder.SpriteMakerReference = builder.GetComponent<SpriteMaker>();
+                builder.SpriteRendererReference = builder.GetComponent<SpriteRenderer>();
+            }
 
             inv.SaveFilePrefab = UnityEngine.StandIn.Engine.BuildAsset(() =>
             {
@@ -129,6 +135,12 @@ namespace Host
             ColourSliders(inv, pages[6], "Accessories", () => inv.MovedAccessoriesColorSlider());
             // Birthday: one button a season.
             inv.CharacterCustomization_BirthdayButtons = Choices(pages[7], "Birthday", 4, inv.CharacterSelectionScreen_SetBirthday);
+
+            // The intro switch: on, New Game plays the intro; its looks (on: 0 to 2, off: 3 to 5).
+            inv.IntroButtonRef = Button(creation, "Intro", inv.ToggleIntroMode);
+            inv.IntroButtonSprites = Art<Sprite>("Intro", 6);
+            // The intro's cutscenes lead the player by a path-finding target.
+            inv.playerReference.AddComponent<Pathfinding.AIDestinationSetter>();
         }
 
         /// <summary>A group of numbered buttons, each calling the choice with its number.</summary>

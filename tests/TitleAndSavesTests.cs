@@ -48,6 +48,25 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(refused.DataFolder, "*.json"));
         }
 
+        static string[] ChooseLanguage(string language) => Lines(Click(Menu + "Settings"), new[] { "wait 1" },
+            Click("Title Canvas/Settings Menu/Language"), new[] { "wait 1" }, Click("Title Canvas/Choose Language/Languages/" + language + "/Button"),
+            new[] { "wait 1" }, Click("Title Canvas/Choose Language/Back"), new[] { "wait 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" });
+
+        [Fact]
+        public void FrenchFromTheLanguageTableShowsOnTheTitleAndInCreationAndEnglishRestoresThem()
+        {
+            var run = Run.Script(Lines(new[] { "wait 8" }, ChooseLanguage("French"), new[] { "screen" },
+                Click(Menu + "Character Selection Screen"), new[] { "wait 1", "screen" }, Click(Creation + "Title Screen"), new[] { "wait 1" },
+                ChooseLanguage("English"), new[] { "screen" }));
+            var parts = run.Output.Split("scene: Game");
+            Assert.Contains(Menu + "Settings/Text: Paramètres", parts[1]);
+            Assert.Contains(Menu + "Continue Game/Text: Continuer la partie", parts[1]);
+            Assert.Contains(Creation + "Player Name/PlayerName: Comment t'appelles-tu ?", parts[2]);
+            Assert.Contains(Creation + "New Game/Text: Nouvelle partie", parts[2]);
+            Assert.Contains(Menu + "Settings/Text: Settings", parts[3]);
+            Assert.Contains(Menu + "Continue Game/Text: Continue Game", parts[3]);
+        }
+
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
         static string Play(string folder, params string[] lines)
         {

@@ -16,6 +16,16 @@ namespace Host
             Appearance(inv);
             SaveAnywhere(inv);
             LoadingMenu(inv);
+            Translations(inv);
+        }
+
+        /// <summary>The texts that the language table translates: the settings menu's, character creation's and the title menu's.</summary>
+        static void Translations(Inventory inv)
+        {
+            var translation = UnityEngine.Object.FindObjectOfType<TranslationManager>(true);
+            translation.SettingsGameObjectRef = inv.EscapeSettingsMenuReference;
+            translation.CharacterCustomizationGameObjectRef = inv.referenceToCharacterSelectionScreen;
+            translation.tmpComponentsUGUI_Misc = inv.referenceToStartingMenuScreen.GetComponentsInChildren<TMPro.TextMeshProUGUI>(true);
         }
 
         /// <summary>
@@ -81,7 +91,8 @@ namespace Host
         static void Appearance(Inventory inv)
         {
             var creation = inv.referenceToCharacterSelectionScreen.transform;
-            var tabNames = new[] { "Body", "Face", "Hair", "Shirt", "Pants", "Shoes", "Accessories", "Birthday" };
+            // Pages by tab number; the eighth tab (her outfit, shown for her in place of shirt and pants) opens the pants page.
+            var tabNames = new[] { "Body", "Face", "Hair", "Shirt", "Pants", "Shoes", "Birthday" };
             var tabButtons = UI("Tab Buttons", creation);
             var tabs = UI("Tabs", creation);
             inv.CharacterCustomizationTabsButtons = tabButtons;
@@ -94,6 +105,7 @@ namespace Host
                 pages[i] = UI(tabNames[i], tabs.transform).transform;
                 pages[i].gameObject.SetActive(false);
             }
+            Button(tabButtons.transform, "Outfit", () => inv.A_ChangeToCharacterCustomizationTab(4)).gameObject.SetActive(false);
 
             Button(creation, "Male", inv.CharacterSelectionScreen_MakeMaleButtonOnly);
             Button(creation, "Female", inv.CharacterSelectionScreen_MakeFemaleButtonOnly);
@@ -132,9 +144,9 @@ namespace Host
             ColourSliders(inv, pages[4], "Pants", () => inv.MovedPantsColorSlider());
             Arrows(pages[5], "Shoes Color", inv.CharacterSelectionScreen_LeftArrowShoesColor, inv.CharacterSelectionScreen_RightArrowShoesColor);
             ColourSliders(inv, pages[5], "Shoes", () => inv.MovedShoesColorSlider());
-            ColourSliders(inv, pages[6], "Accessories", () => inv.MovedAccessoriesColorSlider());
+            ColourSliders(inv, pages[5], "Accessories", () => inv.MovedAccessoriesColorSlider());
             // Birthday: one button a season.
-            inv.CharacterCustomization_BirthdayButtons = Choices(pages[7], "Birthday", 4, inv.CharacterSelectionScreen_SetBirthday);
+            inv.CharacterCustomization_BirthdayButtons = Choices(pages[6], "Birthday", 4, inv.CharacterSelectionScreen_SetBirthday);
 
             // The intro switch: on, New Game plays the intro; its looks (on: 0 to 2, off: 3 to 5).
             inv.IntroButtonRef = Button(creation, "Intro", inv.ToggleIntroMode);

@@ -244,8 +244,12 @@ namespace UnityEngine
                 if (prefab == null) return null;
                 return typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent(type) : prefab;
             }
+            if (type == typeof(TextAsset) && TextFile(path) is string file) return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
             return Placeholder.Make(type, path);
         }
+        /// <summary>The game's text assets ship as files in the Resources folder beside the program (path plus extension).</summary>
+        static string TextFile(string path) => new[] { ".csv", ".txt", ".json", ".bytes" }
+            .Select(ext => Path.Combine(AppContext.BaseDirectory, "Resources", path + ext)).FirstOrDefault(File.Exists);
         public static T[] LoadAll<T>(string path) where T : Object => LoadAll(path, typeof(T)).Cast<T>().ToArray();
         public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
         /// <summary>Blank placeholder art for each asset that the start lists in the folder.</summary>

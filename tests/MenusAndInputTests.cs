@@ -103,6 +103,39 @@ namespace Tests
         }
 
         [Fact]
+        public void EachJournalTabButtonOpensItsPage()
+        {
+            const string Tab = "mouse Title Canvas/GrandpasJournalReference/Tab Buttons/";
+            var run = OnTheFarm(new string[0], "tap J", "wait 0.5", Tab + "Collection", "click", "wait 0.5", "screen",
+                Tab + "Map", "click", "wait 0.5", "screen", Tab + "Skills", "click", "wait 0.5", "screen");
+            var screens = run.Output.Split("scene: Game").TakeLast(3).ToArray();
+            const string Pages = "GrandpasJournalReference/Tabs/";
+            Assert.Contains(Pages + "Collection/Discovered: 0/65", screens[0]);
+            Assert.DoesNotContain(Pages + "Skills/", screens[0]);
+            Assert.DoesNotContain(Pages + "Collection/", screens[1]);
+            Assert.Contains(Pages + "Skills/Player Name: Ada", screens[2]);
+            Assert.Contains(Pages + "Skills/Farm Name: Acres", screens[2]);
+            Assert.True(Object.FindObjectOfType<Inventory>().GrandpasOldJournal_TabsRef.transform.GetChild(0).gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void TheQuestDisplayShowsTheTutorialQuestAndItsToggleCyclesThreeStates()
+        {
+            var run = OnTheFarm(new string[0], "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
+                "click", "wait 0.3", "screen", "click", "wait 0.3", "screen");
+            var screens = run.Output.Split("scene: Game").TakeLast(4).ToArray();
+            const string Quest = "Title Canvas/Quest Display/Story Quests/Rows/Quest 1/";
+            Assert.Contains(Quest + "Name: Produce Tutorial", screens[0]);
+            Assert.Contains(Quest + "Step: Gather 12 Stone: 0/12", screens[0]);
+            Assert.DoesNotContain(Quest, screens[1]);
+            Assert.Contains(": Displaying Active Cards", screens[1]);
+            Assert.Contains(": Off", screens[2]);
+            Assert.DoesNotContain(Quest, screens[2]);
+            Assert.Contains(Quest + "Step: Gather 12 Stone: 0/12", screens[3]);
+            Assert.Contains(": Displaying Story Quests", screens[3]);
+        }
+
+        [Fact]
         public void TheCalendarJournalAndMapOpenByTheirKeysOnTheFarm()
         {
             OnTheFarm(new string[0], "tap T", "wait 0.5");

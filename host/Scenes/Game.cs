@@ -52,9 +52,11 @@ namespace Host
             new GameObject("Item Highlights").AddComponent<ItemHighlightManager>();
 
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
-            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
+            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
             TitleAndSaves(inv);
+            FarmJobs(inv);
+            Shops(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -69,6 +71,8 @@ namespace Host
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
         static partial void TitleAndSaves(Inventory inv);
+        static partial void FarmJobs(Inventory inv);
+        static partial void Shops(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

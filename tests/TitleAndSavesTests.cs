@@ -67,6 +67,22 @@ namespace Tests
             Assert.Contains(Menu + "Continue Game/Text: Continue Game", parts[3]);
         }
 
+        [Fact]
+        public void VideoSettingsChangedInTheMenuAreSavedAndRestoredOnTheNextStart()
+        {
+            const string Video = "Title Canvas/Settings Menu/Video/";
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, Lines(new[] { "wait 8" }, Click(Menu + "Settings"), new[] { "wait 1" }, Click(Video + "Rumble"),
+                Click(Video + "Shadows"), Click(Video + "Shadows/Dropdown List/Item 2: High"), Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" }));
+            var saved = File.ReadAllText(Path.Combine(folder, "settingsData.txt"));
+            Assert.Contains("\"ShadowQuality\":2", saved);
+            Assert.Contains("\"isRumbleEnabled\":false", saved);
+            var output = Play(folder, "wait 8", "mouse " + Menu + "Settings", "click", "wait 1", "screen");
+            Assert.Contains(Video + "Shadows/Label: High", output);
+            Assert.Equal(ShadowResolution.High, QualitySettings.shadowResolution);
+            Assert.False(GameSettingsExtention.isRumbleEnable);
+        }
+
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
         static string Play(string folder, params string[] lines)
         {

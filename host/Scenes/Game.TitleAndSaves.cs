@@ -17,6 +17,36 @@ namespace Host
             SaveAnywhere(inv);
             LoadingMenu(inv);
             Translations(inv);
+            VideoSettings(inv);
+        }
+
+        /// <summary>The settings menu's video part: the controls that the settings keeper GameSettingsExtention listens to.</summary>
+        static void VideoSettings(Inventory inv)
+        {
+            var extention = UnityEngine.Object.FindObjectOfType<GameSettingsExtention>(true);
+            var video = UI("Video", inv.EscapeSettingsMenuReference.transform).transform;
+            foreach (var (name, field, options) in new[] { ("Shadows", "shadowQuality_dropdown", new[] { "Low", "Medium", "High", "Very High" }),
+                ("Water", "WaterQuality_dropdown", new[] { "Low", "Medium", "High" }) })
+            {
+                var dropdown = UI(name, video, typeof(Image), typeof(TMPro.TMP_Dropdown)).GetComponent<TMPro.TMP_Dropdown>();
+                dropdown.captionText = Label("Label", dropdown.transform, options[0]);
+                dropdown.options.AddRange(options.Select(o => new TMPro.TMP_Dropdown.OptionData { text = o }));
+                Set(extention, field, dropdown);
+            }
+            foreach (var (name, field) in new[] { ("Water Reflections", "WaterRefectionQuality_slider"), ("Quest Cards Size", "QuestCardScaling_slider"),
+                ("Side Popups Size", "SidePopUpsScaling_slider"), ("Controller Buttons Size", "SideControllerSpritesScaling_slider"), ("Hovering Size", "Hovering_slider") })
+            {
+                var slider = UI(name, video, typeof(Slider)).GetComponent<Slider>();
+                if (name == "Water Reflections") { slider.maxValue = 10; slider.wholeNumbers = true; }
+                Set(extention, field, slider);
+            }
+            foreach (var (name, field) in new[] { ("Interior Sparkles", "InteriorsSparkle_toggle"), ("Rumble", "Rumble_toggle"), ("Low Health", "LowHealth_toggle"),
+                ("Controller Hints", "ControllerHints_toggle"), ("Target Indicator", "ControllerTargetIndicator_toggle"), ("Chromatic Aberration", "ChromaticAberration_toggle") })
+            {
+                var toggle = UI(name, video, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();
+                Label("Label", toggle.transform, name);
+                Set(extention, field, toggle);
+            }
         }
 
         /// <summary>The texts that the language table translates: the settings menu's, character creation's and the title menu's.</summary>

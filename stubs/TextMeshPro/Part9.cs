@@ -1,15 +1,42 @@
 // Stand-in for TextMeshPro's dropdown (TMPro.TMP_Dropdown): its options, the chosen value (clamped to the
-// options) and the real onValueChanged event; the caption shows the chosen option's text.
+// options) and the real onValueChanged event; the caption shows the chosen option's text. A click opens the list
+// ("Dropdown List", an "Item N: text" toggle an option), a click on an item chooses it and closes the list.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace TMPro
 {
-    public partial class TMP_Dropdown : Selectable
+    public partial class TMP_Dropdown : Selectable, IPointerClickHandler
     {
+        GameObject list;
+        public virtual void OnPointerClick(PointerEventData e)
+        {
+            if (e.button != PointerEventData.InputButton.Left || !IsActive() || !IsInteractable()) return;
+            if (list == null) Show(); else Hide();
+        }
+        public void Show()
+        {
+            list = new GameObject("Dropdown List", typeof(RectTransform));
+            list.transform.SetParent(transform, false);
+            for (int i = 0; i < options.Count; i++)
+            {
+                var item = new GameObject("Item " + i + ": " + options[i].text, typeof(RectTransform));
+                item.transform.SetParent(list.transform, false);
+                var toggle = item.AddComponent<Toggle>();
+                toggle.SetIsOnWithoutNotify(i == m_Value);
+                int chosen = i;
+                toggle.onValueChanged.AddListener(_ => { value = chosen; Hide(); });
+            }
+        }
+        public void Hide()
+        {
+            if (list != null) Destroy(list);
+            list = null;
+        }
         [Serializable] public class OptionData
         {
             public string text = "";

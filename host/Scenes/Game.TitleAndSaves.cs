@@ -16,6 +16,46 @@ namespace Host
             Appearance(inv);
             SaveAnywhere(inv);
             LoadingMenu(inv);
+            Translations(inv);
+            VideoSettings(inv);
+        }
+
+        /// <summary>The settings menu's video part: the controls that the settings keeper GameSettingsExtention listens to.</summary>
+        static void VideoSettings(Inventory inv)
+        {
+            var extention = UnityEngine.Object.FindObjectOfType<GameSettingsExtention>(true);
+            var video = UI("Video", inv.EscapeSettingsMenuReference.transform).transform;
+            foreach (var (name, field, options) in new[] { ("Shadows", "shadowQuality_dropdown", new[] { "Low", "Medium", "High", "Very High" }),
+                ("Water", "WaterQuality_dropdown", new[] { "Low", "Medium", "High" }) })
+            {
+                var dropdown = UI(name, video, typeof(Image), typeof(TMPro.TMP_Dropdown)).GetComponent<TMPro.TMP_Dropdown>();
+                dropdown.captionText = Label("Label", dropdown.transform, options[0]);
+                dropdown.options.AddRange(options.Select(o => new TMPro.TMP_Dropdown.OptionData { text = o }));
+                Set(extention, field, dropdown);
+            }
+            foreach (var (name, field) in new[] { ("Water Reflections", "WaterRefectionQuality_slider"), ("Quest Cards Size", "QuestCardScaling_slider"),
+                ("Side Popups Size", "SidePopUpsScaling_slider"), ("Controller Buttons Size", "SideControllerSpritesScaling_slider"), ("Hovering Size", "Hovering_slider") })
+            {
+                var slider = UI(name, video, typeof(Slider)).GetComponent<Slider>();
+                if (name == "Water Reflections") { slider.maxValue = 10; slider.wholeNumbers = true; }
+                Set(extention, field, slider);
+            }
+            foreach (var (name, field) in new[] { ("Interior Sparkles", "InteriorsSparkle_toggle"), ("Rumble", "Rumble_toggle"), ("Low Health", "LowHealth_toggle"),
+                ("Controller Hints", "ControllerHints_toggle"), ("Target Indicator", "ControllerTargetIndicator_toggle"), ("Chromatic Aberration", "ChromaticAberration_toggle") })
+            {
+                var toggle = UI(name, video, typeof(Image), typeof(Toggle)).GetComponent<Toggle>();
+                Label("Label", toggle.transform, name);
+                Set(extention, field, toggle);
+            }
+        }
+
+        /// <summary>The texts that the language table translates: the settings menu's, character creation's and the title menu's.</summary>
+        static void Translations(Inventory inv)
+        {
+            var translation = UnityEngine.Object.FindObjectOfType<TranslationManager>(true);
+            translation.SettingsGameObjectRef = inv.EscapeSettingsMenuReference;
+            translation.CharacterCustomizationGameObjectRef = inv.referenceToCharacterSelectionScreen;
+            translation.tmpComponentsUGUI_Misc = inv.referenceToStartingMenuScreen.GetComponentsInChildren<TMPro.TextMeshProUGUI>(true);
         }
 
         /// <summary>
@@ -47,6 +87,12 @@ namespace Host
             sprite.AddComponent<SpriteMaker>();
             sprite.AddComponent<PlayerSpriteConstruction>();
             inv.UsedForCreatingPlayerLoadingSpriteRef = look;
+            // Each sprite builder draws with the sprite maker and renderer beside it.
+            foreach (var builder in new[] { sprite, inv.playerReference.transform.Find("Sprite").gameObject }.Select(s => s.GetComponent<PlayerSpriteConstruction>()))
+            {
+                builder.SpriteMakerReference = builder.GetComponent<SpriteMaker>();
+                builder.SpriteRendererReference = builder.GetComponent<SpriteRenderer>();
+            }
 
             inv.SaveFilePrefab = UnityEngine.StandIn.Engine.BuildAsset(() =>
             {
@@ -75,7 +121,8 @@ namespace Host
         static void Appearance(Inventory inv)
         {
             var creation = inv.referenceToCharacterSelectionScreen.transform;
-            var tabNames = new[] { "Body", "Face", "Hair", "Shirt", "Pants", "Shoes", "Accessories", "Birthday" };
+            // Pages by tab number; the eighth tab (her outfit, shown for her in place of shirt and pants) opens the pants page.
+            var tabNames = new[] { "Body", "Face", "Hair", "Shirt", "Pants", "Shoes", "Birthday" };
             var tabButtons = UI("Tab Buttons", creation);
             var tabs = UI("Tabs", creation);
             inv.CharacterCustomizationTabsButtons = tabButtons;
@@ -88,6 +135,7 @@ namespace Host
                 pages[i] = UI(tabNames[i], tabs.transform).transform;
                 pages[i].gameObject.SetActive(false);
             }
+            Button(tabButtons.transform, "Outfit", () => inv.A_ChangeToCharacterCustomizationTab(4)).gameObject.SetActive(false);
 
             Button(creation, "Male", inv.CharacterSelectionScreen_MakeMaleButtonOnly);
             Button(creation, "Female", inv.CharacterSelectionScreen_MakeFemaleButtonOnly);
@@ -126,9 +174,15 @@ namespace Host
             ColourSliders(inv, pages[4], "Pants", () => inv.MovedPantsColorSlider());
             Arrows(pages[5], "Shoes Color", inv.CharacterSelectionScreen_LeftArrowShoesColor, inv.CharacterSelectionScreen_RightArrowShoesColor);
             ColourSliders(inv, pages[5], "Shoes", () => inv.MovedShoesColorSlider());
-            ColourSliders(inv, pages[6], "Accessories", () => inv.MovedAccessoriesColorSlider());
+            ColourSliders(inv, pages[5], "Accessories", () => inv.MovedAccessoriesColorSlider());
             // Birthday: one button a season.
-            inv.CharacterCustomization_BirthdayButtons = Choices(pages[7], "Birthday", 4, inv.CharacterSelectionScreen_SetBirthday);
+            inv.CharacterCustomization_BirthdayButtons = Choices(pages[6], "Birthday", 4, inv.CharacterSelectionScreen_SetBirthday);
+
+            // The intro switch: on, New Game plays the intro; its looks (on: 0 to 2, off: 3 to 5).
+            inv.IntroButtonRef = Button(creation, "Intro", inv.ToggleIntroMode);
+            inv.IntroButtonSprites = Art<Sprite>("Intro", 6);
+            // The intro's cutscenes lead the player by a path-finding target.
+            inv.playerReference.AddComponent<Pathfinding.AIDestinationSetter>();
         }
 
         /// <summary>A group of numbered buttons, each calling the choice with its number.</summary>

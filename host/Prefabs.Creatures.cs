@@ -32,6 +32,8 @@ namespace Host
                 stats.creatureName = root.name;
                 sprite.AddComponent<SpriteMaker>();
                 sprite.AddComponent<CreatureSpriteConstruction>();
+                // What the pointer's clicks meet (in 2D) to buy, pet or command it.
+                sprite.AddComponent<BoxCollider2D>();
                 // The animation's slots, as many as the sprite construction fills (up to slot 48).
                 sprite.AddComponent<creatureAnimation>().sprites = new Sprite[49];
             }

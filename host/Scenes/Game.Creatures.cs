@@ -9,7 +9,8 @@ namespace Host
         /// <summary>
         /// Pets, livestock and enemies: the holder of the pets following the player; the damage, heal and energy
         /// numbers' textures (0 to 99); the player's animation (frames up to the slingshot's 294) and the slingshot's
-        /// stone; the skills button's two looks; the creature prefabs (host/Prefabs.Creatures.cs) before the plain ones.
+        /// stone; the skills button's two looks; the creature prefabs (host/Prefabs.Creatures.cs) before the plain ones;
+        /// the animal store.
         /// </summary>
         static partial void Creatures(Inventory inv)
         {
@@ -24,6 +25,38 @@ namespace Host
                 inv.referenceSkillsMenuButtonSprites = new[] { (Sprite)Placeholder.Make(typeof(Sprite), "Skills"), (Sprite)Placeholder.Make(typeof(Sprite), "Skills Points") };
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
+            AnimalStore(inv);
+        }
+
+        /// <summary>
+        /// The Veggie Barn, the animal store: its door on the other farm before the spot the store's leavers stand on
+        /// (variation 10), and inside (Shop Zone, spot 160) the way out and the animals for sale a step from the
+        /// entrance, not the player's until bought (canBuy, at canBuyCost).
+        /// </summary>
+        static void AnimalStore(Inventory inv)
+        {
+            var door = new GameObject("Animal Store - Door");
+            door.transform.SetParent(inv.ZoneReferences[20].transform, false);
+            door.transform.position = new Vector3(133.85f, 1.4f, 10.2f);
+            door.AddComponent<SpriteRenderer>();
+            door.AddComponent<BoxCollider2D>().size = new Vector2(1.5f, 2f);
+
+            var entrance = new Vector3(411f, 10f, -0.35f);
+            Exit(inv, 210, "Veggie Barn - To Other Farm", entrance + new Vector3(0, 0, -6f), 20, 10);
+            var animals = inv.ZoneReferences[210].transform.Find("Creatures In Scene");
+            ForSale(animals, "Chicken", entrance + new Vector3(-2f, 0, 2.5f), 500);
+            ForSale(animals, "Cow", entrance + new Vector3(2f, 0, 2.5f), 1500);
+        }
+
+        static void ForSale(Transform holder, string kind, Vector3 at, int cost)
+        {
+            var animal = Prefabs.Creature("Creatures/Pets/" + kind);
+            animal.transform.SetParent(holder, false);
+            animal.transform.position = at;
+            var stats = animal.GetComponent<CreatureStats>();
+            stats.canBuy = true;
+            stats.canBuyCost = cost;
+            stats.playerOwnsPet = false;
         }
 
         /// <summary>The slingshot's stone: it flies on; its impact trigger (child 0) sets off its small blast (child 1).</summary>

@@ -14,8 +14,9 @@ namespace Host
         {
             var town = inv.ZoneReferences[10].transform;
             var shop = inv.ZoneReferences[210].transform;
-            // Outside the arcade, where the town puts the player leaving it (variation 210), a few steps from the junction's road.
-            if (inv.Path_TownZone_ToArcade == Vector3.zero) inv.Path_TownZone_ToArcade = new Vector3(228f, 0f, 12f);
+            // Outside the arcade, where the town puts the player leaving it (variation 210): a few steps north of where
+            // the road from the Junction comes into the town (Path_TownZone_ToJunction, 388 9.2 -1.05).
+            if (inv.Path_TownZone_ToArcade == Vector3.zero) inv.Path_TownZone_ToArcade = new Vector3(388f, 9.2f, 9f);
             var outside = inv.Path_TownZone_ToArcade;
             Door(town, "Arcade", outside + new Vector3(0, 1, 2.5f));
             Door(town, "Racetrack", outside + new Vector3(-6, 1, 2.5f));
@@ -24,7 +25,6 @@ namespace Host
             // The machines' hints show the keys' pictures.
             foreach (var input in UnityEngine.Object.FindObjectsOfType<NewInputSecondAttempt>(true)) KeyArt(input);
             GameHall(inv, shop);
-            RepairBoards(inv);
             // Leaving the racetrack's and the auction's halls: back to the town before their doors.
             Warp(shop, "To Town", new Vector3(3011f, 10f, -4f), 10, 210);
             AuctionHouse(inv, shop);
@@ -110,28 +110,6 @@ namespace Host
             }
             inv.PrizeCraneRepairThis0Ref = buttons[0]; inv.PrizeCraneRepairThis1Ref = buttons[1];
             inv.PrizeCraneRepairThis2Ref = buttons[2]; inv.PrizeCraneRepairThis3Ref = buttons[3];
-        }
-
-        /// <summary>
-        /// The farm's upgrade boards and the beach bridge's repair board, which the save and the return to the title
-        /// screen reach by their fields: each its own RepairThis of its type, on the farm's back edge and by the beach.
-        /// </summary>
-        static void RepairBoards(Inventory inv)
-        {
-            var farm = inv.ZoneReferences[0].transform;
-            RepairThis Board(string name, RepairThis.Types type, float x) => Machine(farm, name, type, new Vector3(x, 1, 120));
-            inv.UpgradePlayerHouseToTier2_RepairThis = Board("Upgrade House", RepairThis.Types.Upgrade_Tier2_PlayerHouse, 20);
-            inv.UpgradePlayerHouseToTier3_RepairThis = Board("Upgrade House Tier 3", RepairThis.Types.Upgrade_Tier3_PlayerHouse, 30);
-            inv.UpgradeBarnToTier2_RepairThis = Board("Upgrade Barn", RepairThis.Types.Upgrade_Barn, 40);
-            inv.UpgradeChickenCoopToTier2_RepairThis = Board("Upgrade Chicken Coop", RepairThis.Types.Upgrade_ChickenCoop, 50);
-            inv.UpgradeGreenhouseToTier2_RepairThis = Board("Upgrade Greenhouse", RepairThis.Types.Upgrade_Greenhouse, 60);
-            inv.UpgradeBathHouse_RepairThis = Board("Upgrade Bath House", RepairThis.Types.Upgrade_BathHouse, 70);
-            inv.UpgradeStorageShedToTier2_RepairThis = Board("Upgrade Storage Shed", RepairThis.Types.Upgrade_StorageShed, 80);
-            foreach (var board in new[] { inv.UpgradePlayerHouseToTier2_RepairThis, inv.UpgradePlayerHouseToTier3_RepairThis, inv.UpgradeBarnToTier2_RepairThis,
-                inv.UpgradeChickenCoopToTier2_RepairThis, inv.UpgradeGreenhouseToTier2_RepairThis, inv.UpgradeBathHouse_RepairThis, inv.UpgradeStorageShedToTier2_RepairThis })
-                board.repaired = false;
-            inv.BeachBridge_RepairThis = Machine(inv.ZoneReferences[15].transform, "Repair Beach Bridge", RepairThis.Types.RepairableBeachBridge, new Vector3(60, 1, 20));
-            inv.BeachBridge_RepairThis.repaired = false;
         }
 
         /// <summary>

@@ -86,8 +86,9 @@ namespace Tests
                 new object[] { ClickBed, "wait 1", (Action)(() => bedMenuOnTheFarm = Inv.SleepInBedGUIRef.activeSelf) },
                 new object[] { GoHome, "wait 2", ClickBed, "mouse " + Bed + "Sleep", "click", "wait 6" }));
             var inv = Inv;
-            // Day 1 is the Cooking Festival's day (Spring 1): on a festival day the clock runs at a quarter of its speed.
-            Assert.InRange(hourAfterTwentySeconds, 6.1f, 6.2f);
+            // Day 1 is the Cooking Festival's day, but a new game doesn't bring the festival out (the morning and a
+            // loaded game do): the clock runs at its full pace, an hour in 40 seconds.
+            Assert.InRange(hourAfterTwentySeconds, 6.5f, 6.7f);
             Assert.False(bedMenuOnTheFarm);
             Assert.Equal(2, inv.timeDay);
             Assert.Equal(6, inv.timeHour);

@@ -1,5 +1,8 @@
+using System;
+using TMPro;
 using UnityEngine;
 using UnityEngine.StandIn;
+using UnityEngine.UI;
 
 namespace Host
 {
@@ -28,6 +31,7 @@ namespace Host
             // Leaving the racetrack's and the auction's halls: back to the town before their doors.
             Warp(shop, "To Town", new Vector3(3011f, 10f, -4f), 10, 210);
             AuctionHouse(inv, shop);
+            Festivals(inv);
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.ShopItem(path) ?? plain(path);
         }
@@ -67,7 +71,9 @@ namespace Host
             var room3 = new Vector3(1400f, 10f, -0.25f);
             Warp(hall, "To Hall", room3 + new Vector3(0, 0, -3.5f), 210, 220);
             Machine(hall, "Chopper", RepairThis.Types.Chopper, room3 + new Vector3(-2, 1, 2));
-            Machine(hall, "Chicken Dance", RepairThis.Types.ChickenDance2, room3 + new Vector3(2, 1, 2));
+            // The chicken dance machine comes in with the Chicken Festival.
+            inv.ChickenPoseMinigameInArcadeRef = Machine(hall, "Chicken Dance", RepairThis.Types.ChickenDance2, room3 + new Vector3(2, 1, 2)).transform.parent.gameObject;
+            inv.ChickenPoseMinigameInArcadeRef.SetActive(false);
         }
 
         /// <summary>
@@ -158,10 +164,108 @@ namespace Host
                 bidder.AddComponent<SpriteRenderer>();
                 Text("Name", bidder.transform);
             }
-            var canvas = Canvas("Auction Canvas");
-            var confirm = inv.ConfirmYesAuctionOffPetSettingsMenuRef = UI("Auction Off Pet", canvas.transform);
-            ArcadeButtons(confirm.transform, ("Yes", auction.YesAuctionOffPet), ("No", auction.NoAuctionOffPet));
-            confirm.SetActive(false);
+            inv.ConfirmYesAuctionOffPetSettingsMenuRef = ConfirmMenu(Canvas("Auction Canvas").transform, "Auction Off Pet", auction.YesAuctionOffPet);
+        }
+
+        /// <summary>
+        /// The festivals, each in its zone: the festival's objects and its mark on the map (off until TurnOnFestivalStuff
+        /// turns on the day's), its sign (RepairThis of its *_CutsceneTrigger type) whose confirm menu's Yes starts its
+        /// cutscene; the town's everyday decorations and Simon's everyday dining room (on); the calendar's stored event,
+        /// the template of each festival day the new game puts on the calendar.
+        /// </summary>
+        static void Festivals(Inventory inv)
+        {
+            var holder = new GameObject("Calendar Templates");
+            holder.SetActive(false);
+            inv.StoredCalendarInfoGameObjectPrefab = new GameObject("Stored Calendar Info");
+            inv.StoredCalendarInfoGameObjectPrefab.transform.SetParent(holder.transform, false);
+            inv.StoredCalendarInfoGameObjectPrefab.AddComponent<CalendarInfo>();
+
+            // The player is walked by path-finding in cutscenes (its destination cleared when one starts).
+            var player = inv.playerReference;
+            if (player.GetComponent<Pathfinding.AIDestinationSetter>() == null) { player.AddComponent<Pathfinding.AIPath>().enabled = false; player.AddComponent<Pathfinding.AIDestinationSetter>(); }
+
+            var canvas = Canvas("Festival Canvas");
+            var t = typeof(Inventory);
+            foreach (var (name, zone, at, type) in FestivalPlaces)
+            {
+                var key = name.Replace(" ", "");
+                var festival = new GameObject(name);
+                festival.transform.SetParent(inv.ZoneReferences[zone].transform, false);
+                festival.transform.position = at;
+                festival.SetActive(false);
+                t.GetField(key + "Ref").SetValue(inv, festival);
+                var map = new GameObject(name + " On Map");
+                map.SetActive(false);
+                t.GetField((key == "FireworksCelebration" ? "FireworksFestival" : key == "BeachDance" ? "BarnDance" : key) + "_FestivalOnMapRef").SetValue(inv, map);
+                // The sign: its own object where the inventory holds it, else part of the festival's objects.
+                var signField = t.GetField("Start_" + key + "_CutsceneSignRef");
+                var sign = Machine(signField != null ? festival.transform.parent : festival.transform, name + " Sign", type, at + new Vector3(2, 1, 2));
+                if (signField != null) { sign.transform.parent.gameObject.SetActive(false); signField.SetValue(inv, sign.transform.parent.gameObject); }
+                var start = t.GetMethod("StartCutscene_" + key) ?? t.GetMethod("StartCutscene_" + key + "1");
+                var startCutscene = (Action)Delegate.CreateDelegate(typeof(Action), inv, start);
+                var menu = ConfirmMenu(canvas.transform, name, () => { inv.closeAllMenus(true); startCutscene(); });
+                t.GetField("ConfirmYes_" + key + "Cutscene_MenuRef").SetValue(inv, menu);
+            }
+            // What the festivals put away or bring out beside their own objects.
+            inv.NotInTownFestivalsRef = new GameObject("Town Decorations");
+            inv.NotInTownFestivalsRef.transform.SetParent(inv.ZoneReferences[10].transform, false);
+            inv.BeachDance_NonFestivalRef = new GameObject("Beach Everyday");
+            inv.BeachDance_NonFestivalRef.transform.SetParent(inv.ZoneReferences[15].transform, false);
+            var simons = inv.ZoneReferences[210].transform;
+            inv.SimonsRestaurant_NotFestivalRef = new GameObject("Simon's Saveur Dining Room");
+            inv.SimonsRestaurant_NotFestivalRef.transform.SetParent(simons, false);
+            inv.SimonsRestaurant_FestivalRef = new GameObject("Simon's Saveur Festival Hall");
+            inv.SimonsRestaurant_FestivalRef.transform.SetParent(simons, false);
+            inv.SimonsRestaurant_FestivalRef.SetActive(false);
+            inv.SubmitToCookingFestivalRef = Machine(inv.CookingFestivalRef.transform, "Cooking Festival Submission", RepairThis.Types.CookingFestivalSubmission, new Vector3(4008f, 11f, 12f)).transform.parent.gameObject;
+            ItemData Dish(int i)
+            {
+                var dish = new GameObject("Competitor Dish " + i);
+                dish.transform.SetParent(inv.CookingFestivalRef.transform, false);
+                dish.transform.position = new Vector3(4197f + 2f * i, 11f, 15f);
+                dish.AddComponent<SpriteRenderer>();
+                dish.SetActive(false);
+                return dish.AddComponent<ItemData>();
+            }
+            (inv.CookingCompetitor1_Food, inv.CookingCompetitor2_Food, inv.CookingCompetitor3_Food) = (Dish(1), Dish(2), Dish(3));
+            inv.ChickenFestivalCutsceneThingyRef = new GameObject("Chicken Festival Stage");
+            inv.ChickenFestivalCutsceneThingyRef.transform.SetParent(inv.ChickenFestivalRef.transform.parent, false);
+            inv.ChickenFestivalCutsceneThingyRef.SetActive(false);
+        }
+
+        /// <summary>Where each festival is held: its zone, the spot its objects stand at, its sign's type.</summary>
+        static readonly (string, int, Vector3, RepairThis.Types)[] FestivalPlaces =
+        {
+            ("Cooking Festival", 210, new Vector3(4004.98f, 10f, 8.63f), RepairThis.Types.CookingFestival_CutsceneTrigger),
+            ("Spring Planting Festival", 10, new Vector3(196f, 4f, 16f), RepairThis.Types.SpringPlantingFestival_CutsceneTrigger),
+            ("Cherry Blossom Festival", 10, new Vector3(210f, 4f, 30f), RepairThis.Types.CherryBlossomFestival_CutsceneTrigger),
+            ("Chicken Festival", 20, new Vector3(134f, 0f, 10f), RepairThis.Types.ChickenFestival_CutsceneTrigger),
+            ("Fireworks Celebration", 41, new Vector3(60f, 50f, 50f), RepairThis.Types.FireworksCelebration_CutsceneTrigger),
+            ("Fishing Festival", 15, new Vector3(60f, 0f, 10f), RepairThis.Types.FishingFestival_CutsceneTrigger),
+            ("Beach Dance", 15, new Vector3(80f, 0f, 10f), RepairThis.Types.BeachDance_CutsceneTrigger),
+            ("Cow Festival", 10, new Vector3(220f, 4f, 20f), RepairThis.Types.CowFestival_CutsceneTrigger),
+            ("Pumpkin Festival", 10, new Vector3(230f, 4f, 20f), RepairThis.Types.PumpkinFestival_CutsceneTrigger),
+            ("Rare Livestock Auction", 210, new Vector3(1011.04f, 10f, 3f), RepairThis.Types.RareLivestockAuction_CutsceneTrigger),
+            ("Ramen Eating Competition", 10, new Vector3(240f, 4f, 20f), RepairThis.Types.RamenEatingCompetition_CutsceneTrigger),
+            ("Winter Festival", 10, new Vector3(250f, 4f, 20f), RepairThis.Types.WinterFestival_CutsceneTrigger),
+            ("New Years Celebration", 10, new Vector3(260f, 4f, 20f), RepairThis.Types.NewYearsCelebration_CutsceneTrigger),
+        };
+
+        /// <summary>
+        /// A confirm menu (closed): its panel (child 0) holds Yes, No, the frame, the title and the question (child 4),
+        /// which the code writes.
+        /// </summary>
+        static GameObject ConfirmMenu(Transform canvas, string name, Action yes)
+        {
+            var menu = UI(name + " Confirm", canvas);
+            var panel = UI("Panel", menu.transform);
+            ArcadeButtons(panel.transform, ("Yes", yes), ("No", () => menu.SetActive(false)));
+            UI("Frame", panel.transform, typeof(Image));
+            Label("Title", panel.transform, name);
+            UI("Question", panel.transform, typeof(TextMeshProUGUI));
+            menu.SetActive(false);
+            return menu;
         }
 
         /// <summary>A door: clicked through its 2D collider, by the name the door code reads.</summary>

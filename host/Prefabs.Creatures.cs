@@ -9,14 +9,16 @@ namespace Host
     {
         /// <summary>
         /// Creatures/Pets/NAME and Creatures/Enemies/NAME: the creature's stats, path-finding and collider on the root,
-        /// its sprite child (index 0) with the renderer and animation; a pet's sprite is built by its SpriteMaker.
+        /// its sprite child (index 0) with the renderer and animation; a pet's sprite is built by its SpriteMaker; an
+        /// enemy's shadow (1) and wandering spot (2).
         /// Other paths: null.
         /// </summary>
         public static GameObject Creature(string path)
         {
             bool pet = path.StartsWith("Creatures/Pets/"), enemy = path.StartsWith("Creatures/Enemies/");
             if (!pet && !enemy) return null;
-            var root = Build(path);
+            // An enemy is built whole: the game asks enemies whether they are spawners (GetComponent<monsterSpawner>).
+            var root = pet ? Build(path) : new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(RectTransform));
             root.AddComponent<AIPath>();
             root.AddComponent<AIDestinationSetter>();
             root.AddComponent<SphereCollider>();
@@ -37,12 +39,18 @@ namespace Host
             }
             else
             {
+                root.AddComponent<BeautifulTransitions.Scripts.Transitions.Components.GameObject.TransitionScale>();
+                root.AddComponent<Rigidbody>();
+                root.AddComponent<Rigidbody2D>();
                 var stats = root.AddComponent<enemyStats>();
                 if (Enum.TryParse<enemyStats.EnemyTypes>(kind, out var type)) stats.EnemyType = type;
                 stats.enemyName = root.name;
                 sprite.AddComponent<PolygonCollider2D>().points = new[] { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
                 sprite.AddComponent<enemyAnimation>();
                 sprite.AddComponent<Torvatra.WelroRex.EnemyHitEffect>();
+                // Its shadow (child 1) and the spot it wanders to (child 2, which its animation moves about).
+                new GameObject("Shadow").transform.SetParent(root.transform, false);
+                new GameObject("Wandering Target").transform.SetParent(root.transform, false);
             }
             return root;
         }

@@ -118,6 +118,10 @@ namespace Host
             Set(pad, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select((ControllerKeyType[])System.Enum.GetValues(typeof(ControllerKeyType)),
                 k => new controllerKeySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));
             Set(reader, "Xbox", pad);
+            var keySprites = ScriptableObject.CreateInstance<keySprites>();
+            Set(keySprites, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Distinct((KeyCode[])System.Enum.GetValues(typeof(KeyCode))),
+                k => new keySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));
+            Set(reader, "keyboard", keySprites);
 
             // The enemy HP bar stands in its own panel, which the game shows and hides while playing (the cheat console is opened then).
             if (inv.referenceToEnemyHPBar_MMProgressBar == null)

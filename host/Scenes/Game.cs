@@ -57,7 +57,7 @@ namespace Host
 
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
-            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            Creatures(inv); CookingFishingAuctionCards(inv); MinesFishingCards(inv); Minigames(inv); MenusAndInput(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -69,6 +69,7 @@ namespace Host
         static partial void NPCs(Inventory inv);
         static partial void Creatures(Inventory inv);
         static partial void CookingFishingAuctionCards(Inventory inv);
+        static partial void MinesFishingCards(Inventory inv);
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
 

@@ -57,6 +57,7 @@ namespace Host
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
             WorldInput(inv);
+            MinesFishingCards(inv);
             TitleAndSaves(inv);
             FarmJobs(inv);
             Shops(inv);
@@ -71,6 +72,7 @@ namespace Host
         static partial void NPCs(Inventory inv);
         static partial void Creatures(Inventory inv);
         static partial void CookingFishingAuctionCards(Inventory inv);
+        static partial void MinesFishingCards(Inventory inv);
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
         static partial void TitleAndSaves(Inventory inv);

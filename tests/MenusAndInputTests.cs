@@ -58,6 +58,50 @@ namespace Tests
             Assert.Contains("Character Creation/Player Name/PlayerName: Ada", run.Output);
         }
 
+        /// <summary>The left stick tilted N times toward a direction, each tilt one step of the snapping cursor; A pressed.</summary>
+        static string[] Tilt(string direction, int times = 1) =>
+            Enumerable.Repeat(new[] { "tap pad:leftStick/" + direction, "wait 0.35" }, times).SelectMany(l => l).ToArray();
+        static readonly string[] A = { "tap pad:buttonSouth", "wait 0.3" };
+
+        [Fact]
+        public void WithTheGamepadChosenThePadAloneStartsANewGameMovesThePlayerAndOpensTheInventory()
+        {
+            var lines = new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+                "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1" }
+                .Concat(Tilt("up", 2)).Concat(A).Concat(new[] { "wait 1", "tap pad:buttonNorth", "wait 1" })
+                // The keyboard opens on A (row A-J, then K-T, then U-Z, Space, Back, Cap, Enter): "Ada", Enter.
+                .Concat(A).Concat(Tilt("right", 3)).Concat(A).Concat(Tilt("left", 3)).Concat(A).Concat(Tilt("down", 2)).Concat(Tilt("right", 9)).Concat(A)
+                .Concat(new[] { "wait 1", "tap pad:buttonWest", "wait 1" })
+                .Concat(Tilt("right", 2)).Concat(A).Concat(Tilt("left", 2)).Concat(A).Concat(Tilt("right")).Concat(A).Concat(Tilt("down", 2)).Concat(Tilt("right", 9)).Concat(A)
+                .Concat(new[] { "wait 1" }).Concat(Tilt("down")).Concat(A)
+                .Concat(new[] { "wait 6", "press pad:leftStick/right", "wait 1", "release pad:leftStick/right", "wait 0.5",
+                    "tap pad:start", "wait 0.5", "screen", "tap pad:start", "wait 0.5", "screen" });
+            var run = Run.Script(lines.ToArray());
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.Equal("Ada", inv.PlayerName);
+            Assert.Equal("Cab", inv.FarmName);
+            Assert.Equal(50, inv.gameState);
+            // New Game puts the player at x 78.05 on the farm; the stick walked it right.
+            Assert.True(inv.playerReference.transform.position.x > 80);
+            var screens = run.Output.Split("scene: Game").TakeLast(2).ToArray();
+            const string Quest = "Quest Display/Story Quests/Rows/Quest 1/Name";
+            Assert.DoesNotContain(Quest, screens[0]);
+            Assert.Contains(Quest, screens[1]);
+            Assert.False(inv.inventoryOpen);
+        }
+
+        [Fact]
+        public void WithTheKeyboardChosenThePadDoesNothing()
+        {
+            // The pointer rests on Character Selection: the stick and A leave it unpressed.
+            Run.Script(new[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen" }
+                .Concat(Tilt("up", 2)).Concat(A).Append("wait 1").ToArray());
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.False(ControllerDetector.isController);
+            Assert.False(inv.referenceToCharacterSelectionScreen.activeSelf);
+            Assert.True(inv.referenceToStartingMenuScreen.activeSelf);
+        }
+
         [Theory]
         [InlineData("0", false)]
         [InlineData("1", true)]

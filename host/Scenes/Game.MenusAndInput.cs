@@ -147,6 +147,7 @@ namespace Host
             Set(open, "key", ControllerKeyType.buttonNorth);
             open.OnDown = new UnityEngine.Events.UnityEvent();
             open.OnDown.AddListener(() => { inv.SetAsActive_OnScreenKeyboard(); manager.OnStartInput(inv.PlayerName_Ref); });
+            GamepadMenus(inv, canvas, manager);
 
             // The player stands on the ground (a scene value that no code sets), which the menus' key bindings ask.
             var walk = inv.charAnimationReference != null ? inv.charAnimationReference : inv.playerReference.GetComponentInChildren<CharAnimation>(true);
@@ -234,6 +235,56 @@ namespace Host
             if ((inv.cardSprites?.Length ?? 0) == 0) inv.cardSprites = Art<Sprite>("Card", 1000);
         }
 
+        /// <summary>
+        /// Playing with the pad alone: the UI camera through which the snapping cursor maps the screen, the cursor with
+        /// its snapping manager, snapping items on the title's and character creation's buttons and on the on-screen
+        /// keyboard's keys (laid out apart, so that the stick moves between them; the cursor starts on A), the farm
+        /// name's keyboard button (X), and the UI input module's click on the pad's A.
+        /// </summary>
+        static void GamepadMenus(Inventory inv, Transform canvas, OnscreenKeyboardManager keyboard)
+        {
+            var camera = new GameObject("UI Camera").AddComponent<Camera>();
+            camera.orthographic = true;
+            camera.orthographicSize = UnityEngine.Screen.height / 2f;
+            camera.transform.position = new Vector3(UnityEngine.Screen.width / 2f, UnityEngine.Screen.height / 2f, -10);
+            Set(inv.GetComponent<GameLoopHelper>(), "uiCam", camera);
+            // First in the canvas: its manager wakes before the snapping items that join it.
+            var cursor = UI("Controller Cursor", canvas, typeof(Image));
+            cursor.transform.SetAsFirstSibling();
+            var image = cursor.GetComponent<Image>();
+            image.raycastTarget = false;
+            inv.ControllerCursor_ImageRef = image;
+            cursor.AddComponent<ControllerSnapingManager>().UIcam = camera;
+            Set(cursor.AddComponent<ControllerCursor>(), "Cursor", image);
+            cursor.AddComponent<PadClicks>();
+
+            void Place(Transform t, float x, float y, bool snap = true)
+            {
+                ((RectTransform)t).anchoredPosition = new Vector2(x, y);
+                ((RectTransform)t).sizeDelta = new Vector2(snap ? 70 : 300, 70);
+                // A button is found by its own rect (SliderBg is a slider's background, where its handle is found).
+                if (snap) Set(t.gameObject.AddComponent<ControllerSnapingItem>(), "SliderBg", t.gameObject);
+            }
+            var menu = inv.referenceToStartingMenuScreen.transform;
+            var creation = inv.referenceToCharacterSelectionScreen.transform;
+            Place(menu.Find("Continue Game"), 0, 300); Place(menu.Find("Character Selection Screen"), 0, 200);
+            Place(menu.Find("Settings"), 0, 100); Place(menu.Find("Quit Game"), 0, -100);
+            Place(creation.Find("Player Name"), 0, 200, false); Place(creation.Find("Farm Name"), 0, 100, false);
+            Place(creation.Find("New Game"), 0, -200); Place(creation.Find("Title Screen"), 0, -300);
+            ((RectTransform)inv.QuestDisplayToggleIconImageGameObjectRef.transform).anchoredPosition = new Vector2(900, 500);
+            // The keys in rows of ten (A-J, K-T, U-Z and Space, Back, Cap, Enter), the typed line above them.
+            ((RectTransform)keyboard.onScreenDisplay.transform).anchoredPosition = new Vector2(0, 250);
+            for (int i = 0; i < keyboard.keys.Count; i++) Place(keyboard.keys[i].transform, -360 + 80 * (i % 10), 100 - 80 * (i / 10));
+            Set(keyboard.keys[0].GetComponent<ControllerSnapingItem>(), "isInitailSelected", true);
+
+            inv.FarmName_Ref.name = "PlayerFarm";
+            var farm = UI("Farm Keyboard Button", creation).AddComponent<UIControllerRemapper>();
+            Set(farm, "buttonSprite", UI("X", farm.transform, typeof(Image)).GetComponent<Image>());
+            Set(farm, "key", ControllerKeyType.buttonWest);
+            farm.OnDown = new UnityEngine.Events.UnityEvent();
+            farm.OnDown.AddListener(() => { inv.SetAsActive_OnScreenKeyboard(); keyboard.OnStartInput(inv.FarmName_Ref); });
+        }
+
         static void Set(object target, string field, object value) =>
             target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(target, value);
 
@@ -257,5 +308,20 @@ namespace Host
     class CallsSetLanguage : MonoBehaviour
     {
         void Awake() => GetComponent<Button>().onClick.AddListener(GetComponent<SetLanguageButton>().SetLanguageBasedOnChildPos);
+    }
+
+    /// <summary>
+    /// The UI input module's click bound to the pad's A: while the game reads the pad, A presses and releases the
+    /// pointer where the snapping cursor has put it.
+    /// </summary>
+    class PadClicks : MonoBehaviour
+    {
+        void Update()
+        {
+            var pad = Gamepad.current;
+            if (pad == null || !ControllerDetector.isController) return;
+            if (pad.buttonSouth.wasPressedThisFrame) Pointer.Down(0);
+            if (pad.buttonSouth.wasReleasedThisFrame) Pointer.Up(0);
+        }
     }
 }

@@ -224,8 +224,8 @@ namespace UnityEngine.InputSystem.LowLevel
         /// <summary>Writes a new state into a control; the pointer's position moves the one pointer.</summary>
         public static void Change<TValue>(InputControl<TValue> control, TValue value) where TValue : struct
         {
-            if (control.device is Mouse && control.name == "position" && value is Vector2 p)
-                UnityEngine.StandIn.InputState.Current.MoveMouse(p);
+            if (control.device is Mouse mouse && control.name == "position" && value is Vector2 p)
+                mouse.WarpCursorPosition(p);
         }
     }
 }

@@ -167,7 +167,13 @@ namespace UnityEngine.InputSystem
         public ButtonControl leftButton => Button(KeyCode.Mouse0, "leftButton");
         public ButtonControl rightButton => Button(KeyCode.Mouse1, "rightButton");
         public ButtonControl middleButton => Button(KeyCode.Mouse2, "middleButton");
-        public void WarpCursorPosition(Vector2 position) => S.MoveMouse(position);
+        /// <summary>The pointer moves to a screen point: the UI under it gets its pointer enter and exit.</summary>
+        public void WarpCursorPosition(Vector2 position)
+        {
+            EventSystems.EventSystem.PointerTarget = null;
+            S.MoveMouse(position);
+            Pointer.Moved();
+        }
     }
 
     public partial class Gamepad : InputDevice
@@ -205,5 +211,20 @@ namespace UnityEngine.InputSystem
         public void ResetHaptics() => SetMotorSpeeds(0, 0);
         public void PauseHaptics() { }
         public void ResumeHaptics() { }
+    }
+}
+
+namespace UnityEngine.StandIn
+{
+    public partial class InputState
+    {
+        /// <summary>The sticks lean fully toward their held directions (pad:leftStick/up, pad:rightStick/left...).</summary>
+        void Tilt()
+        {
+            leftStick = Lean("leftStick");
+            rightStick = Lean("rightStick");
+        }
+        Vector2 Lean(string stick) => new Vector2((PadHeld(stick + "/right") ? 1 : 0) - (PadHeld(stick + "/left") ? 1 : 0),
+            (PadHeld(stick + "/up") ? 1 : 0) - (PadHeld(stick + "/down") ? 1 : 0));
     }
 }

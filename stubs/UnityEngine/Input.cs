@@ -120,8 +120,8 @@ namespace UnityEngine.StandIn
             else if (k == KeyCode.Return || k == KeyCode.KeypadEnter) Type("\n");
         }
         public void Release(KeyCode k) { if (held.Remove(k)) up.Add(k); }
-        public void PressPad(string b) { gamepadConnected = true; if (padHeld.Add(b)) padDown.Add(b); }
-        public void ReleasePad(string b) { if (padHeld.Remove(b)) padUp.Add(b); }
+        public void PressPad(string b) { gamepadConnected = true; if (padHeld.Add(b)) padDown.Add(b); Tilt(); }
+        public void ReleasePad(string b) { if (padHeld.Remove(b)) padUp.Add(b); Tilt(); }
         public void MoveMouse(Vector3 p) { mouseDelta = p - mousePosition; mousePosition = p; }
         public void Type(string text)
         {

@@ -1,0 +1,85 @@
+using System.IO;
+using System.Linq;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class TitleAndSavesTests
+    {
+        const string Menu = "Title Canvas/Title Screen/Starting Menu/";
+        const string Creation = "Title Canvas/Character Creation/";
+        static Inventory Inv => Object.FindObjectOfType<Inventory>();
+
+        static string[] Lines(params string[][] parts) => parts.SelectMany(p => p).ToArray();
+        static string[] Click(string path) => new[] { "mouse " + path, "click" };
+        static readonly string[] OpenCreation = { "wait 8", "mouse " + Menu + "Character Selection Screen", "click", "wait 1" };
+        static string[] NewGame(string name) => Lines(Click(Creation + "Player Name"), new[] { "type " + name },
+            Click(Creation + "Farm Name"), new[] { "type Acres" }, Click(Creation + "New Game"), new[] { "wait 6" });
+        static readonly string[] SaveAnywhere = Lines(Click("Game Canvas/Player GUI/Settings"), new[] { "wait 1" },
+            Click("Title Canvas/Settings Menu/In Game Only/Save"), new[] { "wait 8" });
+
+        [Fact]
+        public void AHairStyleAndShirtColourChosenInCreationAreOnThePlayerAndInTheSave()
+        {
+            var run = Run.Script(Lines(OpenCreation,
+                Click(Creation + "Tab Buttons/Hair"), Click(Creation + "Tabs/Hair/Hair Styles/5"),
+                Click(Creation + "Tab Buttons/Shirt"), Click(Creation + "Tabs/Shirt/Shirt Color/3"),
+                NewGame("Ada"), SaveAnywhere));
+            var stats = Inv.playerStatsReference;
+            Assert.Equal(5, stats.hairType);
+            Assert.Equal(122f / 255f, stats.bodyShirtColorR, 3);
+            var sprite = Inv.playerReference.GetComponentInChildren<PlayerSpriteConstruction>();
+            Assert.Equal(122f / 255f, sprite.colorArray[7].r, 3);
+            var saved = File.ReadAllText(Path.Combine(run.DataFolder, "FullGlobalGameInformation_0.json"));
+            Assert.Contains("\"hairType\":5", saved);
+            Assert.Contains("\"bodyShirtColorG\":" + (226f / 255f).ToString("R", System.Globalization.CultureInfo.InvariantCulture), saved);
+        }
+    
+        /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
+        static string Play(string folder, params string[] lines)
+        {
+            var output = new StringWriter();
+            new Game(folder, output).Run(new StringReader(string.Join("\n", lines)));
+            return output.ToString();
+        }
+
+        const string Entries = "Title Canvas/Loading Menu/Save Files/Save File(Clone)";
+        static readonly string[] OpenLoadingMenu = { "wait 8", "mouse " + Menu + "Loading Menu", "click", "wait 1" };
+
+        /// <summary>Games saved by Ada (slot 0) and Bob (slot 1), in a fresh data folder.</summary>
+        static string TwoSavedGames()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, Lines(OpenCreation, NewGame("Ada"), SaveAnywhere));
+            Play(folder, Lines(OpenCreation, NewGame("Bob"), SaveAnywhere));
+            return folder;
+        }
+
+        [Fact]
+        public void TheLoadingMenuListsEverySaveAndLoadsTheOneChosen()
+        {
+            var folder = TwoSavedGames();
+            var output = Play(folder, Lines(OpenLoadingMenu, new[] { "screen" }, Click(Entries + "[0]/Panel"), new[] { "wait 12" }));
+            Assert.Contains(Entries + "/Panel/Player: Bob", output);
+            Assert.Contains(Entries + "/Panel/Player: Ada", output);
+            Assert.Equal("Bob", Inv.PlayerName);
+            Assert.Equal(1, Inv.saveNumber);
+            Assert.Equal(1, Inv.timeDay);
+            Assert.Equal((int)GlobalState.Maingame, Inv.gameState);
+        }
+
+        [Fact]
+        public void DeletingASaveFromTheLoadingMenuRemovesItsFilesAndItsEntry()
+        {
+            var folder = TwoSavedGames();
+            var output = Play(folder, Lines(OpenLoadingMenu, Click(Entries + "[1]/Panel/Delete"), new[] { "wait 1" },
+                Click("Title Canvas/Confirm Delete File/Yes Delete File"), new[] { "wait 1", "screen" }));
+            Assert.Empty(Directory.GetFiles(folder, "*_0.json"));
+            Assert.True(File.Exists(Path.Combine(folder, "FullGlobalGameInformation_1.json")));
+            Assert.Contains(Entries + "/Panel/Player: Bob", output);
+            Assert.DoesNotContain("Player: Ada", output);
+        }
+    }
+}

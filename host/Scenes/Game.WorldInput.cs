@@ -100,17 +100,13 @@ namespace Host
                 upgrade.AddComponent<ItemData>().itemName = "Backpack Upgrade " + i;
                 typeof(Inventory).GetField("BackpackUpgrade" + i + "ForSaleRef").SetValue(inv, upgrade);
             }
-            // The arcade's ticket crane prizes that New Game lays out.
-            inv.TicketCranePrizePrefab = Prefab<CranePrizeInfo>("Ticket Crane Prize");
-            // The calendar's events: each kept as info, and shown on the calendar as an icon (by sprite number, up to 50).
-            inv.StoredCalendarInfoGameObjectPrefab = Prefab<CalendarInfo>("Stored Calendar Info");
+            // The calendar's events, shown on the calendar as icons (by sprite number, up to 50).
             inv.CalendarEventPrefab = Engine.BuildAsset(() => UI("Calendar Event", null, typeof(Image), typeof(CalendarInfo)));
             inv.CalendarEventSprites = Art<Sprite>("Calendar Event", 51);
-            // The prefabs whose script the code asks of each copy it makes: recipes and cooking ingredients (UI), cards,
+            // The prefabs whose script the code asks of each copy it makes: recipes and cooking ingredients (UI),
             // rock bonuses, treasure chests, enemies' status icons, the boss's projectiles, the stork.
             inv.RecipeItemInfoPrefab = UIPrefab<RecipeInfo>("Recipe Item Info");
             inv.cookingIngredientPrefab = UIPrefab<ItemData>("Cooking Ingredient");
-            inv.CardPrefab = UIPrefab<Card>("Card");
             inv.referenceToBonusPrefab = Prefab<ItemData>("Bonus");
             inv.FishingTreasureChestPrefab = Prefab<TreasureChestLogic>("Fishing Treasure Chest");
             inv.HiddenTreasurePrefab = Prefab<TreasureChestLogic>("Hidden Treasure");

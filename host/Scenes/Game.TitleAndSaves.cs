@@ -181,8 +181,6 @@ namespace Host
             // The intro switch: on, New Game plays the intro; its looks (on: 0 to 2, off: 3 to 5).
             inv.IntroButtonRef = Button(creation, "Intro", inv.ToggleIntroMode);
             inv.IntroButtonSprites = Art<Sprite>("Intro", 6);
-            // The intro's cutscenes lead the player by a path-finding target.
-            inv.playerReference.AddComponent<Pathfinding.AIDestinationSetter>();
         }
 
         /// <summary>A group of numbered buttons, each calling the choice with its number.</summary>

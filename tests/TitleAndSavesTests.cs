@@ -43,6 +43,8 @@ namespace Tests
             var saved = Run.Script(Lines(OpenCreation, NewGame("Ada"), SaveAnywhere, new[] { "screen" }));
             Assert.True(File.Exists(Path.Combine(saved.DataFolder, "FullFarm_0.json")));
             Assert.Contains("Hooray! Your game is saved!", saved.Output);
+            Assert.Equal((int)GlobalState.Maingame, Inv.gameState);
+            Assert.DoesNotContain("Exception", saved.Output);
             var refused = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"), SaveAnywhere, new[] { "screen" }));
             Assert.Contains("Hold on! Let's finish the intro first before making memories.", refused.Output);
             Assert.Empty(Directory.GetFiles(refused.DataFolder, "*.json"));

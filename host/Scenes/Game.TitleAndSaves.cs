@@ -115,6 +115,8 @@ namespace Host
             if (inv.mainGUIReference == null) inv.mainGUIReference = UI("Player GUI", GameObject.Find("Game Canvas").transform);
             Button(inv.mainGUIReference.transform, "Settings", () => inv.OpenCloseEscapeSettingsMenu(true));
             Button(inv.SettingsMenu_OnlyForInGame2Ref.transform, "Save", inv.SaveAnywhere);
+            // The pet that stopped following for the night: none until one does (a save looks for it to follow again).
+            Wire.LeftEmpty.Add("Inventory.PetThatStoppedFollowingOverNightRef");
         }
 
         /// <summary>Character creation's tabs: a row of tab buttons over the pages, each page with its choices.</summary>

@@ -15,13 +15,15 @@ namespace Host
     static class Wire
     {
         static Transform holder;
+        /// <summary>References ("Class.field") that the scene leaves empty: the code sets them while playing and reads empty as none.</summary>
+        public static readonly HashSet<string> LeftEmpty = new HashSet<string>();
 
         public static void Fill(Component c)
         {
             if (holder == null) { holder = new GameObject("Scene objects").transform; SceneHost.BuildWhenReached(holder.gameObject); }
             foreach (var f in SerializationRules.SerializedFields(c.GetType()))
             {
-                if (f.DeclaringType.Assembly == typeof(GameObject).Assembly) continue;
+                if (f.DeclaringType.Assembly == typeof(GameObject).Assembly || LeftEmpty.Contains(f.DeclaringType.Name + "." + f.Name)) continue;
                 var value = f.GetValue(c) as UnityEngine.Object;
                 if (value != null) continue;
                 var made = Make(f.FieldType, f.Name);

@@ -50,7 +50,7 @@ namespace UnityEngine
         public bool isTrigger;
         public PhysicMaterial material, sharedMaterial;
         public Vector3 center;
-        public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
+        public Rigidbody attachedRigidbody => PhysicsWorld.Body<Rigidbody>(this);
         internal bool Live => enabledValue && !destroyed && gameObject.activeInHierarchy;
         public virtual Bounds bounds => new Bounds(transform.TransformPoint(center), Vector3.Scale(transform.lossyScale, Vector3.one));
         public Vector3 ClosestPoint(Vector3 p) => bounds.ClosestPoint(p);
@@ -277,13 +277,14 @@ namespace UnityEngine.StandIn
         internal static void Step3D(float dt)
         {
             foreach (var rb in Object.FindObjectsOfType<Rigidbody>()) rb.Step(dt);
-            var cols = Object.FindObjectsOfType<Collider>().Where(c => c.Live).ToList();
+            var cols = Object.FindObjectsOfType<Collider>().Where(c => c.Live).OrderBy(c => c.attachedRigidbody == null).ToList();
             var now = new HashSet<(Component, Component)>();
-            for (int i = 0; i < cols.Count; i++)
+            // Bodies first: a pair without a body on either side touches nothing.
+            for (int i = 0; i < cols.Count && cols[i].attachedRigidbody != null; i++)
                 for (int j = i + 1; j < cols.Count; j++)
                 {
                     Collider a = cols[i], b = cols[j];
-                    if (a.gameObject == b.gameObject || (a.attachedRigidbody == null && b.attachedRigidbody == null)) continue;
+                    if (a.gameObject == b.gameObject) continue;
                     if (a.attachedRigidbody != null && a.attachedRigidbody == b.attachedRigidbody) continue;
                     if (!a.bounds.Intersects(b.bounds)) continue;
                     now.Add((a, b));
@@ -299,13 +300,13 @@ namespace UnityEngine.StandIn
         internal static void Step2D(float dt)
         {
             foreach (var rb in Object.FindObjectsOfType<Rigidbody2D>()) rb.Step(dt);
-            var cols = Object.FindObjectsOfType<Collider2D>().Where(c => c.Live).ToList();
+            var cols = Object.FindObjectsOfType<Collider2D>().Where(c => c.Live).OrderBy(c => c.attachedRigidbody == null).ToList();
             var now = new HashSet<(Component, Component)>();
-            for (int i = 0; i < cols.Count; i++)
+            for (int i = 0; i < cols.Count && cols[i].attachedRigidbody != null; i++)
                 for (int j = i + 1; j < cols.Count; j++)
                 {
                     Collider2D a = cols[i], b = cols[j];
-                    if (a.gameObject == b.gameObject || (a.attachedRigidbody == null && b.attachedRigidbody == null)) continue;
+                    if (a.gameObject == b.gameObject) continue;
                     if (a.attachedRigidbody != null && a.attachedRigidbody == b.attachedRigidbody) continue;
                     if (!a.Overlaps(b)) continue;
                     now.Add((a, b));
@@ -338,5 +339,12 @@ namespace UnityEngine.StandIn
         }
 
         public static void Reset() { touching3D.Clear(); touching2D.Clear(); }
+
+        /// <summary>The body a collider moves with: the nearest one up its hierarchy, as the scene has it (none is built for the asking).</summary>
+        internal static T Body<T>(Component c) where T : Component
+        {
+            for (var t = c.transform; t != null; t = t.parent) { var b = t.gameObject.GetComponents<T>().FirstOrDefault(); if (b != null) return b; }
+            return null;
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace UnityEngine
         public Vector2 offset;
         public PhysicsMaterial2D sharedMaterial;
         public bool usedByEffector;
-        public Rigidbody2D attachedRigidbody => GetComponentInParent<Rigidbody2D>();
+        public Rigidbody2D attachedRigidbody => StandIn.PhysicsWorld.Body<Rigidbody2D>(this);
         internal bool Live => enabled && !destroyed && gameObject.activeInHierarchy;
         internal virtual Vector2 LocalSize => Vector2.one;
         public virtual Bounds bounds

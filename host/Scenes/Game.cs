@@ -27,6 +27,8 @@ namespace Host
             audio.AddComponent<AudioScript>();
 
             new GameObject("EventSystem").AddComponent<EventSystem>();
+            // The game's one input reader (NewInputSecondAttempt.inst): keys, mouse and gamepad as the game reads them.
+            new GameObject("Input").AddComponent<NewInputSecondAttempt>();
 
             // The player's character: the camera follows it as its child.
             var player = new GameObject("Character") { tag = "Player" };
@@ -45,19 +47,20 @@ namespace Host
 
             TitleScreen(inv);
             inv.sunAtTimeOfDayArray = new float[24];
-            inv.refTo_HairGUIParent = Objects("Hair GUI", 2);
-            inv.CharacterCustomization_BirthdayButtons = Objects("Birthday", 28);
             inv.LoadingImageOptions = Objects("Loading Image", 3);
-            foreach (var kind in new[] { "EyeColor", "Face", "HairColor", "HairType", "PantsColor", "PantsType", "ShirtColor", "ShirtType", "SkinColor" })
-                typeof(Inventory).GetField("CharacterCustomization_" + kind + "Buttons").SetValue(inv, Objects(kind, 16));
             inv.PlayerCharacterCustomizationSpriteRef = Objects("Character Customization Sprite", 1)[0];
             inv.PlayerCharacterCustomizationSpriteRef.AddComponent<PlayerCharCustomizationIdle>().Sprites = new Sprite[2];
             new GameObject("Skybox").AddComponent<SkyboxDayNightCycle>();
             new GameObject("Item Highlights").AddComponent<ItemHighlightManager>();
 
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
-            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); NPCs(inv);
-            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv); FarmJobs(inv);
+            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv);
+            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            WorldInput(inv);
+            MinesFishingCards(inv);
+            TitleAndSaves(inv);
+            FarmJobs(inv);
+            Shops(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -69,9 +72,13 @@ namespace Host
         static partial void NPCs(Inventory inv);
         static partial void Creatures(Inventory inv);
         static partial void CookingFishingAuctionCards(Inventory inv);
+        static partial void MinesFishingCards(Inventory inv);
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
+        static partial void TitleAndSaves(Inventory inv);
         static partial void FarmJobs(Inventory inv);
+        static partial void Shops(Inventory inv);
+        static partial void WorldInput(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

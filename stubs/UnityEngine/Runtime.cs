@@ -244,8 +244,12 @@ namespace UnityEngine
                 if (prefab == null) return null;
                 return typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent(type) : prefab;
             }
+            if (type == typeof(TextAsset) && TextFile(path) is string file) return new TextAsset(File.ReadAllText(file)) { name = Path.GetFileName(path) };
             return Placeholder.Make(type, path);
         }
+        /// <summary>The game's text assets ship as files in the Resources folder beside the program (path plus extension).</summary>
+        static string TextFile(string path) => new[] { ".csv", ".txt", ".json", ".bytes" }
+            .Select(ext => Path.Combine(AppContext.BaseDirectory, "Resources", path + ext)).FirstOrDefault(File.Exists);
         public static T[] LoadAll<T>(string path) where T : Object => LoadAll(path, typeof(T)).Cast<T>().ToArray();
         public static Object[] LoadAll(string path) => LoadAll(path, typeof(Object));
         /// <summary>Blank placeholder art for each asset that the start lists in the folder.</summary>
@@ -379,8 +383,8 @@ namespace UnityEngine.StandIn
         public static void Reset() { prefabs.Clear(); PlayerPrefs.Forget(); }
 
         /// <summary>
-        /// Marks an object that the start builds as the code reaches it: a stand-in component that the code asks it
-        /// for is added then, and a child that the code asks for by index or name is made then (itself built so).
+        /// Marks an object that the start builds as the code reaches it: a stand-in component (never a game script) that
+        /// the code asks it for is added then, and a child that the code asks for by index or name is made then (itself built so).
         /// </summary>
         public static void BuildWhenReached(GameObject go) => go.builtWhenReached = true;
         /// <summary>What the start gives a game script made when reached, before it wakes (its scene references).</summary>
@@ -399,6 +403,9 @@ namespace UnityEngine.StandIn
             if (concrete.TryGetValue(type, out var c)) type = c;
             if (type == typeof(RectTransform)) return go.AddComponent(type);
             if (type.IsAbstract || type.IsInterface || typeof(Transform).IsAssignableFrom(type)) return null;
+            // Only the engine's own parts (renderers, colliders, UI, texts, the packages' parts); a game script is
+            // only where the scene or the prefab puts it.
+            if (type.Assembly != typeof(GameObject).Assembly) return null;
             if (typeof(UI.Graphic).IsAssignableFrom(type) && !(go.transform is RectTransform)) go.AddComponent(typeof(RectTransform));
             return go.AddComponent(type, Prepare);
         }

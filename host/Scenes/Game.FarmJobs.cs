@@ -25,6 +25,11 @@ namespace Host
             prefabs.SetActive(false);
             inv.plantPrefabs = Prefabs.Plants(prefabs.transform);
 
+            // Each line of the fixtures' hover texts shows its action's key icon first (child 0).
+            foreach (var info in new[] { inv.repairingInformationTextReference, inv.repairingInformationTextReference2 })
+                foreach (Transform line in info.transform)
+                    if (line.childCount == 0) UI("Key", line, typeof(UnityEngine.UI.Image)).SetActive(false);
+
             Buildings(inv);
         }
 

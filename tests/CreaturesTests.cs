@@ -16,12 +16,17 @@ namespace Tests
         Game game;
         Inventory inv;
 
+        static readonly string[] NewGameLines =
+        {
+            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
+            "mouse " + Creation + "New Game", "click", "wait 6",
+        };
+
         void NewGame()
         {
             game = new Game(Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), TextWriter.Null);
-            game.Run(new StringReader(string.Join("\n", "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-                "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
-                "mouse " + Creation + "New Game", "click", "wait 2")));
+            game.Run(new StringReader(string.Join("\n", NewGameLines.Take(NewGameLines.Length - 1).Append("wait 2"))));
             inv = Object.FindObjectOfType<Inventory>();
         }
 
@@ -40,6 +45,23 @@ namespace Tests
             var item = slot.AddComponent<ItemData>();
             item.itemName = name; item.stackAmt = stack; item.isFood = true; item.healHPAmt = 1; item.healEnergyAmt = 1;
             return item;
+        }
+
+        /// <summary>From the farm house west to the Junction, north-east to the other farm, to the Veggie Barn's door.</summary>
+        static readonly string[] ToTheAnimalStore =
+        {
+            "press A", "wait 10", "release A", "press D", "press W", "wait 25.5", "release D", "wait 13.5", "release W", "wait 1",
+            "press W", "wait 1", "release W", "mouse Zones/OtherFarm Zone/Animal Store - Door", "click", "wait 1",
+        };
+
+        [Fact]
+        public void OnTheCookingFestivalDayTheAnimalStoresDoorIsLocked()
+        {
+            var run = Run.Script(NewGameLines.Concat(ToTheAnimalStore).Append("screen").ToArray());
+            inv = Object.FindObjectOfType<Inventory>();
+            Assert.Equal(20, inv.currentZoneNumber);
+            Assert.Contains("Locked during Festival.", run.Output);
+            Assert.All(Object.FindObjectsOfType<CreatureStats>(true).Where(c => c.canBuy), c => Assert.False(c.playerOwnsPet));
         }
 
         [Fact]

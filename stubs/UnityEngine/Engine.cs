@@ -75,12 +75,12 @@ namespace UnityEngine.StandIn
                 if (go.activeInHierarchy) Wake(go);
         }
 
-        internal static IEnumerable<GameObject> Descendants(GameObject root, bool includeInactive)
+        internal static IEnumerable<GameObject> Descendants(GameObject root, bool includeInactive, bool fromItself = false)
         {
-            if (!includeInactive && !root.activeInHierarchy) yield break;
+            if (!includeInactive && !(fromItself ? root.activeSelf : root.activeInHierarchy)) yield break;
             yield return root;
             foreach (var child in root.transform.children.ToArray())
-                foreach (var g in Descendants(child.gameObject, includeInactive)) yield return g;
+                foreach (var g in Descendants(child.gameObject, includeInactive, fromItself)) yield return g;
         }
 
         internal static IReadOnlyList<Object> FindObjects(Type type, bool includeInactive)

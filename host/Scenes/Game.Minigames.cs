@@ -21,8 +21,15 @@ namespace Host
             inv.CraneGameRef = Crane(canvas.transform);
             inv.SlimeHoopsRef = SlimeHoops(canvas.transform);
             Snowboarding(inv);
-            TargetShooting(inv);
+            inv.TargetShootingRef = TargetShooting("Target Shooting");
+            inv.TargetShootingLogicRef = inv.TargetShootingRef.GetComponent<TargetShootingLogic>();
             inv.ChopperRef = Chopper(canvas.transform);
+            // The festivals' own machines: the Cow Festival's target shooting, the chopper and pickaxe power of the festivals.
+            inv.TargetShooting2Ref = TargetShooting("Festival Target Shooting");
+            inv.Chopper2Ref = Chopper(canvas.transform, "Festival Chopper");
+            inv.HungryCowsRef = HungryCows(canvas.transform);
+            inv.PickaxePowerRef = PickaxePower(canvas.transform, "Pickaxe Power", 0);
+            inv.PickaxePower2Ref = PickaxePower(canvas.transform, "Festival Pickaxe Power", 1);
             inv.ChickenDanceMinigameRef = ChickenDance(canvas.transform);
             inv.ChickenDanceMinigameLogicRef = inv.ChickenDanceMinigameRef.GetComponent<ChickenDanceMinigameLogic>();
         }
@@ -177,13 +184,12 @@ namespace Host
         }
 
         /// <summary>Target shooting: targets pop up at three spots in front of the camera; its menu's start button.</summary>
-        static void TargetShooting(Inventory inv)
+        static GameObject TargetShooting(string name)
         {
-            var root = new GameObject("Target Shooting");
+            var root = new GameObject(name);
             root.SetActive(false);
-            inv.TargetShootingRef = root;
-            var shooting = inv.TargetShootingLogicRef = root.AddComponent<TargetShootingLogic>();
-            var menu = Canvas("Target Shooting Menu");
+            var shooting = root.AddComponent<TargetShootingLogic>();
+            var menu = Canvas(name + " Menu");
             menu.transform.SetParent(root.transform, true);
             shooting.StartMenuRef = ArcadeButton(menu.transform, "Start", shooting.StartGame);
             shooting.TargetsHolderRef = new GameObject("Targets");
@@ -203,21 +209,44 @@ namespace Host
                 spot.localPosition = new Vector3(x, 0, 10);
                 return spot;
             }).ToArray();
+            return root;
         }
 
         /// <summary>The chopper: a start button and a chop button; the log's sections stack up from one section template.</summary>
-        static GameObject Chopper(Transform parent)
+        static GameObject Chopper(Transform parent, string name = "Chopper")
         {
-            var panel = ArcadePanel("Chopper", parent);
+            var panel = ArcadePanel(name, parent);
             var chopper = panel.AddComponent<ChopperLogic>();
             chopper.StartMenuRef = ArcadeButton(panel.transform, "Start", chopper.StartGame);
             ArcadeButtons(panel.transform, ("Chop", chopper.PressButton), ("Close", chopper.CloseMinigame));
-            var templates = new GameObject("Chopper Templates");
+            var templates = new GameObject(name + " Templates");
             templates.SetActive(false);
             chopper.SectionPrefab = new GameObject("Section");
             chopper.SectionPrefab.transform.SetParent(templates.transform, false);
             chopper.SectionPrefab.AddComponent<SpriteRenderer>();
             chopper.SectionPrefab.AddComponent<ChopperSectionInfo>();
+            return panel;
+        }
+
+        /// <summary>Hungry cows: the mode select (its Play), the game's buttons and the cows made as the code reaches them.</summary>
+        static GameObject HungryCows(Transform parent)
+        {
+            var panel = ArcadePanel("Hungry Cows", parent);
+            var cows = panel.AddComponent<HungryCowsLogic>();
+            cows.SelectGameModeRef = ArcadeButton(panel.transform, "Play", () => cows.SelectGameMode(1));
+            ArcadeButtons(panel.transform, ("Close", cows.CloseMinigame));
+            return panel;
+        }
+
+        /// <summary>Pickaxe power (the arcade's, or the festival's free one): the start menu, the swing button, the lights and the rock's holder.</summary>
+        static GameObject PickaxePower(Transform parent, string name, int type)
+        {
+            var panel = ArcadePanel(name, parent);
+            var pickaxe = panel.AddComponent<PickaxePowerLogic>();
+            pickaxe.TypeOfPickaxePower = type;
+            pickaxe.StartMenuRef = ArcadeButton(panel.transform, "Start", pickaxe.StartGame);
+            pickaxe.InGameGUIRef = ArcadeButton(panel.transform, "Swing", pickaxe.PressButton);
+            ArcadeButtons(panel.transform, ("Close", pickaxe.CloseMinigame));
             return panel;
         }
 

@@ -68,6 +68,8 @@ namespace UnityEngine
             ["Jump"] = (new[] { KeyCode.Space }, new KeyCode[0]),
             ["Submit"] = (new[] { KeyCode.Return, KeyCode.KeypadEnter, KeyCode.JoystickButton0 }, new KeyCode[0]),
             ["Cancel"] = (new[] { KeyCode.Escape, KeyCode.JoystickButton1 }, new KeyCode[0]),
+            // The game's own axis: its tools' special ability, shown as "Left Alt for Tool Special".
+            ["Tool Special"] = (new[] { KeyCode.LeftAlt }, new KeyCode[0]),
         };
         static (KeyCode[] pos, KeyCode[] neg) Axis(string name) =>
             axes.TryGetValue(name, out var a) ? a : throw new ArgumentException("Input Axis " + name + " is not setup.");
@@ -120,8 +122,8 @@ namespace UnityEngine.StandIn
             else if (k == KeyCode.Return || k == KeyCode.KeypadEnter) Type("\n");
         }
         public void Release(KeyCode k) { if (held.Remove(k)) up.Add(k); }
-        public void PressPad(string b) { gamepadConnected = true; if (padHeld.Add(b)) padDown.Add(b); }
-        public void ReleasePad(string b) { if (padHeld.Remove(b)) padUp.Add(b); }
+        public void PressPad(string b) { gamepadConnected = true; if (padHeld.Add(b)) padDown.Add(b); Tilt(); }
+        public void ReleasePad(string b) { if (padHeld.Remove(b)) padUp.Add(b); Tilt(); }
         public void MoveMouse(Vector3 p) { mouseDelta = p - mousePosition; mousePosition = p; }
         public void Type(string text)
         {

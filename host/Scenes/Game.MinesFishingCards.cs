@@ -12,6 +12,14 @@ namespace Host
         {
             Cards(inv);
             Mines(inv);
+            // The mining page's recipes that the mining levels unlock (Furnace at level 1 ... Crystallizer at 9).
+            var page = inv.MiningRecipesPage_Reference;
+            inv.Furnace_CraftingMenu_Reference ??= Recipe(page, "Furnace Blueprint");
+            inv.Tumbler_CraftingMenu_Reference ??= Recipe(page, "Tumbler Blueprint");
+            inv.MinersTreat_CraftingMenu_Reference ??= Recipe(page, "Miners Treat");
+            inv.MinersBurger_CraftingMenu_Reference ??= Recipe(page, "Miners Burger");
+            inv.StormSpike_CraftingMenu_Reference ??= Recipe(page, "Storm Spike Blueprint");
+            inv.Crystallizer_CraftingMenu_Reference ??= Recipe(page, "Crystallizer Blueprint");
         }
 
         /// <summary>
@@ -19,7 +27,7 @@ namespace Host
         /// Junction's path to the mines (Path_JunctionZone_ToOldMines, where the way out brings the player back), a
         /// WarpWithinZone trigger a few steps north of it to the mines' entrance spot (variation 1); in the mines the
         /// way back south of that spot, and two "Monster Spawner"s in the zone's enemies holder (the spawned enemies
-        /// stand beside them) a few steps on, each making the game's Slimes, now and then a Bat Eye.
+        /// stand beside them) a few steps on, each making the game's Slimes, now and then a Bat Eye, which come at the player.
         /// </summary>
         static void Mines(Inventory inv)
         {
@@ -51,6 +59,8 @@ namespace Host
             var enemies = inv.ZoneReferences[400].transform.Find("Enemies In Scene");
             var slime = Engine.BuildAsset(() => Prefabs.Creature("Creatures/Enemies/Slime"));
             var batEye = Engine.BuildAsset(() => Prefabs.Creature("Creatures/Enemies/Bat Eye"));
+            // The mines' enemies seek the player out.
+            slime.GetComponent<enemyStats>().aggressive = batEye.GetComponent<enemyStats>().aggressive = true;
             for (int i = 0; i < 2; i++)
             {
                 var spawner = new GameObject("Monster Spawner");
@@ -73,7 +83,7 @@ namespace Host
             way.transform.position = at;
             var box = way.AddComponent<BoxCollider>();
             box.isTrigger = true;
-            box.size = new Vector3(6f, 20f, 2f);
+            box.size = new Vector3(20f, 20f, 2f);
             var warp = way.AddComponent<WarpWithinZone>();
             warp.toZone = toZone;
             warp.playerPositionVariation = variation;

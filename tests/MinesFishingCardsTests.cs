@@ -1,0 +1,70 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The Old Mines, their enemies, the cards and the skills' rule: played from a new game by input lines.</summary>
+    public class MinesFishingCardsTests
+    {
+        const string Creation = "Title Canvas/Character Creation/";
+
+        static readonly string[] NewGame =
+        {
+            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
+            "mouse " + Creation + "New Game", "click", "wait 6",
+        };
+
+        // West along the farm's path to the Junction, then north up the mines' path.
+        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press W", "wait 3", "release W", "wait 1" };
+
+        static Run Play(params string[] lines) => Run.Script(NewGame.Concat(ToTheMines).Concat(lines).ToArray());
+        static Inventory Inv => Object.FindObjectOfType<Inventory>();
+        static string Hotbar(int i) => "mouse " + (660 + 60 * i) + " 60";
+
+        [Fact]
+        public void TheJunctionsMinePathLeadsIntoTheOldMinesWhoseSpawnersMakeEnemiesThatComeAtThePlayer()
+        {
+            var run = Play("wait 10", "screen");
+            Assert.Equal(400, Inv.currentZoneNumber);
+            Assert.Contains("Discovered Old Mines.", run.Output);
+            var enemies = Inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>();
+            Assert.Equal(4, enemies.Length);
+            Assert.Contains(enemies, e => e.aggroTarget == Inv.playerReference);
+            // Discovering the mines gives three card packs.
+            Assert.Equal(3, Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Single(d => d.itemName == "Card Pack").stackAmt);
+            Assert.DoesNotContain("enemyStats", run.Output);
+        }
+
+        [Fact]
+        public void APackOpenedWithFGivesACardWhoseBonusHoldsOnceTheCardMenuPutsItInAnActiveSlot()
+        {
+            Random.InitState(2);
+            var run = Play(Hotbar(1), "frames 2", "tap F", "wait 1", "screen", "tap Y", "wait 1",
+                "mouse Cards Canvas/Card Slots/Card Slot 0", "click", "mouse Cards Canvas/Active Card Slots/Active Card Slot 0", "click", "wait 1");
+            Assert.Contains("Find More Herbs Card Received.", run.Output);
+            Assert.Equal(2, Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Single(d => d.itemName == "Card Pack").stackAmt);
+            Assert.True(Inv.CardsMenuReference.activeSelf);
+            Assert.Empty(Inv.referenceTo_CardSlots.GetComponentsInChildren<Card>());
+            Assert.Equal("Find More Herbs", Inv.referenceTo_ActiveCardSlots.transform.GetChild(0).GetComponentInChildren<Card>().cardName);
+            Assert.Equal(1, Inv.CardBonus_FindMoreHerbs);
+        }
+
+        /// <summary>
+        /// The skill-up rule that the tools' hits rest on: a hit is a tick (two more below level 3, one more at 3), the
+        /// ticks a level asks (10, 12, 16, 20...) make an EXP, five EXP a level, which unlocks its reward.
+        /// </summary>
+        [Fact]
+        public void MiningLevelsAfterFiveExpAndEachLevelAsksMoreTicks()
+        {
+            Run.Script(NewGame);
+            int Hits(int level) { int n = 0; while (Inv.miningSkillLevel < level) { Inv.IncreasePlayerSkill(0); n++; } return n; }
+            Assert.Equal(20, Hits(1));
+            Assert.Contains("Blueprint Unlocked: Furnace.", Host.Game.Screen());
+            Assert.True(Inv.Furnace_CraftingMenu_Unlocked);
+            Assert.Equal(new[] { 20, 30, 50 }, new[] { Hits(2), Hits(3), Hits(4) });
+            Assert.Equal(0, Inv.miningSkillExp);
+        }
+    }
+}

@@ -66,5 +66,18 @@ namespace Tests
             Assert.Equal(new[] { 20, 30, 50 }, new[] { Hits(2), Hits(3), Hits(4) });
             Assert.Equal(0, Inv.miningSkillExp);
         }
+
+        [Fact]
+        public void TheHealthTellsItsValueWhenHoveredAndTheSkillTreeRefusesASkillWithoutPoints()
+        {
+            var run = Run.Script(NewGame.Concat(new[] { "mouse Game Canvas/Player HP", "wait 0.5", "screen", "tap C", "wait 1",
+                "mouse Inventory Canvas/Crafting Menu/Combat Skills Tab", "click", "wait 0.5",
+                "mouse Inventory Canvas/Crafting Menu/Combat Skills/Critical Hits", "frames 3", "click", "wait 0.5" }).ToArray());
+            Assert.Contains("petInformationTextReference0: Health 100/100", run.Output);
+            Assert.True(Inv.craftingMenu_CombatWindowReference.activeSelf);
+            Assert.False(Inv.craftingMenu_ResourcesWindowReference.activeSelf);
+            Assert.Equal(0, Inv.playerSkillPointsRemaining);
+            Assert.Equal(0, Inv.playerSkill_CriticalHits);
+        }
     }
 }

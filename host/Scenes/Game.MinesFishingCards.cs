@@ -20,6 +20,54 @@ namespace Host
             inv.MinersBurger_CraftingMenu_Reference ??= Recipe(page, "Miners Burger");
             inv.StormSpike_CraftingMenu_Reference ??= Recipe(page, "Storm Spike Blueprint");
             inv.Crystallizer_CraftingMenu_Reference ??= Recipe(page, "Crystallizer Blueprint");
+            SkillTree(inv);
+            // The player's health and energy in the game's GUI, which tell their values when hovered.
+            var gui = GameObject.Find("Game Canvas").transform;
+            inv.playerHPHoveringInfoRef = UI("Player HP", gui, typeof(Image));
+            inv.playerHPHoveringInfoRef.AddComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerHp;
+            inv.playerEnergyHoveringInfoRef = UI("Player Energy", gui, typeof(Image));
+            inv.playerEnergyHoveringInfoRef.AddComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerEnergy;
+            inv.playerHPHoveringInfoRef.transform.localPosition = new Vector3(-880, 480, 0);
+            inv.playerEnergyHoveringInfoRef.transform.localPosition = new Vector3(-880, 420, 0);
+        }
+
+        /// <summary>
+        /// The player's skill tree in the crafting menu: its five tabs and their windows, each window's skills a
+        /// PlayerSkillTreeSlot named by its skill (the slot takes a click on its 60 pixels square).
+        /// </summary>
+        static void SkillTree(Inventory inv)
+        {
+            var menu = inv.craftingMenuReference.transform;
+            var tabs = new (string, string[], UnityEngine.Events.UnityAction)[]
+            {
+                ("Resources", new[] { "Mounds", "Twin Worms", "Secret Drops (Mounds)", "Axe Endurance", "Double Drops Logging", "Secret Drops (Logging)",
+                    "Pickaxe Endurance", "Double Drops Mining", "Secret Drops (Mining)", "Ore Bomber", "Explosion Radius", "Item Bomber", "Find Gold",
+                    "Find Bombs", "Find Treasure", "Special Drops Logging", "Uncover Hidden Item", "Healthy Rock", "Special Drops Mining",
+                    "Recovered Materials", "Logistics", "Industry" }, () => inv.ClickedOnPlayerSkillTree_ResourcesTab()),
+                ("Pet", new[] { "Kicking Endurance", "Rooting Behavior", "Another Mound", "Kick Faster", "Double Kick" }, () => inv.ClickedOnPlayerSkillTree_PetTab()),
+                ("Growing", new[] { "Taste The Dirt", "Longer Benefits", "Refined Taste", "Skilled Tilling", "Seed Extraction", "Deep Roots",
+                    "Seed Conservation", "Gardener", "Greater Yield" }, () => inv.ClickedOnPlayerSkillTree_GrowingTab()),
+                ("Relationships", new[] { "Consolation Prize", "Charming Personality", "Thoughtful", "Prized Customer" }, () => inv.ClickedOnPlayerSkillTree_RelationshipsTab()),
+                ("Combat", new[] { "Exp On Kill", "Critical Hits", "Combat Hardened", "Encouragement", "Second Wind" }, () => inv.ClickedOnPlayerSkillTree_CombatTab()),
+            };
+            for (int i = 0; i < tabs.Length; i++)
+            {
+                var (name, skills, open) = tabs[i];
+                var tab = UI(name + " Skills Tab", menu, typeof(Image), typeof(Button));
+                tab.transform.localPosition = new Vector3(-400 + 120 * i, -330, 0);
+                tab.GetComponent<Button>().onClick.AddListener(open);
+                var window = UI(name + " Skills", menu);
+                for (int s = 0; s < skills.Length; s++)
+                {
+                    var slot = UI(skills[s], window.transform, typeof(Image));
+                    slot.transform.localPosition = new Vector3(-400 + 90 * (s % 8), -400 - 90 * (s / 8), 0);
+                    slot.AddComponent<PlayerSkillTreeSlot>().info = skills[s];
+                }
+                typeof(Inventory).GetField("craftingMenu_" + name + "TabReference").SetValue(inv, tab);
+                typeof(Inventory).GetField("craftingMenu_" + name + "WindowReference").SetValue(inv, window);
+                window.SetActive(i == 0);
+            }
+            inv.playerSkillTreeMenuTabSprites = Sprites("Skill Tree Tab", 10);
         }
 
         /// <summary>

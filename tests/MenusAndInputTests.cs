@@ -165,7 +165,8 @@ namespace Tests
         [Fact]
         public void TheQuestDisplayShowsTheTutorialQuestAndItsToggleCyclesThreeStates()
         {
-            var run = OnTheFarm(new string[0], "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
+            // The display shows at the clock's first ten minutes (the farm was still being entered when the cards came).
+            var run = OnTheFarm(new string[0], "wait 5", "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
                 "click", "wait 0.3", "screen", "click", "wait 0.3", "screen");
             var screens = run.Output.Split("scene: Game").TakeLast(4).ToArray();
             const string Quest = "Title Canvas/Quest Display/Story Quests/Rows/Quest 1/";

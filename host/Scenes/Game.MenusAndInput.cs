@@ -202,7 +202,6 @@ namespace Host
         /// <summary>
         /// The quest display: its two panels (the story's quests, the active cards), each with four rows of name,
         /// step and time (even children) and a card picture (odd), and the button that cycles what it shows.
-        /// The active card slots that it reads (the first four bonus cards, then the quests) and the cards' pictures.
         /// </summary>
         static void QuestDisplay(Inventory inv, Transform canvas)
         {
@@ -231,12 +230,6 @@ namespace Host
             inv.QuestDisplayToggleIconImageGameObjectRef = toggle;
             inv.HoveringInformation_QuestToggle = toggle.AddComponent<HoveringInformation>();
             inv.HoveringInformation_QuestToggle.TextType = HoveringInformation.TextTypes.ToggleQuestDisplay;
-            if (inv.referenceTo_ActiveCardSlots == null)
-            {
-                inv.referenceTo_ActiveCardSlots = UI("Active Card Slots", canvas);
-                for (int i = 0; i < 8; i++) UI("Slot " + i, inv.referenceTo_ActiveCardSlots.transform);
-            }
-            if ((inv.cardSprites?.Length ?? 0) == 0) inv.cardSprites = Art<Sprite>("Card", 1000);
         }
 
         /// <summary>
@@ -316,7 +309,7 @@ namespace Host
 
     /// <summary>
     /// The UI input module's click bound to the pad's A: while the game reads the pad, A presses and releases the
-    /// pointer where the snapping cursor has put it.
+    /// pointer where the snapping cursor has put it, on the snapping item there.
     /// </summary>
     class PadClicks : MonoBehaviour
     {
@@ -324,8 +317,15 @@ namespace Host
         {
             var pad = Gamepad.current;
             if (pad == null || !ControllerDetector.isController) return;
-            if (pad.buttonSouth.wasPressedThisFrame) Pointer.Down(0);
+            if (pad.buttonSouth.wasPressedThisFrame)
+            {
+                var at = Input.mousePosition;
+                var item = FindObjectsOfType<ControllerSnapingItem>().LastOrDefault(i => ((RectTransform)i.transform).Contains(at));
+                if (item != null) UnityEngine.EventSystems.EventSystem.PointerTarget = item.gameObject;
+                Pointer.Down(0);
+            }
             if (pad.buttonSouth.wasReleasedThisFrame) Pointer.Up(0);
         }
     }
 }
+

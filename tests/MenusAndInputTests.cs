@@ -163,6 +163,17 @@ namespace Tests
         }
 
         [Fact]
+        public void DuringTheIntroTheJournalRefusesToOpen()
+        {
+            var run = Run.Script("wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse Title Canvas/Character Creation/Intro", "click", "mouse Title Canvas/Character Creation/Player Name", "click", "type Ada",
+                "mouse Title Canvas/Character Creation/Farm Name", "click", "type Acres", "mouse Title Canvas/Character Creation/New Game", "click",
+                "wait 6", "tap J", "wait 0.5", "screen");
+            Assert.Contains(": I can't do that now.", run.Output);
+            Assert.False(Object.FindObjectOfType<Inventory>().GrandpasJournalReference.activeSelf);
+        }
+
+        [Fact]
         public void TheQuestDisplayShowsTheTutorialQuestAndItsToggleCyclesThreeStates()
         {
             // The display shows at the clock's first ten minutes (the farm was still being entered when the cards came).

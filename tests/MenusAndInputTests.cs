@@ -165,9 +165,21 @@ namespace Tests
         }
 
         [Fact]
+        public void DuringTheIntroTheJournalRefusesToOpen()
+        {
+            var run = Run.Script("wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse Title Canvas/Character Creation/Intro", "click", "mouse Title Canvas/Character Creation/Player Name", "click", "type Ada",
+                "mouse Title Canvas/Character Creation/Farm Name", "click", "type Acres", "mouse Title Canvas/Character Creation/New Game", "click",
+                "wait 6", "tap J", "wait 0.5", "screen");
+            Assert.Contains(": I can't do that now.", run.Output);
+            Assert.False(Object.FindObjectOfType<Inventory>().GrandpasJournalReference.activeSelf);
+        }
+
+        [Fact]
         public void TheQuestDisplayShowsTheTutorialQuestAndItsToggleCyclesThreeStates()
         {
-            var run = OnTheFarm(new string[0], "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
+            // The display shows at the clock's first ten minutes (the farm was still being entered when the cards came).
+            var run = OnTheFarm(new string[0], "wait 5", "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
                 "click", "wait 0.3", "screen", "click", "wait 0.3", "screen");
             var screens = run.Output.Split("scene: Game").TakeLast(4).ToArray();
             const string Quest = "Title Canvas/Quest Display/Story Quests/Rows/Quest 1/";

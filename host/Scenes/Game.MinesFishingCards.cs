@@ -73,7 +73,7 @@ namespace Host
         /// <summary>
         /// The Old Mines (zone 400) and its deeper floors (401 to 410, zones of their own): the way in from the
         /// Junction's path to the mines (Path_JunctionZone_ToOldMines, where the way out brings the player back), a
-        /// WarpWithinZone trigger a few steps north of it to the mines' entrance spot (variation 1); in the mines the
+        /// WarpWithinZone trigger a few steps south of it to the mines' entrance spot (variation 1); in the mines the
         /// way back south of that spot, and two "Monster Spawner"s in the zone's enemies holder (the spawned enemies
         /// stand beside them) a few steps on, each making the game's Slimes, now and then a Bat Eye, which come at the player.
         /// </summary>
@@ -99,8 +99,8 @@ namespace Host
             if (player.GetComponent<CapsuleCollider>() == null) player.AddComponent<CapsuleCollider>();
             if (player.GetComponent<Rigidbody>() == null) player.AddComponent<Rigidbody>().isKinematic = true;
 
-            inv.Path_JunctionZone_ToOldMines = new Vector3(60f, 4.25f, 80f);
-            Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines + new Vector3(0, 0, 6f), 400, 1);
+            inv.Path_JunctionZone_ToOldMines = new Vector3(60f, 4.25f, 66f);
+            Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines - new Vector3(0, 0, 6f), 400, 1);
             var entrance = new Vector3(17.17f, 46f, 6.39f);
             Way(inv.ZoneReferences[400], "To Junction", entrance - new Vector3(0, 0, 6f), 5, 500);
 

@@ -14,7 +14,26 @@ namespace Host
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.FarmFixture(path) ?? plain(path);
 
+            // What the farm's rocks and logs break into (the item lists the scene holds).
+            Fill(inv.Collectionist_ListOf_Mining, "Sienna Stone", "Dark Sienna Stone", "Tan Stone", "Sandstone", "Stone");
+            Fill(inv.Collectionist_ListOf_MiscGather, "Log", "Hardwood Log", "Petrified Log");
+
             var farm = inv.ZoneReferences[0].transform;
+            // The farm's ground, unless the farm's scene gives it already: a collider on the terrain layer, where world
+            // generation lays the fixtures, items land, seeds are sown and the hoe tills (the tillable soil).
+            var terrain = farm.Find("Terrain").gameObject;
+            if (terrain.GetComponents<Collider>().Length == 0)
+            {
+                LayerMask.UserLayers[8] = "Terrain";
+                terrain.layer = 8;
+                var ground = terrain.AddComponent<BoxCollider>();
+                ground.center = new Vector3(64f, 10.25f, 64f);
+                ground.size = new Vector3(128f, 1f, 128f);
+            }
+            if (inv.terrainMask == 0) inv.terrainMask = 1 << terrain.layer;
+            if (inv.tillableSoilMask == 0) inv.tillableSoilMask = 1 << terrain.layer;
+            var world = Object.FindObjectOfType<GameManager>(true);
+            if (world.terrainMask == 0) world.terrainMask = 1 << terrain.layer;
             // Where New Game lays the Giant Log: on the farm, west of the spawn.
             inv.HoldsTheGiantLogOnFarmRef = new GameObject("Giant Log On Farm Holder");
             inv.HoldsTheGiantLogOnFarmRef.transform.SetParent(farm, false);

@@ -37,6 +37,52 @@ namespace Tests
             Assert.Contains("\"bodyShirtColorG\":" + (226f / 255f).ToString("R", System.Globalization.CultureInfo.InvariantCulture), saved);
         }
     
+        [Fact]
+        public void SaveAnywhereWritesTheSlotAndRefusesDuringTheIntro()
+        {
+            var saved = Run.Script(Lines(OpenCreation, NewGame("Ada"), SaveAnywhere, new[] { "screen" }));
+            Assert.True(File.Exists(Path.Combine(saved.DataFolder, "FullFarm_0.json")));
+            Assert.Contains("Hooray! Your game is saved!", saved.Output);
+            var refused = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"), SaveAnywhere, new[] { "screen" }));
+            Assert.Contains("Hold on! Let's finish the intro first before making memories.", refused.Output);
+            Assert.Empty(Directory.GetFiles(refused.DataFolder, "*.json"));
+        }
+
+        static string[] ChooseLanguage(string language) => Lines(Click(Menu + "Settings"), new[] { "wait 1" },
+            Click("Title Canvas/Settings Menu/Language"), new[] { "wait 1" }, Click("Title Canvas/Choose Language/Languages/" + language + "/Button"),
+            new[] { "wait 1" }, Click("Title Canvas/Choose Language/Back"), new[] { "wait 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" });
+
+        [Fact]
+        public void FrenchFromTheLanguageTableShowsOnTheTitleAndInCreationAndEnglishRestoresThem()
+        {
+            var run = Run.Script(Lines(new[] { "wait 8" }, ChooseLanguage("French"), new[] { "screen" },
+                Click(Menu + "Character Selection Screen"), new[] { "wait 1", "screen" }, Click(Creation + "Title Screen"), new[] { "wait 1" },
+                ChooseLanguage("English"), new[] { "screen" }));
+            var parts = run.Output.Split("scene: Game");
+            Assert.Contains(Menu + "Settings/Text: Paramètres", parts[1]);
+            Assert.Contains(Menu + "Continue Game/Text: Continuer la partie", parts[1]);
+            Assert.Contains(Creation + "Player Name/PlayerName: Comment t'appelles-tu ?", parts[2]);
+            Assert.Contains(Creation + "New Game/Text: Nouvelle partie", parts[2]);
+            Assert.Contains(Menu + "Settings/Text: Settings", parts[3]);
+            Assert.Contains(Menu + "Continue Game/Text: Continue Game", parts[3]);
+        }
+
+        [Fact]
+        public void VideoSettingsChangedInTheMenuAreSavedAndRestoredOnTheNextStart()
+        {
+            const string Video = "Title Canvas/Settings Menu/Video/";
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, Lines(new[] { "wait 8" }, Click(Menu + "Settings"), new[] { "wait 1" }, Click(Video + "Rumble"),
+                Click(Video + "Shadows"), Click(Video + "Shadows/Dropdown List/Item 2: High"), Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" }));
+            var saved = File.ReadAllText(Path.Combine(folder, "settingsData.txt"));
+            Assert.Contains("\"ShadowQuality\":2", saved);
+            Assert.Contains("\"isRumbleEnabled\":false", saved);
+            var output = Play(folder, "wait 8", "mouse " + Menu + "Settings", "click", "wait 1", "screen");
+            Assert.Contains(Video + "Shadows/Label: High", output);
+            Assert.Equal(ShadowResolution.High, QualitySettings.shadowResolution);
+            Assert.False(GameSettingsExtention.isRumbleEnable);
+        }
+
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
         static string Play(string folder, params string[] lines)
         {

@@ -55,7 +55,9 @@ namespace Host
 
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
             NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv);
-            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv); WorldInput(inv);
+            Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
+            WorldInput(inv);
+            MinesFishingCards(inv);
             TitleAndSaves(inv);
             FarmJobs(inv);
             Shops(inv);
@@ -70,12 +72,13 @@ namespace Host
         static partial void NPCs(Inventory inv);
         static partial void Creatures(Inventory inv);
         static partial void CookingFishingAuctionCards(Inventory inv);
+        static partial void MinesFishingCards(Inventory inv);
         static partial void Minigames(Inventory inv);
         static partial void MenusAndInput(Inventory inv);
-        static partial void WorldInput(Inventory inv);
         static partial void TitleAndSaves(Inventory inv);
         static partial void FarmJobs(Inventory inv);
         static partial void Shops(Inventory inv);
+        static partial void WorldInput(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

@@ -32,5 +32,19 @@ namespace Tests
             Assert.InRange(at.x, 360f, 388f);
             Assert.Equal(-1.05f, at.z, 2);
         }
+
+        [Fact]
+        public void OnTheCookingFestivalMorningTheTownsfolkAreInTheFestivalHall()
+        {
+            Play("press A", "wait 20", "release A");
+            // The day's schedule sends them to the hall behind Simon's Saveur (Shop Zone, x 4186 to 4216, z 10 to 21).
+            foreach (var name in new[] { "Eugene", "Sakura", "Sierra", "Rufus" })
+            {
+                var npc = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == name);
+                Assert.Equal("Shop Zone", npc.transform.parent.parent.name);
+                Assert.InRange(npc.transform.position.x, 4186f, 4216f);
+                Assert.InRange(npc.transform.position.z, 10f, 21.5f);
+            }
+        }
     }
 }

@@ -46,5 +46,20 @@ namespace Tests
                 Assert.InRange(npc.transform.position.z, 10f, 21.5f);
             }
         }
+
+        [Fact]
+        public void InTheFestivalHallARightClickOnATownspersonShowsTheirLineAndAClickEndsIt()
+        {
+            // The townsfolk's places in the hall are drawn at random: a fixed draw puts Wyatt a step from where the player stops.
+            Random.InitState(7);
+            var run = Play("press A", "wait 18", "release A", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 2",
+                "press D", "wait 30.7", "release D", "mouse Zones/Shop Zone/NPCs In Scene/Wyatt/Sprite", "click right", "wait 0.5", "screen",
+                "click", "wait 0.5");
+            Assert.Contains("Discovered Simon's Saveur.", run.Output);
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Wyatt", run.Output);
+            Assert.Matches("Dialog Canvas/Dialog Panel/Text: .+", run.Output);
+            Assert.Equal(50, Inv.gameState);
+            Assert.Equal("", VNEngine.UIManager.ui_manager.text_panel.text);
+        }
     }
 }

@@ -9,7 +9,7 @@ namespace Host
         /// <summary>
         /// The townsfolk: their prefabs and the steps of their conversations (host/Prefabs.NPCs.cs); VN Engine's
         /// scene and UI managers with the dialog panel, its speaker and text; the holder that generated
-        /// conversations are put under.
+        /// conversations are put under; the hold timer that gives a gift.
         /// </summary>
         static partial void NPCs(Inventory inv)
         {
@@ -26,6 +26,20 @@ namespace Host
             ui.actor_panel = UI("Actors", ui.entire_UI_panel.transform).transform;
             inv.DefaultConversationsRef = new GameObject("Default Conversations");
             inv.heartLevelIconSprites = Art<Sprite>("Heart Level", 10);
+
+            // Simon's Saveur's door in the town, a few steps on from where the Junction's road comes in: on the
+            // Cooking Festival's day the townsfolk gather in its hall.
+            var door = new GameObject("Simons Restaurant - Door");
+            door.transform.SetParent(inv.ZoneReferences[10].transform, false);
+            door.transform.position = new Vector3(386f, 10.2f, 1.5f);
+            door.AddComponent<SpriteRenderer>();
+            door.AddComponent<BoxCollider2D>().size = new Vector2(1.5f, 2f);
+
+            // The gift's hold timer: the right button held on a townsperson fills its ring, then the gift is given.
+            var hold = new GameObject("Gift Hold Timer").AddComponent<HoldTimerController>();
+            var ring = UI("Gift Timer", canvas.transform, typeof(UnityEngine.UI.Image));
+            ring.SetActive(false);
+            typeof(HoldTimerController).GetField("timerImage", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(hold, ring.GetComponent<UnityEngine.UI.Image>());
         }
     }
 }

@@ -154,10 +154,11 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive) => (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         public Component GetComponentInChildren(Type type) => GetComponentInChildren(type, false);
-        // The search runs within the object's own hierarchy: the object and its children that are active under it
-        // (an object inside an inactive holder is still searched from itself, as the game's NPCs in other zones are).
+        // The object itself is searched first, active or not; then its children that are active under it (or with
+        // includeInactive): an object inside an inactive holder is searched from itself, as the game's NPCs in other zones are.
         public Component GetComponentInChildren(Type type, bool includeInactive) =>
-            Engine.Descendants(this, includeInactive, true).Select(g => g.components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))).FirstOrDefault(c => c != null)
+            components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))
+            ?? Engine.Descendants(this, includeInactive, true).Select(g => g.components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))).FirstOrDefault(c => c != null)
             ?? SceneHost.Reached(this, type);
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive) => Engine.Descendants(this, includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();

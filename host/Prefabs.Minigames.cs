@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace Host
 {
@@ -46,17 +45,6 @@ namespace Host
                 "Raw Sphene", "Raw Spinel", "Raw Sunstone", "Raw Tiger Eye", "Raw Topaz", "Raw Turquoise", "Raw Violet Opal", "Raw Zebrastone", "Raw Zircon", "Retro Cluster",
                 "Ruby", "Sapphire", "Sauce Pot", "Siberite", "Silver Ore", "Simbirsite", "Smoky Quartz", "Sphene", "Spinel", "Stove Top Oven", "Sunstone", "Tashmarine",
                 "Teal Fluorite", "Tiger Eye", "Topaz", "Turquoise", "Uncommon Cluster", "Violet Fluorite", "Violet Opal", "Wok", "Zebrastone", "Zircon" });
-        }
-
-        /// <summary>Items/Default Item: an item lying in the world (the auction's lot): its data, its picture and its pick-up.</summary>
-        public static GameObject ShopItem(string path)
-        {
-            if (path != "Items/Default Item") return null;
-            var item = Build(path);
-            item.AddComponent<SpriteRenderer>();
-            item.AddComponent<ItemData>();
-            item.AddComponent<suctionPickup>();
-            return item;
         }
     }
 }

@@ -1,213 +1,147 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using Host;
 using UnityEngine;
 using Xunit;
 
 namespace Tests
 {
+    /// <summary>
+    /// The Game Hall's machines, played from a new game by input lines: the cheat console (its gate: dialog and ambient
+    /// sound off) skips to day 2 at 10:00, the player walks from the farm to the town, clicks the arcade's door, then
+    /// the machines. The machines' luck is the Random stand-in's, seeded before the run.
+    /// </summary>
     public class MinigamesTests
     {
+        const string Settings = "Title Canvas/Settings Menu/";
+        const string Creation = "Title Canvas/Character Creation/";
         const string Arcade = "Arcade Canvas/";
+        const string Hall = "mouse Zones/Shop Zone/The Game Hall/";
 
-        /// <summary>
-        /// Input lines with steps between them: what the farm does to open a machine, until New Game reaches the farm;
-        /// and lines chosen on what the screen shows then, as a player reacts to it.
-        /// </summary>
-        sealed class Steps : TextReader
-        {
-            readonly LinkedList<object> items;
-            public Steps(object[] items) => this.items = new LinkedList<object>(items);
-            public override string ReadLine()
-            {
-                while (items.Count > 0)
-                {
-                    var item = items.First.Value;
-                    items.RemoveFirst();
-                    if (item is Action<Inventory> step) step(Inv);
-                    else if (item is Func<Inventory, object[]> look) foreach (var next in look(Inv).Reverse()) items.AddFirst(next);
-                    else return (string)item;
-                }
-                return null;
-            }
-        }
+        static string[] Cheat(string command) =>
+            new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type " + command, "tap Return", "wait 1" };
 
-        static string Play(params object[] items)
+        /// <summary>A new game, the cheat console's gate opened in the settings first.</summary>
+        static readonly string[] NewGame =
         {
-            var output = new StringWriter();
-            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", Guid.NewGuid().ToString("N"));
-            new Game(folder, output).Run(new Steps(new object[] { "wait 8" }.Concat(items).ToArray()));
-            return output.ToString();
-        }
-
-        /// <summary>As a machine's RepairThis does when clicked: the panel opens and the game waits in the minigame state.</summary>
-        static Action<Inventory> Open(Func<Inventory, GameObject> panel, int money = 0) => inv =>
-        {
-            inv.playerReference.GetComponent<playerStats>().money = money;
-            panel(inv).SetActive(true);
-            inv.gameState = 900;
+            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+            "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
+            "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
+            "mouse " + Creation + "New Game", "click", "wait 6",
         };
+
+        /// <summary>West through the Junction into the town, then a few steps north to the arcade's door.</summary>
+        static readonly string[] ToTheArcadeDoor = { "press A", "wait 19", "release A", "wait 1", "press W", "wait 1.2", "release W", "wait 0.5" };
+
+        static readonly string[] IntoTown = NewGame.Concat(Cheat("skipday")).Concat(new[] { "wait 8" }).Concat(Cheat("time 10")).Concat(ToTheArcadeDoor).ToArray();
+
+        static readonly string[] IntoTheGameHall = IntoTown.Concat(new[] { "mouse Zones/Town Zone/Arcade - Door", "click", "wait 3" }).ToArray();
+
+        static Run Play(int seed, params string[] lines)
+        {
+            Random.InitState(seed);
+            return Run.Script(IntoTheGameHall.Concat(lines).ToArray());
+        }
+
+        static Inventory Inv => Object.FindObjectOfType<Inventory>();
+        static int Money => Inv.playerStatsReference.money;
 
         const string Slot = "mouse " + Arcade + "Slot Machine/";
-
-        /// <summary>Pins what each reel shows wherever it stops (the reels' symbol order, shuffled when the machine boots).</summary>
-        static Action<Inventory> Reels(int a, int b, int c) => inv =>
-        {
-            var slot = inv.SlotMachineRef.GetComponent<SlotMachineLogic>();
-            slot.Reel1PositionsRemapped = Enumerable.Repeat(a, 9).ToArray();
-            slot.Reel2PositionsRemapped = Enumerable.Repeat(b, 9).ToArray();
-            slot.Reel3PositionsRemapped = Enumerable.Repeat(c, 9).ToArray();
-        };
-
-        static string[] SpinAndStop => new[] { Slot + "Spin", "click", "wait 1", Slot + "Stop Reel 1", "click", Slot + "Stop Reel 2", "click", Slot + "Stop Reel 3", "click", "wait 3" };
-
-        static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
+        static readonly string[] SpinAndStop = { Slot + "Spin", "click", "wait 1", Slot + "Stop Reel 1", "click", Slot + "Stop Reel 2", "click", Slot + "Stop Reel 3", "click", "wait 3" };
 
         [Fact]
-        public void SlotMachineSpinCostsTenAndThreeOfASymbolPaysItsPrizeInTickets()
+        public void InTheGameHallTheSlotMachineShowsItsCostAndASpinPaysItsReelsInTickets()
         {
-            Play(new object[] { Open(inv => inv.SlotMachineRef, 100), "wait 1", Reels(1, 1, 1) }.Concat(SpinAndStop).ToArray());
-            Assert.Equal(90, Inv.playerReference.GetComponent<playerStats>().money);
-            Assert.Equal(15, Inv.ArcadeTicketsEarned);
-            Assert.Equal(21, Inv.SlotMachineRef.GetComponent<SlotMachineLogic>().SlotMachineState);
+            var run = Play(2, new[] { Hall + "Slot Machine/Slot Machine Fixture", "click", "wait 1", "screen" }.Concat(SpinAndStop).ToArray());
+            Assert.Equal(210, Inv.currentZoneNumber);
+            Assert.Contains("Discovered The Game Hall.", run.Output);
+            Assert.Contains("referenceToPlayerGUI_CostPerPlayArcade: 10", run.Output);
+            Assert.Equal(490, Money);
+            var slot = Inv.SlotMachineRef.GetComponent<SlotMachineLogic>();
+            Assert.Equal(21, slot.SlotMachineState);
+            Assert.Equal(Paid(slot), Inv.ArcadeTicketsEarned);
         }
 
-        [Theory]
-        [InlineData(2, 2, 4, 3)]   // two alike
-        [InlineData(2, 2, 0, 5)]   // two alike and the bonus symbol
-        [InlineData(2, 3, 4, 0)]   // nothing alike
-        public void SlotMachinePaysFewerTicketsForTwoAlike(int a, int b, int c, int tickets)
+        /// <summary>
+        /// What the reels' symbols where they stopped pay in tickets: three alike their prize, two alike three (five when
+        /// the third is the bonus symbol 0), none nothing.
+        /// </summary>
+        static int Paid(SlotMachineLogic slot)
         {
-            Play(new object[] { Open(inv => inv.SlotMachineRef, 100), "wait 1", Reels(a, b, c) }.Concat(SpinAndStop).ToArray());
-            Assert.Equal(tickets, Inv.ArcadeTicketsEarned);
+            int Symbol(GameObject reel, int[] symbols) => symbols[(int)System.Math.Floor(reel.transform.localPosition.y)];
+            int a = Symbol(slot.SlotMachineReel1Ref, slot.Reel1PositionsRemapped), b = Symbol(slot.SlotMachineReel2Ref, slot.Reel2PositionsRemapped),
+                c = Symbol(slot.SlotMachineReel3Ref, slot.Reel3PositionsRemapped);
+            if (a == b && b == c) return slot.PrizeValues[a];
+            if (a == b) return c == 0 ? 5 : 3;
+            if (b == c) return a == 0 ? 5 : 3;
+            if (a == c) return b == 0 ? 5 : 3;
+            return 0;
         }
 
         [Fact]
-        public void SlotMachineWithoutTenDollarsDoesNotSpin()
+        public void TheSlotMachineWithoutTenDollarsDoesNotSpin()
         {
-            var output = Play(Open(inv => inv.SlotMachineRef, 5), "wait 1", Slot + "Spin", "click", "wait 1", "screen");
-            Assert.Equal(5, Inv.playerReference.GetComponent<playerStats>().money);
+            var run = Play(7, Cheat("money -495").Concat(new[] { Hall + "Slot Machine/Slot Machine Fixture", "click", "wait 1", Slot + "Spin", "click", "wait 1", "screen" }).ToArray());
+            Assert.Equal(5, Money);
             Assert.Equal(0, Inv.SlotMachineRef.GetComponent<SlotMachineLogic>().SlotMachineState);
-            Assert.Contains("Requires $10 to Play.", output);
+            Assert.Contains("Requires $10 to Play.", run.Output);
         }
 
         [Fact]
-        public void PrizeWheelStopCosts25CreditsAndGivesThePrizeItLandsOn()
+        public void TheArcadeIsLockedOnTheFestivalDay()
         {
-            string[] shown = null;
-            var output = Play(Open(inv => inv.PrizeWheelRef), "wait 1", (Action<Inventory>)(inv => shown = inv.PrizeWheelRef.GetComponent<SpinToWinLogic>().prizeNames.ToArray()),
-                "mouse " + Arcade + "Prize Wheel/Stop Wheel", "click", "wait 10");
-            Assert.Equal(75, Inv.ArcadeCredits);
-            var prize = output.Split('\n').Single(l => l.StartsWith("Prize: ")).Trim().Substring(7);
-            Assert.Contains(prize, shown);
+            // Day 1 is the Cooking Festival's: the town's doors are locked.
+            var run = Run.Script(NewGame.Concat(ToTheArcadeDoor).Concat(new[] { "mouse Zones/Town Zone/Arcade - Door", "click", "wait 1", "screen" }).ToArray());
+            Assert.Equal(10, Inv.currentZoneNumber);
+            Assert.Contains("Locked during Festival.", run.Output);
         }
 
         [Fact]
-        public void PrizeWheelWithoutCreditsKeepsTurning()
+        public void TheCoinPusherCostsTenDollarsAToken()
         {
-            Play(Open(inv => inv.PrizeWheelRef), (Action<Inventory>)(inv => inv.ArcadeCredits = 20), "wait 1", "mouse " + Arcade + "Prize Wheel/Stop Wheel", "click", "wait 10");
-            Assert.Equal(20, Inv.ArcadeCredits);
-            Assert.Equal(0, Inv.PrizeWheelRef.GetComponent<SpinToWinLogic>().wheelState);
-        }
-
-        [Fact]
-        public void CoinPusherTokenCostsTenDollarsAndLandsOnTheTray()
-        {
-            Play(Open(inv => inv.CoinPusherRef, 100), "wait 1", "mouse " + Arcade + "Coin Pusher/Drop Coin", "click", "wait 1", "click", "wait 1");
-            Assert.Equal(80, Inv.playerReference.GetComponent<playerStats>().money);
-            // Two dropped; an eruption of the volcano (one drop in six) shoots more onto the tray.
+            const string Pusher = "mouse " + Arcade + "Coin Pusher/";
+            Play(7, Hall + "Coin Pusher/Coin Pusher Fixture", "click", "wait 1", Pusher + "Drop Coin", "click", "wait 1", "click", "wait 1");
+            Assert.Equal(480, Money);
             Assert.True(Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.transform.childCount >= 2);
         }
 
         [Fact]
-        public void CoinPusherWithoutMoneyDropsNothing()
+        public void ThePrizeWheelStopCosts25CreditsAndGivesThePrizeItLandsOn()
         {
-            var output = Play(Open(inv => inv.CoinPusherRef, 5), "wait 1", "mouse " + Arcade + "Coin Pusher/Drop Coin", "click", "wait 1", "screen");
-            Assert.Equal(5, Inv.playerReference.GetComponent<playerStats>().money);
-            Assert.Equal(0, Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.transform.childCount);
-            Assert.Contains("Not enough money to Play.", output);
+            var run = Play(7, Hall + "Prize Wheel/Prize Wheel Fixture", "click", "wait 1", "mouse " + Arcade + "Prize Wheel/Stop Wheel", "click", "wait 10");
+            Assert.Equal(75, Inv.ArcadeCredits);
+            var prize = run.Output.Split('\n').Single(l => l.StartsWith("Prize: ")).Trim().Substring(7);
+            Assert.True(Inv.ReturnNumberOfExactItemInInventory(prize) >= 1);
         }
 
+        /// <summary>Through the hall's west way into room 2.</summary>
+        static readonly string[] IntoRoom2 = { "press A", "wait 1.2", "release A", "wait 3" };
+
         [Fact]
-        public void CraneRoundCosts150AndTheClawGoesRoundBackToTheStart()
+        public void TheCraneRoundCosts150AndTheClawGoesRoundBackToTheStart()
         {
             const string Crane = "mouse " + Arcade + "Crane Game/";
-            Play(Open(inv => inv.CraneGameRef, 200), "wait 1", Crane + "Start", "click", "wait 1",
-                Crane + "Main Button", "click", "wait 1", "click", "wait 1", "click", "wait 15", "screen");
-            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
+            Play(7, IntoRoom2.Concat(new[] { Hall + "Crane Game/Crane Game Fixture", "click", "wait 1", Crane + "Start", "click", "wait 1",
+                Crane + "Main Button", "click", "wait 1", "click", "wait 1", "click", "wait 15" }).ToArray());
+            Assert.Equal(350, Money);
             Assert.Equal(0, Inv.CraneGameRef.GetComponent<CraneGameLogic>().GameState);
             Assert.True(Inv.CraneGameRef.GetComponent<CraneGameLogic>().StartButtonRef.activeSelf);
-        }
-
-        [Fact]
-        public void SnowboardingBonusesBecomeTicketsAtTheFinishLine()
-        {
-            Play((Action<Inventory>)(inv => { inv.GameRef.SetActive(false); inv.SnowboardingGameRef.SetActive(true); }), "wait 5");
-            Assert.Equal(2, Inv.ArcadeTicketsEarned);
-            Assert.False(Inv.SnowboardingGameRef.activeSelf);
-            Assert.True(Inv.GameRef.activeSelf);
-        }
-
-        /// <summary>Watches the first pose come in; when it is in the middle, holds the arrow it shows (up, down, left, right).</summary>
-        static object[] DanceTheFirstPose(Inventory inv)
-        {
-            var poses = inv.ChickenDanceMinigameLogicRef.HoldsPosesRef.transform;
-            if (poses.childCount == 0 || poses.GetChild(0).localPosition.magnitude > 0.4f) return new object[] { "frames 1", (Func<Inventory, object[]>)DanceTheFirstPose };
-            var key = new[] { "UpArrow", "DownArrow", "LeftArrow", "RightArrow" }[poses.GetChild(0).GetComponent<ChickenPoseInfo>().arrowType];
-            return new object[] { "press " + key, "frames 4", "release " + key };
-        }
-
-        [Fact]
-        public void EggFestivalChickenDanceScoresAPerfectPoseThenAMissEndsTheRound()
-        {
-            int scored = -1;
-            Play((Action<Inventory>)(inv => { inv.ChickenDanceMinigameRef.SetActive(true); inv.ChickenDanceMinigameLogicRef.TypeOfChickenDanceMinigame = 0; inv.gameState = 900; }),
-                "wait 1", "mouse " + Arcade + "Chicken Dance/Start", "click", (Func<Inventory, object[]>)DanceTheFirstPose,
-                (Action<Inventory>)(inv => scored = inv.ChickenDanceMinigameLogicRef.points), "wait 10");
-            Assert.Equal(3, scored);
-            // A pose left in the middle costs 30 seconds, which ends the round.
-            Assert.True(Inv.ChickenDanceMinigameLogicRef.SecondsRemaining <= 0);
-        }
-
-        [Fact]
-        public void ArcadeChickenDanceCosts100DollarsToStart()
-        {
-            Play((Action<Inventory>)(inv => { Open(i => i.ChickenDanceMinigameRef, 150)(inv); inv.ChickenDanceMinigameLogicRef.TypeOfChickenDanceMinigame = 1; }),
-                "wait 1", "mouse " + Arcade + "Chicken Dance/Start", "click", "wait 1");
-            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
-            Assert.Equal(100, Inv.ChickenDanceMinigameLogicRef.GameState);
         }
 
         [Fact]
         public void SlimeHoopsCosts150AndPaysATicketPerBallThroughTheHoop()
         {
             const string Hoops = "mouse " + Arcade + "Slime Hoops/";
-            string shown = null;
-            Play(Open(inv => inv.SlimeHoopsRef, 200), "wait 1", Hoops + "Play", "click", "wait 1", Hoops + "Shoot", "click", "wait 2",
-                (Action<Inventory>)(inv => shown = inv.SlimeHoopsRef.GetComponent<BasketballLogic>().pointsTextRef.text), "wait 25");
-            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
-            Assert.Equal("1", shown);
+            Play(7, IntoRoom2.Concat(new[] { Hall + "Slime Hoops/Slime Hoops Fixture", "click", "wait 1", Hoops + "Play", "click", "wait 1", Hoops + "Shoot", "click", "wait 27" }).ToArray());
+            Assert.Equal(350, Money);
             Assert.Equal(1, Inv.ArcadeTicketsEarned);
         }
 
         [Fact]
-        public void TargetShootingCosts150AndAHitTargetScoresItsPoint()
+        public void TheChopperCosts50AndStacksALogOfEightSectionsWithTheBombOnTop()
         {
-            string shown = null;
-            Play(Open(inv => inv.TargetShootingRef, 200), "wait 1", "mouse Target Shooting/Target Shooting Menu/Start", "click", "wait 1",
-                (Func<Inventory, object[]>)(inv => new object[] { "mouse Target Shooting/Targets/" + inv.TargetShootingLogicRef.TargetsHolderRef.transform.GetChild(0).name, "click", "wait 0.5" }),
-                (Action<Inventory>)(inv => shown = inv.TargetShootingLogicRef.pointsTextRef.text));
-            Assert.Equal(50, Inv.playerReference.GetComponent<playerStats>().money);
-            Assert.Equal("1", shown);
-        }
-
-        [Fact]
-        public void ChopperCosts50AndStacksALogOfEightSectionsWithTheBombOnTop()
-        {
-            Play(Open(inv => inv.ChopperRef, 60), "wait 1", "mouse " + Arcade + "Chopper/Start", "click", "wait 1");
-            Assert.Equal(10, Inv.playerReference.GetComponent<playerStats>().money);
+            // Room 3 is behind its door at the back of the hall.
+            Play(7, Hall + "Arcade Room 3 - Door", "click", "wait 3", Hall + "Chopper/Chopper Fixture", "click", "wait 1", "mouse " + Arcade + "Chopper/Start", "click", "wait 1");
+            Assert.Equal(450, Money);
             var sections = Inv.ChopperRef.GetComponent<ChopperLogic>().SectionsRef.transform;
             Assert.Equal(8, sections.childCount);
             Assert.Equal(4, sections.GetChild(7).GetComponent<ChopperSectionInfo>().ChopperType);

@@ -17,29 +17,30 @@ namespace Host
         {
             var town = inv.ZoneReferences[10].transform;
             var shop = inv.ZoneReferences[210].transform;
-            // Outside the arcade, where the town puts the player leaving it (variation 210): a few steps north of where
-            // the road from the Junction comes into the town (Path_TownZone_ToJunction, 388 9.2 -1.05).
-            if (inv.Path_TownZone_ToArcade == Vector3.zero) inv.Path_TownZone_ToArcade = new Vector3(388f, 9.2f, 9f);
+            // Outside the arcade, where the town puts the player leaving it (variation 210): a few steps west and north
+            // of where the road from the Junction comes into the town (Path_TownZone_ToJunction, 388 9.2 -1.05); the
+            // auction house and the racetrack further west along the street.
+            if (inv.Path_TownZone_ToArcade == Vector3.zero) inv.Path_TownZone_ToArcade = new Vector3(380f, 9.2f, 5f);
             var outside = inv.Path_TownZone_ToArcade;
             Door(town, "Arcade", outside + new Vector3(0, 1, 2.5f));
-            Door(town, "Racetrack", outside + new Vector3(-6, 1, 2.5f));
-            Door(town, "Auction Building", outside + new Vector3(6, 1, 2.5f));
+            Door(town, "Auction Building", outside + new Vector3(-10, 1, 2.5f));
+            Door(town, "Racetrack", outside + new Vector3(-20, 1, 2.5f));
 
-            // The machines' hints show the keys' pictures.
+            // The machines' hints show the keys' pictures, each line of the hint its key's picture as its child.
             foreach (var input in UnityEngine.Object.FindObjectsOfType<NewInputSecondAttempt>(true)) KeyArt(input);
+            foreach (Transform line in inv.repairingInformationTextReference2.transform) SceneHost.BuildWhenReached(line.gameObject);
             GameHall(inv, shop);
             // Leaving the racetrack's and the auction's halls: back to the town before their doors.
             Warp(shop, "To Town", new Vector3(3011f, 10f, -4f), 10, 210);
             AuctionHouse(inv, shop);
             Festivals(inv);
-            var plain = SceneHost.BuildPrefab;
-            SceneHost.BuildPrefab = path => Prefabs.ShopItem(path) ?? plain(path);
         }
 
         /// <summary>
-        /// The Game Hall: the main hall (spot 220) with the slot machine, prize wheel, coin pusher, ticket machine and
-        /// scratch cards; the back rooms through its warps (221 and 222, 223 and 224) with the crane games, slime hoops,
-        /// target shooting, hungry cows and pickaxe power; room 3 (225) with the chopper and the chicken dance.
+        /// The Game Hall: the main hall (spot 220) with the slot machine, prize wheel, coin pusher and ticket machine;
+        /// the back rooms through its warps west and east (arriving at 222 and 224, back at 221 and 223) with the crane
+        /// games and slime hoops, and target shooting, hungry cows and pickaxe power; room 3 (225) behind its door with
+        /// the chopper and the chicken dance.
         /// </summary>
         static void GameHall(Inventory inv, Transform shop)
         {
@@ -49,24 +50,24 @@ namespace Host
             Warp(hall, "To Town", entrance + new Vector3(0, 0, -3.5f), 10, 210);
             Machine(hall, "Slot Machine", RepairThis.Types.SlotMachine, entrance + new Vector3(-2, 1, 2));
             Machine(hall, "Prize Wheel", RepairThis.Types.PrizeWheel, entrance + new Vector3(2, 1, 2));
-            Machine(hall, "Coin Pusher", RepairThis.Types.CoinPusher, entrance + new Vector3(-5, 1, 4));
-            Machine(hall, "Ticket Machine", RepairThis.Types.TicketMachine, entrance + new Vector3(5, 1, 4));
+            Machine(hall, "Coin Pusher", RepairThis.Types.CoinPusher, entrance + new Vector3(-3.5f, 1, 3.5f));
+            Machine(hall, "Ticket Machine", RepairThis.Types.TicketMachine, entrance + new Vector3(3.5f, 1, 3.5f));
             // The doors to the back rooms; each room's arrival spot, and its way back.
-            Warp(hall, "To Room 2", new Vector3(704f, 10f, 13.5f), 210, 222);
-            Warp(hall, "To Room 4", new Vector3(727.48f, 10f, 18.5f), 210, 224);
-            Door(hall, "Arcade Room 3", entrance + new Vector3(8, 1, 2));
+            Warp(hall, "To Room 2", entrance + new Vector3(-7, 0, 0), 210, 222);
+            Warp(hall, "To Room 4", entrance + new Vector3(7, 0, 0), 210, 224);
+            Door(hall, "Arcade Room 3", entrance + new Vector3(0, 1, 3.8f));
 
             var room2 = new Vector3(1303.96f, 10f, 11.02f);
             Warp(hall, "To Hall", room2 + new Vector3(0, 0, -3.5f), 210, 221);
-            Machine(hall, "Crane Game", RepairThis.Types.CraneGame, room2 + new Vector3(-2, 1, 2));
-            Machine(hall, "Slime Hoops", RepairThis.Types.SlimeHoops, room2 + new Vector3(2, 1, 2));
-            TicketCrane(inv, hall, room2 + new Vector3(5, 0, 3));
+            Machine(hall, "Crane Game", RepairThis.Types.CraneGame, room2 + new Vector3(-2.5f, 1, 2));
+            Machine(hall, "Slime Hoops", RepairThis.Types.SlimeHoops, room2 + new Vector3(2.5f, 1, 2));
+            TicketCrane(inv, hall, room2 + new Vector3(0, 0, 4.5f));
 
             var room4 = new Vector3(1297.44f, 10f, 15.38f);
             Warp(hall, "To Hall", room4 + new Vector3(0, 0, -3.5f), 210, 223);
             Machine(hall, "Target Shooting", RepairThis.Types.TargetShooting, room4 + new Vector3(-2, 1, 2));
             Machine(hall, "Hungry Cows", RepairThis.Types.HungryCows, room4 + new Vector3(2, 1, 2));
-            Machine(hall, "Pickaxe Power", RepairThis.Types.PickaxePower, room4 + new Vector3(5, 1, 3));
+            Machine(hall, "Pickaxe Power", RepairThis.Types.PickaxePower, room4 + new Vector3(0, 1, 4));
 
             var room3 = new Vector3(1400f, 10f, -0.25f);
             Warp(hall, "To Hall", room3 + new Vector3(0, 0, -3.5f), 210, 220);
@@ -170,21 +171,10 @@ namespace Host
         /// <summary>
         /// The festivals, each in its zone: the festival's objects and its mark on the map (off until TurnOnFestivalStuff
         /// turns on the day's), its sign (RepairThis of its *_CutsceneTrigger type) whose confirm menu's Yes starts its
-        /// cutscene; the town's everyday decorations and Simon's everyday dining room (on); the calendar's stored event,
-        /// the template of each festival day the new game puts on the calendar.
+        /// cutscene; the town's everyday decorations and Simon's everyday dining room (on).
         /// </summary>
         static void Festivals(Inventory inv)
         {
-            var holder = new GameObject("Calendar Templates");
-            holder.SetActive(false);
-            inv.StoredCalendarInfoGameObjectPrefab = new GameObject("Stored Calendar Info");
-            inv.StoredCalendarInfoGameObjectPrefab.transform.SetParent(holder.transform, false);
-            inv.StoredCalendarInfoGameObjectPrefab.AddComponent<CalendarInfo>();
-
-            // The player is walked by path-finding in cutscenes (its destination cleared when one starts).
-            var player = inv.playerReference;
-            if (player.GetComponent<Pathfinding.AIDestinationSetter>() == null) { player.AddComponent<Pathfinding.AIPath>().enabled = false; player.AddComponent<Pathfinding.AIDestinationSetter>(); }
-
             var canvas = Canvas("Festival Canvas");
             var t = typeof(Inventory);
             foreach (var (name, zone, at, type) in FestivalPlaces)

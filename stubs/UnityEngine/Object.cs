@@ -154,8 +154,10 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive) => (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         public Component GetComponentInChildren(Type type) => GetComponentInChildren(type, false);
+        // The object itself is searched first, active or not; its children only while active (or with includeInactive).
         public Component GetComponentInChildren(Type type, bool includeInactive) =>
-            Engine.Descendants(this, includeInactive).Select(g => g.components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))).FirstOrDefault(c => c != null)
+            components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))
+            ?? Engine.Descendants(this, includeInactive).Select(g => g.components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))).FirstOrDefault(c => c != null)
             ?? SceneHost.Reached(this, type);
         public T[] GetComponentsInChildren<T>() => GetComponentsInChildren<T>(false);
         public T[] GetComponentsInChildren<T>(bool includeInactive) => Engine.Descendants(this, includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();

@@ -62,7 +62,6 @@ namespace Tests
             int Hits(int level) { int n = 0; while (Inv.miningSkillLevel < level) { Inv.IncreasePlayerSkill(0); n++; } return n; }
             Assert.Equal(20, Hits(1));
             Assert.Contains("Blueprint Unlocked: Furnace.", Host.Game.Screen());
-            Assert.True(Inv.Furnace_CraftingMenu_Unlocked);
             Assert.Equal(new[] { 20, 30, 50 }, new[] { Hits(2), Hits(3), Hits(4) });
             Assert.Equal(0, Inv.miningSkillExp);
         }

@@ -12,14 +12,6 @@ namespace Host
         {
             Cards(inv);
             Mines(inv);
-            // The mining page's recipes that the mining levels unlock (Furnace at level 1 ... Crystallizer at 9).
-            var page = inv.MiningRecipesPage_Reference;
-            inv.Furnace_CraftingMenu_Reference ??= Recipe(page, "Furnace Blueprint");
-            inv.Tumbler_CraftingMenu_Reference ??= Recipe(page, "Tumbler Blueprint");
-            inv.MinersTreat_CraftingMenu_Reference ??= Recipe(page, "Miners Treat");
-            inv.MinersBurger_CraftingMenu_Reference ??= Recipe(page, "Miners Burger");
-            inv.StormSpike_CraftingMenu_Reference ??= Recipe(page, "Storm Spike Blueprint");
-            inv.Crystallizer_CraftingMenu_Reference ??= Recipe(page, "Crystallizer Blueprint");
             SkillTree(inv);
             // The player's health and energy in the game's GUI, which tell their values when hovered.
             var gui = GameObject.Find("Game Canvas").transform;
@@ -27,8 +19,10 @@ namespace Host
             inv.playerHPHoveringInfoRef.AddComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerHp;
             inv.playerEnergyHoveringInfoRef = UI("Player Energy", gui, typeof(Image));
             inv.playerEnergyHoveringInfoRef.AddComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerEnergy;
-            inv.playerHPHoveringInfoRef.transform.localPosition = new Vector3(-880, 480, 0);
-            inv.playerEnergyHoveringInfoRef.transform.localPosition = new Vector3(-880, 420, 0);
+            // At the screen's bottom left, 50 pixels square.
+            ((RectTransform)inv.playerHPHoveringInfoRef.transform).sizeDelta = ((RectTransform)inv.playerEnergyHoveringInfoRef.transform).sizeDelta = new Vector2(50, 50);
+            inv.playerHPHoveringInfoRef.transform.localPosition = new Vector3(-920, -320, 0);
+            inv.playerEnergyHoveringInfoRef.transform.localPosition = new Vector3(-920, -380, 0);
         }
 
         /// <summary>
@@ -150,8 +144,8 @@ namespace Host
             var menu = UI("Cards Menu", canvas.transform);
             inv.CardsMenuReference = menu;
             menu.SetActive(false);
-            inv.referenceTo_CardSlots = CardSlots(canvas.transform, "Card Slots", 24, false, -420, 300);
-            inv.referenceTo_ActiveCardSlots = CardSlots(canvas.transform, "Active Card Slots", 8, true, -420, -200);
+            inv.referenceTo_CardSlots = CardSlots(canvas.transform, "Card Slots", 24, false, -420, 80);
+            inv.referenceTo_ActiveCardSlots = CardSlots(canvas.transform, "Active Card Slots", 8, true, -420, -260);
             inv.referenceTo_PickedUpCardHolder = UI("Picked Up Card", canvas.transform);
 
             inv.CardPrefab = Engine.BuildAsset(() =>
@@ -178,8 +172,8 @@ namespace Host
             for (int i = 0; i < n; i++)
             {
                 var slot = UI((active ? "Active Card Slot " : "Card Slot ") + i, holder.transform, typeof(Image), typeof(Button));
-                ((RectTransform)slot.transform).sizeDelta = new Vector2(100, 130);
-                slot.transform.localPosition = new Vector3(110 * (i % 8), -140 * (i / 8), 0);
+                ((RectTransform)slot.transform).sizeDelta = new Vector2(80, 100);
+                slot.transform.localPosition = new Vector3(110 * (i % 8), -110 * (i / 8), 0);
                 var cardSlot = slot.AddComponent<CardSlot>();
                 cardSlot.slotNumber = i;
                 cardSlot.isActiveCardSlot = active;

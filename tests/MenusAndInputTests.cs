@@ -64,7 +64,7 @@ namespace Tests
         static readonly string[] A = { "tap pad:buttonSouth", "wait 0.3" };
 
         [Fact]
-        public void WithTheGamepadChosenThePadAloneStartsANewGameMovesThePlayerAndOpensTheInventory()
+        public void WithTheGamepadChosenThePadAloneStartsANewGameMovesThePlayerAndUsesTheInventory()
         {
             var lines = new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
                 "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1" }
@@ -73,9 +73,12 @@ namespace Tests
                 .Concat(A).Concat(Tilt("right", 3)).Concat(A).Concat(Tilt("left", 3)).Concat(A).Concat(Tilt("down", 2)).Concat(Tilt("right", 9)).Concat(A)
                 .Concat(new[] { "wait 1", "tap pad:buttonWest", "wait 1" })
                 .Concat(Tilt("right", 2)).Concat(A).Concat(Tilt("left", 2)).Concat(A).Concat(Tilt("right")).Concat(A).Concat(Tilt("down", 2)).Concat(Tilt("right", 9)).Concat(A)
-                .Concat(new[] { "wait 1" }).Concat(Tilt("down")).Concat(A)
+                .Concat(new[] { "wait 1" }).Concat(Tilt("left")).Concat(A)
                 .Concat(new[] { "wait 6", "press pad:leftStick/right", "wait 1", "release pad:leftStick/right", "wait 0.5",
-                    "tap pad:start", "wait 0.5", "screen", "tap pad:start", "wait 0.5", "screen" });
+                    "tap pad:start", "wait 0.5", "screen" })
+                // In the inventory: the first hotbar slot's Pickaxe picked up and put one slot to the right.
+                .Concat(Tilt("down")).Concat(Tilt("left", 11)).Concat(A).Concat(Tilt("right")).Concat(A)
+                .Concat(new[] { "tap pad:start", "wait 0.5", "screen" });
             var run = Run.Script(lines.ToArray());
             var inv = Object.FindObjectOfType<Inventory>();
             Assert.Equal("Ada", inv.PlayerName);
@@ -88,6 +91,9 @@ namespace Tests
             Assert.DoesNotContain(Quest, screens[0]);
             Assert.Contains(Quest, screens[1]);
             Assert.False(inv.inventoryOpen);
+            var hotbar = inv.referenceTo_InventorySlots.transform;
+            Assert.Null(hotbar.GetChild(0).GetComponentInChildren<ItemData>());
+            Assert.Equal("Pickaxe", hotbar.GetChild(1).GetComponentInChildren<ItemData>().itemName);
         }
 
         [Fact]

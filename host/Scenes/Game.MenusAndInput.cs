@@ -234,8 +234,8 @@ namespace Host
 
         /// <summary>
         /// Playing with the pad alone: the UI camera through which the snapping cursor maps the screen, the cursor with
-        /// its snapping manager, snapping items on the title's and character creation's buttons and on the on-screen
-        /// keyboard's keys (laid out apart, so that the stick moves between them; the cursor starts on A), the farm
+        /// its snapping manager, snapping items on the title's and character creation's buttons, the hotbar's slots and
+        /// the on-screen keyboard's keys (laid out apart, so that the stick moves between them; the cursor starts on A), the farm
         /// name's keyboard button (X), and the UI input module's click on the pad's A.
         /// </summary>
         static void GamepadMenus(Inventory inv, Transform canvas, OnscreenKeyboardManager keyboard)
@@ -269,6 +269,8 @@ namespace Host
             Place(creation.Find("Player Name"), 0, 200, false); Place(creation.Find("Farm Name"), 0, 100, false);
             Place(creation.Find("New Game"), 0, -200); Place(creation.Find("Title Screen"), 0, -300);
             ((RectTransform)inv.QuestDisplayToggleIconImageGameObjectRef.transform).anchoredPosition = new Vector2(900, 500);
+            foreach (Transform slot in inv.referenceTo_InventorySlots.transform)
+                Set(slot.gameObject.AddComponent<ControllerSnapingItem>(), "SliderBg", slot.gameObject);
             // The keys in rows of ten (A-J, K-T, U-Z and Space, Back, Cap, Enter), the typed line above them.
             ((RectTransform)keyboard.onScreenDisplay.transform).anchoredPosition = new Vector2(0, 250);
             for (int i = 0; i < keyboard.keys.Count; i++) Place(keyboard.keys[i].transform, -360 + 80 * (i % 10), 100 - 80 * (i / 10));
@@ -308,24 +310,32 @@ namespace Host
     }
 
     /// <summary>
-    /// The UI input module's click bound to the pad's A: while the game reads the pad, A presses and releases the
-    /// pointer where the snapping cursor has put it, on the snapping item there.
+    /// The pad's virtual mouse: while the game reads the pad and shows its cursor (title, menus, the inventory), A is
+    /// the mouse's left button, pressed where the snapping cursor has put the pointer, on the snapping item there.
     /// </summary>
     class PadClicks : MonoBehaviour
     {
+        bool pressing;
+
         void Update()
         {
             var pad = Gamepad.current;
             if (pad == null || !ControllerDetector.isController) return;
-            if (pad.buttonSouth.wasPressedThisFrame)
+            if (pad.buttonSouth.wasPressedThisFrame && GameLoopHelper.inst.IsCurserEnabled)
             {
                 var at = Input.mousePosition;
                 var item = FindObjectsOfType<ControllerSnapingItem>().LastOrDefault(i => ((RectTransform)i.transform).Contains(at));
                 if (item != null) UnityEngine.EventSystems.EventSystem.PointerTarget = item.gameObject;
+                InputState.Current.Press(KeyCode.Mouse0);
                 Pointer.Down(0);
+                pressing = true;
             }
-            if (pad.buttonSouth.wasReleasedThisFrame) Pointer.Up(0);
+            if (pressing && pad.buttonSouth.wasReleasedThisFrame)
+            {
+                InputState.Current.Release(KeyCode.Mouse0);
+                Pointer.Up(0);
+                pressing = false;
+            }
         }
     }
 }
-

@@ -12,14 +12,70 @@ namespace Host
         {
             Cards(inv);
             Mines(inv);
+            // The mining page's recipes that the mining levels unlock (Furnace at level 1 ... Crystallizer at 9).
+            var page = inv.MiningRecipesPage_Reference;
+            inv.Furnace_CraftingMenu_Reference ??= Recipe(page, "Furnace Blueprint");
+            inv.Tumbler_CraftingMenu_Reference ??= Recipe(page, "Tumbler Blueprint");
+            inv.MinersTreat_CraftingMenu_Reference ??= Recipe(page, "Miners Treat");
+            inv.MinersBurger_CraftingMenu_Reference ??= Recipe(page, "Miners Burger");
+            inv.StormSpike_CraftingMenu_Reference ??= Recipe(page, "Storm Spike Blueprint");
+            inv.Crystallizer_CraftingMenu_Reference ??= Recipe(page, "Crystallizer Blueprint");
+            SkillTree(inv);
+            // The player's health and energy in the game's GUI, which tell their values when hovered.
+            var gui = GameObject.Find("Game Canvas").transform;
+            inv.playerHPHoveringInfoRef = UI("Player HP", gui, typeof(Image));
+            inv.playerHPHoveringInfoRef.AddComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerHp;
+            inv.playerEnergyHoveringInfoRef = UI("Player Energy", gui, typeof(Image));
+            inv.playerEnergyHoveringInfoRef.AddComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerEnergy;
+            inv.playerHPHoveringInfoRef.transform.localPosition = new Vector3(-880, 480, 0);
+            inv.playerEnergyHoveringInfoRef.transform.localPosition = new Vector3(-880, 420, 0);
+        }
+
+        /// <summary>
+        /// The player's skill tree in the crafting menu: its five tabs and their windows, each window's skills a
+        /// PlayerSkillTreeSlot named by its skill (the slot takes a click on its 60 pixels square).
+        /// </summary>
+        static void SkillTree(Inventory inv)
+        {
+            var menu = inv.craftingMenuReference.transform;
+            var tabs = new (string, string[], UnityEngine.Events.UnityAction)[]
+            {
+                ("Resources", new[] { "Mounds", "Twin Worms", "Secret Drops (Mounds)", "Axe Endurance", "Double Drops Logging", "Secret Drops (Logging)",
+                    "Pickaxe Endurance", "Double Drops Mining", "Secret Drops (Mining)", "Ore Bomber", "Explosion Radius", "Item Bomber", "Find Gold",
+                    "Find Bombs", "Find Treasure", "Special Drops Logging", "Uncover Hidden Item", "Healthy Rock", "Special Drops Mining",
+                    "Recovered Materials", "Logistics", "Industry" }, () => inv.ClickedOnPlayerSkillTree_ResourcesTab()),
+                ("Pet", new[] { "Kicking Endurance", "Rooting Behavior", "Another Mound", "Kick Faster", "Double Kick" }, () => inv.ClickedOnPlayerSkillTree_PetTab()),
+                ("Growing", new[] { "Taste The Dirt", "Longer Benefits", "Refined Taste", "Skilled Tilling", "Seed Extraction", "Deep Roots",
+                    "Seed Conservation", "Gardener", "Greater Yield" }, () => inv.ClickedOnPlayerSkillTree_GrowingTab()),
+                ("Relationships", new[] { "Consolation Prize", "Charming Personality", "Thoughtful", "Prized Customer" }, () => inv.ClickedOnPlayerSkillTree_RelationshipsTab()),
+                ("Combat", new[] { "Exp On Kill", "Critical Hits", "Combat Hardened", "Encouragement", "Second Wind" }, () => inv.ClickedOnPlayerSkillTree_CombatTab()),
+            };
+            for (int i = 0; i < tabs.Length; i++)
+            {
+                var (name, skills, open) = tabs[i];
+                var tab = UI(name + " Skills Tab", menu, typeof(Image), typeof(Button));
+                tab.transform.localPosition = new Vector3(-400 + 120 * i, -330, 0);
+                tab.GetComponent<Button>().onClick.AddListener(open);
+                var window = UI(name + " Skills", menu);
+                for (int s = 0; s < skills.Length; s++)
+                {
+                    var slot = UI(skills[s], window.transform, typeof(Image));
+                    slot.transform.localPosition = new Vector3(-400 + 90 * (s % 8), -400 - 90 * (s / 8), 0);
+                    slot.AddComponent<PlayerSkillTreeSlot>().info = skills[s];
+                }
+                typeof(Inventory).GetField("craftingMenu_" + name + "TabReference").SetValue(inv, tab);
+                typeof(Inventory).GetField("craftingMenu_" + name + "WindowReference").SetValue(inv, window);
+                window.SetActive(i == 0);
+            }
+            inv.playerSkillTreeMenuTabSprites = Sprites("Skill Tree Tab", 10);
         }
 
         /// <summary>
         /// The Old Mines (zone 400) and its deeper floors (401 to 410, zones of their own): the way in from the
         /// Junction's path to the mines (Path_JunctionZone_ToOldMines, where the way out brings the player back), a
-        /// WarpWithinZone trigger a few steps north of it to the mines' entrance spot (variation 1); in the mines the
+        /// WarpWithinZone trigger a few steps south of it to the mines' entrance spot (variation 1); in the mines the
         /// way back south of that spot, and two "Monster Spawner"s in the zone's enemies holder (the spawned enemies
-        /// stand beside them) a few steps on, each making the game's Slimes, now and then a Bat Eye.
+        /// stand beside them) a few steps on, each making the game's Slimes, now and then a Bat Eye, which come at the player.
         /// </summary>
         static void Mines(Inventory inv)
         {
@@ -43,14 +99,16 @@ namespace Host
             if (player.GetComponent<CapsuleCollider>() == null) player.AddComponent<CapsuleCollider>();
             if (player.GetComponent<Rigidbody>() == null) player.AddComponent<Rigidbody>().isKinematic = true;
 
-            inv.Path_JunctionZone_ToOldMines = new Vector3(60f, 4.25f, 80f);
-            Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines + new Vector3(0, 0, 6f), 400, 1);
+            inv.Path_JunctionZone_ToOldMines = new Vector3(60f, 4.25f, 66f);
+            Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines - new Vector3(0, 0, 6f), 400, 1);
             var entrance = new Vector3(17.17f, 46f, 6.39f);
             Way(inv.ZoneReferences[400], "To Junction", entrance - new Vector3(0, 0, 6f), 5, 500);
 
             var enemies = inv.ZoneReferences[400].transform.Find("Enemies In Scene");
             var slime = Engine.BuildAsset(() => Prefabs.Creature("Creatures/Enemies/Slime"));
             var batEye = Engine.BuildAsset(() => Prefabs.Creature("Creatures/Enemies/Bat Eye"));
+            // The mines' enemies seek the player out.
+            slime.GetComponent<enemyStats>().aggressive = batEye.GetComponent<enemyStats>().aggressive = true;
             for (int i = 0; i < 2; i++)
             {
                 var spawner = new GameObject("Monster Spawner");
@@ -73,7 +131,7 @@ namespace Host
             way.transform.position = at;
             var box = way.AddComponent<BoxCollider>();
             box.isTrigger = true;
-            box.size = new Vector3(6f, 20f, 2f);
+            box.size = new Vector3(20f, 20f, 2f);
             var warp = way.AddComponent<WarpWithinZone>();
             warp.toZone = toZone;
             warp.playerPositionVariation = variation;

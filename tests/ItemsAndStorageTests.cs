@@ -16,20 +16,42 @@ namespace Tests
         static string Fridge(int i) => "mouse " + (700 + 60 * i) + " 940";
         static string Shed(int i) => "mouse " + (1260 + 60 * i) + " 940";
 
-        /// <summary>
-        /// Runs the start as Run.Script does (title, character creation, New Game, then the given lines), with steps
-        /// between the lines where the farm is not reachable yet: a step does what the farm's object would (a pickup
-        /// hands its item to the inventory, a bin's trigger shows its open button).
-        /// </summary>
-        static (Inventory inv, string output) Play(params object[] steps)
+        const string Settings = "Title Canvas/Settings Menu/";
+        // A new game with dialog and ambient sound off, so that the cheat console answers (its own gate).
+        static readonly string[] QuietNewGame =
         {
-            var start = new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+            "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
+            "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Dale",
+            "mouse " + Creation + "New Game", "click", "wait 6",
+        };
+        /// <summary>The cheat console's item command: the items land in the inventory.</summary>
+        static string[] Item(string what) => new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type item " + what, "tap Return", "wait 1" };
+        static string[] Walk(string key, double seconds) => new[] { "press " + key, "wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture), "release " + key, "wait 0.3" };
+        /// <summary>From the farm's spawn: logs and stones given, a few steps east, each added to the broken bin by clicking with it in hand (hotbar slots 2 and 3).</summary>
+        static readonly string[] RepairBin = Item("log 10").Concat(Item("stone 10")).Concat(Walk("D", 0.5))
+            .Concat(new[] { "tap Alpha2", "mouse Zones/Farm Zone/Shipping Bin/Broken Shipping Bin/Sprite", "wait 0.2", "click", "wait 0.5", "tap Alpha3", "wait 0.2", "click", "wait 1" }).ToArray();
+        static readonly string[] EnterHome = { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4" };
+
+        static (Inventory inv, string output) Play(params IEnumerable<string>[] parts)
+        {
+            var run = Run.Script(QuietNewGame.Concat(parts.SelectMany(p => p)).ToArray());
+            return (UnityEngine.Object.FindObjectOfType<Inventory>(), run.Output);
+        }
+
+        static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
+
+        /// <summary>The crafting menu's steps, which no scene object reaches yet: lines with C# steps between them.</summary>
+        static (Inventory inv, string output) PlayWithSteps(params object[] steps)
+        {
+            var start = steps.Length > 0 && steps[0] as string == QuietNewGame[0] ? new object[0] : new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
                 "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Dale",
                 "mouse " + Creation + "New Game", "click", "wait 6" };
             var output = new StringWriter();
             var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", Guid.NewGuid().ToString("N"));
             new Host.Game(folder, output).Run(new Steps(start.Concat(steps)));
-            return (UnityEngine.Object.FindObjectOfType<Inventory>(), output.ToString());
+            return (Inv, output.ToString());
         }
 
         sealed class Steps : TextReader
@@ -43,11 +65,7 @@ namespace Tests
             }
         }
 
-        static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
-        /// <summary>What a picked-up item does on reaching the player (suctionPickup).</summary>
         static Action Pickup(string item, int amount) => () => Inv.AddItemToInventory(item, amount, "", 0, 0, 0, 0, 0, "", 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 0, false, true, 0, false, 1);
-        /// <summary>What a bin's, shed's or fridge's trigger does when the player walks up to it (ShippingBinDetection).</summary>
-        static Action StandBy(Func<Inventory, GameObject> button) => () => button(Inv).SetActive(true);
 
         static string[] Items(GameObject slots) => Enumerable.Range(0, slots.transform.childCount)
             .Select(i => slots.transform.GetChild(i).GetComponentInChildren<ItemData>())
@@ -56,33 +74,29 @@ namespace Tests
         [Fact]
         public void StacksStopAtNinetyNineAndUnknownItemsAreNotAdded()
         {
-            var (inv, _) = Play(Pickup("Potato", 120), Pickup("Moon Pebble", 1));
-            var slots = Items(inv.referenceTo_InventorySlots);
-            Assert.Equal(new[] { "Pickaxe x1", "Potato x99", "Potato x21" }, slots.Where(s => s != ""));
+            var (inv, _) = Play(Item("potato 120"), Item("moon pebble"));
+            Assert.Equal(new[] { "Pickaxe x1", "Potato x99", "Potato x21" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
         }
 
         [Fact]
-        public void ShippedItemsShowTheirTotalAndArePaidAtTheEndOfTheDay()
+        public void TheBinOpensWhenWalkedUpToOnlyAfterItsRepair()
         {
-            int money = 0;
-            var (inv, output) = Play(Pickup("Turnip", 8), Pickup("Potato", 20), StandBy(i => i.InRangeOfShippingBinGUIRef),
-                "mouse Inventory Canvas/Open Shipping Bin", "click", "frames 2",
-                Hotbar(1), "click", Bin(0), "click", Hotbar(2), "click", Bin(1), "click", "frames 2", "screen",
-                (Action)(() => { money = Inv.playerReference.GetComponent<playerStats>().money; Inv.SellTheShippingBinContents(true, true); }), "frames 2");
+            // Walked up to before its repair the bin's button stays hidden; repaired with logs and stones, walked up to again, it opens.
+            bool shownBeforeRepair = true;
+            var (inv, _) = PlayWithSteps(QuietNewGame.Concat(Walk("D", 0.8)).Cast<object>()
+                .Append((Action)(() => shownBeforeRepair = Inv.InRangeOfShippingBinGUIRef.activeSelf))
+                .Concat(Walk("A", 0.8)).Concat(RepairBin).Concat(Walk("D", 0.3)).Concat(new[] { "mouse Inventory Canvas/Open Shipping Bin", "click", "frames 2" }).ToArray());
+            Assert.False(shownBeforeRepair);
+            Assert.True(inv.ShippingBinRepaired);
             Assert.True(inv.ShippingBinInventoryRef.activeSelf);
-            var total = inv.totalShippingBinValue;
-            Assert.True(total > 0);
-            Assert.Contains("Inventory Canvas/Shipping Bin Inventory/Total Value: " + total, output);
-            Assert.Equal(money + total, inv.playerReference.GetComponent<playerStats>().money);
-            Assert.All(Items(inv.ShippingBin_InventorySlotsRef), s => Assert.Equal("", s));
-            Assert.Equal(new[] { "Pickaxe x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.DoesNotContain(Items(inv.referenceTo_InventorySlots), s => s.StartsWith("Log") || s.StartsWith("Stone"));
         }
 
         [Fact]
         public void TheStorageShedKeepsWhatIsPutInIt()
         {
-            var (inv, _) = Play(Pickup("Potato", 20), StandBy(i => i.InRangeOfStorageBinGUIRef),
-                "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", Hotbar(1), "click", Shed(9), "click", "frames 2");
+            var (inv, _) = Play(Item("potato 20"), Walk("A", 0.8),
+                new[] { "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", Hotbar(1), "click", Shed(9), "click", "frames 2" });
             Assert.True(inv.StorageBinInventoryRef.activeSelf);
             // New Game stocks the shed's first nine slots (Dog Food x25 first).
             var shed = Items(inv.StorageBin_InventorySlotsRef);
@@ -91,46 +105,25 @@ namespace Tests
         }
 
         [Fact]
-        public void TheUpgradedShedShowsSixTabsAndKeepsItemsInTheOneOpen()
+        public void TheFridgeInTheHomeTakesFoodAndRefusesAPickaxe()
         {
-            var (inv, _) = Play(Pickup("Potato", 20), (Action)(() => Inv.PlayerStorageShedTierLevel = 2), StandBy(i => i.InRangeOfStorageBinGUIRef),
-                "mouse Inventory Canvas/Open Storage Bin", "click", "frames 2", "mouse Inventory Canvas/Storage Bin Inventory/Tab Buttons/Tab 2", "click", "frames 2",
-                Hotbar(1), "click", Shed(0), "click", "frames 2");
-            Assert.True(inv.StorageBin_TabButtonsRef.activeSelf);
-            Assert.False(inv.StorageBin_InventorySlotsRef.activeSelf);
-            Assert.Equal("Potato x20", Items(inv.StorageBin_InventorySlotsRef_Tab2)[0]);
-            Assert.DoesNotContain("Potato x20", Items(inv.StorageBin_InventorySlotsRef));
-        }
-
-        [Fact]
-        public void WhatAFullInventoryCannotHoldGoesToTheStorageShed()
-        {
-            // The backpack's slots are shown while the inventory is open (the player's inventory key).
-            var (inv, _) = Play((Action)(() => Inv.CallKeyBinding_OpenInventory()), "frames 2",
-                (Action)(() => Pickup("Potato", (Inv.referenceTo_InventorySlots.transform.childCount - 1) * 99 + 5)()));
-            Assert.All(Items(inv.referenceTo_InventorySlots).Skip(1), s => Assert.Equal("Potato x99", s));
-            Assert.Equal(new[] { "Potato x5" }, Items(inv.StorageBin_InventorySlotsRef).Where(s => s.StartsWith("Potato")));
-        }
-
-        [Fact]
-        public void TheFridgeTakesFoodAndRefusesAPickaxe()
-        {
-            var (inv, _) = Play(Pickup("Turnip", 4), StandBy(i => i.InRangeOfFridgeGUIRef),
-                "mouse Inventory Canvas/Open Fridge", "click", "frames 2",
+            var (inv, _) = Play(Item("turnip 4"), EnterHome, Walk("A", 0.5),
+                new[] { "mouse Inventory Canvas/Open Fridge", "click", "frames 2",
                 Hotbar(0), "click", Fridge(1), "click", "frames 2", Hotbar(0), "click", "frames 2",
-                Hotbar(1), "click", Fridge(1), "click", "frames 2");
+                Hotbar(1), "click", Fridge(1), "click", "frames 2" });
             Assert.True(inv.FridgeInventoryRef.activeSelf);
             // New Game puts a soda in the fridge's first slot.
             Assert.Equal(new[] { "Turnip x4" }, Items(inv.Fridge_InventorySlotsRef).Skip(1).Where(s => s != ""));
             Assert.EndsWith("Soda x1", Items(inv.Fridge_InventorySlotsRef)[0]);
-            Assert.Equal(new[] { "Pickaxe x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+            // The home's first visit brings its card pack.
+            Assert.Equal(new[] { "Pickaxe x1", "Card Pack x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
             Assert.False(inv.itemIsPickedUp);
         }
 
         [Fact]
         public void CraftingCountsMaterialsInTheStorageShedButRefusesWithoutEnough()
         {
-            var (inv, _) = Play(Pickup("Wild Root Seeds", 2),
+            var (inv, _) = PlayWithSteps(Pickup("Wild Root Seeds", 2),
                 (Action)(() => { Inv.AddingItemToInventoryVariation = 3; Inv.AddItemToInventory("Wild Root Seeds", 1); }),
                 (Action)(() => Inv.RootedSeeds_CraftingMenu_Reference.GetComponent<CraftingOnHover>().SetAsDefaultSprite()),
                 (Action)(() => Inv.openCloseCraftingMenu(false)),

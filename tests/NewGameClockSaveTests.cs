@@ -22,10 +22,7 @@ namespace Tests
             "mouse " + Creation + "New Game", "click", "wait 6",
         };
 
-        /// <summary>
-        /// Input lines, and between them the steps a script cannot click yet: going through the house door (what
-        /// the door does: the home zone) and clicking the bed (what the bed does: its menu).
-        /// </summary>
+        /// <summary>Input lines, and between them readings of the game's state (the clock at a moment).</summary>
         sealed class Steps : TextReader
         {
             readonly Queue<object> items;
@@ -42,8 +39,9 @@ namespace Tests
         }
 
         static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
-        static readonly Action GoHome = () => Inv.StartCoroutine(Inv.SetActiveZoneDelay(200, 0, 0.01f, false, "", true, true, false, 0, false, true, false));
-        static readonly Action ClickBed = () => Inv.OpenSleepInBedGUI();
+        // The house's door on the farm, a few steps north of the spawn; the bed in the home.
+        static readonly object[] GoHome = { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4" };
+        static readonly object[] ClickBed = { "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1" };
 
         static string Play(string folder, params object[] items)
         {
@@ -83,8 +81,8 @@ namespace Tests
             float hourAfterTwentySeconds = 0;
             bool bedMenuOnTheFarm = true;
             Play(Folder(), Join(NewGameLines, new object[] { "wait 20", (Action)(() => hourAfterTwentySeconds = Inv.rawTime) },
-                new object[] { ClickBed, "wait 1", (Action)(() => bedMenuOnTheFarm = Inv.SleepInBedGUIRef.activeSelf) },
-                new object[] { GoHome, "wait 2", ClickBed, "mouse " + Bed + "Sleep", "click", "wait 6" }));
+                ClickBed, new object[] { (Action)(() => bedMenuOnTheFarm = Inv.SleepInBedGUIRef.activeSelf) },
+                GoHome, ClickBed, new object[] { "mouse " + Bed + "Sleep", "click", "wait 6" }));
             var inv = Inv;
             // Day 1 is the Cooking Festival's day, but a new game doesn't bring the festival out (the morning and a
             // loaded game do): the clock runs at its full pace, an hour in 40 seconds.
@@ -100,7 +98,7 @@ namespace Tests
         {
             var folder = Folder();
             int money = 0;
-            Play(folder, Join(NewGameLines, new object[] { GoHome, "wait 2", ClickBed, "mouse " + Bed + "Save", "click", "wait 12",
+            Play(folder, Join(NewGameLines, GoHome, ClickBed, new object[] { "mouse " + Bed + "Save", "click", "wait 12",
                 (Action)(() => money = Inv.playerStatsReference.money) }));
             Assert.True(money > 0);
             var global = File.ReadAllText(Path.Combine(folder, "FullGlobalGameInformation_0.json"));

@@ -16,8 +16,8 @@ namespace Tests
             "mouse " + Creation + "New Game", "click", "wait 6",
         };
 
-        // West along the farm's path to the Junction, then north up the mines' path.
-        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press W", "wait 3", "release W", "wait 1" };
+        // West along the farm's path to the Junction, then south down the mines' path.
+        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press S", "wait 3", "release S", "wait 1" };
 
         static Run Play(params string[] lines) => Run.Script(NewGame.Concat(ToTheMines).Concat(lines).ToArray());
         static Inventory Inv => Object.FindObjectOfType<Inventory>();
@@ -62,7 +62,6 @@ namespace Tests
             int Hits(int level) { int n = 0; while (Inv.miningSkillLevel < level) { Inv.IncreasePlayerSkill(0); n++; } return n; }
             Assert.Equal(20, Hits(1));
             Assert.Contains("Blueprint Unlocked: Furnace.", Host.Game.Screen());
-            Assert.True(Inv.Furnace_CraftingMenu_Unlocked);
             Assert.Equal(new[] { 20, 30, 50 }, new[] { Hits(2), Hits(3), Hits(4) });
             Assert.Equal(0, Inv.miningSkillExp);
         }

@@ -15,6 +15,8 @@ namespace UnityEngine
         public Rigidbody2D attachedRigidbody => StandIn.PhysicsWorld.Body<Rigidbody2D>(this);
         internal bool Live => enabled && !destroyed && gameObject.activeInHierarchy;
         internal virtual Vector2 LocalSize => Vector2.one;
+        /// <summary>How far the shape reaches from its own origin (before scale).</summary>
+        internal virtual float LocalRadius => LocalSize.magnitude / 2;
         public virtual Bounds bounds
         {
             get
@@ -62,6 +64,7 @@ namespace UnityEngine
         public void SetPath(int i, Vector2[] path) => points = path;
         public void SetPath(int i, List<Vector2> path) => points = path.ToArray();
         internal override Vector2 LocalSize { get { if (points.Length == 0) return Vector2.zero; var mn = points.Aggregate(Vector2.Min); var mx = points.Aggregate(Vector2.Max); return mx - mn; } }
+        internal override float LocalRadius => points.Length == 0 ? 0 : points.Max(p => p.magnitude);
         public override Bounds bounds
         {
             get
@@ -159,7 +162,7 @@ namespace UnityEngine
         public static void IgnoreLayerCollision(int a, int b, bool ignore = true) { }
         static IEnumerable<Collider2D> Live(int mask, float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity) =>
             Object.FindObjectsOfType<Collider2D>().Where(c => c.Live && (mask & (1 << c.gameObject.layer)) != 0 && (!c.isTrigger || queriesHitTriggers)
-                && c.transform.position.z >= minDepth && c.transform.position.z <= maxDepth);
+                && (float.IsNegativeInfinity(minDepth) && float.IsPositiveInfinity(maxDepth) || c.transform.position.z >= minDepth && c.transform.position.z <= maxDepth));
 
         static RaycastHit2D? Cast(Collider2D c, Vector2 origin, Vector2 dir, float dist)
         {
@@ -180,12 +183,22 @@ namespace UnityEngine
         public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float distance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) =>
             Live(layerMask).Select(c =>
             {
+                if (!NearRay(c, ray)) return (RaycastHit2D?)null;
                 var b = c.bounds; b.extents = new Vector3(b.extents.x, b.extents.y, Math.Max(b.extents.z, 0.01f));
                 if (!b.IntersectRay(ray, out var d) || d > distance) return (RaycastHit2D?)null;
                 var p = ray.GetPoint(d);
                 if (!c.OverlapPoint(p)) return null;
                 return new RaycastHit2D { col = c, point = p, distance = d, centroid = p };
             }).Where(h => h.HasValue).Select(h => h.Value).OrderBy(h => h.distance).ToArray();
+        /// <summary>Whether a collider's shape may reach the ray: within the sphere round its origin that holds it (a quick test before its bounds).</summary>
+        static bool NearRay(Collider2D c, Ray ray)
+        {
+            var s = c.transform.lossyScale;
+            float r = Math.Max(Math.Abs(s.x), Math.Abs(s.y)) * (c.LocalRadius + c.offset.magnitude) + 0.01f;
+            var v = c.transform.position - ray.origin;
+            var along = Vector3.Dot(v, ray.direction);
+            return along >= -r && v.sqrMagnitude - along * along <= r * r;
+        }
         public static RaycastHit2D GetRayIntersection(Ray ray, float distance = Mathf.Infinity, int layerMask = DefaultRaycastLayers) => GetRayIntersectionAll(ray, distance, layerMask).FirstOrDefault();
         public static Collider2D OverlapPoint(Vector2 point, int layerMask = DefaultRaycastLayers, float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity) => OverlapPointAll(point, layerMask, minDepth, maxDepth).FirstOrDefault();
         public static Collider2D[] OverlapPointAll(Vector2 point, int layerMask = DefaultRaycastLayers, float minDepth = float.NegativeInfinity, float maxDepth = float.PositiveInfinity) => Live(layerMask, minDepth, maxDepth).Where(c => c.OverlapPoint(point)).ToArray();

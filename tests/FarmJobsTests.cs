@@ -23,6 +23,31 @@ namespace Tests
         static Run Play(string[] start, params string[] lines) => Run.Script(start.Concat(lines).ToArray());
         static Inventory Inv => Object.FindObjectOfType<Inventory>();
 
+        static readonly string[] NewGame =
+        {
+            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
+            "mouse " + Creation + "New Game", "click", "wait 6",
+        };
+
+        [Fact]
+        public void ThePickaxeBreaksTheRockBesideThePlayerIntoStonesAndTrainsMining()
+        {
+            // The stones a rock drops and the farm's world generation are random: a fixed seed fixes them.
+            Random.InitState(2);
+            var run = Play(NewGame, Enumerable.Repeat(new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6" }, 4).SelectMany(l => l).Append("wait 1").ToArray());
+            Assert.Null(GameObject.Find("Zones/Farm Zone/Small Rock"));
+            var dropped = Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Select(p => p.GetComponent<ItemData>().itemName).ToList();
+            Assert.NotEmpty(dropped);
+            Assert.All(dropped, name => Assert.EndsWith("tone", name));
+            Assert.True(Inv.miningSkillTick > 0);
+            // World generation laid the farm's fixtures: rocks, trees, logs and weeds with their scripts.
+            Assert.NotEmpty(Inv.referenceToSceneData.GetComponentsInChildren<InteractableRock>());
+            Assert.NotEmpty(Inv.referenceToSceneData.GetComponentsInChildren<InteractableStump>());
+            Assert.NotEmpty(Inv.referenceToSceneData.GetComponentsInChildren<Weed>());
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
         [Fact]
         public void LandForSaleShowsItsPriceIsRefusedWithoutTheGoldAndBoughtWithIt()
         {

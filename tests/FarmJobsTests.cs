@@ -48,6 +48,32 @@ namespace Tests
             Assert.DoesNotContain("Exception", run.Output);
         }
 
+        /// <summary>Runs the start with the lines in the given data folder (a second run finds the first one's save).</summary>
+        static string Play(string folder, params string[] lines)
+        {
+            var output = new System.IO.StringWriter();
+            new Host.Game(folder, output).Run(new System.IO.StringReader(string.Join("\n", lines)));
+            return output.ToString();
+        }
+
+        [Fact]
+        public void ToolsRefilledOnLoadTillAndWaterTheSoilAndUntilledGroundStaysDry()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            // Continue Game: loading hands back the tools the player lacks (Inventory.19), the Hoe in slot 3, the Watering Can in 5.
+            var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12",
+                "tap Alpha3", "mouse 960 300", "click", "wait 1.5",
+                "tap Alpha5", "mouse 960 300", "click", "wait 1.5", "mouse 1200 300", "click", "wait 1.5");
+            var grid = Inv.groundGridReference;
+            var tilled = Enumerable.Range(0, 128 * 128).Where(i => grid.gridMapSimplifiedTillDepth[i / 128, i % 128] > 0).ToList();
+            var watered = Enumerable.Range(0, 128 * 128).Where(i => grid.gridMapSimplifiedWaterAmt[i / 128, i % 128] > 0).ToList();
+            Assert.Single(tilled);
+            Assert.Equal(tilled, watered);
+            Assert.Equal("Watering Can", Inv.hotbarItemName);
+            Assert.DoesNotContain("Exception", output);
+        }
+
         [Fact]
         public void LandForSaleShowsItsPriceIsRefusedWithoutTheGoldAndBoughtWithIt()
         {

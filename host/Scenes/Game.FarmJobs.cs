@@ -50,6 +50,10 @@ namespace Host
                     if (line.childCount == 0) UI("Key", line, typeof(UnityEngine.UI.Image)).SetActive(false);
 
             Buildings(inv);
+
+            // The home's kitchen stove, a step from where the home puts the player (2513.6, 10, 9.6): its click opens
+            // the cooking minigame.
+            Repairable("Kitchen Stove", inv.ZoneReferences[200].transform, new Vector3(2516f, 10f, 12f), RepairThis.Types.Default);
         }
 
         /// <summary>

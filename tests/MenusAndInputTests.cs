@@ -38,7 +38,9 @@ namespace Tests
         {
             var run = Run.Script(Then(OpenSettings,
                 "mouse " + Settings + "Key Bindings/Inventory/Rebind", "click", "wait 0.5", "tap K", "wait 0.5",
-                "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5", "screen"));
+                "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5",
+                // Escape also closes the settings menu: opened again, it shows the keys.
+                "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1", "screen"));
             Assert.Contains(Settings + "Key Bindings/Inventory/Key: K", run.Output);
             Assert.Contains(Settings + "Key Bindings/Map/Key: M", run.Output);
         }
@@ -64,7 +66,7 @@ namespace Tests
         static readonly string[] A = { "tap pad:buttonSouth", "wait 0.3" };
 
         [Fact]
-        public void WithTheGamepadChosenThePadAloneStartsANewGameMovesThePlayerAndOpensTheInventory()
+        public void WithTheGamepadChosenThePadAloneStartsANewGameMovesThePlayerAndUsesTheInventory()
         {
             var lines = new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
                 "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1" }
@@ -73,9 +75,12 @@ namespace Tests
                 .Concat(A).Concat(Tilt("right", 3)).Concat(A).Concat(Tilt("left", 3)).Concat(A).Concat(Tilt("down", 2)).Concat(Tilt("right", 9)).Concat(A)
                 .Concat(new[] { "wait 1", "tap pad:buttonWest", "wait 1" })
                 .Concat(Tilt("right", 2)).Concat(A).Concat(Tilt("left", 2)).Concat(A).Concat(Tilt("right")).Concat(A).Concat(Tilt("down", 2)).Concat(Tilt("right", 9)).Concat(A)
-                .Concat(new[] { "wait 1" }).Concat(Tilt("down")).Concat(A)
+                .Concat(new[] { "wait 1" }).Concat(Tilt("left")).Concat(A)
                 .Concat(new[] { "wait 6", "press pad:leftStick/right", "wait 1", "release pad:leftStick/right", "wait 0.5",
-                    "tap pad:start", "wait 0.5", "screen", "tap pad:start", "wait 0.5", "screen" });
+                    "tap pad:start", "wait 0.5", "screen" })
+                // In the inventory: the first hotbar slot's Pickaxe picked up and put one slot to the right.
+                .Concat(Tilt("down")).Concat(Tilt("left", 11)).Concat(A).Concat(Tilt("right")).Concat(A)
+                .Concat(new[] { "tap pad:start", "wait 0.5", "screen" });
             var run = Run.Script(lines.ToArray());
             var inv = Object.FindObjectOfType<Inventory>();
             Assert.Equal("Ada", inv.PlayerName);
@@ -88,6 +93,9 @@ namespace Tests
             Assert.DoesNotContain(Quest, screens[0]);
             Assert.Contains(Quest, screens[1]);
             Assert.False(inv.inventoryOpen);
+            var hotbar = inv.referenceTo_InventorySlots.transform;
+            Assert.Null(hotbar.GetChild(0).GetComponentInChildren<ItemData>());
+            Assert.Equal("Pickaxe", hotbar.GetChild(1).GetComponentInChildren<ItemData>().itemName);
         }
 
         [Fact]
@@ -163,9 +171,21 @@ namespace Tests
         }
 
         [Fact]
+        public void DuringTheIntroTheJournalRefusesToOpen()
+        {
+            var run = Run.Script("wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse Title Canvas/Character Creation/Intro", "click", "mouse Title Canvas/Character Creation/Player Name", "click", "type Ada",
+                "mouse Title Canvas/Character Creation/Farm Name", "click", "type Acres", "mouse Title Canvas/Character Creation/New Game", "click",
+                "wait 6", "tap J", "wait 0.5", "screen");
+            Assert.Contains(": I can't do that now.", run.Output);
+            Assert.False(Object.FindObjectOfType<Inventory>().GrandpasJournalReference.activeSelf);
+        }
+
+        [Fact]
         public void TheQuestDisplayShowsTheTutorialQuestAndItsToggleCyclesThreeStates()
         {
-            var run = OnTheFarm(new string[0], "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
+            // The display shows at the clock's first ten minutes (the farm was still being entered when the cards came).
+            var run = OnTheFarm(new string[0], "wait 5", "screen", "mouse Title Canvas/Quest Display Toggle", "click", "wait 0.3", "screen",
                 "click", "wait 0.3", "screen", "click", "wait 0.3", "screen");
             var screens = run.Output.Split("scene: Game").TakeLast(4).ToArray();
             const string Quest = "Title Canvas/Quest Display/Story Quests/Rows/Quest 1/";

@@ -202,7 +202,6 @@ namespace Host
         /// <summary>
         /// The quest display: its two panels (the story's quests, the active cards), each with four rows of name,
         /// step and time (even children) and a card picture (odd), and the button that cycles what it shows.
-        /// The active card slots that it reads (the first four bonus cards, then the quests) and the cards' pictures.
         /// </summary>
         static void QuestDisplay(Inventory inv, Transform canvas)
         {
@@ -231,18 +230,12 @@ namespace Host
             inv.QuestDisplayToggleIconImageGameObjectRef = toggle;
             inv.HoveringInformation_QuestToggle = toggle.AddComponent<HoveringInformation>();
             inv.HoveringInformation_QuestToggle.TextType = HoveringInformation.TextTypes.ToggleQuestDisplay;
-            if (inv.referenceTo_ActiveCardSlots == null)
-            {
-                inv.referenceTo_ActiveCardSlots = UI("Active Card Slots", canvas);
-                for (int i = 0; i < 8; i++) UI("Slot " + i, inv.referenceTo_ActiveCardSlots.transform);
-            }
-            if ((inv.cardSprites?.Length ?? 0) == 0) inv.cardSprites = Art<Sprite>("Card", 1000);
         }
 
         /// <summary>
         /// Playing with the pad alone: the UI camera through which the snapping cursor maps the screen, the cursor with
-        /// its snapping manager, snapping items on the title's and character creation's buttons and on the on-screen
-        /// keyboard's keys (laid out apart, so that the stick moves between them; the cursor starts on A), the farm
+        /// its snapping manager, snapping items on the title's and character creation's buttons, the hotbar's slots and
+        /// the on-screen keyboard's keys (laid out apart, so that the stick moves between them; the cursor starts on A), the farm
         /// name's keyboard button (X), and the UI input module's click on the pad's A.
         /// </summary>
         static void GamepadMenus(Inventory inv, Transform canvas, OnscreenKeyboardManager keyboard)
@@ -276,6 +269,8 @@ namespace Host
             Place(creation.Find("Player Name"), 0, 200, false); Place(creation.Find("Farm Name"), 0, 100, false);
             Place(creation.Find("New Game"), 0, -200); Place(creation.Find("Title Screen"), 0, -300);
             ((RectTransform)inv.QuestDisplayToggleIconImageGameObjectRef.transform).anchoredPosition = new Vector2(900, 500);
+            foreach (Transform slot in inv.referenceTo_InventorySlots.transform)
+                Set(slot.gameObject.AddComponent<ControllerSnapingItem>(), "SliderBg", slot.gameObject);
             // The keys in rows of ten (A-J, K-T, U-Z and Space, Back, Cap, Enter), the typed line above them.
             ((RectTransform)keyboard.onScreenDisplay.transform).anchoredPosition = new Vector2(0, 250);
             for (int i = 0; i < keyboard.keys.Count; i++) Place(keyboard.keys[i].transform, -360 + 80 * (i % 10), 100 - 80 * (i / 10));
@@ -315,17 +310,32 @@ namespace Host
     }
 
     /// <summary>
-    /// The UI input module's click bound to the pad's A: while the game reads the pad, A presses and releases the
-    /// pointer where the snapping cursor has put it.
+    /// The pad's virtual mouse: while the game reads the pad and shows its cursor (title, menus, the inventory), A is
+    /// the mouse's left button, pressed where the snapping cursor has put the pointer, on the snapping item there.
     /// </summary>
     class PadClicks : MonoBehaviour
     {
+        bool pressing;
+
         void Update()
         {
             var pad = Gamepad.current;
             if (pad == null || !ControllerDetector.isController) return;
-            if (pad.buttonSouth.wasPressedThisFrame) Pointer.Down(0);
-            if (pad.buttonSouth.wasReleasedThisFrame) Pointer.Up(0);
+            if (pad.buttonSouth.wasPressedThisFrame && GameLoopHelper.inst.IsCurserEnabled)
+            {
+                var at = Input.mousePosition;
+                var item = FindObjectsOfType<ControllerSnapingItem>().LastOrDefault(i => ((RectTransform)i.transform).Contains(at));
+                if (item != null) UnityEngine.EventSystems.EventSystem.PointerTarget = item.gameObject;
+                InputState.Current.Press(KeyCode.Mouse0);
+                Pointer.Down(0);
+                pressing = true;
+            }
+            if (pressing && pad.buttonSouth.wasReleasedThisFrame)
+            {
+                InputState.Current.Release(KeyCode.Mouse0);
+                Pointer.Up(0);
+                pressing = false;
+            }
         }
     }
 }

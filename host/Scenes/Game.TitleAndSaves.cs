@@ -115,6 +115,8 @@ namespace Host
             if (inv.mainGUIReference == null) inv.mainGUIReference = UI("Player GUI", GameObject.Find("Game Canvas").transform);
             Button(inv.mainGUIReference.transform, "Settings", () => inv.OpenCloseEscapeSettingsMenu(true));
             Button(inv.SettingsMenu_OnlyForInGame2Ref.transform, "Save", inv.SaveAnywhere);
+            // The pet that stopped following for the night: none until one does (a save looks for it to follow again).
+            Wire.LeftEmpty.Add("Inventory.PetThatStoppedFollowingOverNightRef");
         }
 
         /// <summary>Character creation's tabs: a row of tab buttons over the pages, each page with its choices.</summary>
@@ -181,8 +183,6 @@ namespace Host
             // The intro switch: on, New Game plays the intro; its looks (on: 0 to 2, off: 3 to 5).
             inv.IntroButtonRef = Button(creation, "Intro", inv.ToggleIntroMode);
             inv.IntroButtonSprites = Art<Sprite>("Intro", 6);
-            // The intro's cutscenes lead the player by a path-finding target.
-            inv.playerReference.AddComponent<Pathfinding.AIDestinationSetter>();
         }
 
         /// <summary>A group of numbered buttons, each calling the choice with its number.</summary>

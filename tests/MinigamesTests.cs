@@ -146,5 +146,32 @@ namespace Tests
             Assert.Equal(8, sections.childCount);
             Assert.Equal(4, sections.GetChild(7).GetComponent<ChopperSectionInfo>().ChopperType);
         }
+
+        /// <summary>On along the street west to the auction house's door, and in.</summary>
+        static readonly string[] IntoTheAuctionHouse = { "press A", "wait 1.9", "release A", "wait 0.5", "mouse Zones/Town Zone/Auction Building - Door", "click", "wait 3" };
+
+        /// <summary>Presses B once a second (a bid, whenever another bidder is ahead) until the lot is sold.</summary>
+        static readonly string[] BidUntilSold = Enumerable.Range(0, 25).SelectMany(_ => new[] { "tap B", "wait 1" }).ToArray();
+
+        [Fact]
+        public void AtTheAuctionHouseBBidsAndTheWonLotIsThePlayers()
+        {
+            Random.InitState(3);
+            var run = Run.Script(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen", "wait 24" }).Concat(BidUntilSold).Concat(new[] { "wait 5", "screen" }).ToArray());
+            Assert.Equal(210, Inv.currentZoneNumber);
+            Assert.Contains("The Next Auction will be starting in 15 Seconds..", run.Output);
+            var won = run.Output.Split('\n').Last(l => l.Contains("Congratulations! Ada won the auction! for $"));
+            var paid = int.Parse(won.Substring(won.LastIndexOf('$') + 1).Trim());
+            Assert.Equal(10000 - paid, Money);
+        }
+
+        [Fact]
+        public void ABidBeyondThePlayersGoldIsRefused()
+        {
+            Random.InitState(3);
+            var run = Run.Script(IntoTown.Concat(Cheat("money -500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 31", "tap B", "wait 1", "screen" }).ToArray());
+            Assert.Contains("Insufficient Funds", run.Output);
+            Assert.Empty(Inv.referenceToAuctionLogic.auction_bid_amtList);
+        }
     }
 }

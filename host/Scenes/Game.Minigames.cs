@@ -126,6 +126,13 @@ namespace Host
             crane.StartButtonRef = ArcadeButton(panel.transform, "Start", crane.StartGame);
             crane.MainButtonRef = ArcadeButton(panel.transform, "Main Button", crane.PressMainButton);
             ArcadeButtons(panel.transform, ("Close", crane.CloseMinigame));
+            // The prizes piled in the machine, made from one template: its shape and item, its picture.
+            var templates = new GameObject("Crane Game Templates");
+            templates.SetActive(false);
+            crane.CranePrizePrefab = new GameObject("Crane Prize");
+            crane.CranePrizePrefab.transform.SetParent(templates.transform, false);
+            crane.CranePrizePrefab.AddComponent<SpriteRenderer>();
+            crane.CranePrizePrefab.AddComponent<CranePrizeInfo>();
             return panel;
         }
 

@@ -32,5 +32,34 @@ namespace Tests
             Assert.InRange(at.x, 360f, 388f);
             Assert.Equal(-1.05f, at.z, 2);
         }
+
+        [Fact]
+        public void OnTheCookingFestivalMorningTheTownsfolkAreInTheFestivalHall()
+        {
+            Play("press A", "wait 20", "release A");
+            // The day's schedule sends them to the hall behind Simon's Saveur (Shop Zone, x 4186 to 4216, z 10 to 21).
+            foreach (var name in new[] { "Eugene", "Sakura", "Sierra", "Rufus" })
+            {
+                var npc = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == name);
+                Assert.Equal("Shop Zone", npc.transform.parent.parent.name);
+                Assert.InRange(npc.transform.position.x, 4186f, 4216f);
+                Assert.InRange(npc.transform.position.z, 10f, 21.5f);
+            }
+        }
+
+        [Fact]
+        public void InTheFestivalHallARightClickOnATownspersonShowsTheirLineAndAClickEndsIt()
+        {
+            // The townsfolk's places in the hall are drawn at random: a fixed draw puts Wyatt a step from where the player stops.
+            Random.InitState(7);
+            var run = Play("press A", "wait 18", "release A", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 2",
+                "press D", "wait 30.7", "release D", "mouse Zones/Shop Zone/NPCs In Scene/Wyatt/Sprite", "click right", "wait 0.5", "screen",
+                "click", "wait 0.5");
+            Assert.Contains("Discovered Simon's Saveur.", run.Output);
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Wyatt", run.Output);
+            Assert.Matches("Dialog Canvas/Dialog Panel/Text: .+", run.Output);
+            Assert.Equal(50, Inv.gameState);
+            Assert.Equal("", VNEngine.UIManager.ui_manager.text_panel.text);
+        }
     }
 }

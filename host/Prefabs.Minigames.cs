@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using UnityEngine;
 
 namespace Host
 {
@@ -45,6 +46,15 @@ namespace Host
                 "Raw Sphene", "Raw Spinel", "Raw Sunstone", "Raw Tiger Eye", "Raw Topaz", "Raw Turquoise", "Raw Violet Opal", "Raw Zebrastone", "Raw Zircon", "Retro Cluster",
                 "Ruby", "Sapphire", "Sauce Pot", "Siberite", "Silver Ore", "Simbirsite", "Smoky Quartz", "Sphene", "Spinel", "Stove Top Oven", "Sunstone", "Tashmarine",
                 "Teal Fluorite", "Tiger Eye", "Topaz", "Turquoise", "Uncommon Cluster", "Violet Fluorite", "Violet Opal", "Wok", "Zebrastone", "Zircon" });
+        }
+
+        /// <summary>Prefabs/WanderingTargetNoChild: the spot a cutscene walks an NPC to (kept while the NPC needs it).</summary>
+        public static GameObject Cutscene(string path)
+        {
+            if (path != "Prefabs/WanderingTargetNoChild") return null;
+            var target = Build(path);
+            target.AddComponent<DestroyThisAfterTime>();
+            return target;
         }
     }
 }

@@ -173,5 +173,19 @@ namespace Tests
             Assert.Contains("Insufficient Funds", run.Output);
             Assert.Empty(Inv.referenceToAuctionLogic.auction_bid_amtList);
         }
+
+        [Fact]
+        public void OnTheSpringPlantingFestivalTheSignsYesStartsTheFestivalsCutscene()
+        {
+            // The cheat console's day 4 sleeps into the festival's morning; its sign stands where the road enters the town.
+            var run = Run.Script(NewGame.Concat(Cheat("day 4")).Concat(new[] { "wait 8", "press A", "wait 19", "release A", "wait 1",
+                "mouse Zones/Town Zone/Spring Planting Festival Sign/Spring Planting Festival Sign Fixture", "click", "wait 1", "screen",
+                "mouse Festival Canvas/Spring Planting Festival Confirm/Panel/Yes", "click", "wait 3" }).ToArray());
+            Assert.Contains("Today is the Spring Planting Festival at Town", run.Output);
+            Assert.Contains("Spring Planting Festival Confirm/Panel/Question: Are you ready to conclude the festival and begin the cutscene?", run.Output);
+            Assert.True(Inv.InACutscene);
+            Assert.True(Inv.completed_Cutscene_SpringPlantingFestival);
+            Assert.Contains("Rufus Moving to Specific Location For Cutscene", run.Output);
+        }
     }
 }

@@ -34,6 +34,8 @@ namespace Host
             Warp(shop, "To Town", new Vector3(3011f, 10f, -4f), 10, 210);
             AuctionHouse(inv, shop);
             Festivals(inv);
+            var plain = SceneHost.BuildPrefab;
+            SceneHost.BuildPrefab = path => Prefabs.Cutscene(path) ?? plain(path);
         }
 
         /// <summary>
@@ -175,6 +177,16 @@ namespace Host
         /// </summary>
         static void Festivals(Inventory inv)
         {
+            // The calendar's stored event: the template of each festival day that the new game puts on the calendar.
+            if (inv.StoredCalendarInfoGameObjectPrefab == null)
+            {
+                var holder = new GameObject("Calendar Templates");
+                holder.SetActive(false);
+                inv.StoredCalendarInfoGameObjectPrefab = new GameObject("Stored Calendar Info");
+                inv.StoredCalendarInfoGameObjectPrefab.transform.SetParent(holder.transform, false);
+                inv.StoredCalendarInfoGameObjectPrefab.AddComponent<CalendarInfo>();
+            }
+
             var canvas = Canvas("Festival Canvas");
             var t = typeof(Inventory);
             foreach (var (name, zone, at, type) in FestivalPlaces)
@@ -190,7 +202,9 @@ namespace Host
                 t.GetField((key == "FireworksCelebration" ? "FireworksFestival" : key == "BeachDance" ? "BarnDance" : key) + "_FestivalOnMapRef").SetValue(inv, map);
                 // The sign: its own object where the inventory holds it, else part of the festival's objects.
                 var signField = t.GetField("Start_" + key + "_CutsceneSignRef");
-                var sign = Machine(signField != null ? festival.transform.parent : festival.transform, name + " Sign", type, at + new Vector3(2, 1, 2));
+                // The town's festivals are announced by their sign where the road from the Junction enters the town.
+                var signAt = signField != null && zone == 10 ? new Vector3(384f, 10.2f, 2.5f) : at + new Vector3(2, 1, 2);
+                var sign = Machine(signField != null ? festival.transform.parent : festival.transform, name + " Sign", type, signAt);
                 if (signField != null) { sign.transform.parent.gameObject.SetActive(false); signField.SetValue(inv, sign.transform.parent.gameObject); }
                 var start = t.GetMethod("StartCutscene_" + key) ?? t.GetMethod("StartCutscene_" + key + "1");
                 var startCutscene = (Action)Delegate.CreateDelegate(typeof(Action), inv, start);

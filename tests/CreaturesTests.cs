@@ -23,12 +23,16 @@ namespace Tests
             "mouse " + Creation + "New Game", "click", "wait 6",
         };
 
-        void NewGame()
+        void NewGame(params string[] then)
         {
             game = new Game(Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), TextWriter.Null);
-            game.Run(new StringReader(string.Join("\n", NewGameLines.Take(NewGameLines.Length - 1).Append("wait 2"))));
+            var lines = then.Length == 0 ? NewGameLines.Take(NewGameLines.Length - 1).Append("wait 2") : NewGameLines.Concat(then);
+            game.Run(new StringReader(string.Join("\n", lines)));
             inv = Object.FindObjectOfType<Inventory>();
         }
+
+        // West along the farm's path to the Junction, then north up the mines' path into the Old Mines.
+        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press W", "wait 3", "release W", "wait 1" };
 
         /// <summary>The creature that one of the game's spawn calls adds to the scene.</summary>
         T Spawned<T>(System.Action spawn) where T : Object
@@ -127,9 +131,11 @@ namespace Tests
         [Fact]
         public void SlingshotHitsLowerAnEnemysHpUntilItDiesAndStatusEffectsChangeDamage()
         {
-            NewGame();
-            var slime = Spawned<enemyStats>(() => inv.SpawnEnemyDebug("Slime"));
-            game.Frames(20);
+            Random.InitState(2);
+            NewGame(ToTheMines);
+            // Slimes that the Old Mines' spawners made.
+            var slimes = inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>().Where(e => e.name == "Slime").ToArray();
+            var slime = slimes[0];
             Assert.Equal(enemyStats.EnemyTypes.Slime, slime.EnemyType);
             Assert.Equal(10, slime.hp);
             slime.takeDamageFromPlayer(inv.playerReference, 3);
@@ -138,7 +144,7 @@ namespace Tests
             Assert.Equal(0, slime.hp);
             Assert.Equal(enemyAnimation.aiStates.Death, slime.enemyAnimationRef.aiState);
 
-            var other = Spawned<enemyStats>(() => inv.SpawnEnemyDebug("Slime"));
+            var other = slimes[1];
             other.status_weakness = true;
             other.hpChange(-2);
             Assert.Equal(6, other.hp);

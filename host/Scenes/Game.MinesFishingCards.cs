@@ -93,10 +93,11 @@ namespace Host
             if (player.GetComponent<CapsuleCollider>() == null) player.AddComponent<CapsuleCollider>();
             if (player.GetComponent<Rigidbody>() == null) player.AddComponent<Rigidbody>().isKinematic = true;
 
-            inv.Path_JunctionZone_ToOldMines = new Vector3(60f, 4.25f, 80f);
-            Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines + new Vector3(0, 0, 6f), 400, 1);
+            inv.Path_JunctionZone_ToOldMines = new Vector3(57f, 4.25f, 80f);
+            // Narrow enough to leave the Junction's diagonal way north-east to the other farm clear.
+            Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines + new Vector3(0, 0, 6f), 400, 1, 14f);
             var entrance = new Vector3(17.17f, 46f, 6.39f);
-            Way(inv.ZoneReferences[400], "To Junction", entrance - new Vector3(0, 0, 6f), 5, 500);
+            Way(inv.ZoneReferences[400], "To Junction", entrance - new Vector3(0, 0, 6f), 5, 500, 20f);
 
             var enemies = inv.ZoneReferences[400].transform.Find("Enemies In Scene");
             var slime = Engine.BuildAsset(() => Prefabs.Creature("Creatures/Enemies/Slime"));
@@ -118,14 +119,14 @@ namespace Host
         }
 
         /// <summary>A way out of a zone: a trigger box on the path with the game's WarpWithinZone.</summary>
-        static void Way(GameObject zone, string name, Vector3 at, int toZone, int variation)
+        static void Way(GameObject zone, string name, Vector3 at, int toZone, int variation, float width)
         {
             var way = new GameObject(name);
             way.transform.SetParent(zone.transform, false);
             way.transform.position = at;
             var box = way.AddComponent<BoxCollider>();
             box.isTrigger = true;
-            box.size = new Vector3(20f, 20f, 2f);
+            box.size = new Vector3(width, 20f, 2f);
             var warp = way.AddComponent<WarpWithinZone>();
             warp.toZone = toZone;
             warp.playerPositionVariation = variation;

@@ -31,8 +31,8 @@ namespace Tests
             inv = Object.FindObjectOfType<Inventory>();
         }
 
-        // West along the farm's path to the Junction, then north up the mines' path into the Old Mines.
-        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press W", "wait 3", "release W", "wait 1" };
+        // West along the farm's path to the Junction, then south down the mines' path into the Old Mines.
+        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press S", "wait 3", "release S", "wait 1" };
 
         /// <summary>The creature that one of the game's spawn calls adds to the scene.</summary>
         T Spawned<T>(System.Action spawn) where T : Object

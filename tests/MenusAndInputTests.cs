@@ -158,15 +158,17 @@ namespace Tests
         public void EachJournalTabButtonOpensItsPage()
         {
             const string Tab = "mouse Title Canvas/GrandpasJournalReference/Tab Buttons/";
-            var run = OnTheFarm(new string[0], "tap J", "wait 0.5", Tab + "Collection", "click", "wait 0.5", "screen",
+            var run = OnTheFarm(new string[0], "tap J", "wait 0.5", Tab + "People", "click", "wait 0.5", "screen", Tab + "Collection", "click", "wait 0.5", "screen",
                 Tab + "Map", "click", "wait 0.5", "screen", Tab + "Skills", "click", "wait 0.5", "screen");
-            var screens = run.Output.Split("scene: Game").TakeLast(3).ToArray();
+            var screens = run.Output.Split("scene: Game").TakeLast(4).ToArray();
             const string Pages = "GrandpasJournalReference/Tabs/";
-            Assert.Contains(Pages + "Collection/Discovered: 0/65", screens[0]);
-            Assert.DoesNotContain(Pages + "Skills/", screens[0]);
-            Assert.DoesNotContain(Pages + "Collection/", screens[1]);
-            Assert.Contains(Pages + "Skills/Player Name: Ada", screens[2]);
-            Assert.Contains(Pages + "Skills/Farm Name: Acres", screens[2]);
+            Assert.Contains(Pages + "People/People Met: 0/50", screens[0]);
+            Assert.Equal(50, Object.FindObjectOfType<Inventory>().GrandpasOldJournal_TabsRef.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(1).childCount);
+            Assert.Contains(Pages + "Collection/Discovered: 0/65", screens[1]);
+            Assert.DoesNotContain(Pages + "Skills/", screens[1]);
+            Assert.DoesNotContain(Pages + "Collection/", screens[2]);
+            Assert.Contains(Pages + "Skills/Player Name: Ada", screens[3]);
+            Assert.Contains(Pages + "Skills/Farm Name: Acres", screens[3]);
             Assert.True(Object.FindObjectOfType<Inventory>().GrandpasOldJournal_TabsRef.transform.GetChild(0).gameObject.activeSelf);
         }
 

@@ -66,6 +66,10 @@ namespace Host
                 row.waitingForInputObject.SetActive(false);
             }
 
+            // The calendar's stored event (a holiday, birthday or festival, one each), which New Game makes for the calendar.
+            if (inv.StoredCalendarInfoGameObjectPrefab == null)
+                inv.StoredCalendarInfoGameObjectPrefab = Engine.BuildAsset(() => new GameObject("Stored Calendar Info", typeof(CalendarInfo)));
+
             // The journal's tab buttons: a normal sprite for each tab, and from 20 on the open tab's.
             inv.GrandpasOldJournal_TabButtonSprites = new Sprite[30];
             Journal(inv);
@@ -193,6 +197,8 @@ namespace Host
             var people = tabs.transform.GetChild(1);
             SceneHost.BuildWhenReached(UI("Page", people));
             inv.NPCCountTextRef = Label("People Met", people, "");
+            // A person on the people page: their picture, their name as an item's, and the hover that tells their hearts.
+            inv.NPCFullBodyGUIPrefab = Engine.BuildAsset(() => UI("NPC Full Body", null, typeof(Image), typeof(ItemData), typeof(RecipeBookHover), typeof(HoveringInformation)));
             var collection = tabs.transform.GetChild(4);
             SceneHost.BuildWhenReached(UI("Page", collection));
             inv.CompletionistCountTextRef = Label("Discovered", collection, "");

@@ -146,5 +146,46 @@ namespace Tests
             Assert.Equal(8, sections.childCount);
             Assert.Equal(4, sections.GetChild(7).GetComponent<ChopperSectionInfo>().ChopperType);
         }
+
+        /// <summary>On along the street west to the auction house's door, and in.</summary>
+        static readonly string[] IntoTheAuctionHouse = { "press A", "wait 1.9", "release A", "wait 0.5", "mouse Zones/Town Zone/Auction Building - Door", "click", "wait 3" };
+
+        /// <summary>Presses B once a second (a bid, whenever another bidder is ahead) until the lot is sold.</summary>
+        static readonly string[] BidUntilSold = Enumerable.Range(0, 25).SelectMany(_ => new[] { "tap B", "wait 1" }).ToArray();
+
+        [Fact]
+        public void AtTheAuctionHouseBBidsAndTheWonLotIsThePlayers()
+        {
+            Random.InitState(3);
+            var run = Run.Script(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen", "wait 24" }).Concat(BidUntilSold).Concat(new[] { "wait 5", "screen" }).ToArray());
+            Assert.Equal(210, Inv.currentZoneNumber);
+            Assert.Contains("The Next Auction will be starting in 15 Seconds..", run.Output);
+            var won = run.Output.Split('\n').Last(l => l.Contains("Congratulations! Ada won the auction! for $"));
+            var paid = int.Parse(won.Substring(won.LastIndexOf('$') + 1).Trim());
+            Assert.Equal(10000 - paid, Money);
+        }
+
+        [Fact]
+        public void ABidBeyondThePlayersGoldIsRefused()
+        {
+            Random.InitState(3);
+            var run = Run.Script(IntoTown.Concat(Cheat("money -500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 31", "tap B", "wait 1", "screen" }).ToArray());
+            Assert.Contains("Insufficient Funds", run.Output);
+            Assert.Empty(Inv.referenceToAuctionLogic.auction_bid_amtList);
+        }
+
+        [Fact]
+        public void OnTheSpringPlantingFestivalTheSignsYesStartsTheFestivalsCutscene()
+        {
+            // The cheat console's day 4 sleeps into the festival's morning; its sign stands where the road enters the town.
+            var run = Run.Script(NewGame.Concat(Cheat("day 4")).Concat(new[] { "wait 8", "press A", "wait 19", "release A", "wait 1",
+                "mouse Zones/Town Zone/Spring Planting Festival Sign/Spring Planting Festival Sign Fixture", "click", "wait 1", "screen",
+                "mouse Festival Canvas/Spring Planting Festival Confirm/Panel/Yes", "click", "wait 3" }).ToArray());
+            Assert.Contains("Today is the Spring Planting Festival at Town", run.Output);
+            Assert.Contains("Spring Planting Festival Confirm/Panel/Question: Are you ready to conclude the festival and begin the cutscene?", run.Output);
+            Assert.True(Inv.InACutscene);
+            Assert.True(Inv.completed_Cutscene_SpringPlantingFestival);
+            Assert.Contains("Rufus Moving to Specific Location For Cutscene", run.Output);
+        }
     }
 }

@@ -18,15 +18,6 @@ namespace Host
             LoadingMenu(inv);
             Translations(inv);
             VideoSettings(inv);
-            // The calendar's stored event: the template of each festival day that a new game puts on the calendar.
-            if (inv.StoredCalendarInfoGameObjectPrefab == null)
-            {
-                var holder = new GameObject("Calendar Templates");
-                holder.SetActive(false);
-                inv.StoredCalendarInfoGameObjectPrefab = new GameObject("Stored Calendar Info");
-                inv.StoredCalendarInfoGameObjectPrefab.transform.SetParent(holder.transform, false);
-                inv.StoredCalendarInfoGameObjectPrefab.AddComponent<CalendarInfo>();
-            }
         }
 
         /// <summary>The settings menu's video part: the controls that the settings keeper GameSettingsExtention listens to.</summary>

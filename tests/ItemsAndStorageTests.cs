@@ -79,6 +79,14 @@ namespace Tests
         }
 
         [Fact]
+        public void ATrashedItemIsGone()
+        {
+            var (inv, _) = Play(Item("potato 5"), new[] { "tap I", "wait 0.5", Hotbar(1), "click", "wait 0.3", "mouse Inventory Canvas/Trash", "click", "wait 0.3" });
+            Assert.False(inv.itemIsPickedUp);
+            Assert.Equal(new[] { "Pickaxe x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+        }
+
+        [Fact]
         public void TheBinOpensWhenWalkedUpToOnlyAfterItsRepair()
         {
             // Walked up to before its repair the bin's button stays hidden; repaired with logs and stones, walked up to again, it opens.

@@ -64,7 +64,7 @@ namespace Host
 
             // The home: the bed and the fridge in its room, and the way out south of where the door puts the player.
             var home = inv.ZoneReferences[200].transform;
-            Clickable(home, "Bed", new Vector3(2516.5f, 10f, 12f)).AddComponent<BedLogic>();
+            Clickable(home, "Bed", new Vector3(2510.5f, 10f, 13f)).AddComponent<BedLogic>();
             Walkup(Clickable(home, "Fridge", new Vector3(2510f, 10f, 10f)), "Fridge");
             Exit(inv, 200, "To Farm", new Vector3(2513.5f, 10f, 4f), 0, 0);
         }

@@ -55,6 +55,12 @@ namespace Host
             inv.InRangeOfStorageBinGUIRef = RangeButton(canvas.transform, "Open Storage Bin", HoveringInformation.TextTypes.OpenStorageBin);
             inv.InRangeOfFridgeGUIRef = RangeButton(canvas.transform, "Open Fridge", HoveringInformation.TextTypes.OpenFridge);
 
+            // The trash can beside the hotbar: the item on the pointer is thrown away.
+            var trash = UI("Trash", canvas.transform, typeof(Image), typeof(Button));
+            ((RectTransform)trash.transform).sizeDelta = new Vector2(50, 50);
+            trash.transform.localPosition = new Vector3(420, -480, 0);
+            trash.GetComponent<Button>().onClick.AddListener(inv.TrashPickedUpItem);
+
             Crafting(inv, canvas.transform);
 
             // The player's animation state, which the scene saves as standing on the ground (no code sets it; the

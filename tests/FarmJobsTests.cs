@@ -61,10 +61,12 @@ namespace Tests
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             Play(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
-            // Continue Game: loading hands back the tools the player lacks (Inventory.19), the Hoe in slot 3, the Watering Can in 5.
+            // Continue Game (in the home, walked out of to the farm): loading hands back the tools the player lacks
+            // (Inventory.19), after the pickaxe and the card pack: the Hoe in slot 4, the Watering Can in 6.
             var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12",
-                "tap Alpha3", "mouse 960 300", "click", "wait 1.5",
-                "tap Alpha5", "mouse 960 300", "click", "wait 1.5", "mouse 1200 300", "click", "wait 1.5");
+                "press S", "wait 1", "release S", "wait 3",
+                "tap Alpha4", "mouse 960 300", "click", "wait 1.5",
+                "tap Alpha6", "mouse 960 300", "click", "wait 1.5", "mouse 1200 300", "click", "wait 1.5");
             var grid = Inv.groundGridReference;
             var tilled = Enumerable.Range(0, 128 * 128).Where(i => grid.gridMapSimplifiedTillDepth[i / 128, i % 128] > 0).ToList();
             var watered = Enumerable.Range(0, 128 * 128).Where(i => grid.gridMapSimplifiedWaterAmt[i / 128, i % 128] > 0).ToList();

@@ -51,9 +51,9 @@ namespace Host
 
             Buildings(inv);
 
-            // The home's kitchen stove, a step from where the home puts the player (2513.6, 10, 9.6): its click opens
+            // The home's kitchen stove, a few steps north of where the home puts the player (2513.6, 10, 9.6): its click opens
             // the cooking minigame.
-            Repairable("Kitchen Stove", inv.ZoneReferences[200].transform, new Vector3(2516f, 10f, 12f), RepairThis.Types.Default);
+            Repairable("Kitchen Stove", inv.ZoneReferences[200].transform, new Vector3(2513.5f, 10f, 13.5f), RepairThis.Types.Default);
         }
 
         /// <summary>

@@ -11,7 +11,6 @@ namespace Host
         /// maker (NPCDialog) on the root and the 2D collider on its sprite that the pointer's right click finds.
         /// Dialog/NAME: the steps a generated conversation is made of, each a VN Engine node; the game's own steps
         /// (the game state, the portrait, the dialog actions) are their scripts run by a node calling DoAction.
-        /// Prefabs/WanderingTargetNoChild: the spot a townsperson walks to (kept, not destroyed after its time).
         /// Other paths: null.
         /// </summary>
         public static GameObject NPCOrDialog(string path)
@@ -23,12 +22,6 @@ namespace Host
                 var box = npc.transform.Find("Sprite").gameObject.AddComponent<BoxCollider2D>();
                 box.size = new Vector2(1f, 2f);
                 return npc;
-            }
-            if (path == "Prefabs/WanderingTargetNoChild")
-            {
-                var target = new GameObject("WanderingTargetNoChild");
-                target.AddComponent<DestroyThisAfterTime>();
-                return target;
             }
             if (!path.StartsWith("Dialog/")) return null;
             var step = new GameObject(path.Substring(7));

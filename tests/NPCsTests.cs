@@ -50,13 +50,13 @@ namespace Tests
         [Fact]
         public void InTheFestivalHallARightClickOnATownspersonShowsTheirLineAndAClickEndsIt()
         {
-            // The townsfolk's places in the hall are drawn at random: a fixed draw puts Wyatt a step from where the player stops.
+            // The townsfolk's places in the hall are drawn at random: a fixed draw puts Sierra a step from where the player stops.
             Random.InitState(7);
             var run = Play("press A", "wait 18", "release A", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 2",
-                "press D", "wait 30.7", "release D", "mouse Zones/Shop Zone/NPCs In Scene/Wyatt/Sprite", "click right", "wait 0.5", "screen",
+                "press D", "wait 30.7", "release D", "mouse Zones/Shop Zone/NPCs In Scene/Sierra/Sprite", "click right", "wait 0.5", "screen",
                 "click", "wait 0.5");
             Assert.Contains("Discovered Simon's Saveur.", run.Output);
-            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Wyatt", run.Output);
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Sierra", run.Output);
             Assert.Matches("Dialog Canvas/Dialog Panel/Text: .+", run.Output);
             Assert.Equal(50, Inv.gameState);
             Assert.Equal("", VNEngine.UIManager.ui_manager.text_panel.text);
@@ -66,16 +66,16 @@ namespace Tests
         public void AGiftHeldOutToATownspersonIsGivenAndACheapOneTakenBadly()
         {
             Random.InitState(7);
-            // Discovering Simon's Saveur gives a card pack (hotbar slot 2): taken up, then held out to Wyatt with the right button.
+            // Discovering Simon's Saveur gives a card pack (hotbar slot 2): taken up, then held out to Sierra with the right button.
             var run = Play("press A", "wait 18", "release A", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 2",
                 "press D", "wait 30.7", "release D", "mouse 720 60", "click", "frames 2",
-                "mouse Zones/Shop Zone/NPCs In Scene/Wyatt/Sprite", "press Mouse1", "wait 1.5", "release Mouse1", "wait 0.5", "screen", "click", "wait 0.5");
-            var wyatt = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Wyatt");
-            Assert.Equal(1, wyatt.giftsGivenToday);
+                "mouse Zones/Shop Zone/NPCs In Scene/Sierra/Sprite", "press Mouse1", "wait 1.5", "release Mouse1", "wait 0.5", "screen", "click", "wait 0.5");
+            var sierra = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Sierra");
+            Assert.Equal(1, sierra.giftsGivenToday);
             Assert.Contains("Gifted Card Pack", run.Output);
-            // A card pack is worth little: Wyatt takes it badly (his hearts, just under none, stay at none).
-            Assert.Equal(5, wyatt.timesNpcWasGivenBadGiftToday);
-            Assert.Equal(0f, wyatt.heartLevel);
+            // A card pack is worth little: Sierra takes it badly (her hearts, just under none, stay at none).
+            Assert.Equal(5, sierra.timesNpcWasGivenBadGiftToday);
+            Assert.Equal(0f, sierra.heartLevel);
             Assert.DoesNotContain(Enumerable.Range(0, Inv.referenceTo_InventorySlots.transform.childCount), i => Inv.referenceTo_InventorySlots.transform.GetChild(i).GetComponentInChildren<ItemData>()?.itemName == "Card Pack");
         }
     }

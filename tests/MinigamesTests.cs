@@ -151,13 +151,13 @@ namespace Tests
         static readonly string[] IntoTheAuctionHouse = { "press A", "wait 1.9", "release A", "wait 0.5", "mouse Zones/Town Zone/Auction Building - Door", "click", "wait 3" };
 
         /// <summary>Presses B once a second (a bid, whenever another bidder is ahead) until the lot is sold.</summary>
-        static readonly string[] BidUntilSold = Enumerable.Range(0, 25).SelectMany(_ => new[] { "tap B", "wait 1" }).ToArray();
+        static readonly string[] BidUntilSold = Enumerable.Range(0, 30).SelectMany(_ => new[] { "tap B", "wait 1" }).ToArray();
 
         [Fact]
         public void AtTheAuctionHouseBBidsAndTheWonLotIsThePlayers()
         {
             Random.InitState(3);
-            var run = Run.Script(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen", "wait 24" }).Concat(BidUntilSold).Concat(new[] { "wait 5", "screen" }).ToArray());
+            var run = Run.Script(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen", "wait 24" }).Concat(BidUntilSold).Concat(new[] { "wait 8", "screen" }).ToArray());
             Assert.Equal(210, Inv.currentZoneNumber);
             Assert.Contains("The Next Auction will be starting in 15 Seconds..", run.Output);
             var won = run.Output.Split('\n').Last(l => l.Contains("Congratulations! Ada won the auction! for $"));

@@ -30,8 +30,7 @@ namespace Host
             foreach (var input in UnityEngine.Object.FindObjectsOfType<NewInputSecondAttempt>(true)) KeyArt(input);
             foreach (Transform line in inv.repairingInformationTextReference2.transform) SceneHost.BuildWhenReached(line.gameObject);
             GameHall(inv, shop);
-            // Leaving the racetrack's and the auction's halls: back to the town before their doors.
-            Warp(shop, "To Town", new Vector3(3011f, 10f, -4f), 10, 210);
+            Racetrack(inv, shop);
             AuctionHouse(inv, shop);
             Festivals(inv);
             var plain = SceneHost.BuildPrefab;
@@ -119,6 +118,49 @@ namespace Host
             }
             inv.PrizeCraneRepairThis0Ref = buttons[0]; inv.PrizeCraneRepairThis1Ref = buttons[1];
             inv.PrizeCraneRepairThis2Ref = buttons[2]; inv.PrizeCraneRepairThis3Ref = buttons[3];
+        }
+
+        /// <summary>
+        /// The racetrack (spot 230): RacingLogic with its tracks (splines by race type: the race 0, the pulling trainings
+        /// 100 and 101), the finish points, the starting gate and position, the holder of the racing pets and the
+        /// pulling rock; the race's sign (RepairThis of type Racing: $100 and a following pet); the way back to the town.
+        /// </summary>
+        static void Racetrack(Inventory inv, Transform shop)
+        {
+            var spot = new Vector3(3011f, 10f, -0.35f);
+            var root = new GameObject("Racetrack");
+            root.transform.SetParent(shop, false);
+            root.transform.position = spot;
+            Warp(root.transform, "To Town", spot + new Vector3(0, 0, -3.5f), 10, 210);
+            var racing = inv.referenceTo_RacingLogic = root.AddComponent<RacingLogic>();
+            GameObject Part(string name, Vector3 at)
+            {
+                var go = new GameObject(name);
+                go.transform.SetParent(root.transform, false);
+                go.transform.position = at;
+                return go;
+            }
+            racing.RaceTrack_SplineComputerRefArray = new Dreamteck.Splines.SplineComputer[(int)RacingLogic.raceTypes.Training_Pulling_UpHill + 1];
+            foreach (var type in new[] { RacingLogic.raceTypes.Standard, RacingLogic.raceTypes.Training_Pulling_FlatGround, RacingLogic.raceTypes.Training_Pulling_UpHill })
+            {
+                var track = Part("Track " + type, spot).AddComponent<Dreamteck.Splines.SplineComputer>();
+                track.SetPoints(new[] { new Dreamteck.Splines.SplinePoint(spot + new Vector3(0, 0, 5)), new Dreamteck.Splines.SplinePoint(spot + new Vector3(40, 0, 5)),
+                    new Dreamteck.Splines.SplinePoint(spot + new Vector3(40, 0, 25)), new Dreamteck.Splines.SplinePoint(spot + new Vector3(0, 0, 25)) });
+                racing.RaceTrack_SplineComputerRefArray[(int)type] = track;
+            }
+            racing.ArrayOfRacetrackFinishingPoints = new[] { Part("Finish", spot + new Vector3(0, 0, 25)) };
+            racing.winningResultsOrder = new GameObject[4];
+            racing.petsInRacetrackReference = Part("Racing Pets", spot);
+            racing.racetrackStartingGateReference = Part("Starting Gate", spot + new Vector3(0, 0, 5));
+            racing.racetrackStartingPosition = Part("Starting Position", spot + new Vector3(0, 0, 5));
+            var rock = racing.referenceTo_PullingRockObject = Part("Pulling Rock", spot + new Vector3(0, 0, 5));
+            rock.AddComponent<Pathfinding.AIPath>();
+            rock.AddComponent<Pathfinding.AIDestinationSetter>();
+            var rockSprite = new GameObject("Sprite");
+            rockSprite.transform.SetParent(rock.transform, false);
+            rockSprite.AddComponent<SpriteRenderer>();
+            var sign = Machine(root.transform, "Race Sign", RepairThis.Types.Racing, spot + new Vector3(2, 1, 2));
+            sign.raceType = RacingLogic.raceTypes.Standard;
         }
 
         /// <summary>

@@ -66,10 +66,6 @@ namespace Host
                 row.waitingForInputObject.SetActive(false);
             }
 
-            // The calendar's stored event (a holiday, birthday or festival, one each), which New Game makes for the calendar.
-            if (inv.StoredCalendarInfoGameObjectPrefab == null)
-                inv.StoredCalendarInfoGameObjectPrefab = Engine.BuildAsset(() => new GameObject("Stored Calendar Info", typeof(CalendarInfo)));
-
             // The journal's tab buttons: a normal sprite for each tab, and from 20 on the open tab's.
             inv.GrandpasOldJournal_TabButtonSprites = new Sprite[30];
             Journal(inv);

@@ -16,8 +16,8 @@ namespace Tests
             "mouse " + Creation + "New Game", "click", "wait 6",
         };
 
-        // West along the farm's path to the Junction, then south down the mines' path.
-        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press S", "wait 3", "release S", "wait 1" };
+        // West along the farm's path to the Junction, then south down the mines' path and on toward the spawners.
+        static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press S", "wait 2.5", "release S", "press W", "wait 1.5", "release W", "wait 1" };
 
         static Run Play(params string[] lines) => Run.Script(NewGame.Concat(ToTheMines).Concat(lines).ToArray());
         static Inventory Inv => Object.FindObjectOfType<Inventory>();

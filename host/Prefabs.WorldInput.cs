@@ -6,7 +6,7 @@ namespace Host
     public static partial class Prefabs
     {
         /// <summary>
-        /// The things that the game spawns with its scripts on them, or null for other paths: the item popup.
+        /// The things that the game spawns with its scripts on them, or null for other paths: the item popup, an NPC's wandering target.
         /// </summary>
         public static GameObject World(string path)
         {
@@ -16,6 +16,13 @@ namespace Host
                 var popup = Build(path);
                 popup.AddComponent<PopUpItemInfo>();
                 return popup;
+            }
+            if (path == "Prefabs/WanderingTargetNoChild")
+            {
+                // The spot an NPC wanders to: kept while the NPC uses it.
+                var target = Build(path);
+                target.AddComponent<DestroyThisAfterTime>();
+                return target;
             }
             return null;
         }

@@ -9,7 +9,8 @@ namespace Host
     {
         /// <summary>
         /// The player's clicks and buttons in the world: PlayerMouseInteractions and the gamepad's westButtonInput on
-        /// the player's character, with its path walker (the walk to a clicked target, off until then) and its colliders.
+        /// the player's character, with its path walker (the walk to a clicked target, off until then) and its colliders;
+        /// then what the world's clicks, keys and hovering reach that no other part of the scene has built.
         /// </summary>
         static partial void WorldInput(Inventory inv)
         {
@@ -20,9 +21,8 @@ namespace Host
             var body = new GameObject("Player") { tag = "Player" };
             body.transform.SetParent(player.transform, false);
             body.AddComponent<BoxCollider2D>();
-            var path = player.AddComponent<AIPath>();
-            path.enabled = false;
-            player.AddComponent<AIDestinationSetter>().enabled = false;
+            if (player.GetComponent<AIPath>() == null) player.AddComponent<AIPath>().enabled = false;
+            if (player.GetComponent<AIDestinationSetter>() == null) player.AddComponent<AIDestinationSetter>().enabled = false;
             player.AddComponent<PlayerMouseInteractions>();
             Set(player.AddComponent<westButtonInput>(), "playerStats", player.GetComponent<playerStats>());
             inv.PlayerInputControllerRef = player.GetComponent<KinematicCharacterController.Examples.PlayerInputController>();
@@ -31,8 +31,10 @@ namespace Host
             foreach (var zone in inv.ZoneReferences)
                 if (zone != null)
                 {
-                    zone.transform.Find("Terrain").gameObject.AddComponent<groundGrid>();
-                    zone.transform.Find("SceneData").gameObject.AddComponent<SceneData>();
+                    var terrain = zone.transform.Find("Terrain").gameObject;
+                    if (terrain.GetComponent<groundGrid>() == null) terrain.AddComponent<groundGrid>();
+                    var data = zone.transform.Find("SceneData").gameObject;
+                    if (data.GetComponent<SceneData>() == null) data.AddComponent<SceneData>();
                 }
 
             // The camera behind the player looking down at it (a perspective camera; its distance, height and field
@@ -40,20 +42,20 @@ namespace Host
             inv.cam.orthographic = false;
             inv.playerDefaultCameraZoom = 1f;
             inv.playerDefaultCameraYOffset = 3.3f;
-            inv.cameraZoomDistanceSlider = CameraSlider(inv, "Camera Zoom", 0.5f, 2f, 1f);
-            inv.cameraYOffsetSlider = CameraSlider(inv, "Camera Height", 0f, 10f, 3.3f);
-            inv.cameraFOVSlider = CameraSlider(inv, "Camera Field Of View", 20f, 90f, 40f);
+            inv.cameraZoomDistanceSlider ??= CameraSlider(inv, "Camera Zoom", 0.5f, 2f, 1f);
+            inv.cameraYOffsetSlider ??= CameraSlider(inv, "Camera Height", 0f, 10f, 3.3f);
+            inv.cameraFOVSlider ??= CameraSlider(inv, "Camera Field Of View", 20f, 90f, 40f);
             inv.cam.fieldOfView = 40f;
 
             // The gamepad's rumble, which hits and blasts ask for.
-            new GameObject("Rumble Manager").AddComponent<RumbleManager>();
+            if (Object.FindObjectOfType<RumbleManager>(true) == null) new GameObject("Rumble Manager").AddComponent<RumbleManager>();
 
             // The game window has the focus (a scene value that only a cutscene's end sets again): the player's
             // animations run.
             inv.GameHasFocus = true;
 
             // The zone that the scene opens on: the farm.
-            inv.Current_ZoneReference = inv.ZoneReferences[0];
+            inv.Current_ZoneReference ??= inv.ZoneReferences[0];
 
             // A rock on the farm beside where a new game puts the player: its sprite child meets the clicks in 2D.
             var rock = new GameObject("Small Rock");
@@ -75,24 +77,33 @@ namespace Host
             }
 
             // The hover box's backgrounds (an item's, a tool's) and the keys' pictures that its hints show.
-            inv.popupBGSprites = Art<Sprite>("Popup BG", 2);
+            if (inv.popupBGSprites == null || inv.popupBGSprites.Length < 2) inv.popupBGSprites = Art<Sprite>("Popup BG", 2);
             var keys = ScriptableObject.CreateInstance<keySprites>();
             Set(keys, "keys", System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Select(System.Linq.Enumerable.Distinct((KeyCode[])System.Enum.GetValues(typeof(KeyCode))),
                 k => new keySprite { KeyType = k, Sprite = (Sprite)Placeholder.Make(typeof(Sprite), k.ToString()) })));
-            Set(Object.FindObjectOfType<NewInputSecondAttempt>(true), "keyboard", keys);
+            var reader = Object.FindObjectOfType<NewInputSecondAttempt>(true);
+            if (Get(reader, "keyboard") == null) Set(reader, "keyboard", keys);
 
             // The texts over the world that the clicks' hovering fills: a fixture's repair needs (five lines), and the magnifying glass's.
-            inv.repairingInformationTextReference = TopInfo<GUITopInfoLogic>("Repairing Information");
-            inv.repairingInformationTextReference2 = TopInfo<GUITopInfoLogic>("Repairing Information 2");
-            inv.MagnifyingGlassInformationTextReference = TopInfo<GUITopLogicMagnifyingGlass>("Magnifying Glass Information");
+            inv.repairingInformationTextReference ??= TopInfo<GUITopInfoLogic>("Repairing Information");
+            inv.repairingInformationTextReference2 ??= TopInfo<GUITopInfoLogic>("Repairing Information 2");
+            inv.MagnifyingGlassInformationTextReference ??= TopInfo<GUITopLogicMagnifyingGlass>("Magnifying Glass Information");
             // The player's HP and energy bars show their numbers while hovered.
-            var bars = Canvas("Player Bars Canvas");
-            inv.playerHPHoveringInfoRef = UI("HP Bar", bars.transform, typeof(Image), typeof(HoveringInformation));
-            inv.playerHPHoveringInfoRef.GetComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerHp;
-            inv.playerEnergyHoveringInfoRef = UI("Energy Bar", bars.transform, typeof(Image), typeof(HoveringInformation));
-            inv.playerEnergyHoveringInfoRef.GetComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerEnergy;
+            if (inv.playerHPHoveringInfoRef == null)
+            {
+                var bars = Canvas("Player Bars Canvas");
+                inv.playerHPHoveringInfoRef = UI("HP Bar", bars.transform, typeof(Image), typeof(HoveringInformation));
+                inv.playerHPHoveringInfoRef.GetComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerHp;
+                inv.playerEnergyHoveringInfoRef = UI("Energy Bar", bars.transform, typeof(Image), typeof(HoveringInformation));
+                inv.playerEnergyHoveringInfoRef.GetComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerEnergy;
+            }
+        }
+
+        /// <summary>After every area: the objects and prefabs that the world's clicks, keys and hovering reach and that no area has built.</summary>
+        static partial void WorldInputRest(Inventory inv)
+        {
             // The backpack upgrades for sale in the shop, shown by the backpack's size.
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= 3 && inv.BackpackUpgrade3ForSaleRef == null; i++)
             {
                 var upgrade = new GameObject("Backpack Upgrade " + i);
                 upgrade.transform.SetParent(inv.ZoneReferences[210].transform, false);
@@ -101,25 +112,25 @@ namespace Host
                 typeof(Inventory).GetField("BackpackUpgrade" + i + "ForSaleRef").SetValue(inv, upgrade);
             }
             // The calendar's events, shown on the calendar as icons (by sprite number, up to 50).
-            inv.CalendarEventPrefab = Engine.BuildAsset(() => UI("Calendar Event", null, typeof(Image), typeof(CalendarInfo)));
-            inv.CalendarEventSprites = Art<Sprite>("Calendar Event", 51);
+            inv.CalendarEventPrefab ??= Engine.BuildAsset(() => UI("Calendar Event", null, typeof(Image), typeof(CalendarInfo)));
+            if (inv.CalendarEventSprites == null || inv.CalendarEventSprites.Length < 51) inv.CalendarEventSprites = Art<Sprite>("Calendar Event", 51);
             // The prefabs whose script the code asks of each copy it makes: recipes and cooking ingredients (UI),
             // rock bonuses, treasure chests, enemies' status icons, the boss's projectiles, the stork.
-            inv.RecipeItemInfoPrefab = UIPrefab<RecipeInfo>("Recipe Item Info");
-            inv.cookingIngredientPrefab = UIPrefab<ItemData>("Cooking Ingredient");
-            inv.referenceToBonusPrefab = Prefab<ItemData>("Bonus");
-            inv.FishingTreasureChestPrefab = Prefab<TreasureChestLogic>("Fishing Treasure Chest");
-            inv.HiddenTreasurePrefab = Prefab<TreasureChestLogic>("Hidden Treasure");
-            inv.prefabStatusEffectIconEnemy = UIPrefab<StatusIcon>("Status Effect Icon");
+            inv.RecipeItemInfoPrefab ??= UIPrefab<RecipeInfo>("Recipe Item Info");
+            inv.cookingIngredientPrefab ??= UIPrefab<ItemData>("Cooking Ingredient");
+            inv.referenceToBonusPrefab ??= Prefab<ItemData>("Bonus");
+            inv.FishingTreasureChestPrefab ??= Prefab<TreasureChestLogic>("Fishing Treasure Chest");
+            inv.HiddenTreasurePrefab ??= Prefab<TreasureChestLogic>("Hidden Treasure");
+            inv.prefabStatusEffectIconEnemy ??= UIPrefab<StatusIcon>("Status Effect Icon");
             foreach (var name in new[] { "SlimeBossRooster_ProjectileExplodesPrefab", "SlimeBossRooster_ProjectileExplodesPrefab2", "SlimeBossRooster_ProjectileUpPrefab", "SlimeBossRooster_ProjectileUpPrefab2" })
-                typeof(Inventory).GetField(name).SetValue(inv, Prefab<LavaCrabProjectile>(name));
-            inv.storkPrefab = Prefab<StorkAI>("Stork");
+                if (typeof(Inventory).GetField(name).GetValue(inv) == null) typeof(Inventory).GetField(name).SetValue(inv, Prefab<LavaCrabProjectile>(name));
+            inv.storkPrefab ??= Prefab<StorkAI>("Stork");
             // The minigames' pieces: the coin pusher's tokens and prizes, the chicken dance's faded poses and dancers.
             var pusher = inv.CoinPusherRef.GetComponent<CoinPusherLogic>();
-            pusher.CoinPusherTokenPrefab = Prefab<CoinPusherTokenInfo>("Coin Pusher Token");
-            pusher.PrizePrefab = Prefab<CoinPusherTokenInfo>("Coin Pusher Prize");
-            inv.FadedPoseRef = Prefab<FadedPoseScript>("Faded Pose");
-            inv.DancingChickenPrefab = Prefab<DancingChicken>("Dancing Chicken");
+            pusher.CoinPusherTokenPrefab ??= Prefab<CoinPusherTokenInfo>("Coin Pusher Token");
+            pusher.PrizePrefab ??= Prefab<CoinPusherTokenInfo>("Coin Pusher Prize");
+            inv.FadedPoseRef ??= Prefab<FadedPoseScript>("Faded Pose");
+            inv.DancingChickenPrefab ??= Prefab<DancingChicken>("Dancing Chicken");
             // The rest of the crafting menu's recipes (on the mining page), which skills and quests unlock.
             var items = Prefabs.List("Items/InventorySprites/itemSprites");
             foreach (var f in typeof(Inventory).GetFields())
@@ -130,7 +141,7 @@ namespace Host
                     f.SetValue(inv, Recipe(inv.MiningRecipesPage_Reference, item));
                 }
             // The journal's collection entry: an item icon (child 0) under its frame.
-            inv.inventoryCompletionistItem = Engine.BuildAsset(() =>
+            inv.inventoryCompletionistItem ??= Engine.BuildAsset(() =>
             {
                 var entry = new GameObject("Completionist Item", typeof(RectTransform));
                 UI("Item", entry.transform, typeof(Image), typeof(ItemData)).GetComponent<ItemData>().isCompletionist = true;
@@ -145,6 +156,9 @@ namespace Host
             prefab.AddComponent<T>();
             return prefab;
         });
+
+        static object Get(object target, string field) =>
+            target.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(target);
 
         static Slider CameraSlider(Inventory inv, string name, float min, float max, float value)
         {

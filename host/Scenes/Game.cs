@@ -61,6 +61,8 @@ namespace Host
             TitleAndSaves(inv);
             FarmJobs(inv);
             Shops(inv);
+            // Last: what the world's input reaches and no area above has built.
+            WorldInputRest(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
             camera.transform.SetParent(player.transform, false);
             foreach (var c in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>(true).ToList()) Wire.Fill(c);
@@ -79,6 +81,7 @@ namespace Host
         static partial void FarmJobs(Inventory inv);
         static partial void Shops(Inventory inv);
         static partial void WorldInput(Inventory inv);
+        static partial void WorldInputRest(Inventory inv);
 
         /// <summary>The title screen's canvas: the menu's buttons call Inventory.UseMenuButton with their names.</summary>
         static void TitleScreen(Inventory inv)

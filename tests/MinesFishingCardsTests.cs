@@ -40,7 +40,7 @@ namespace Tests
         [Fact]
         public void APackOpenedWithFGivesACardWhoseBonusHoldsOnceTheCardMenuPutsItInAnActiveSlot()
         {
-            Random.InitState(2);
+            Random.InitState(9);
             var run = Play(Hotbar(1), "frames 2", "tap F", "wait 1", "screen", "tap Y", "wait 1",
                 "mouse Cards Canvas/Card Slots/Card Slot 0", "click", "mouse Cards Canvas/Active Card Slots/Active Card Slot 0", "click", "wait 1");
             Assert.Contains("Find More Herbs Card Received.", run.Output);

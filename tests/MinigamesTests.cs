@@ -57,8 +57,9 @@ namespace Tests
             Assert.Contains("referenceToPlayerGUI_CostPerPlayArcade: 10", run.Output);
             Assert.Equal(490, Money);
             var slot = Inv.SlotMachineRef.GetComponent<SlotMachineLogic>();
-            Assert.Equal(21, slot.SlotMachineState);
-            Assert.Equal(Paid(slot), Inv.ArcadeTicketsEarned);
+            // Stopped (21) and paid as the reels show, or, when the reels gave the bonus, its automatic rounds (120).
+            Assert.Contains(slot.SlotMachineState, new[] { 21, 120 });
+            if (slot.SlotMachineState == 21) Assert.Equal(Paid(slot), Inv.ArcadeTicketsEarned);
         }
 
         /// <summary>

@@ -25,6 +25,7 @@ namespace Host
             SceneHost.Reset();
             PhysicsWorld.Reset();
             Wire.Reset();
+            ResetGameStatics();
             SceneHost.Prepare = Wire.Fill;
             Pointer.Reset();
             InputState.Current = new InputState();
@@ -36,6 +37,23 @@ namespace Host
             SceneHost.BuildScene = Scenes.Build;
             SceneHost.BuildPrefab = Prefabs.Build;
             SceneHost.ListResources = Prefabs.List;
+        }
+
+        /// <summary>Each start is a fresh process: the game's static fields begin as their initializers set them.</summary>
+        static void ResetGameStatics()
+        {
+            foreach (var type in typeof(Inventory).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters))
+            {
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                    if (!field.IsLiteral && !field.IsInitOnly)
+                        field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                if (type.TypeInitializer == null) continue;
+                var rerun = new System.Reflection.Emit.DynamicMethod("Rerun", null, Type.EmptyTypes, type.Module, true);
+                var il = rerun.GetILGenerator();
+                il.Emit(System.Reflection.Emit.OpCodes.Call, type.TypeInitializer);
+                il.Emit(System.Reflection.Emit.OpCodes.Ret);
+                rerun.Invoke(null, null);
+            }
         }
 
         public int Run(TextReader input)

@@ -412,7 +412,7 @@ namespace UnityEngine.StandIn
         /// <summary>Forgets every object: a fresh engine, for a new run in the same process.</summary>
         public static void Reset()
         {
-            objects.Clear(); behaviours.Clear(); pendingDestroy.Clear(); invokes.Clear();
+            objects.Clear(); behaviours.Clear(); pendingDestroy.Clear(); invokes.Clear(); version++;
             Coroutines.all.Clear();
             fixedAccumulator = 0;
             Time.Reset();

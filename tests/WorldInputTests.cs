@@ -51,6 +51,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AWholeFirstDayPlayedToTheNextMorningPrintsNoError()
+        {
+            var run = Play("press D", "wait 1", "release D", "press A", "wait 1", "release A",
+                "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4",
+                "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
+                "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6");
+            Assert.Equal(2, Inv.timeDay);
+            Assert.Equal(6, Inv.timeHour);
+            Assert.DoesNotContain("Error", run.Output);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
         public void ALeftClickOnTheRockBesideThePlayerSwingsTheStartingPickaxe()
         {
             var run = Play("mouse Zones/Farm Zone/Small Rock/Rock", "click");

@@ -51,6 +51,7 @@ namespace Host
         static void ForSale(Transform holder, string kind, Vector3 at, int cost)
         {
             var animal = Prefabs.Creature("Creatures/Pets/" + kind);
+            Wire.FromPrefab.Add(animal);
             animal.transform.SetParent(holder, false);
             animal.transform.position = at;
             var stats = animal.GetComponent<CreatureStats>();

@@ -54,8 +54,10 @@ namespace Host
             // animations run.
             inv.GameHasFocus = true;
 
-            // The zone that the scene opens on: the farm.
+            // The zone that the scene opens on, active behind the title screen: the farm (the title hides its barn and
+            // what shows only on the farm).
             inv.Current_ZoneReference ??= inv.ZoneReferences[0];
+            inv.Current_ZoneReference.SetActive(true);
 
             // A rock on the farm beside where a new game puts the player: its sprite child meets the clicks in 2D.
             var rock = new GameObject("Small Rock");

@@ -17,9 +17,12 @@ namespace Host
         static Transform holder;
         /// <summary>References ("Class.field") that the scene leaves empty: the code sets them while playing and reads empty as none.</summary>
         public static readonly HashSet<string> LeftEmpty = new HashSet<string>();
+        /// <summary>Objects the scene holds as prefab instances: their scripts hold what the prefab holds, nothing more.</summary>
+        public static readonly HashSet<GameObject> FromPrefab = new HashSet<GameObject>();
 
         public static void Fill(Component c)
         {
+            for (var t = c.transform; t != null; t = t.parent) if (FromPrefab.Contains(t.gameObject)) return;
             if (holder == null) { holder = new GameObject("Scene objects").transform; SceneHost.BuildWhenReached(holder.gameObject); }
             foreach (var f in SerializationRules.SerializedFields(c.GetType()))
             {
@@ -75,7 +78,7 @@ namespace Host
             return go;
         }
 
-        public static void Reset() => holder = null;
+        public static void Reset() { holder = null; FromPrefab.Clear(); }
 
         static HashSet<string> switchedOn;
         /// <summary>

@@ -45,6 +45,12 @@ namespace Host
             range.AddComponent<PickupItemAutomatically>();
 
             var farm = inv.ZoneReferences[0].transform;
+            // The soil's decal projector over the farm's ground, found by its tag when the farm becomes the zone.
+            var soil = new GameObject("Soil Decal") { tag = "SoilDecalObject" };
+            soil.transform.SetParent(farm, false);
+            soil.transform.position = new Vector3(64f, 10.75f, 64f);
+            var decals = soil.AddComponent<Torvatra.WelroRex.DecalManager>();
+            (decals.decalWidth, decals.decalLength) = (128f, 128f);
             // The house's door, north of where the farm puts the player coming out of it (78, 36).
             Clickable(farm, "Home - Door", new Vector3(78.05f, 10.75f, 39f));
             // The shipping bin east of the door, the storage shed west of it: walked up to, their trigger boxes meet the player's range.

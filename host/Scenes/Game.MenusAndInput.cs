@@ -157,8 +157,7 @@ namespace Host
             var walk = inv.charAnimationReference != null ? inv.charAnimationReference : inv.playerReference.GetComponentInChildren<CharAnimation>(true);
             if (walk != null) walk.onGround = true;
 
-            // Steam's manager is one per process (it outlives scenes): here one per run.
-            typeof(SteamManager).GetField("s_instance", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            // Steam's manager, one per process.
             var steam = new GameObject("Steam");
             inv.SteamManagerRef = steam.AddComponent<SteamManager>();
             inv.SteamStatsAndAchievementsRef = steam.AddComponent<SteamStatsAndAchievements>();

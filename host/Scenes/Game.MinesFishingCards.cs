@@ -74,24 +74,7 @@ namespace Host
         static void Mines(Inventory inv)
         {
             for (int floor = 401; floor <= 410; floor++)
-            {
-                if (inv.ZoneReferences[floor] != null) continue;
-                var zone = new GameObject("Old Mines " + (floor - 400) + " Zone");
-                zone.transform.SetParent(inv.ZoneReferences[400].transform.parent, false);
-                foreach (var (child, tag) in ZoneHolders)
-                {
-                    var holder = new GameObject(child) { tag = tag };
-                    holder.transform.SetParent(zone.transform, false);
-                    SceneHost.BuildWhenReached(holder);
-                }
-                SceneHost.BuildWhenReached(zone);
-                zone.SetActive(false);
-                inv.ZoneReferences[floor] = zone;
-            }
-            // The player's body, which the ways' triggers meet.
-            var player = inv.playerReference;
-            if (player.GetComponent<CapsuleCollider>() == null) player.AddComponent<CapsuleCollider>();
-            if (player.GetComponent<Rigidbody>() == null) player.AddComponent<Rigidbody>().isKinematic = true;
+                if (inv.ZoneReferences[floor] == null) inv.ZoneReferences[floor] = Zone(inv.ZoneReferences[400].transform.parent, "Old Mines " + (floor - 400) + " Zone");
 
             inv.Path_JunctionZone_ToOldMines = new Vector3(60f, 4.25f, 66f);
             Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines - new Vector3(0, 0, 6f), 400, 1);
@@ -118,18 +101,8 @@ namespace Host
         }
 
         /// <summary>A way out of a zone: a trigger box on the path with the game's WarpWithinZone.</summary>
-        static void Way(GameObject zone, string name, Vector3 at, int toZone, int variation)
-        {
-            var way = new GameObject(name);
-            way.transform.SetParent(zone.transform, false);
-            way.transform.position = at;
-            var box = way.AddComponent<BoxCollider>();
-            box.isTrigger = true;
-            box.size = new Vector3(20f, 20f, 2f);
-            var warp = way.AddComponent<WarpWithinZone>();
-            warp.toZone = toZone;
-            warp.playerPositionVariation = variation;
-        }
+        static void Way(GameObject zone, string name, Vector3 at, int toZone, int variation) =>
+            Exit(zone.transform, name, at, toZone, variation, new Vector3(20f, 20f, 2f));
 
         /// <summary>
         /// The card menu (Y) and its slots, which stay active while the menu hides (the game reads the cards in them with

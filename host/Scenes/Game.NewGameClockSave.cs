@@ -55,8 +55,6 @@ namespace Host
             volume.sharedProfile.AddSettings<UnityEngine.Rendering.PostProcessing.Bloom>();
 
             // The scene switcher on the System object, which a loaded game asks to set the pets following again.
-            // Its "one already made" mark is static: a fresh start (another run in this process) clears it.
-            typeof(SceneSelector).GetField("created", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             GameObject.FindWithTag("System").AddComponent<SceneSelector>();
 
             // The bed's menu: sleep to the next day, or sleep and save.
@@ -71,20 +69,7 @@ namespace Host
             // the rest of a zone (SceneData, Terrain...) is made as the code reaches it.
             var zones = new GameObject("Zones");
             inv.ZoneReferences = new GameObject[1500];
-            foreach (var (number, name) in Zones)
-            {
-                var zone = new GameObject(name);
-                zone.transform.SetParent(zones.transform, false);
-                foreach (var (child, tag) in ZoneHolders)
-                {
-                    var holder = new GameObject(child) { tag = tag };
-                    holder.transform.SetParent(zone.transform, false);
-                    SceneHost.BuildWhenReached(holder);
-                }
-                SceneHost.BuildWhenReached(zone);
-                zone.SetActive(false);
-                inv.ZoneReferences[number] = zone;
-            }
+            foreach (var (number, name) in Zones) inv.ZoneReferences[number] = Zone(zones.transform, name);
             inv.NPCsInSceneGameObjectArray = new GameObject[inv.ZoneReferences.Length];
             inv.CreaturesInSceneGameObjectArray = new GameObject[inv.ZoneReferences.Length];
             inv.referenceToBodiesOfWater = new GameObject[inv.ZoneReferences.Length];
@@ -98,6 +83,22 @@ namespace Host
             (231, "NPC Homes2 Zone"), (232, "NPC Homes3 Zone"), (400, "Spider Caves Zone"), (1100, "Beach Caves Zone"),
             (1200, "Slime Area Zone"), (1300, "Lava Area Zone"), (1400, "Frozen Caves Zone"),
         };
+
+        /// <summary>A zone with its holders, off until the game enters it.</summary>
+        static GameObject Zone(Transform parent, string name)
+        {
+            var zone = new GameObject(name);
+            zone.transform.SetParent(parent, false);
+            foreach (var (child, tag) in ZoneHolders)
+            {
+                var holder = new GameObject(child) { tag = tag };
+                holder.transform.SetParent(zone.transform, false);
+                SceneHost.BuildWhenReached(holder);
+            }
+            SceneHost.BuildWhenReached(zone);
+            zone.SetActive(false);
+            return zone;
+        }
 
         /// <summary>The holders in every zone that the code finds by name or by tag.</summary>
         static readonly (string, string)[] ZoneHolders =

@@ -342,17 +342,7 @@ namespace Host
         }
 
         /// <summary>A walk-in trigger to another zone and spot.</summary>
-        static void Warp(Transform parent, string name, Vector3 at, int zone, int spot)
-        {
-            var warp = new GameObject(name);
-            warp.transform.SetParent(parent, false);
-            warp.transform.position = at;
-            var box = warp.AddComponent<BoxCollider>();
-            box.isTrigger = true;
-            box.size = new Vector3(3, 4, 1);
-            var to = warp.AddComponent<WarpWithinZone>();
-            to.toZone = zone;
-            to.playerPositionVariation = spot;
-        }
+        static void Warp(Transform parent, string name, Vector3 at, int zone, int spot) =>
+            Exit(parent, name, at, zone, spot, new Vector3(3, 4, 1));
     }
 }

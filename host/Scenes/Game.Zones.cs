@@ -33,14 +33,18 @@ namespace Host
         }
 
         /// <summary>A zone's exit: a trigger box on the path, its near edge three steps from the arrival spot, with the game's WarpWithinZone.</summary>
-        static GameObject Exit(Inventory inv, int zone, string name, Vector3 at, int toZone, int variation)
+        static GameObject Exit(Inventory inv, int zone, string name, Vector3 at, int toZone, int variation) =>
+            Exit(inv.ZoneReferences[zone].transform, name, at, toZone, variation, new Vector3(6f, 20f, 6f));
+
+        /// <summary>A WarpWithinZone trigger box at a spot, sending the player to the zone and spot on the other side.</summary>
+        static GameObject Exit(Transform parent, string name, Vector3 at, int toZone, int variation, Vector3 size)
         {
             var exit = new GameObject(name);
-            exit.transform.SetParent(inv.ZoneReferences[zone].transform, false);
+            exit.transform.SetParent(parent, false);
             exit.transform.position = at;
             var box = exit.AddComponent<BoxCollider>();
             box.isTrigger = true;
-            box.size = new Vector3(6f, 20f, 6f);
+            box.size = size;
             var warp = exit.AddComponent<WarpWithinZone>();
             warp.toZone = toZone;
             warp.playerPositionVariation = variation;

@@ -85,6 +85,17 @@ namespace Tests
             Assert.False(GameSettingsExtention.isRumbleEnable);
         }
 
+        [Fact]
+        public void DraggingTheMusicVolumeHandleSetsTheVolumeAndSavesIt()
+        {
+            const string Music = "Title Canvas/Settings Menu/Music Audio/Volume/";
+            var run = Run.Script(Lines(new[] { "wait 8" }, Click(Menu + "Settings"), new[] { "wait 1",
+                "mouse " + Music + "Handle Slide Area/Handle", "press Mouse0", "frames 1", "mouse 975 540", "frames 1", "mouse 990 540", "frames 1",
+                "release Mouse0", "frames 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" }));
+            Assert.Equal(0.8f, Object.FindObjectOfType<AudioScript>().musicVolume, 3);
+            Assert.Contains("\"musicSound\":0.8", File.ReadAllText(Path.Combine(run.DataFolder, "settingsData.txt")));
+        }
+
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
         static string Play(string folder, params string[] lines)
         {

@@ -18,6 +18,18 @@ namespace Host
             LoadingMenu(inv);
             Translations(inv);
             VideoSettings(inv);
+            VolumeHandles(inv);
+        }
+
+        /// <summary>Each volume slider's handle in its slide area, where the pointer takes hold of it.</summary>
+        static void VolumeHandles(Inventory inv)
+        {
+            foreach (var slider in inv.EscapeSettingsMenuReference.GetComponentsInChildren<Slider>(true).Where(s => s.name == "Volume"))
+            {
+                var area = UI("Handle Slide Area", slider.transform).transform;
+                slider.handleRect = (RectTransform)UI("Handle", area, typeof(Image)).transform;
+                slider.handleRect.sizeDelta = new Vector2(20, 20);
+            }
         }
 
         /// <summary>The settings menu's video part: the controls that the settings keeper GameSettingsExtention listens to.</summary>

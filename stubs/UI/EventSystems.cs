@@ -202,7 +202,9 @@ namespace UnityEngine.StandIn
     /// <summary>The pointer's side of the EventSystem: the start calls these when the mouse moves or clicks.</summary>
     public static partial class Pointer
     {
-        static GameObject entered, pressed;
+        static GameObject entered, pressed, dragged;
+        static bool dragging;
+        static Vector2 pressedAt;
         static PointerEventData Data(int button) => new PointerEventData(EventSystem.current)
         {
             position = InputState.Current.mousePosition,
@@ -214,6 +216,19 @@ namespace UnityEngine.StandIn
 
         public static void Moved()
         {
+            // While a button is held on a draggable object, moving past the drag threshold begins the drag; each move drags it.
+            if (dragged != null)
+            {
+                var drag = Data(0);
+                drag.pressPosition = pressedAt;
+                drag.pointerDrag = dragged;
+                if (!dragging && (drag.position - pressedAt).magnitude >= (EventSystem.current?.pixelDragThreshold ?? 10))
+                {
+                    dragging = true;
+                    ExecuteEvents.Execute(dragged, drag, ExecuteEvents.beginDragHandler);
+                }
+                if (dragging) ExecuteEvents.Execute(dragged, drag, ExecuteEvents.dragHandler);
+            }
             var target = EventSystem.HitUI();
             if (target == entered) return;
             var data = Data(0);
@@ -230,6 +245,9 @@ namespace UnityEngine.StandIn
             var data = Data(button);
             pressed = ExecuteEvents.ExecuteHierarchy(target, data, ExecuteEvents.pointerDownHandler) ?? ExecuteEvents.GetEventHandler<IPointerClickHandler>(target);
             if (pressed == null && EventSystem.current != null && target == null) EventSystem.current.SetSelectedGameObject(null);
+            dragged = button == 0 ? ExecuteEvents.GetEventHandler<IDragHandler>(target) : null;
+            dragging = false;
+            pressedAt = data.position;
         }
 
         public static void Up(int button)
@@ -241,8 +259,11 @@ namespace UnityEngine.StandIn
             var clickHandler = ExecuteEvents.GetEventHandler<IPointerClickHandler>(target);
             if (pressed != null && clickHandler == pressed) { data.clickCount = 1; ExecuteEvents.Execute(clickHandler, data, ExecuteEvents.pointerClickHandler); }
             pressed = null;
+            if (dragging) { data.pointerDrag = dragged; ExecuteEvents.Execute(dragged, data, ExecuteEvents.endDragHandler); }
+            dragged = null;
+            dragging = false;
         }
 
-        public static void Reset() { entered = pressed = null; EventSystem.PointerTarget = null; }
+        public static void Reset() { entered = pressed = dragged = null; dragging = false; EventSystem.PointerTarget = null; }
     }
 }

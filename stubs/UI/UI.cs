@@ -301,9 +301,41 @@ namespace UnityEngine.UI
             if (m_WholeNumbers) v = Mathf.Round(v);
             if (m_Value == v) return;
             m_Value = v;
+            UpdateVisuals();
             if (notify) onValueChanged.Invoke(v);
         }
-        public virtual void OnDrag(PointerEventData e) { }
+        bool Horizontal => direction == Direction.LeftToRight || direction == Direction.RightToLeft;
+        bool Reversed => direction == Direction.RightToLeft || direction == Direction.TopToBottom;
+        /// <summary>The rect the pointer is measured in: the handle's slide area, else the fill's area.</summary>
+        RectTransform ClickRect => (handleRect != null ? handleRect.parent : fillRect != null ? fillRect.parent : null) as RectTransform;
+        Vector2 offset;
+        /// <summary>The handle stands along its slide area at the value.</summary>
+        void UpdateVisuals()
+        {
+            if (handleRect == null || !(handleRect.parent is RectTransform area)) return;
+            var n = Reversed ? 1 - normalizedValue : normalizedValue;
+            var p = handleRect.localPosition;
+            if (Horizontal) p.x = Mathf.Lerp(area.rect.xMin, area.rect.xMax, n); else p.y = Mathf.Lerp(area.rect.yMin, area.rect.yMax, n);
+            handleRect.localPosition = p;
+        }
+        /// <summary>Pressed on the handle, the value keeps the pointer's offset from it; pressed elsewhere in the area, it jumps there.</summary>
+        public override void OnPointerDown(PointerEventData e)
+        {
+            if (!IsInteractable() || e.button != PointerEventData.InputButton.Left) return;
+            base.OnPointerDown(e);
+            offset = Vector2.zero;
+            if (handleRect != null && handleRect.Contains(e.position)) offset = e.position - (Vector2)handleRect.position;
+            else UpdateDrag(e);
+        }
+        public virtual void OnDrag(PointerEventData e) { if (IsInteractable() && e.button == PointerEventData.InputButton.Left) UpdateDrag(e); }
+        void UpdateDrag(PointerEventData e)
+        {
+            var area = ClickRect;
+            if (area == null) return;
+            var local = area.InverseTransformPoint(e.position - offset);
+            var n = Horizontal ? Mathf.InverseLerp(area.rect.xMin, area.rect.xMax, local.x) : Mathf.InverseLerp(area.rect.yMin, area.rect.yMax, local.y);
+            normalizedValue = Reversed ? 1 - n : n;
+        }
     }
 }
 

@@ -125,9 +125,9 @@ public partial class Inventory : MonoBehaviour
 
     public bool completed_Cutscene_FrozenInIce1;
     bool In_Cutscene_FrozenInIce1;
-    List<string> ListOf_rngNPCName_FrozenInIce1 = new List<string>();
-    List<string> ListOf_rngNPCName_FrozenInIce1_F = new List<string>();
-    List<string> FrozenInIce1_SilentPopup = new List<string>();
+    List<string> ListOf_rngNPCName_FrozenInIce1 = new List<string> { "Naomi", "Pickle", "Mr. Mochi" };
+    List<string> ListOf_rngNPCName_FrozenInIce1_F = new List<string> { "Naomi", "Pickle", "Mr. Mochi" };
+    List<string> FrozenInIce1_SilentPopup = new List<string> { "...", "......" };
     public string rngNPCName_FrozenInIce1;
     public string rngNPCName2_FrozenInIce1;
     public GameObject IntroIceBlockRef;

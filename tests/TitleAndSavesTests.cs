@@ -50,6 +50,18 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(refused.DataFolder, "*.json"));
         }
 
+        [Fact]
+        public void WithTheIntroOnATownspersonWalksUpToThePlayerFrozenInIceAndSpeaks()
+        {
+            var run = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"), new[] { "wait 4", "screen" }));
+            var name = Inv.rngNPCName_FrozenInIce1;
+            Assert.Contains(name, new[] { "Naomi", "Pickle", "Mr. Mochi" });
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: " + name, run.Output);
+            var spot = Inv.ReturnNPCStatsOfSpecificNPC(name).transform.position;
+            Assert.InRange(new Vector2(spot.x - 245.1f, spot.z - 33.2f).magnitude, 0f, 0.3f);
+            Assert.True(Inv.currentlyDoingIntro);
+        }
+
         static string[] ChooseLanguage(string language) => Lines(Click(Menu + "Settings"), new[] { "wait 1" },
             Click("Title Canvas/Settings Menu/Language"), new[] { "wait 1" }, Click("Title Canvas/Choose Language/Languages/" + language + "/Button"),
             new[] { "wait 1" }, Click("Title Canvas/Choose Language/Back"), new[] { "wait 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" });

@@ -50,6 +50,18 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(refused.DataFolder, "*.json"));
         }
 
+        [Fact]
+        public void WithTheIntroOnATownspersonWalksUpToThePlayerFrozenInIceAndSpeaks()
+        {
+            var run = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"), new[] { "wait 4", "screen" }));
+            var name = Inv.rngNPCName_FrozenInIce1;
+            Assert.Contains(name, new[] { "Naomi", "Pickle", "Mr. Mochi" });
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: " + name, run.Output);
+            var spot = Inv.ReturnNPCStatsOfSpecificNPC(name).transform.position;
+            Assert.InRange(new Vector2(spot.x - 245.1f, spot.z - 33.2f).magnitude, 0f, 0.3f);
+            Assert.True(Inv.currentlyDoingIntro);
+        }
+
         static string[] ChooseLanguage(string language) => Lines(Click(Menu + "Settings"), new[] { "wait 1" },
             Click("Title Canvas/Settings Menu/Language"), new[] { "wait 1" }, Click("Title Canvas/Choose Language/Languages/" + language + "/Button"),
             new[] { "wait 1" }, Click("Title Canvas/Choose Language/Back"), new[] { "wait 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" });
@@ -83,6 +95,17 @@ namespace Tests
             Assert.Contains(Video + "Shadows/Label: High", output);
             Assert.Equal(ShadowResolution.High, QualitySettings.shadowResolution);
             Assert.False(GameSettingsExtention.isRumbleEnable);
+        }
+
+        [Fact]
+        public void DraggingTheMusicVolumeHandleSetsTheVolumeAndSavesIt()
+        {
+            const string Music = "Title Canvas/Settings Menu/Music Audio/Volume/";
+            var run = Run.Script(Lines(new[] { "wait 8" }, Click(Menu + "Settings"), new[] { "wait 1",
+                "mouse " + Music + "Handle Slide Area/Handle", "press Mouse0", "frames 1", "mouse 975 540", "frames 1", "mouse 990 540", "frames 1",
+                "release Mouse0", "frames 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" }));
+            Assert.Equal(0.8f, Object.FindObjectOfType<AudioScript>().musicVolume, 3);
+            Assert.Contains("\"musicSound\":0.8", File.ReadAllText(Path.Combine(run.DataFolder, "settingsData.txt")));
         }
 
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>

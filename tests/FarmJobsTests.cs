@@ -76,6 +76,29 @@ namespace Tests
             Assert.DoesNotContain("Exception", output);
         }
 
+        static string[] Cheat(string command) => new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type " + command, "tap Return", "wait 1" };
+        static string[] Walk(string key, double seconds) => new[] { "press " + key, "wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture), "release " + key, "wait 0.3" };
+        static readonly string[] Sleep = { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
+            "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6", "screen" };
+
+        /// <summary>Day 1: logs, stones and potatoes from the cheat console, a night's sleep; day 2: out of the home, the bin repaired, the potatoes put in, another night.</summary>
+        [Fact]
+        public void ABinRepairedAndFilledIsPaidOvernight()
+        {
+            var run = Play(QuietNewGame, Cheat("item log 10").Concat(Cheat("item stone 10")).Concat(Cheat("item potato 5")).Concat(Sleep).Concat(Walk("S", 1)).Append("wait 3")
+                .Concat(Walk("D", 0.5))
+                .Concat(new[] { "tap Alpha2", "mouse Zones/Farm Zone/Shipping Bin/Broken Shipping Bin/Sprite", "wait 0.2", "click", "wait 0.5", "tap Alpha3", "wait 0.2", "click", "wait 1" })
+                .Concat(Walk("D", 0.3)).Concat(new[] { "mouse Inventory Canvas/Open Shipping Bin", "click", "frames 2", "mouse 840 60", "click", "mouse 30 940", "click", "frames 2", "screen", "wait 1", "tap Escape", "wait 0.5" })
+                .Concat(Walk("A", 0.8)).Concat(Sleep).ToArray());
+            // The first night the broken bin sells nothing; repaired, it takes the potatoes, shows their worth and is paid the next night.
+            Assert.InRange(run.Output.IndexOf("Shipping Bin isn't repaired."), 0, run.Output.IndexOf("You Repaired the Shipping Bin."));
+            Assert.Contains("Shipping Bin Inventory/Total Value: 5", run.Output);
+            Assert.Contains("Your Shipment was Sold for $5, while you were Asleep.", run.Output);
+            Assert.Equal(505, Inv.playerStatsReference.money);
+            Assert.Equal(0, Inv.ShippingBin_InventorySlotsRef.GetComponentsInChildren<ItemData>().Length);
+            Assert.Equal(3, Inv.timeDay);
+        }
+
         [Fact]
         public void LandForSaleShowsItsPriceIsRefusedWithoutTheGoldAndBoughtWithIt()
         {

@@ -90,6 +90,7 @@ namespace Host
             Splash(canvas.transform);
             var title = UI("Title Screen", canvas.transform);
             inv.titleScreenObjects = title;
+            inv.refTo_TitleScreen = title;
             var menu = UI("Starting Menu", title.transform);
             inv.referenceToStartingMenuScreen = menu;
             foreach (var name in new[] { "Continue Game", "Character Selection Screen", "Settings", "Quit Game" })

@@ -20,7 +20,7 @@ public partial class Inventory : MonoBehaviour
     private List<string> Collectionist_ListOf_FishWithWeight_Medium = new List<string> { "Shark", "Anglerfish", "Octopus", "Shrimp", "Eel", "Crab", "Lobster", "Sponge", "Squid", "Hammerhead" };
     private List<string> Collectionist_ListOf_FishWithWeight_Large = new List<string> { "Puffer", "Sawfish", "Turtle", "Seahorse" };
 
-    private List<string> ListOf_StonesForCrafting = new List<string> { "Rock", "Lava Rock", "Copper Ore", "Iron Ore", "Quartz", "Silver Ore", "Gold Ore", "Diamond" };
+    private List<string> ListOf_StonesForCrafting = new List<string> { "Stone", "Lava Rock", "Copper Ore", "Iron Ore", "Quartz", "Silver Ore", "Gold Ore", "Diamond" };
 
     // ITEMS FOR CRAFTING
     private List<string> ListOf_Burnable_SmallVegetables = new List<string> { "Lousy Peanuts", "Delicious Peanuts", "Lousy Green Beans", "Delicious Green Beans" };

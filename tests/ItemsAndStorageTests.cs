@@ -42,7 +42,7 @@ namespace Tests
 
         static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
 
-        /// <summary>The crafting menu's steps, which no scene object reaches yet: lines with C# steps between them.</summary>
+        /// <summary>Lines with a look at the game's state between them.</summary>
         static (Inventory inv, string output) PlayWithSteps(params object[] steps)
         {
             var start = steps.Length > 0 && steps[0] as string == QuietNewGame[0] ? new object[0] : new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
@@ -64,8 +64,6 @@ namespace Tests
                 return queue.Count > 0 ? (string)queue.Dequeue() : null;
             }
         }
-
-        static Action Pickup(string item, int amount) => () => Inv.AddItemToInventory(item, amount, "", 0, 0, 0, 0, 0, "", 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 0, 0, 0, 0, false, true, 0, false, 1);
 
         static string[] Items(GameObject slots) => Enumerable.Range(0, slots.transform.childCount)
             .Select(i => slots.transform.GetChild(i).GetComponentInChildren<ItemData>())
@@ -128,19 +126,33 @@ namespace Tests
             Assert.False(inv.itemIsPickedUp);
         }
 
+        /// <summary>
+        /// From the spawn (world generation seeded), twenty pickaxe hits on the rocks south of it: the small rock beside the
+        /// player, then from 1.2 steps north of each (where it shows at 953 384) the large rock, a medium and a small one.
+        /// </summary>
+        static readonly string[] MineToLevelOne = new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6" }
+            .Concat(Walk("S", 2.2)).Concat(Hits(12)).Concat(Walk("A", 1.083)).Concat(Walk("W", 0.51)).Concat(Hits(8)).Concat(Walk("D", 0.5)).Concat(Hits(6)).ToArray();
+        static IEnumerable<string> Hits(int n) => Enumerable.Repeat(new[] { "mouse 953 384", "click", "wait 0.6" }, n).SelectMany(l => l);
+        const string Crafting = "Inventory Canvas/Crafting Menu/";
+        static readonly string[] CraftFurnace = { "mouse Zones/Farm Zone/Crafting Station/Sprite", "wait 0.2", "click", "wait 0.5",
+            "mouse " + Crafting + "Mining Tab", "click", "mouse " + Crafting + "Mining Recipes/Furnace Blueprint", "click", "wait 0.2",
+            "mouse " + Crafting + "Selected Recipe/Craft", "click", "wait 2", "screen", "mouse " + Crafting + "Close", "click", "wait 0.5" };
+
+        static int Count(Inventory inv, string item) => new[] { inv.referenceTo_InventorySlots, inv.StorageBin_InventorySlotsRef, inv.Fridge_InventorySlotsRef }
+            .SelectMany(s => s.GetComponentsInChildren<ItemData>()).Where(d => d.itemName == item).Sum(d => d.stackAmt);
+
         [Fact]
-        public void CraftingCountsMaterialsInTheStorageShedButRefusesWithoutEnough()
+        public void MiningUnlocksTheFurnaceWhichTheCraftingStationMakesFromStoneAndCoalAndRefusesWithoutEnough()
         {
-            var (inv, _) = PlayWithSteps(Pickup("Wild Root Seeds", 2),
-                (Action)(() => { Inv.AddingItemToInventoryVariation = 3; Inv.AddItemToInventory("Wild Root Seeds", 1); }),
-                (Action)(() => Inv.RootedSeeds_CraftingMenu_Reference.GetComponent<CraftingOnHover>().SetAsDefaultSprite()),
-                (Action)(() => Inv.openCloseCraftingMenu(false)),
-                "mouse Inventory Canvas/Crafting Menu/Tilling Tab", "click",
-                "mouse Inventory Canvas/Crafting Menu/Tilling Recipes/Rooted Seeds", "click",
-                "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2",
-                "mouse Inventory Canvas/Crafting Menu/Selected Recipe/Craft", "click", "wait 2");
-            Assert.Equal(new[] { "Pickaxe x1", "Rooted Seeds x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
-            Assert.DoesNotContain(Items(inv.StorageBin_InventorySlotsRef), s => s.StartsWith("Wild Root Seeds"));
+            UnityEngine.Random.InitState(2);
+            var (inv, output) = Play(MineToLevelOne, Walk("W", 0.6), Item("stone 14"), Item("coal 3"), CraftFurnace, Item("stone 1"), CraftFurnace);
+            Assert.Equal(1, inv.miningSkillLevel);
+            // The first craft, one stone short, is refused (the selected recipe shows 14/15); the second takes 15 stones and 3 coal.
+            Assert.Contains("Material 1 Count: Stone 14/15", output);
+            Assert.Equal((0, 2), (Count(inv, "Stone"), Count(inv, "Coal")));
+            // One blueprint the level brings, one crafted.
+            Assert.Equal(2, Items(inv.referenceTo_InventorySlots).Count(s => s == "Furnace Blueprint x1"));
+            Assert.True(inv.Furnace_CraftingMenu_Unlocked);
         }
     }
 }

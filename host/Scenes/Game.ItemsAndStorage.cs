@@ -74,6 +74,13 @@ namespace Host
             Fill(inv.Collectionist_ListOf_MiscGather, "Plant Fibre", "Log", "Lumber", "Hardwood Log", "Hardwood Lumber");
             Fill(inv.Collectionist_ListOf_Mining, "Stone", "Coal", "Sandstone", "Pumice", "Quartz", "Garnet", "Opal", "Emerald", "Diamond");
             Fill(inv.Collectionist_ListOf_RefinedMining, "Copper Ingot", "Iron Ingot", "Gold Ingot", "Platinum Ingot", "Mythril Ingot", "Blocks");
+            // The blueprints that the crafting menu's machine recipes make and the skill rules unlock, as the game lists them.
+            Fill(inv.Collectionist_ListOf_Blueprints, "Furnace Blueprint", "Tumbler Blueprint", "Storm Spike Blueprint", "Crystallizer Blueprint", "Saw Blueprint",
+                "Mushroom Bag Blueprint", "Aging Barrel Blueprint", "Bee Colony Blueprint", "Honey Centrifuge Blueprint", "Worm Composter Blueprint", "Sprinkler Blueprint",
+                "Mythril Sprinkler Blueprint", "Rainbow Sprinkler Blueprint", "Compost Bin Blueprint", "Seed Extractor Blueprint", "Sewing Wheel Blueprint", "Compactor Blueprint",
+                "Fish Trap Blueprint", "Mayonizer Blueprint", "Butter Churn Blueprint", "Dairy Densifier Blueprint", "Yogurt Maker Blueprint", "Icecream Maker Blueprint",
+                "Underground Ladder Blueprint", "Male Scarecrow Blueprint", "Female Scarecrow Blueprint", "Spooky Scarecrow Blueprint", "Gourmet Processor Blueprint",
+                "Melon Scarecrow Blueprint", "Vintage Male Scarecrow Blueprint", "Vintage Female Scarecrow Blueprint");
             // What a new game puts in the fridge and the storage shed.
             Fill(inv.Collectionist_ListOf_MiscFood, "Soda", "Slime Soda");
             Fill(inv.Collectionist_ListOf_AnimalRelated, "Dog Food", "Pet Treat");
@@ -99,8 +106,8 @@ namespace Host
         /// <summary>
         /// The crafting menu: its three recipe pages (mining, scythe, tilling; the tilling page holds the seed
         /// recipes) and their tab buttons, the scroller, the selected recipe's panel (its picture, three materials with their counts, and
-        /// the craft button as child 7) and the materials' information box. The Inventory object's first child is
-        /// the one the material count reads.
+        /// the craft button as child 7), its close button and the materials' information box. The Inventory object's first child is
+        /// the one the material count reads. The crafting station that opens it.
         /// </summary>
         static void Crafting(Inventory inv, Transform canvas)
         {
@@ -141,10 +148,16 @@ namespace Host
             craft.isCraftingButton = true;
             craft.isCraftingSelectionButton = false;
 
+            // The menu's close button at its top right (it takes a press within 24 pixels of its place).
+            UI("Close", menu.transform, typeof(Image)).AddComponent<CloseCraftingMenuButton>().transform.localPosition = new Vector3(440, 440, 0);
+
             var info = UI("Crafting Information", canvas);
             inv.craftingInformationTextReference = info;
             for (int i = 0; i < 5; i++) UI("Line " + i, info.transform, typeof(TextMeshPro));
             menu.SetActive(false);
+
+            // The crafting station on the farm, south-west of the spawn: its click opens the crafting menu.
+            Repairable("Crafting Station", inv.ZoneReferences[0].transform, new Vector3(74.5f, 10.75f, 30f), RepairThis.Types.Default);
         }
 
         static GameObject Recipe(GameObject page, string item)

@@ -68,8 +68,43 @@ namespace Tests
             Assert.All(Object.FindObjectsOfType<CreatureStats>(true).Where(c => c.canBuy), c => Assert.False(c.playerOwnsPet));
         }
 
+        /// <summary>Into the house, to bed, and asleep to the next morning (day 2, 6:00); out of the house's south door.</summary>
+        static readonly string[] SleepToDayTwo =
+        {
+            "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
+            "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6", "press S", "wait 2", "release S", "wait 1",
+        };
+
+        /// <summary>Out of the Veggie Barn, south through the other farm and the Junction, east onto the farm.</summary>
+        static readonly string[] BackToTheFarm = { "press S", "wait 2", "release S", "wait 1", "press S", "wait 2", "release S", "wait 1", "press S", "wait 29.85", "release S", "press A", "wait 17", "release A", "wait 3" };
+
         [Fact]
-        public void PetsFollowEatSkillUpAgeAndBreed()
+        public void OnDayTwoAChickenBoughtAtTheVeggieBarnFollowsThePlayerHomeAndStaysOnTheFarm()
+        {
+            const string Shop = "mouse Zones/Shop Zone/Creatures In Scene/";
+            var run = Run.Script(NewGameLines.Concat(SleepToDayTwo).Concat(ToTheAnimalStore).Concat(new[] {
+                "wait 2", Shop + "Chicken/Sprite", "wait 0.5", "click", "wait 1", "screen", "wait 1", Shop + "Cow/Sprite", "wait 0.5", "click", "wait 1",
+                Shop + "Chicken/Sprite", "click", "wait 1", "screen" }).Concat(BackToTheFarm).Concat(new[] { "mouse Following Pets/Chicken/Sprite", "click right", "wait 1" }).ToArray());
+            inv = Object.FindObjectOfType<Inventory>();
+            Assert.Contains("Bought Chicken for $500", run.Output);
+            Assert.Contains("Chicken is now following.", run.Output);
+            // The chicken took the gold; with none left, the cow stays in the store.
+            Assert.Equal(0, inv.playerStatsReference.money);
+            var animals = Object.FindObjectsOfType<CreatureStats>(true);
+            var cow = animals.Single(c => c.name == "Cow");
+            Assert.True(cow.canBuy);
+            Assert.False(cow.playerOwnsPet);
+            // Followed the player out to the farm, where the right click left it.
+            var chicken = animals.Single(c => c.name == "Chicken");
+            Assert.Equal(0, inv.currentZoneNumber);
+            Assert.True(chicken.playerOwnsPet);
+            Assert.False(chicken.followingPlayer);
+            Assert.Equal("Farm Zone", chicken.transform.parent.parent.name);
+            Assert.True(Vector3.Distance(chicken.transform.position, inv.playerReference.transform.position) < 3f);
+        }
+
+        [Fact]
+        public void PetsEatSkillUpAgeAndBreed()
         {
             NewGame();
             var cow = Spawned<CreatureStats>(() => inv.SpawnPetDebugAtPos("Cow", 8, 0, 0));
@@ -78,16 +113,10 @@ namespace Tests
             Assert.Equal("Female", cow.gender);
             Assert.NotNull(cow.GetComponentInChildren<creatureAnimation>().sprites[48]);
 
-            // follows, walking after the player
-            cow.followPlayer();
-            game.Frames(300);
-            Assert.Same(inv.petsReference.transform, cow.transform.parent);
-            Assert.True(Vector3.Distance(cow.transform.position, inv.playerReference.transform.position) < 3f);
-
             // fed: hunger up by one (capped), happier the first time a day, one food used, player EXP
             cow.hunger = 1;
             var carrots = Food("Carrot", 3);
-            inv.FeedPet(inv.petsReference.transform.GetChild(0).GetChild(0).gameObject, carrots);
+            inv.FeedPet(cow.transform.GetChild(0).gameObject, carrots);
             Assert.Equal(2, cow.hunger);
             Assert.Equal(1, cow.fedToday);
             Assert.Equal(78, cow.happiness);

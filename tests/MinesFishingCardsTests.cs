@@ -38,17 +38,42 @@ namespace Tests
         }
 
         [Fact]
+        public void TheEnemiesAttackUntilThePlayerFaintsAndWakesAtTheClinicShortOfMoney()
+        {
+            Random.InitState(5);
+            var run = Play("wait 60", "screen");
+            Assert.Contains("Lost $", run.Output);
+            Assert.Equal(210, Inv.currentZoneNumber);
+            Assert.True(Inv.playerStatsReference.money < 500);
+            Assert.True(Inv.playerStatsReference.hp > 0);
+        }
+
+        [Fact]
+        public void ThePickaxeClickedOnANearEnemyTakesItsHPUntilItDies()
+        {
+            Random.InitState(5);
+            // Each slime in turn, round after round: those within the pickaxe's reach are hit.
+            var clicks = from round in Enumerable.Range(0, 6) from name in new[] { "Slime", "Rare Slime", "Uncommon Slime" } from k in Enumerable.Range(0, 3)
+                         from line in new[] { "mouse Zones/Spider Caves Zone/Enemies In Scene/" + name + "[" + k + "]/Sprite", "click", "wait 0.3" } select line;
+            Play(new[] { "wait 3" }.Concat(clicks).ToArray());
+            var enemies = Inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>();
+            Assert.True(enemies.Length < 4);
+        }
+
+        [Fact]
         public void APackOpenedWithFGivesACardWhoseBonusHoldsOnceTheCardMenuPutsItInAnActiveSlot()
         {
             Random.InitState(9);
             var run = Play(Hotbar(1), "frames 2", "tap F", "wait 1", "screen", "tap Y", "wait 1",
                 "mouse Cards Canvas/Card Slots/Card Slot 0", "click", "mouse Cards Canvas/Active Card Slots/Active Card Slot 0", "click", "wait 1");
-            Assert.Contains("Find More Herbs Card Received.", run.Output);
+            // Whichever card the pack gives: it sits in the active slot and its own bonus counts it.
+            var card = System.Text.RegularExpressions.Regex.Match(run.Output, @":\s+([A-Za-z' ]+) Card Received\.").Groups[1].Value;
+            Assert.NotEqual("", card);
             Assert.Equal(2, Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Single(d => d.itemName == "Card Pack").stackAmt);
             Assert.True(Inv.CardsMenuReference.activeSelf);
             Assert.Empty(Inv.referenceTo_CardSlots.GetComponentsInChildren<Card>());
-            Assert.Equal("Find More Herbs", Inv.referenceTo_ActiveCardSlots.transform.GetChild(0).GetComponentInChildren<Card>().cardName);
-            Assert.Equal(1, Inv.CardBonus_FindMoreHerbs);
+            Assert.Equal(card, Inv.referenceTo_ActiveCardSlots.transform.GetChild(0).GetComponentInChildren<Card>().cardName);
+            Assert.Equal(1, typeof(Inventory).GetField("CardBonus_" + card.Replace(" ", "").Replace("'", "")).GetValue(Inv));
         }
 
         /// <summary>

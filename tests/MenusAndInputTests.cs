@@ -201,6 +201,31 @@ namespace Tests
             Assert.Contains(": Displaying Story Quests", screens[3]);
         }
 
+        static string[] Hit(string rock, int times) => Enumerable.Repeat(new[] { "mouse Zones/Farm Zone/" + rock, "click", "wait 0.6" }, times).SelectMany(l => l).ToArray();
+        static string[] Walk(string key, double seconds) => new[] { "press " + key, "wait " + seconds, "release " + key, "wait 0.5" };
+
+        [Fact]
+        public void TwelveStonesBrokenFromTheFarmsRocksFinishTheTutorialQuestsStepAndShowTheNext()
+        {
+            // World generation's rocks and their drops are random: a fixed seed places them. The Pickaxe breaks the rock
+            // beside the player, then the farm's Sienna rocks north and west of the house; walking over the drops picks them up.
+            Random.InitState(2);
+            const string Rocks = "SceneData/";
+            var run = OnTheFarm(new string[0], Hit("Small Rock/Rock", 4).Concat(Walk("W", 1)).Concat(Hit(Rocks + "Very Small Sienna Rock 2[4]/Sprite", 3))
+                .Concat(Walk("W", 0.4)).Concat(Walk("D", 0.25)).Concat(Hit(Rocks + "Very Small Sienna Rock 3[6]/Sprite", 3)).Concat(Walk("W", 0.2))
+                .Concat(Walk("A", 1.84)).Concat(Hit(Rocks + "Very Small Sienna Rock 3[8]/Sprite", 3)).Concat(Walk("S", 0.15))
+                .Concat(Walk("A", 1.33)).Concat(Hit(Rocks + "Small Sienna Rock 7[11]/Sprite", 6)).Concat(Walk("S", 0.15))
+                .Concat(Walk("D", 0.33)).Concat(Hit(Rocks + "Small Sienna Rock 6[3]/Sprite", 6)).Concat(Walk("S", 0.4)).Append("wait 2").Append("screen").ToArray());
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.True(inv.ReturnNumberOfItemInInventory("Stone") >= 12);
+            Assert.Equal(1, inv.ReturnNumberOfItemInInventory("Furnace Blueprint"));
+            var screen = run.Output.Split("scene: Game").Last();
+            const string Quest = "Title Canvas/Quest Display/Story Quests/Rows/Quest 1/";
+            Assert.Contains(Quest + "Name: Produce Tutorial", screen);
+            Assert.Contains(Quest + "Step: Place Furnace Blueprint from Inventory: 0/1", screen);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
         [Fact]
         public void TheCalendarJournalAndMapOpenByTheirKeysOnTheFarm()
         {

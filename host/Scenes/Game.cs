@@ -60,6 +60,7 @@ namespace Host
             MinesFishingCards(inv);
             TitleAndSaves(inv);
             FarmJobs(inv);
+            FarmTools(inv);
             Shops(inv);
             // Last: what the world's input reaches and no area above has built.
             WorldInputRest(inv);
@@ -79,6 +80,7 @@ namespace Host
         static partial void MenusAndInput(Inventory inv);
         static partial void TitleAndSaves(Inventory inv);
         static partial void FarmJobs(Inventory inv);
+        static partial void FarmTools(Inventory inv);
         static partial void Shops(Inventory inv);
         static partial void WorldInput(Inventory inv);
         static partial void WorldInputRest(Inventory inv);

@@ -1,0 +1,42 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class FarmToolsTests
+    {
+        const string Settings = "Title Canvas/Settings Menu/";
+        const string Creation = "Title Canvas/Character Creation/";
+        // The cheat console answers only with dialog and ambient sound off (its own gate), set from the title's settings.
+        static readonly string[] QuietNewGame =
+        {
+            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+            "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
+            "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
+            "mouse " + Creation + "New Game", "click", "wait 6",
+        };
+        static string[] Cheat(string command) => new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type " + command, "tap Return", "wait 1" };
+        static Inventory Inv => Object.FindObjectOfType<Inventory>();
+        const string Log = "mouse Zones/Farm Zone/Small Log/Sprite";
+
+        /// <summary>The starting Pickaxe does nothing to a log (the game acts with it on rocks only); an Axe from the cheat console chops the log into logs.</summary>
+        [Fact]
+        public void ThePickaxeLeavesALogAndTheAxeChopsItIntoLogs()
+        {
+            Random.InitState(2);
+            var pick = Run.Script(QuietNewGame.Concat(Enumerable.Repeat(new[] { Log, "wait 0.2", "click", "wait 0.6" }, 3).SelectMany(l => l)).ToArray());
+            Assert.Equal(5, GameObject.Find("Zones/Farm Zone/Small Log/Sprite").GetComponent<InteractableStump>().hp);
+            Assert.Equal("Pickaxe", Inv.hotbarItemName);
+            Random.InitState(2);
+            var chop = Enumerable.Repeat(new[] { "click", "wait 0.6" }, 8).SelectMany(l => l);
+            var run = Run.Script(QuietNewGame.Concat(new[] { Log, "wait 0.2", "click", "wait 1" }).Concat(Cheat("item axe 1"))
+                .Concat(new[] { "screen", "tap Alpha2", Log, "wait 0.2" }).Concat(chop).Append("wait 1").ToArray());
+            Assert.Null(GameObject.Find("Zones/Farm Zone/Small Log"));
+            var dropped = Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Select(p => p.GetComponent<ItemData>().itemName).ToList();
+            Assert.Contains("Log", dropped);
+            Assert.DoesNotContain("Exception", pick.Output + run.Output);
+        }
+    }
+}

@@ -38,5 +38,19 @@ namespace Tests
             Assert.Contains("Log", dropped);
             Assert.DoesNotContain("Exception", pick.Output + run.Output);
         }
+
+        /// <summary>Bombs from the cheat console, placed by click beside the Giant Log west of the spawn: each blast takes up to 99 of its 350 HP.</summary>
+        [Fact]
+        public void BombsPlacedBesideTheGiantLogBreakItIntoHardwood()
+        {
+            Random.InitState(2);
+            var place = Enumerable.Repeat(new[] { "mouse Zones/Farm Zone/Giant Log On Farm Holder/Giant Log On Farm(Clone)/Sprite", "wait 0.2", "click", "wait 3" }, 4).SelectMany(l => l);
+            var run = Run.Script(QuietNewGame.Concat(Cheat("item bomb 5")).Concat(new[] { "tap Alpha2", "press A", "wait 1.6", "release A", "wait 0.3" }).Concat(place).Append("wait 2").ToArray());
+            Assert.True(Inv.GiantLogOnFarm_HasBeenDestroyed);
+            Assert.Equal(0, Inv.HoldsTheGiantLogOnFarmRef.transform.childCount);
+            Assert.Contains("Hardwood Log", Inv.referenceToSceneData.GetComponentsInChildren<ItemData>().Select(d => d.itemName));
+            Assert.Equal(1, Inv.referenceTo_InventorySlots.transform.GetChild(1).GetComponentInChildren<ItemData>().stackAmt);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -99,6 +99,38 @@ namespace Tests
         }
 
         [Fact]
+        public void OnTheFarmThePadsTriggersMoveTheHotbarAndYSelectsTheMenuButtonsThatOpenTheInventory()
+        {
+            const string Creation = "Title Canvas/Character Creation/";
+            var lines = new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+                "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1",
+                "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
+                "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
+                "mouse " + Creation + "New Game", "click", "wait 8",
+                // The right trigger twice: the hotbar's selection moves two slots right.
+                "tap pad:rightTrigger", "wait 0.5", "tap pad:rightTrigger", "wait 0.5",
+                // Y selects the menu buttons (Inventory first); left from the first skips the hidden calendar to the quest toggle.
+                "tap pad:buttonNorth", "wait 0.5", "tap pad:dpad/left", "wait 0.5" }
+                .Concat(A)
+                // Right twice comes round past the calendar to Inventory, which A opens.
+                .Concat(new[] { "tap pad:dpad/right", "wait 0.5", "tap pad:dpad/right", "wait 0.5" }).Concat(A).Append("wait 0.5")
+                // In the inventory: the Pickaxe in the first hotbar slot picked up and put two slots to the right; B ends the buttons' selection.
+                .Concat(Tilt("down")).Concat(Tilt("left", 11)).Concat(A).Concat(Tilt("right", 2)).Concat(A)
+                .Concat(new[] { "tap pad:buttonEast", "wait 0.5" });
+            var run = Run.Script(lines.ToArray());
+            var inv = Object.FindObjectOfType<Inventory>();
+            Assert.Equal(2, inv.hotbarLocation);
+            // The quest display toggled once: the active cards shown.
+            Assert.Equal(1, inv.questDisplayState);
+            Assert.True(inv.inventoryOpen);
+            var hotbar = inv.referenceTo_InventorySlots.transform;
+            Assert.Null(hotbar.GetChild(0).GetComponentInChildren<ItemData>());
+            Assert.Equal("Pickaxe", hotbar.GetChild(2).GetComponentInChildren<ItemData>().itemName);
+            Assert.False(GameLoopHelper.inst.IsUtilitySelected);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
         public void WithTheKeyboardChosenThePadDoesNothing()
         {
             // The pointer rests on Character Selection: the stick and A leave it unpressed.

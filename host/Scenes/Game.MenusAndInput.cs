@@ -278,12 +278,52 @@ namespace Host
             for (int i = 0; i < keyboard.keys.Count; i++) Place(keyboard.keys[i].transform, -360 + 80 * (i % 10), 100 - 80 * (i / 10));
             Set(keyboard.keys[0].GetComponent<ControllerSnapingItem>(), "isInitailSelected", true);
 
+            UtilityButtons(inv);
+
             inv.FarmName_Ref.name = "PlayerFarm";
             var farm = UI("Farm Keyboard Button", creation).AddComponent<UIControllerRemapper>();
             Set(farm, "buttonSprite", UI("X", farm.transform, typeof(Image)).GetComponent<Image>());
             Set(farm, "key", ControllerKeyType.buttonWest);
             farm.OnDown = new UnityEngine.Events.UnityEvent();
             farm.OnDown.AddListener(() => { inv.SetAsActive_OnScreenKeyboard(); keyboard.OnStartInput(inv.FarmName_Ref); });
+        }
+
+        /// <summary>
+        /// The menu buttons above the hotbar that the pad's Y selects in play (InventoryControllerInput): inventory, crafting,
+        /// skills journal, map, cards, settings, the quest display's cycle, and the calendar (shown once learned), each
+        /// a snapping item opening its menu; the pad hints (bumper and Y pictures) beside the hotbar and the buttons.
+        /// </summary>
+        static void UtilityButtons(Inventory inv)
+        {
+            // On the player's GUI.
+            if (inv.mainGUIReference == null) inv.mainGUIReference = UI("Player GUI", GameObject.Find("Game Canvas").transform);
+            var canvas = inv.mainGUIReference.transform;
+            var row = UI("Utility Buttons", canvas);
+            row.SetActive(false);
+            var buttons = new[] {
+                Button(row.transform, "Inventory", inv.CallKeyBinding_OpenInventory).gameObject, Button(row.transform, "Crafting", inv.CallKeyBinding_OpenCrafting).gameObject,
+                Button(row.transform, "Skills", inv.CallKeyBinding_OpenJournal).gameObject, Button(row.transform, "Map", inv.CallKeyBinding_OpenMap).gameObject,
+                Button(row.transform, "Cards", inv.CallKeyBinding_OpenCardMenu).gameObject, Button(row.transform, "Settings", inv.OpenSettingsMenu).gameObject,
+                Button(row.transform, "Quests", inv.ToggleQuestDisplay).gameObject, Button(row.transform, "Calendar", inv.CallKeyBinding_OpenCalendar).gameObject };
+            inv.referenceCraftingButton = buttons[1];
+            inv.referenceSkillsMenuButton = buttons[2];
+            inv.referenceCalendarMenuButton = buttons[7];
+            for (int i = 0; i < buttons.Length; i++)
+            {
+                ((RectTransform)buttons[i].transform).sizeDelta = new Vector2(50, 50);
+                ((RectTransform)buttons[i].transform).anchoredPosition = new Vector2(-210 + 60 * i, -410);
+                Set(buttons[i].AddComponent<ControllerSnapingItem>(), "SliderBg", buttons[i]);
+            }
+            var input = row.AddComponent<InventoryControllerInput>();
+            Set(input, "UIsSnapping", buttons.Select(b => b.GetComponent<ControllerSnapingItem>()).ToArray());
+            Set(input, "mainCam", inv.cam);
+            foreach (var (field, x, y) in new[] { ("HotbarLeft", -360f, -480f), ("HotbarRight", 360f, -480f), ("UtilityLeft", -270f, -410f), ("UtilityRight", 270f, -410f) })
+            {
+                var hint = UI(field, canvas, typeof(Image));
+                ((RectTransform)hint.transform).anchoredPosition = new Vector2(x, y);
+                Set(input, field, hint.GetComponent<Image>());
+            }
+            row.SetActive(true);
         }
 
         static void Set(object target, string field, object value) =>

@@ -77,6 +77,33 @@ namespace Tests
         }
 
         /// <summary>
+        /// The Fishing Rod comes with loading a save that lacks it (slot 7); clicked on the farm's ground it casts nothing,
+        /// on the pond it casts; a click while the fish bites hooks it and the fishing game begins with its three bearings.
+        /// </summary>
+        [Fact]
+        public void TheRodCastsIntoThePondNotOnLandAndAClickOnTheBiteStartsTheFishingGame()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            PlayIn(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            // When the fish bites is random: a fixed seed fixes it (a little under six seconds after the cast).
+            Random.InitState(3);
+            var output = PlayIn(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
+                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 5.95", "click", "wait 2");
+            Assert.Contains("Not Using Bait...", output);
+            Assert.Single(output.Split('\n'), l => l.StartsWith("Placing Bobber at"));
+            Assert.Equal(Inventory.fishingMinigameStates.Playing, Inv.fishingMinigameState);
+            Assert.Equal("3 Bearings Remaining", Inv.referenceToRemainingBearingsText.text);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        static string PlayIn(string folder, params string[] lines)
+        {
+            var output = new System.IO.StringWriter();
+            new Host.Game(folder, output).Run(new System.IO.StringReader(string.Join("\n", lines)));
+            return output.ToString();
+        }
+
+        /// <summary>
         /// The skill-up rule that the tools' hits rest on: a hit is a tick (two more below level 3, one more at 3), the
         /// ticks a level asks (10, 12, 16, 20...) make an EXP, five EXP a level, which unlocks its reward.
         /// </summary>

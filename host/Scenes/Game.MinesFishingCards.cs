@@ -12,6 +12,7 @@ namespace Host
         {
             Cards(inv);
             Mines(inv);
+            Pond(inv);
             SkillTree(inv);
             // The player's health and energy in the game's GUI, which tell their values when hovered.
             var gui = GameObject.Find("Game Canvas").transform;
@@ -103,6 +104,33 @@ namespace Host
         /// <summary>A way out of a zone: a trigger box on the path with the game's WarpWithinZone.</summary>
         static void Way(GameObject zone, string name, Vector3 at, int toZone, int variation) =>
             Exit(zone.transform, name, at, toZone, variation, new Vector3(20f, 20f, 2f));
+
+        /// <summary>
+        /// The farm's pond, a few steps south of the home's door: the water's surface (a trigger box on the Water layer,
+        /// which the watering can and the fishing rod cast at), level with the ground, under its parent with the ripples.
+        /// </summary>
+        static void Pond(Inventory inv)
+        {
+            const int WaterLayer = 4;
+            var pond = new GameObject("Pond");
+            pond.transform.SetParent(inv.ZoneReferences[0].transform, false);
+            pond.transform.position = new Vector3(78f, 10.8f, 31.5f);
+            pond.AddComponent<Water2DTool.Water2D_Ripple>();
+            var water = new GameObject("Water") { layer = WaterLayer };
+            water.transform.SetParent(pond.transform, false);
+            var box = water.AddComponent<BoxCollider>();
+            box.isTrigger = true;
+            box.size = new Vector3(4f, 0.1f, 2f);
+            box.center = new Vector3(0, -0.05f, 0);
+            inv.wateringCanAndFishingMask = 1 << WaterLayer;
+            // The bait slot beside the hotbar while the rod is held: empty and filled.
+            inv.BaitSlotBGs = Sprites("Bait Slot", 2);
+            // The fishing screen (off until a fish is hooked) and its bearing marks, one for each bearing the game can give (five).
+            var fishing = UI("Fishing Minigame GUI", Canvas("Fishing Canvas").transform);
+            inv.referenceToFishingMinigameGUI = fishing;
+            inv.fishingBearingIndicators = Enumerable.Range(0, 5).Select(i => UI("Bearing Indicator " + i, fishing.transform, typeof(Image))).ToArray();
+            fishing.SetActive(false);
+        }
 
         /// <summary>
         /// The card menu (Y) and its slots, which stay active while the menu hides (the game reads the cards in them with

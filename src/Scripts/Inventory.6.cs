@@ -442,7 +442,7 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    float fishingCastingDistance;
+    float fishingCastingDistance = 8f;
     public float Return_FishingCastingDistance()
     {
         return fishingCastingDistance;

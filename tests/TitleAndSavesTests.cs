@@ -98,6 +98,20 @@ namespace Tests
         }
 
         [Fact]
+        public void WindowedAndAResolutionChosenInTheMenuApplyAndWindowedIsRestoredOnTheNextStart()
+        {
+            const string Video = "Title Canvas/Settings Menu/Video/";
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, Lines(new[] { "wait 8" }, Click(Menu + "Settings"), new[] { "wait 1" }, Click(Video + "Windowed"), Click(Video + "Resolution"),
+                Click(Video + "Resolution/Dropdown List/Item 1: 1280x720"), new[] { "wait 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" }));
+            Assert.Equal(1280, Screen.width);
+            Assert.Equal(FullScreenMode.Windowed, Screen.fullScreenMode);
+            Play(folder, "wait 8");
+            Assert.True(Inv.windowedMode);
+            Assert.Equal(FullScreenMode.Windowed, Screen.fullScreenMode);
+        }
+
+        [Fact]
         public void DraggingTheMusicVolumeHandleSetsTheVolumeAndSavesIt()
         {
             const string Music = "Title Canvas/Settings Menu/Music Audio/Volume/";

@@ -45,6 +45,12 @@ namespace Host
                 dropdown.options.AddRange(options.Select(o => new TMPro.TMP_Dropdown.OptionData { text = o }));
                 Set(extention, field, dropdown);
             }
+            // Resolution and windowed mode, which the game keeps itself (the resolution options it fills from its own list).
+            var resolution = UI("Resolution", video, typeof(Image), typeof(TMPro.TMP_Dropdown)).GetComponent<TMPro.TMP_Dropdown>();
+            resolution.captionText = Label("Label", resolution.transform, "");
+            resolution.onValueChanged.AddListener(_ => inv.DropDownSetScreenResolution());
+            inv.ScreenResolutionDropDownRef = resolution;
+            inv.titleScreenWindowedButtonImageReference = Button(video, "Windowed", inv.ClickOnTitleScreenWindowedButton).GetComponent<Image>();
             foreach (var (name, field) in new[] { ("Water Reflections", "WaterRefectionQuality_slider"), ("Quest Cards Size", "QuestCardScaling_slider"),
                 ("Side Popups Size", "SidePopUpsScaling_slider"), ("Controller Buttons Size", "SideControllerSpritesScaling_slider"), ("Hovering Size", "Hovering_slider") })
             {

@@ -416,6 +416,7 @@ namespace UnityEngine.StandIn
             Coroutines.all.Clear();
             fixedAccumulator = 0;
             Time.Reset();
+            Screen.Reset();
         }
     }
 

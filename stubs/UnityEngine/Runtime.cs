@@ -154,6 +154,8 @@ namespace UnityEngine
         public static void SetResolution(int w, int h, FullScreenMode mode) { width = w; height = h; fullScreenMode = mode; }
         public static void SetResolution(int w, int h, bool full, int refresh) => SetResolution(w, h, full);
         public static int sleepTimeout { get; set; }
+        /// <summary>A fresh start's screen: full HD, full screen.</summary>
+        internal static void Reset() { width = 1920; height = 1080; fullScreen = true; fullScreenMode = FullScreenMode.FullScreenWindow; }
     }
 
     public enum CursorLockMode { None, Locked, Confined }

@@ -47,14 +47,5 @@ namespace Host
                 "Ruby", "Sapphire", "Sauce Pot", "Siberite", "Silver Ore", "Simbirsite", "Smoky Quartz", "Sphene", "Spinel", "Stove Top Oven", "Sunstone", "Tashmarine",
                 "Teal Fluorite", "Tiger Eye", "Topaz", "Turquoise", "Uncommon Cluster", "Violet Fluorite", "Violet Opal", "Wok", "Zebrastone", "Zircon" });
         }
-
-        /// <summary>Prefabs/WanderingTargetNoChild: the spot a cutscene walks an NPC to (kept while the NPC needs it).</summary>
-        public static GameObject Cutscene(string path)
-        {
-            if (path != "Prefabs/WanderingTargetNoChild") return null;
-            var target = Build(path);
-            target.AddComponent<DestroyThisAfterTime>();
-            return target;
-        }
     }
 }

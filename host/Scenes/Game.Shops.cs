@@ -33,8 +33,6 @@ namespace Host
             Racetrack(inv, shop);
             AuctionHouse(inv, shop);
             Festivals(inv);
-            var plain = SceneHost.BuildPrefab;
-            SceneHost.BuildPrefab = path => Prefabs.Cutscene(path) ?? plain(path);
         }
 
         /// <summary>

@@ -31,8 +31,7 @@ namespace Tests
             Assert.Equal("Pickaxe", Inv.hotbarItemName);
             Random.InitState(2);
             var chop = Enumerable.Repeat(new[] { "click", "wait 0.6" }, 8).SelectMany(l => l);
-            var run = Run.Script(QuietNewGame.Concat(new[] { Log, "wait 0.2", "click", "wait 1" }).Concat(Cheat("item axe 1"))
-                .Concat(new[] { "screen", "tap Alpha2", Log, "wait 0.2" }).Concat(chop).Append("wait 1").ToArray());
+            var run = Run.Script(QuietNewGame.Concat(Cheat("item axe 1")).Concat(new[] { "tap Alpha2", Log, "wait 0.2" }).Concat(chop).Append("wait 1").ToArray());
             Assert.Null(GameObject.Find("Zones/Farm Zone/Small Log"));
             var dropped = Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Select(p => p.GetComponent<ItemData>().itemName).ToList();
             Assert.Contains("Log", dropped);

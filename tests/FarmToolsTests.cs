@@ -51,5 +51,20 @@ namespace Tests
             Assert.Equal(1, Inv.referenceTo_InventorySlots.transform.GetChild(1).GetComponentInChildren<ItemData>().stackAmt);
             Assert.DoesNotContain("Exception", run.Output);
         }
+
+        /// <summary>In the home, edit mode on: a right click lifts the chair, a left click on the floor elsewhere sets it down there.</summary>
+        [Fact]
+        public void EditModeMovesAPieceOfFurnitureInTheHome()
+        {
+            var run = Run.Script(QuietNewGame.Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4",
+                "mouse Furniture Canvas/Furniture Edit Mode/Edit Mode", "wait 0.2", "click", "wait 1",
+                "mouse Zones/Player Home Zone/3D In Scene/Chair", "wait 0.2", "click right", "wait 1", "mouse 1100 300", "wait 1.5", "click", "wait 1", "screen" }).ToArray());
+            Assert.Contains("Edit Mode/Status: ON", run.Output);
+            var chair = Assert.Single(Inv.ThreeDInSceneReference.GetComponentsInChildren<Torvatra.WelroRex.ObjectData>());
+            Assert.Equal("Chair", chair.name);
+            Assert.True(Vector3.Distance(new Vector3(2512f, 10f, 12f), chair.transform.position) > 3f);
+            Assert.False(Inv.referenceTo_ObjectPlacement.ghostObjectSpawned);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -25,6 +25,7 @@ namespace Host
             SceneHost.Reset();
             PhysicsWorld.Reset();
             Wire.Reset();
+            Steamworks.SteamAPI.Reset();
             ResetGameStatics();
             SceneHost.Prepare = Wire.Fill;
             Pointer.Reset();

@@ -93,6 +93,7 @@ namespace Steamworks
         }
 
         public static void Clear() { pending.Clear(); }
+        public static void Reset() { pending.Clear(); registered.Clear(); }
     }
 
     public static class SteamAPI
@@ -116,6 +117,13 @@ namespace Steamworks
             if (initialized) CallbackDispatcher.RunCallbacks();
         }
         internal static bool Initialized => initialized;
+        /// <summary>A fresh client for a new run in the same process: no handlers, callbacks or achievements held.</summary>
+        public static void Reset()
+        {
+            initialized = false;
+            CallbackDispatcher.Reset();
+            SteamUserStats.Reset();
+        }
     }
 
     public static class SteamUtils
@@ -135,6 +143,7 @@ namespace Steamworks
         static readonly List<string> unstoredAchievements = new List<string>();
 
         static ulong GameID => (ulong)new CGameID(SteamUtils.GetAppID());
+        internal static void Reset() { achievements.Clear(); unstoredAchievements.Clear(); }
 
         /// <summary>Asks for the user's stats; the answer arrives as UserStatsReceived_t.</summary>
         public static bool RequestCurrentStats()

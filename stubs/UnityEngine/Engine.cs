@@ -412,6 +412,8 @@ namespace UnityEngine.StandIn
         /// <summary>Forgets every object: a fresh engine, for a new run in the same process.</summary>
         public static void Reset()
         {
+            // The last run's objects are gone: whatever still holds one reads it as destroyed.
+            foreach (var go in objects) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
             objects.Clear(); behaviours.Clear(); pendingDestroy.Clear(); invokes.Clear(); version++;
             Coroutines.all.Clear();
             fixedAccumulator = 0;

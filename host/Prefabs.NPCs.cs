@@ -19,6 +19,9 @@ namespace Host
             {
                 var npc = NewGameWorld(path);
                 npc.AddComponent<NPCDialog>();
+                // Grown townsfolk are of age (the game's own age for a townsperson whose details were never set); the little ones are not.
+                string name = path.Substring(5);
+                if (!name.Contains("Baby") && !name.Contains("Toddler") && !name.Contains("Child")) npc.GetComponent<NPCStats>().age = 21;
                 var box = npc.transform.Find("Sprite").gameObject.AddComponent<BoxCollider2D>();
                 box.size = new Vector2(1f, 2f);
                 return npc;

@@ -158,9 +158,12 @@ namespace Tests
         public void AtTheAuctionHouseBBidsAndTheWonLotIsThePlayers()
         {
             Random.InitState(3);
-            var run = Run.Script(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen", "wait 24" }).Concat(BidUntilSold).Concat(new[] { "wait 8", "screen" }).ToArray());
+            var run = Run.Script(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen" }).Concat(Enumerable.Range(0, 12).SelectMany(_ => new[] { "wait 2", "screen" })).Concat(BidUntilSold).Concat(new[] { "wait 8", "screen" }).ToArray());
             Assert.Equal(210, Inv.currentZoneNumber);
             Assert.Contains("The Next Auction will be starting in 15 Seconds..", run.Output);
+            // The townsfolk of age log in as bidders; whether they outbid depends on the lot drawn (none for a lot worth $1).
+            Assert.Matches(": [A-Z][a-z. ]+ logged into the Auction\\.", run.Output);
+            Assert.DoesNotContain("at AuctionLogic.CheckForNPCBid", run.Output);
             var won = run.Output.Split('\n').Last(l => l.Contains("Congratulations! Ada won the auction! for $"));
             var paid = int.Parse(won.Substring(won.LastIndexOf('$') + 1).Trim());
             Assert.Equal(10000 - paid, Money);
@@ -172,7 +175,8 @@ namespace Tests
             Random.InitState(3);
             var run = Run.Script(IntoTown.Concat(Cheat("money -500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 31", "tap B", "wait 1", "screen" }).ToArray());
             Assert.Contains("Insufficient Funds", run.Output);
-            Assert.Empty(Inv.referenceToAuctionLogic.auction_bid_amtList);
+            Assert.Equal(0, Inv.referenceToAuctionLogic.timesPlayerHasBidDuringThisAuction);
+            Assert.DoesNotContain("Ada bid for $", run.Output);
         }
 
         [Fact]

@@ -591,6 +591,7 @@ public partial class Inventory : MonoBehaviour
                         npcDictionary.Add(child.name, child);
                         npcReferencesArray[index] = child;
                         index += 1;
+                        if (!ListOf_NPCNames2.Contains(child.name)) ListOf_NPCNames2.Add(child.name);
                     }
                 }
             }

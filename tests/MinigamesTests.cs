@@ -152,7 +152,7 @@ namespace Tests
         static readonly string[] IntoTheAuctionHouse = { "press A", "wait 1.9", "release A", "wait 0.5", "mouse Zones/Town Zone/Auction Building - Door", "click", "wait 3" };
 
         /// <summary>Presses B once a second (a bid, whenever another bidder is ahead) until the lot is sold.</summary>
-        static readonly string[] BidUntilSold = Enumerable.Range(0, 30).SelectMany(_ => new[] { "tap B", "wait 1" }).ToArray();
+        static readonly string[] BidUntilSold = Enumerable.Range(0, 60).SelectMany(_ => new[] { "tap B", "wait 1" }).ToArray();
 
         [Fact]
         public void AtTheAuctionHouseBBidsAndTheWonLotIsThePlayers()

@@ -154,5 +154,22 @@ namespace Tests
             Assert.Equal(2, Items(inv.referenceTo_InventorySlots).Count(s => s == "Furnace Blueprint x1"));
             Assert.True(inv.Furnace_CraftingMenu_Unlocked);
         }
+
+        const string Cook = "Cooking Canvas/Cooking/";
+
+        [Fact]
+        public void TheKitchenStoveCooksASpringSaladAndRefusesHeatWithoutAPot()
+        {
+            // Heat without a pot is refused (else the second press would turn it off and nothing would cook); the pot
+            // put in its slot, water let in, four ingredients dropped in, heat on until they cook, the drain gives the dish.
+            var (inv, _) = Play(Item("cooking pot"), Item("lettuce"), Item("tomato"), Item("beet"), Item("apple"), EnterHome,
+                new[] { "mouse Zones/Player Home Zone/Kitchen Stove/Sprite", "wait 0.5", "click", "wait 1", "mouse " + Cook + "Heat", "click", "wait 0.5",
+                    Hotbar(1), "click", "mouse Cooking Canvas/Cooking Pot Slot/Slot", "click", "wait 0.5", "mouse " + Cook + "Water Tap", "click", "wait 3", "click", "wait 0.5" },
+                new[] { 2, 3, 4, 5 }.SelectMany(i => new[] { Hotbar(i), "click", "wait 0.3", "mouse " + Cook + "Drop Zone", "click", "wait 0.3" }),
+                new[] { "mouse " + Cook + "Heat", "click", "wait 30", "mouse " + Cook + "Drain", "click", "wait 1" });
+            Assert.Equal(new[] { "Pickaxe x1", "Spring Salad x1", "Card Pack x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.True(inv.referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>().Single(r => r.recipeName == "Spring Salad").unlocked);
+            Assert.Equal("Cooking Pot", inv.CookingPotNameInSlot);
+        }
     }
 }

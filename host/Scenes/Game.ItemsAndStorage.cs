@@ -62,6 +62,7 @@ namespace Host
             trash.GetComponent<Button>().onClick.AddListener(inv.TrashPickedUpItem);
 
             Crafting(inv, canvas.transform);
+            Cooking(inv);
 
             // The player's animation state, which the scene saves as standing on the ground (no code sets it; the
             // inventory, bins and menus open only then).
@@ -81,6 +82,10 @@ namespace Host
                 "Fish Trap Blueprint", "Mayonizer Blueprint", "Butter Churn Blueprint", "Dairy Densifier Blueprint", "Yogurt Maker Blueprint", "Icecream Maker Blueprint",
                 "Underground Ladder Blueprint", "Male Scarecrow Blueprint", "Female Scarecrow Blueprint", "Spooky Scarecrow Blueprint", "Gourmet Processor Blueprint",
                 "Melon Scarecrow Blueprint", "Vintage Male Scarecrow Blueprint", "Vintage Female Scarecrow Blueprint");
+            // What the Spring Salad asks for besides lettuce and tomato: a beet and any fruit (the fruits that the cooking pot takes as such).
+            Fill(inv.Collectionist_ListOf_MiscFood, "Beet");
+            Fill(inv.Collectionist_ListOf_FruitAndBerries, "Apple");
+            Fill(inv.Cooking_ListOf_Fruit, "Apple");
             // What a new game puts in the fridge and the storage shed.
             Fill(inv.Collectionist_ListOf_MiscFood, "Soda", "Slime Soda");
             Fill(inv.Collectionist_ListOf_AnimalRelated, "Dog Food", "Pet Treat");
@@ -158,6 +163,75 @@ namespace Host
 
             // The crafting station on the farm, south-west of the spawn: its click opens the crafting menu.
             Repairable("Crafting Station", inv.ZoneReferences[0].transform, new Vector3(74.5f, 10.75f, 30f), RepairThis.Types.Default);
+        }
+
+        /// <summary>The pots in the order of the stove's pot array (UpdateCookingPot).</summary>
+        static readonly string[] Pots = { "Cooking Pot", "Frying Pan", "Pressure Cooker", "Wok", "Sauce Pot", "Bain Marie", "Crystal Frying Pan", "Stove Top Oven", "Fusion Cooker" };
+
+        /// <summary>
+        /// The stove's cooking screen (opened by the home's Kitchen Stove): the pot slot, the pots (each with its water, child
+        /// 0, and steam, child 1), the water tap, the heat and the drain buttons with their indicators, the zone that takes
+        /// the ingredient on the pointer, the holder of what is in the pot, the water's manager; the ingredient's prefab.
+        /// </summary>
+        static void Cooking(Inventory inv)
+        {
+            var canvas = Canvas("Cooking Canvas");
+            var gui = UI("Cooking", canvas.transform);
+            inv.referenceToCookingSystemGUI = gui;
+            var drop = UI("Drop Zone", gui.transform, typeof(Image), typeof(DropCookingItemZone));
+            ((RectTransform)drop.transform).sizeDelta = new Vector2(400, 400);
+            inv.referenceToCookingIngredients = UI("Ingredients", gui.transform);
+
+            var pots = UI("Pots", gui.transform);
+            inv.referenceTo_ArrayOfCookingPots = new GameObject[Pots.Length];
+            for (int i = 0; i < Pots.Length; i++)
+            {
+                var pot = inv.referenceTo_ArrayOfCookingPots[i] = UI(Pots[i], pots.transform);
+                UI("Water", pot.transform, typeof(MeshRenderer), typeof(Water2DTool.Water2D_Tool), typeof(Water2DTool.Water2D_Simulation), typeof(Torvatra.WelroRex.CookingWater_Data));
+                UI("Steam", pot.transform, typeof(ParticleSystem), typeof(ParticleSystemRenderer));
+                pot.SetActive(false);
+            }
+            var water = inv.referenceTo_ArrayOfCookingPots[0].transform;
+            inv.referenceToCookingPotWater = water.GetChild(0).gameObject;
+            var manager = UI("Cooking Water", gui.transform, typeof(AudioSource)).AddComponent<Torvatra.WelroRex.CookingWater_Manager>();
+            manager.referenceTo_waterLine = UI("Water Line", manager.transform);
+            manager.simulation = water.GetChild(0).GetComponent<Water2DTool.Water2D_Simulation>();
+            manager.waterMeshRendeer = water.GetChild(0).GetComponent<MeshRenderer>();
+            manager.waterData = water.GetChild(0).GetComponent<Torvatra.WelroRex.CookingWater_Data>();
+            manager.waterSteam = water.GetChild(1).GetComponent<ParticleSystem>();
+            manager.boilWater_AudioSource = manager.sizzlingOil_AudioSource = manager.GetComponent<AudioSource>();
+            manager.potMaterial = Art<Material>("Pot", 1)[0];
+            inv.referenceTo_CookingWaterManager = manager;
+
+            // The buttons beside the pot, left of the screen's middle.
+            GameObject Button(string name, float y, UnityEngine.Events.UnityAction click)
+            {
+                var button = UI(name, gui.transform, typeof(Image), typeof(Button), typeof(SpriteRenderer));
+                ((RectTransform)button.transform).sizeDelta = new Vector2(60, 60);
+                button.transform.localPosition = new Vector3(-400, y, 0);
+                button.GetComponent<Button>().onClick.AddListener(click);
+                return button;
+            }
+            inv.referenceToCookingWaterTap = Button("Water Tap", 200, inv.TurnCookingWaterTapOnOff);
+            inv.referenceToCookingButton = Button("Heat", 100, inv.TurnCookingOnOff);
+            Button("Drain", 0, inv.ClickedOnCookingDrain);
+            inv.referenceTo_WaterTapIndicator = UI("Water Tap Indicator", gui.transform, typeof(SpriteRenderer));
+            inv.referenceTo_PowerIndicator = UI("Power Indicator", gui.transform, typeof(SpriteRenderer));
+            inv.CookingWaterTapSprites = Sprites("Water Tap", 4);
+            inv.cookingButtonSprites = Sprites("Heat", 4);
+            gui.SetActive(false);
+
+            // The pot's slot, right of the pot.
+            inv.referenceTo_ScalingCanvasCookingPotSlot = UI("Cooking Pot Slot", canvas.transform);
+            var slot = UI("Slot", inv.referenceTo_ScalingCanvasCookingPotSlot.transform, typeof(Image), typeof(InventorySlot));
+            slot.GetComponent<InventorySlot>().isCookingPotSlot = true;
+            ((RectTransform)slot.transform).sizeDelta = new Vector2(50, 50);
+            slot.transform.localPosition = new Vector3(400, 200, 0);
+            inv.referenceTo_ScalingCanvasCookingPotSlot.SetActive(false);
+
+            // What is dropped into the pot: an item with its body, which the pointer can drag.
+            inv.cookingIngredientPrefab = UnityEngine.StandIn.Engine.BuildAsset(() => UI("Cooking Ingredient", null, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(Rigidbody2D),
+                typeof(ItemData), typeof(Torvatra.WelroRex.MoveObjects), typeof(Torvatra.WelroRex.CookingIngredientData)));
         }
 
         static GameObject Recipe(GameObject page, string item)

@@ -41,15 +41,15 @@ public partial class Inventory : MonoBehaviour
 
     //Cooking
     //The Recipes that each Pot/Pan shows off first
-    List<string> CookingPot_PrefRecipes;
-    List<string> FryingPan_PrefRecipes;
-    List<string> Wok_PrefRecipes;
-    List<string> PressureCooker_PrefRecipes;
-    List<string> CrystalFryingPan_PrefRecipes;
-    List<string> SaucePot_PrefRecipes;
-    List<string> BainMarie_PrefRecipes;
-    List<string> StoveTopOven_PrefRecipes;
-    List<string> FusionCooker_PrefRecipes;
+    List<string> CookingPot_PrefRecipes = new List<string>();
+    List<string> FryingPan_PrefRecipes = new List<string>();
+    List<string> Wok_PrefRecipes = new List<string>();
+    List<string> PressureCooker_PrefRecipes = new List<string>();
+    List<string> CrystalFryingPan_PrefRecipes = new List<string>();
+    List<string> SaucePot_PrefRecipes = new List<string>();
+    List<string> BainMarie_PrefRecipes = new List<string>();
+    List<string> StoveTopOven_PrefRecipes = new List<string>();
+    List<string> FusionCooker_PrefRecipes = new List<string>();
 
     //Recipe List
 

@@ -166,10 +166,14 @@ namespace Tests
                 new[] { "mouse Zones/Player Home Zone/Kitchen Stove/Sprite", "wait 0.5", "click", "wait 1", "mouse " + Cook + "Heat", "click", "wait 0.5",
                     Hotbar(1), "click", "mouse Cooking Canvas/Cooking Pot Slot/Slot", "click", "wait 0.5", "mouse " + Cook + "Water Tap", "click", "wait 3", "click", "wait 0.5" },
                 new[] { 2, 3, 4, 5 }.SelectMany(i => new[] { Hotbar(i), "click", "wait 0.3", "mouse " + Cook + "Drop Zone", "click", "wait 0.3" }),
-                new[] { "mouse " + Cook + "Heat", "click", "wait 30", "mouse " + Cook + "Drain", "click", "wait 1" });
+                new[] { "mouse " + Cook + "Heat", "click", "wait 30", "mouse " + Cook + "Drain", "click", "wait 1", "mouse " + Cook + "Recipe Book", "click", "wait 0.5" });
             Assert.Equal(new[] { "Pickaxe x1", "Spring Salad x1", "Card Pack x1" }, Items(inv.referenceTo_InventorySlots).Where(s => s != ""));
             Assert.True(inv.referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>().Single(r => r.recipeName == "Spring Salad").unlocked);
             Assert.Equal("Cooking Pot", inv.CookingPotNameInSlot);
+            // The recipe book shows it unlocked, the others not.
+            var entries = inv.RecipeBook_TabsRef.GetComponentsInChildren<RecipeBookHover>();
+            Assert.Equal(new[] { "Spring Salad" }, entries.Where(e => e.unlocked).Select(e => e.GetComponent<ItemData>().itemName));
+            Assert.Equal(inv.referenceToRecipeListInfo.transform.childCount, entries.Length);
         }
     }
 }

@@ -171,7 +171,8 @@ namespace Host
         /// <summary>
         /// The stove's cooking screen (opened by the home's Kitchen Stove): the pot slot, the pots (each with its water, child
         /// 0, and steam, child 1), the water tap, the heat and the drain buttons with their indicators, the zone that takes
-        /// the ingredient on the pointer, the holder of what is in the pot, the water's manager; the ingredient's prefab.
+        /// the ingredient on the pointer, the holder of what is in the pot, the water's manager, the recipe book's button;
+        /// the recipe book's table of contents; the ingredient's prefab.
         /// </summary>
         static void Cooking(Inventory inv)
         {
@@ -215,6 +216,7 @@ namespace Host
             inv.referenceToCookingWaterTap = Button("Water Tap", 200, inv.TurnCookingWaterTapOnOff);
             inv.referenceToCookingButton = Button("Heat", 100, inv.TurnCookingOnOff);
             Button("Drain", 0, inv.ClickedOnCookingDrain);
+            Button("Recipe Book", -100, inv.OpenCloseRecipeBookOnOff);
             inv.referenceTo_WaterTapIndicator = UI("Water Tap Indicator", gui.transform, typeof(SpriteRenderer));
             inv.referenceTo_PowerIndicator = UI("Power Indicator", gui.transform, typeof(SpriteRenderer));
             inv.CookingWaterTapSprites = Sprites("Water Tap", 4);
@@ -228,6 +230,17 @@ namespace Host
             ((RectTransform)slot.transform).sizeDelta = new Vector2(50, 50);
             slot.transform.localPosition = new Vector3(400, 200, 0);
             inv.referenceTo_ScalingCanvasCookingPotSlot.SetActive(false);
+
+            // The recipe book: its table of contents (tab 0, the entries under its child 0/0/1), the recipe's page (tab 1).
+            inv.referenceToRecipeBookGUI = UI("Recipe Book", canvas.transform);
+            inv.RecipeBook_TabsRef = UI("Tabs", inv.referenceToRecipeBookGUI.transform);
+            var view = UI("View", UI("Scroll", UI("Contents", inv.RecipeBook_TabsRef.transform).transform).transform);
+            UI("Header", view.transform);
+            UI("Entries", view.transform);
+            UI("Recipe", inv.RecipeBook_TabsRef.transform).SetActive(false);
+            inv.RecipeItemInCookbookTOCPrefab = UnityEngine.StandIn.Engine.BuildAsset(() => UI("Recipe Entry", null, typeof(Image), typeof(ItemData), typeof(RecipeBookHover)));
+            inv.RecipeItemInCookbookTOCPrefab.GetComponent<RecipeBookHover>().isRecipeLink = true;
+            inv.referenceToRecipeBookGUI.SetActive(false);
 
             // What is dropped into the pot: an item with its body, which the pointer can drag.
             inv.cookingIngredientPrefab = UnityEngine.StandIn.Engine.BuildAsset(() => UI("Cooking Ingredient", null, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(Rigidbody2D),

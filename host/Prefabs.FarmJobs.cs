@@ -55,15 +55,25 @@ namespace Host
             return root;
         }
 
+        /// <summary>The crops and the days they take to ripen.</summary>
+        static readonly (string, int)[] Crops = { ("Wild Root", 3), ("Beet", 5), ("Onion", 6), ("Turnip", 4), ("Potato", 5), ("Radish", 4),
+            ("Bok Choy", 5), ("Spinach", 4), ("Lettuce", 5), ("Cherry Tomato", 5), ("Bell Pepper", 5), ("Eggplant", 6),
+            ("Herb", 5), ("Hops", 8), ("Artichoke", 6) };
+
+        /// <summary>The icons of what the crops give, in their sizes (a harvest gives "Small X", "X" or "Large X").</summary>
+        static partial void FarmJobs(string folder, System.Collections.Generic.List<string> names)
+        {
+            if (folder.TrimEnd('/') != "Items/InventorySprites/itemSprites") return;
+            foreach (var (crop, _) in Crops) names.AddRange(new[] { "Small " + crop, crop, "Large " + crop });
+        }
+
         /// <summary>
         /// The crops that seeds grow into (the scene's plant prefabs, "NAME Plant"), each maturing in the days its
         /// seeds take: child 0 with PlantLogic, its sprite, wind and 2D collider.
         /// </summary>
         public static GameObject[] Plants(Transform holder)
         {
-            var days = new (string, int)[] { ("Wild Root", 3), ("Beet", 5), ("Onion", 6), ("Turnip", 4), ("Potato", 5), ("Radish", 4),
-                ("Bok Choy", 5), ("Spinach", 4), ("Lettuce", 5), ("Cherry Tomato", 5), ("Bell Pepper", 5), ("Eggplant", 6),
-                ("Herb", 5), ("Hops", 8), ("Artichoke", 6) };
+            var days = Crops;
             fixtureArt ??= Scenes.Art<Sprite>("Fixture Sprite", 12);
             var plants = new GameObject[days.Length];
             for (int i = 0; i < days.Length; i++)

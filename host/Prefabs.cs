@@ -21,6 +21,7 @@ namespace Host
         static partial void CookingFishingAuctionCards(string folder, List<string> names);
         static partial void Minigames(string folder, List<string> names);
         static partial void MenusAndInput(string folder, List<string> names);
+        static partial void FarmJobs(string folder, List<string> names);
 
         public static GameObject Build(string path)
         {
@@ -48,7 +49,7 @@ namespace Host
         static List<string> Areas(string folder)
         {
             var names = new List<string>();
-            NewGameClockSave(folder, names); ItemsAndStorage(folder, names); FarmAndWorld(folder, names); NPCs(folder, names); Creatures(folder, names); CookingFishingAuctionCards(folder, names); Minigames(folder, names); MenusAndInput(folder, names);
+            NewGameClockSave(folder, names); ItemsAndStorage(folder, names); FarmAndWorld(folder, names); NPCs(folder, names); Creatures(folder, names); CookingFishingAuctionCards(folder, names); Minigames(folder, names); MenusAndInput(folder, names); FarmJobs(folder, names);
             return names;
         }
     }

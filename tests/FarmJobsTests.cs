@@ -99,6 +99,28 @@ namespace Tests
             Assert.Equal(3, Inv.timeDay);
         }
 
+        /// <summary>
+        /// A saved new game continued (the tools refilled, the cheat console open with the sounds off): the tile before the
+        /// player tilled, sown with Wild Root seeds (hotbar slot 8) and watered each of the three days it takes, a night
+        /// slept in the home's bed after each, then cut with the scythe.
+        /// </summary>
+        [Fact]
+        public void ASeedSownAndWateredGrowsOverItsNightsAndIsHarvestedIntoTheInventory()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, QuietNewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            var day = new[] { "tap Alpha6", "mouse 960 300", "click", "wait 1.5" }.Concat(Sleep).Concat(Walk("S", 1)).Append("wait 3");
+            var output = Play(folder, new[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12" }.Concat(Walk("S", 1)).Append("wait 3")
+                .Concat(Cheat("item wild root seeds 5")).Concat(new[] { "tap Alpha4", "mouse 960 300", "click", "wait 1.5", "tap Alpha8", "click", "wait 1.5" })
+                .Concat(day).Concat(day).Concat(day).Concat(new[] { "tap Alpha3", "mouse 960 300", "click", "wait 1", "click", "wait 1", "click", "wait 2" }).ToArray());
+            var slots = Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName + " x" + d.stackAmt).ToList();
+            Assert.Contains("Wild Root Seeds x4", slots);
+            Assert.Single(slots, s => s.EndsWith("Wild Root x1"));
+            Assert.Empty(Inv.referenceToSceneData.GetComponentsInChildren<PlantLogic>());
+            Assert.Equal(4, Inv.timeDay);
+            Assert.DoesNotContain("Exception", output);
+        }
+
         [Fact]
         public void LandForSaleShowsItsPriceIsRefusedWithoutTheGoldAndBoughtWithIt()
         {

@@ -5,6 +5,8 @@ namespace Host
 {
     public static partial class Scenes
     {
+        const int TillableSoilLayer = 10;
+
         /// <summary>
         /// Farming, the fixtures on the farm, cooking and buildings: the fixtures' prefabs that world generation
         /// spawns, and the scene objects these jobs reach.
@@ -31,7 +33,13 @@ namespace Host
                 ground.size = new Vector3(128f, 1f, 128f);
             }
             if (inv.terrainMask == 0) inv.terrainMask = 1 << terrain.layer;
-            if (inv.tillableSoilMask == 0) inv.tillableSoilMask = 1 << terrain.layer;
+            // The tillable soil: the farm's ground alone, on its own layer (the home's floor and the other zones' ground are not tilled).
+            LayerMask.UserLayers[TillableSoilLayer] = "Tillable Soil";
+            var tillable = new GameObject("Tillable Soil") { layer = TillableSoilLayer };
+            tillable.transform.SetParent(terrain.transform, false);
+            var soilBox = tillable.AddComponent<BoxCollider>();
+            (soilBox.center, soilBox.size) = (terrain.GetComponent<BoxCollider>().center, terrain.GetComponent<BoxCollider>().size);
+            inv.tillableSoilMask = 1 << TillableSoilLayer;
             var world = Object.FindObjectOfType<GameManager>(true);
             if (world.terrainMask == 0) world.terrainMask = 1 << terrain.layer;
             // Where New Game lays the Giant Log: on the farm, west of the spawn.
@@ -43,11 +51,18 @@ namespace Host
             var prefabs = new GameObject("Farm Prefabs");
             prefabs.SetActive(false);
             inv.plantPrefabs = Prefabs.Plants(prefabs.transform);
+            // The plant that a harvest reads for the growing tutorial's count: the scene's reference plant, one of the prefabs' bodies.
+            inv.plantReferenceCheck = inv.plantPrefabs[0].transform.GetChild(0).gameObject;
 
             // Each line of the fixtures' hover texts shows its action's key icon first (child 0).
             foreach (var info in new[] { inv.repairingInformationTextReference, inv.repairingInformationTextReference2 })
                 foreach (Transform line in info.transform)
                     if (line.childCount == 0) UI("Key", line, typeof(UnityEngine.UI.Image)).SetActive(false);
+
+            // The magnifying glass's soil panel, shown while seeds point at the soil: nine lines (the nutrients, the
+            // soil's texture, the seed's match, the title).
+            var soil = inv.MagnifyingGlassInformationTextReference.transform;
+            for (int i = soil.childCount; i < 9; i++) new GameObject("Line " + i, typeof(MeshRenderer), typeof(TMPro.TextMeshPro)).transform.SetParent(soil, false);
 
             Buildings(inv);
 

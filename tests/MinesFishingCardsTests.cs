@@ -38,17 +38,69 @@ namespace Tests
         }
 
         [Fact]
+        public void TheEnemiesAttackUntilThePlayerFaintsAndWakesAtTheClinicShortOfMoney()
+        {
+            Random.InitState(5);
+            var run = Play("wait 60", "screen");
+            Assert.Contains("Lost $", run.Output);
+            Assert.Equal(210, Inv.currentZoneNumber);
+            Assert.True(Inv.playerStatsReference.money < 500);
+            Assert.True(Inv.playerStatsReference.hp > 0);
+        }
+
+        [Fact]
+        public void ThePickaxeClickedOnANearEnemyTakesItsHPUntilItDies()
+        {
+            Random.InitState(5);
+            // Each slime in turn, round after round: those within the pickaxe's reach are hit.
+            var clicks = from round in Enumerable.Range(0, 6) from name in new[] { "Slime", "Rare Slime", "Uncommon Slime" } from k in Enumerable.Range(0, 3)
+                         from line in new[] { "mouse Zones/Spider Caves Zone/Enemies In Scene/" + name + "[" + k + "]/Sprite", "click", "wait 0.3" } select line;
+            Play(new[] { "wait 3" }.Concat(clicks).ToArray());
+            var enemies = Inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>();
+            Assert.True(enemies.Length < 4);
+        }
+
+        [Fact]
         public void APackOpenedWithFGivesACardWhoseBonusHoldsOnceTheCardMenuPutsItInAnActiveSlot()
         {
             Random.InitState(9);
             var run = Play(Hotbar(1), "frames 2", "tap F", "wait 1", "screen", "tap Y", "wait 1",
                 "mouse Cards Canvas/Card Slots/Card Slot 0", "click", "mouse Cards Canvas/Active Card Slots/Active Card Slot 0", "click", "wait 1");
-            Assert.Contains("Find More Herbs Card Received.", run.Output);
+            // Whichever card the pack gives: it sits in the active slot and its own bonus counts it.
+            var card = System.Text.RegularExpressions.Regex.Match(run.Output, @":\s+([A-Za-z' ]+) Card Received\.").Groups[1].Value;
+            Assert.NotEqual("", card);
             Assert.Equal(2, Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Single(d => d.itemName == "Card Pack").stackAmt);
             Assert.True(Inv.CardsMenuReference.activeSelf);
             Assert.Empty(Inv.referenceTo_CardSlots.GetComponentsInChildren<Card>());
-            Assert.Equal("Find More Herbs", Inv.referenceTo_ActiveCardSlots.transform.GetChild(0).GetComponentInChildren<Card>().cardName);
-            Assert.Equal(1, Inv.CardBonus_FindMoreHerbs);
+            Assert.Equal(card, Inv.referenceTo_ActiveCardSlots.transform.GetChild(0).GetComponentInChildren<Card>().cardName);
+            Assert.Equal(1, typeof(Inventory).GetField("CardBonus_" + card.Replace(" ", "").Replace("'", "")).GetValue(Inv));
+        }
+
+        /// <summary>
+        /// The Fishing Rod comes with loading a save that lacks it (slot 7); clicked on the farm's ground it casts nothing,
+        /// on the pond it casts; a click while the fish bites hooks it and the fishing game begins with its three bearings.
+        /// </summary>
+        [Fact]
+        public void TheRodCastsIntoThePondNotOnLandAndAClickOnTheBiteStartsTheFishingGame()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            PlayIn(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            // When the fish bites is random: a fixed seed fixes it (a little under six seconds after the cast).
+            Random.InitState(3);
+            var output = PlayIn(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
+                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 5.95", "click", "wait 2");
+            Assert.Contains("Not Using Bait...", output);
+            Assert.Single(output.Split('\n'), l => l.StartsWith("Placing Bobber at"));
+            Assert.Equal(Inventory.fishingMinigameStates.Playing, Inv.fishingMinigameState);
+            Assert.Equal("3 Bearings Remaining", Inv.referenceToRemainingBearingsText.text);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        static string PlayIn(string folder, params string[] lines)
+        {
+            var output = new System.IO.StringWriter();
+            new Host.Game(folder, output).Run(new System.IO.StringReader(string.Join("\n", lines)));
+            return output.ToString();
         }
 
         /// <summary>

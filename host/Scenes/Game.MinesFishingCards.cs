@@ -12,6 +12,7 @@ namespace Host
         {
             Cards(inv);
             Mines(inv);
+            Pond(inv);
             SkillTree(inv);
             // The player's health and energy in the game's GUI, which tell their values when hovered.
             var gui = GameObject.Find("Game Canvas").transform;
@@ -74,24 +75,7 @@ namespace Host
         static void Mines(Inventory inv)
         {
             for (int floor = 401; floor <= 410; floor++)
-            {
-                if (inv.ZoneReferences[floor] != null) continue;
-                var zone = new GameObject("Old Mines " + (floor - 400) + " Zone");
-                zone.transform.SetParent(inv.ZoneReferences[400].transform.parent, false);
-                foreach (var (child, tag) in ZoneHolders)
-                {
-                    var holder = new GameObject(child) { tag = tag };
-                    holder.transform.SetParent(zone.transform, false);
-                    SceneHost.BuildWhenReached(holder);
-                }
-                SceneHost.BuildWhenReached(zone);
-                zone.SetActive(false);
-                inv.ZoneReferences[floor] = zone;
-            }
-            // The player's body, which the ways' triggers meet.
-            var player = inv.playerReference;
-            if (player.GetComponent<CapsuleCollider>() == null) player.AddComponent<CapsuleCollider>();
-            if (player.GetComponent<Rigidbody>() == null) player.AddComponent<Rigidbody>().isKinematic = true;
+                if (inv.ZoneReferences[floor] == null) inv.ZoneReferences[floor] = Zone(inv.ZoneReferences[400].transform.parent, "Old Mines " + (floor - 400) + " Zone");
 
             inv.Path_JunctionZone_ToOldMines = new Vector3(60f, 4.25f, 66f);
             Way(inv.ZoneReferences[5], "To Old Mines", inv.Path_JunctionZone_ToOldMines - new Vector3(0, 0, 6f), 400, 1);
@@ -118,17 +102,34 @@ namespace Host
         }
 
         /// <summary>A way out of a zone: a trigger box on the path with the game's WarpWithinZone.</summary>
-        static void Way(GameObject zone, string name, Vector3 at, int toZone, int variation)
+        static void Way(GameObject zone, string name, Vector3 at, int toZone, int variation) =>
+            Exit(zone.transform, name, at, toZone, variation, new Vector3(20f, 20f, 2f));
+
+        /// <summary>
+        /// The farm's pond, a few steps south of the home's door: the water's surface (a trigger box on the Water layer,
+        /// which the watering can and the fishing rod cast at), level with the ground, under its parent with the ripples.
+        /// </summary>
+        static void Pond(Inventory inv)
         {
-            var way = new GameObject(name);
-            way.transform.SetParent(zone.transform, false);
-            way.transform.position = at;
-            var box = way.AddComponent<BoxCollider>();
+            const int WaterLayer = 4;
+            var pond = new GameObject("Pond");
+            pond.transform.SetParent(inv.ZoneReferences[0].transform, false);
+            pond.transform.position = new Vector3(78f, 10.8f, 31.5f);
+            pond.AddComponent<Water2DTool.Water2D_Ripple>();
+            var water = new GameObject("Water") { layer = WaterLayer };
+            water.transform.SetParent(pond.transform, false);
+            var box = water.AddComponent<BoxCollider>();
             box.isTrigger = true;
-            box.size = new Vector3(20f, 20f, 2f);
-            var warp = way.AddComponent<WarpWithinZone>();
-            warp.toZone = toZone;
-            warp.playerPositionVariation = variation;
+            box.size = new Vector3(4f, 0.1f, 2f);
+            box.center = new Vector3(0, -0.05f, 0);
+            inv.wateringCanAndFishingMask = 1 << WaterLayer;
+            // The bait slot beside the hotbar while the rod is held: empty and filled.
+            inv.BaitSlotBGs = Sprites("Bait Slot", 2);
+            // The fishing screen (off until a fish is hooked) and its bearing marks, one for each bearing the game can give (five).
+            var fishing = UI("Fishing Minigame GUI", Canvas("Fishing Canvas").transform);
+            inv.referenceToFishingMinigameGUI = fishing;
+            inv.fishingBearingIndicators = Enumerable.Range(0, 5).Select(i => UI("Bearing Indicator " + i, fishing.transform, typeof(Image))).ToArray();
+            fishing.SetActive(false);
         }
 
         /// <summary>

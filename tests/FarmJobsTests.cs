@@ -121,6 +121,40 @@ namespace Tests
             Assert.DoesNotContain("Exception", output);
         }
 
+        /// <summary>Input lines, and between them readings of the game's state.</summary>
+        sealed class Steps : System.IO.TextReader
+        {
+            readonly System.Collections.Generic.Queue<object> items;
+            public Steps(System.Collections.Generic.IEnumerable<object> items) { this.items = new System.Collections.Generic.Queue<object>(items); }
+            public override string ReadLine()
+            {
+                while (items.Count > 0) { var item = items.Dequeue(); if (item is System.Action act) act(); else return (string)item; }
+                return null;
+            }
+        }
+
+        static int[] PotatoesOnTheGround() => Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Select(p => p.GetComponent<ItemData>()).Where(d => d.itemName == "Potato").Select(d => d.stackAmt).ToArray();
+        static string[] Hotbar() => Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName + " x" + d.stackAmt).ToArray();
+
+        [Fact]
+        public void AnItemDroppedFromTheBackpackLiesOnTheGroundAndWalkingOverItPicksItUp()
+        {
+            int[] dropped = null;
+            string[] carried = null;
+            // The potatoes (slot 2) taken on the pointer in the open backpack, clicked onto the ground just south of the player; the backpack closed, a few steps south.
+            var lines = QuietNewGame.Concat(Cheat("item potato 5")).Concat(new[] { "tap I", "wait 0.5", "mouse 720 60", "click", "wait 0.3",
+                "mouse Inventory Canvas/Inventory/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" }).Cast<object>()
+                .Append((System.Action)(() => (dropped, carried) = (PotatoesOnTheGround(), Hotbar())))
+                .Concat(Walk("S", 0.4)).Append("wait 1");
+            var output = new System.IO.StringWriter();
+            new Host.Game(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), output).Run(new Steps(lines));
+            Assert.Equal(new[] { 5 }, dropped);
+            Assert.Equal(new[] { "Pickaxe x1" }, carried);
+            Assert.Empty(PotatoesOnTheGround());
+            Assert.Equal(new[] { "Pickaxe x1", "Potato x5" }, Hotbar());
+            Assert.DoesNotContain("Exception", output.ToString());
+        }
+
         [Fact]
         public void LandForSaleShowsItsPriceIsRefusedWithoutTheGoldAndBoughtWithIt()
         {

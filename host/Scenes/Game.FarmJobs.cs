@@ -64,6 +64,14 @@ namespace Host
             var soil = inv.MagnifyingGlassInformationTextReference.transform;
             for (int i = soil.childCount; i < 9; i++) new GameObject("Line " + i, typeof(MeshRenderer), typeof(TMPro.TextMeshPro)).transform.SetParent(soil, false);
 
+            // Behind the open backpack, over the ground around the player: a click there with an item on the pointer
+            // drops it on the ground.
+            var drop = UI("Drop Item On Ground", inv.referenceTo_ScalableInventory.transform, typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
+            drop.transform.SetAsFirstSibling();
+            ((RectTransform)drop.transform).sizeDelta = new Vector2(600f, 300f);
+            drop.transform.localPosition = new Vector3(0f, -190f, 0f);
+            drop.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => { if (inv.itemIsPickedUp) inv.DropItemOnGround(inv.referenceTo_PickedUpInventoryHolder.GetComponentInChildren<ItemData>()); });
+
             Buildings(inv);
 
             // The home's kitchen stove, a few steps north of where the home puts the player (2513.6, 10, 9.6): its click opens

@@ -22,6 +22,7 @@ namespace Host
         static partial void Minigames(string folder, List<string> names);
         static partial void MenusAndInput(string folder, List<string> names);
         static partial void MinesFishingCards(string folder, List<string> names);
+        static partial void FarmJobs(string folder, List<string> names);
 
         public static GameObject Build(string path)
         {
@@ -50,6 +51,7 @@ namespace Host
         {
             var names = new List<string>();
             NewGameClockSave(folder, names); ItemsAndStorage(folder, names); FarmAndWorld(folder, names); NPCs(folder, names); Creatures(folder, names); CookingFishingAuctionCards(folder, names); Minigames(folder, names); MenusAndInput(folder, names); MinesFishingCards(folder, names);
+            FarmJobs(folder, names);
             return names;
         }
     }

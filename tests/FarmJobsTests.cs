@@ -99,6 +99,62 @@ namespace Tests
             Assert.Equal(3, Inv.timeDay);
         }
 
+        /// <summary>
+        /// A saved new game continued (the tools refilled, the cheat console open with the sounds off): the tile before the
+        /// player tilled, sown with Wild Root seeds (hotbar slot 8) and watered each of the three days it takes, a night
+        /// slept in the home's bed after each, then cut with the scythe.
+        /// </summary>
+        [Fact]
+        public void ASeedSownAndWateredGrowsOverItsNightsAndIsHarvestedIntoTheInventory()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, QuietNewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            var day = new[] { "tap Alpha6", "mouse 960 300", "click", "wait 1.5" }.Concat(Sleep).Concat(Walk("S", 1)).Append("wait 3");
+            var output = Play(folder, new[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12" }.Concat(Walk("S", 1)).Append("wait 3")
+                .Concat(Cheat("item wild root seeds 5")).Concat(new[] { "tap Alpha4", "mouse 960 300", "click", "wait 1.5", "tap Alpha8", "click", "wait 1.5" })
+                .Concat(day).Concat(day).Concat(day).Concat(new[] { "tap Alpha3", "mouse 960 300", "click", "wait 1", "click", "wait 1", "click", "wait 2" }).ToArray());
+            var slots = Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName + " x" + d.stackAmt).ToList();
+            Assert.Contains("Wild Root Seeds x4", slots);
+            Assert.Single(slots, s => s.EndsWith("Wild Root x1"));
+            Assert.Empty(Inv.referenceToSceneData.GetComponentsInChildren<PlantLogic>());
+            Assert.Equal(4, Inv.timeDay);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        /// <summary>Input lines, and between them readings of the game's state.</summary>
+        sealed class Steps : System.IO.TextReader
+        {
+            readonly System.Collections.Generic.Queue<object> items;
+            public Steps(System.Collections.Generic.IEnumerable<object> items) { this.items = new System.Collections.Generic.Queue<object>(items); }
+            public override string ReadLine()
+            {
+                while (items.Count > 0) { var item = items.Dequeue(); if (item is System.Action act) act(); else return (string)item; }
+                return null;
+            }
+        }
+
+        static int[] PotatoesOnTheGround() => Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Select(p => p.GetComponent<ItemData>()).Where(d => d.itemName == "Potato").Select(d => d.stackAmt).ToArray();
+        static string[] Hotbar() => Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName + " x" + d.stackAmt).ToArray();
+
+        [Fact]
+        public void AnItemDroppedFromTheBackpackLiesOnTheGroundAndWalkingOverItPicksItUp()
+        {
+            int[] dropped = null;
+            string[] carried = null;
+            // The potatoes (slot 2) taken on the pointer in the open backpack, clicked onto the ground just south of the player; the backpack closed, a few steps south.
+            var lines = QuietNewGame.Concat(Cheat("item potato 5")).Concat(new[] { "tap I", "wait 0.5", "mouse 720 60", "click", "wait 0.3",
+                "mouse Inventory Canvas/Inventory/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" }).Cast<object>()
+                .Append((System.Action)(() => (dropped, carried) = (PotatoesOnTheGround(), Hotbar())))
+                .Concat(Walk("S", 0.4)).Append("wait 1");
+            var output = new System.IO.StringWriter();
+            new Host.Game(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), output).Run(new Steps(lines));
+            Assert.Equal(new[] { 5 }, dropped);
+            Assert.Equal(new[] { "Pickaxe x1" }, carried);
+            Assert.Empty(PotatoesOnTheGround());
+            Assert.Equal(new[] { "Pickaxe x1", "Potato x5" }, Hotbar());
+            Assert.DoesNotContain("Exception", output.ToString());
+        }
+
         [Fact]
         public void LandForSaleShowsItsPriceIsRefusedWithoutTheGoldAndBoughtWithIt()
         {

@@ -110,9 +110,11 @@ namespace Tests
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             Play(folder, QuietNewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
             var day = new[] { "tap Alpha6", "mouse 960 300", "click", "wait 1.5" }.Concat(Sleep).Concat(Walk("S", 1)).Append("wait 3");
+            // The soil's boosts and the scythe's cuts are random: a fixed seed fixes them.
+            Random.InitState(3);
             var output = Play(folder, new[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12" }.Concat(Walk("S", 1)).Append("wait 3")
                 .Concat(Cheat("item wild root seeds 5")).Concat(new[] { "tap Alpha4", "mouse 960 300", "click", "wait 1.5", "tap Alpha8", "click", "wait 1.5" })
-                .Concat(day).Concat(day).Concat(day).Concat(new[] { "tap Alpha3", "mouse 960 300", "click", "wait 1", "click", "wait 1", "click", "wait 2" }).ToArray());
+                .Concat(day).Concat(day).Concat(day).Concat(new[] { "tap Alpha3", "mouse 960 300", "click", "wait 1", "click", "wait 1", "click", "wait 1", "click", "wait 1", "click", "wait 2" }).ToArray());
             var slots = Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName + " x" + d.stackAmt).ToList();
             Assert.Contains("Wild Root Seeds x4", slots);
             Assert.Single(slots, s => s.EndsWith("Wild Root x1"));

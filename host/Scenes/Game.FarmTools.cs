@@ -27,7 +27,7 @@ namespace Host
         /// </summary>
         static void HomeFurniture(Inventory inv)
         {
-            const int InteriorLayer = 10;
+            const int InteriorLayer = 11;
             LayerMask.UserLayers[InteriorLayer] = "Interior";
             var home = inv.ZoneReferences[200].transform;
             var floor = new GameObject("Floor");

@@ -166,7 +166,8 @@ namespace Tests
             Assert.DoesNotContain("at AuctionLogic.CheckForNPCBid", run.Output);
             var won = run.Output.Split('\n').Last(l => l.Contains("Congratulations! Ada won the auction! for $"));
             var paid = int.Parse(won.Substring(won.LastIndexOf('$') + 1).Trim());
-            Assert.Equal(10000 - paid, Money);
+            // B pressed on after the sale may win a following lot too: the won one is paid at the least.
+            Assert.True(Money <= 10000 - paid);
         }
 
         [Fact]

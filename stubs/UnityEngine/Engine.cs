@@ -77,10 +77,11 @@ namespace UnityEngine.StandIn
 
         internal static IEnumerable<GameObject> Descendants(GameObject root, bool includeInactive, bool fromItself = false)
         {
-            if (!includeInactive && !(fromItself ? root.activeSelf : root.activeInHierarchy)) yield break;
+            if (!includeInactive && !fromItself && !root.activeInHierarchy) yield break;
             yield return root;
             foreach (var child in root.transform.children.ToArray())
-                foreach (var g in Descendants(child.gameObject, includeInactive, fromItself)) yield return g;
+                if (includeInactive || child.gameObject.activeSelf)
+                    foreach (var g in Descendants(child.gameObject, includeInactive, true)) yield return g;
         }
 
         internal static IReadOnlyList<Object> FindObjects(Type type, bool includeInactive)

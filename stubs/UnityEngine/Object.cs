@@ -154,8 +154,8 @@ namespace UnityEngine
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
         public T GetComponentInChildren<T>(bool includeInactive) => (T)(object)GetComponentInChildren(typeof(T), includeInactive);
         public Component GetComponentInChildren(Type type) => GetComponentInChildren(type, false);
-        // The object itself is searched first, active or not; then its children that are active under it (or with
-        // includeInactive): an object inside an inactive holder is searched from itself, as the game's NPCs in other zones are.
+        // As Unity: the object itself is searched whatever its active state (an inactive slot, an NPC in another zone),
+        // then its children that are active under it (or all, with includeInactive).
         public Component GetComponentInChildren(Type type, bool includeInactive) =>
             components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))
             ?? Engine.Descendants(this, includeInactive, true).Select(g => g.components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c))).FirstOrDefault(c => c != null)

@@ -180,13 +180,16 @@ namespace Tests
         public void ItemsDroppedFromTheBackpackArePickedUpAndGivenAfterItClosesWithItemsInIt()
         {
             // The turnips (hotbar slot 3) put in the backpack's first slot, the potatoes (slot 2) dropped on the ground south of
-            // the player; the backpack closed, a few steps south over them; then the cheat console's items.
+            // the player; the backpack closed, a few steps south over them; then the cheat console's items, among them an
+            // ingredient, pet produce and a gift that the game's code names.
             var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item potato 5")).Concat(Run.Cheat("item turnip 3"))
                 .Concat(new[] { "tap I", "wait 0.5", "mouse 780 60", "click", "wait 0.3", "mouse Inventory Canvas/Inventory Slots/Inventory Slot(Clone)[0]", "click", "wait 0.3",
                     "mouse 720 60", "click", "wait 0.3", "mouse Inventory Canvas/Inventory/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" })
-                .Concat(Run.Walk("S", 0.4)).Append("wait 1").Concat(Run.Cheat("item stone 5")).ToArray());
+                .Concat(Run.Walk("S", 0.4)).Append("wait 1").Concat(Run.Cheat("item stone 5"))
+                .Concat(Run.Cheat("item sugar 2")).Concat(Run.Cheat("item small egg 1")).Concat(Run.Cheat("item engagement ring 1")).Append("screen").ToArray());
             Assert.False(Inv.inventoryOpen);
-            Assert.Equal(new[] { "Pickaxe x1", "Potato x5", "Stone x5", "Turnip x3" }, Items(Inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.Equal(new[] { "Pickaxe x1", "Potato x5", "Stone x5", "Sugar x2", "Small Egg x1", "Engagement Ring x1", "Turnip x3" }, Items(Inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.DoesNotContain("does not exist", run.Output);
             Assert.Equal("Turnip", Inv.referenceTo_InventorySlots.transform.GetChild(11).GetComponentInChildren<ItemData>().itemName);
             Assert.Empty(Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Where(p => p.GetComponent<ItemData>().itemName == "Potato"));
             Assert.DoesNotContain("Exception", run.Output);

@@ -92,6 +92,7 @@ namespace Host
             Fill(inv.Collectionist_ListOf_CardPacks, "Quest Card Pack");
             Fill(inv.Collectionist_ListOf_SoilRelated, "Quality Vermicompost", "Bag of Sand", "Bag of Clay", "Bag of Silt");
             Fill(inv.Collectionist_ListOf_Bombs, "Spooky Bomb", "Ice Bomb", "Nuclear Bomb");
+            HandedOut(inv);
 
             // Prefabs: kept under an inactive holder; a copy made at the root is active as a prefab's copy is.
             var prefabs = new GameObject("Inventory Prefabs");
@@ -245,6 +246,107 @@ namespace Host
             // What is dropped into the pot: an item with its body, which the pointer can drag.
             inv.cookingIngredientPrefab = UnityEngine.StandIn.Engine.BuildAsset(() => UI("Cooking Ingredient", null, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(Rigidbody2D),
                 typeof(ItemData), typeof(Torvatra.WelroRex.MoveObjects), typeof(Torvatra.WelroRex.CookingIngredientData)));
+        }
+
+        /// <summary>
+        /// Every item that the game's code hands out, each in the list of its kind: what AddItemToInventory and the drops name,
+        /// what the fixtures make (refining, artisan machines, composters), the rewards, prizes, drops and gifts of the
+        /// Return...ItemName/Drop/Reward lists (mining, stumps, enemies, birthdays, racing, crane, auction), the recipes'
+        /// ingredients and the gifts that NPCStats.TalkToNPC takes (the chocolates, Engagement Ring, Soft Plush Bunny).
+        /// The fish, the dishes and the interior blueprints have theirs elsewhere.
+        /// </summary>
+        static void HandedOut(Inventory inv)
+        {
+            Fill(inv.Collectionist_ListOf_Tools, ("Hand Lantern|Slingshot|Tapping Bucket|Throwing Ball").Split('|'));
+            Fill(inv.Collectionist_ListOf_Mining, ("Aderlium Ore|Aerinite|Agate|Amazonite|Amber|Amethyst|Ametrine|Ammonite Fossil|Ancient Arrowhead|Ancient Cluster|Angelite|Apatite|Aquamarine|" +
+                "Aurora Moonstone|Azurite|Basalt|Bismuth|Black Mountain Stone|Boulder Opal|Bronzite|Cachemirine|Calcite|Carnelian|Citrine|Cluster|Copper Ore|" +
+                "Coral Cluster|Dark Gray Stone|Dark Ocean Stone|Dark Red Mountain Stone|Dolomite|Earth Crystal|Fire Crystal|Fish Fossil|Fluorapatite|Fluorite|" +
+                "Forest Stone|Geminite|Geode|Gniess|Gold Ore|Granite|Graphite|Gravel|Gray Stone|Gunpowder|Heliodor|Hematite|Ice Cluster|Ice Crystal|Iron Ore|Jade|" +
+                "Jasper|Kyanite|Lapis Lazuli|Larimar|Light Crystal|Light Gray Stone|Limestone|Luniro|Magic Dust|Magma Cluster|Magma Stone|Magnet|Magnetic Ore|Malachite|" +
+                "Marble|Megalodon Tooth|Meteorite|Moldavite|Molten Mountain Stone|Moonstone|Morganite|Mythril Ore|Obsidian|Ocean Stone|Olivine|Onyx|Orichalcum Ore|" +
+                "Pale Granite|Peridot|Platinum Ore|Pyrite|Rainbow Ammonite Fossil|Rare Cluster|Rare Rock Candy|Raw Agate|Raw Amber|Raw Amethyst|Raw Aquamarine|" +
+                "Raw Aurora Moonstone|Raw Bismuth|Raw Citrine|Raw Diamond|Raw Emerald|Raw Fluorite|Raw Garnet|Raw Heliodor|Raw Hematite|Raw Jade|Raw Jasper|" +
+                "Raw Lapis Lazuli|Raw Malachite|Raw Moonstone|Raw Obsidian|Raw Onyx|Raw Opal|Raw Peridot|Raw Quartz|Raw Ruby|Raw Sapphire|Raw Sphene|Raw Spinel|" +
+                "Raw Sunstone|Raw Tiger Eye|Raw Topaz|Raw Turquoise|Raw Violet Opal|Raw Zebrastone|Raw Zircon|Red Mountain Stone|Retro Cluster|Retro Rock Candy|" +
+                "Rock Candy|Rock Salt|Ruby|Sapphire|Shark Jaw Fossil|Siberite|Silver Ore|Simbirsite|Smoky Quartz|Soapstone|Sphene|Spinel|Sugarstone|Sunstone|Tashmarine|" +
+                "Teal Fluorite|Tiger Eye|Topaz|Turquoise|Uncommon Cluster|Violet Fluorite|Violet Opal|Water Crystal|White Stone|Wind Crystal|Zebrastone|Zircon").Split('|'));
+            Fill(inv.Collectionist_ListOf_RefinedMining, ("Aderlium Ingot|Junk Ingot|Orichalcum Ingot|Petrified Lumber|Silver Ingot").Split('|'));
+            Fill(inv.Collectionist_ListOf_Bombs, ("Bomb|Cake Bomb|Cherry Bomb|Dynamite|Egg Bomb|Enchanted Bomb|Fast Bomb|Fireworks|Golden Bomb|Magic Bomb|Magnetic Bomb|Magnetic Dynamite|Menacing Bomb|" +
+                "Offtune Bomb|Plastic Explosive|Soil Bomb|Star Bomb|Sticky Bomb|Time Bomb|Tiny Bomb|Toxic Bomb").Split('|'));
+            Fill(inv.Collectionist_ListOf_MiscGather, ("Bat Wing|Bone|Bug Root|Ember Root|Giant Root|Jewelweed|Magic Root|Petrified Sap|Plant Material|Slime|Spongy Material|Water Bug|Water Bulb|Wise Root").Split('|'));
+            Fill(inv.Collectionist_ListOf_Trees, ("Acai Tree Sapling|Apple Tree Sapling|Apricot Tree Sapling|Ash Tree Sapling|Aspen Tree Sapling|Avocado Tree Sapling|Banana Tree Sapling|" +
+                "Birch Tree Sapling|Black Olive Tree Sapling|Blackberry Bush Sapling|Blackcurrant Bush Sapling|Blood Orange Tree Sapling|Blueberry Bush Sapling|" +
+                "Buckthorn Tree Sapling|Buddhas Hand Tree Sapling|Buffaloberry Bush Sapling|Bush Sapling A|Bush Sapling B|Bush Sapling C|Bush Sapling D|Bush Sapling E|" +
+                "Bush Sapling F|Bush Sapling G|Bush Sapling H|Cedar Tree Sapling|Cherimoya Tree Sapling|Cherry Tree Sapling|Chokecherry Tree Sapling|" +
+                "Cloudberry Bush Sapling|Cocoa Tree Sapling|Coconut Tree Sapling|Crab Apple Tree Sapling|Cranberry Bush Sapling|Date Tree Sapling|Dogwood Tree Sapling|" +
+                "Dragon Fruit Tree Sapling|Durian Tree Sapling|Elderberry Bush Sapling|Elm Tree Sapling|Fig Tree Sapling|Fir Tree Sapling|Fuji Apple Tree Sapling|" +
+                "Goji Tree Sapling|Golden Delicious Apple Tree Sapling|Gooseberry Bush Sapling|Granny Smith Apple Tree Sapling|Grapefruit Tree Sapling|" +
+                "Green Grape Vine Tree Sapling|Green Olive Tree Sapling|Guava Tree Sapling|Haskap Berry Bush Sapling|Hemlock Tree Sapling|Holly Tree Sapling|" +
+                "Huckleberry Bush Sapling|Jackfruit Tree Sapling|Kiwi Tree Sapling|Larch Tree Sapling|Lemon Tree Sapling|Lime Tree Sapling|Lychee Tree Sapling|" +
+                "Mandarin Orange Tree Sapling|Mango Tree Sapling|Maple Tree Sapling|Mulberry Tree Sapling|Nectarine Tree Sapling|Oak Tree Sapling|Orange Tree Sapling|" +
+                "Palm Tree Sapling|Papaya Tree Sapling|Passionfruit Bush Sapling|Peach Tree Sapling|Pear Tree Sapling|Persimmon Tree Sapling|Pine Tree Sapling|" +
+                "Pineapple Tree Sapling|Plum Tree Sapling|Pomegranite Tree Sapling|Poplar Tree Sapling|Purple Grape Vine Tree Sapling|Rambutan Tree Sapling|" +
+                "Raspberry Bush Sapling|Red Grape Vine Tree Sapling|Redcurrant Bush Sapling|Redwood Tree Sapling|Salmonberry Bush Sapling|Saskatoon Berry Tree Sapling|" +
+                "Sea Buckthorn Bush Sapling|Sequoia Tree Sapling|Spruce Tree Sapling|Starapple Tree Sapling|Starfruit Tree Sapling|Sugarapple Tree Sapling|" +
+                "Tamarind Tree Sapling|Walnut Tree Sapling|Willow Tree Sapling|Yew Tree Sapling").Split('|'));
+            Fill(inv.Collectionist_ListOf_Nuts, ("Dudu Nut|Eho Nut|Gubu Nut|Jub Nut|Kiki Nut|Lala Nut|Lusi Nut|Mipta Nut|Pae Nut|Pira Nut|Puta Nut|Rahr Nut|Tula Nut|Yumi Nut").Split('|'));
+            Fill(inv.Collectionist_ListOf_FruitAndBerries, ("Acai Berries|Avocado|Bananas|Black Olives|Blackberry|Blackcurrant|Blood Orange|Blueberry|Buddhas Hand|Buffaloberries|Cherimoya|Cherries|Chokecherries|" +
+                "Cloudberries|Cocoa Beans|Coconut|Crab Apple|Cranberries|Date|Dragon Fruit|Durian|Elderberry|Fig|Fuji Apple|Goji Berries|Golden Delicious Apple|" +
+                "Gooseberries|Granny Smith Apple|Grapefruit|Green Grapes|Green Olives|Guava|Haskap Berries|Huckleberries|Jackfruit|Lemon|Lime|Lychee|Mandarin Orange|" +
+                "Mulberry|Nectarine|Papaya|Passionfruit|Pear|Persimmon|Pineapple|Plum|Pomegranite|Purple Grapes|Rambutan|Red Grapes|Redcurrant|Salmonberry|" +
+                "Saskatoon Berries|Sea Buckthorn|Starapple|Starfruit|Sugarapple|Tamarind").Split('|'));
+            Fill(inv.Return_Collectionist_ListOf_Vegetables(), ("Artichoke|Barley|Bean|Bell Pepper|Bok Choy|Cantaloupe|Celery|Cherry Tomato|Cucumber|Dinosaur Kale|Garlic|Gourd|Herb|Honeydew Melon|Hops|Icy Root|" +
+                "Jalapeno Pepper|Kohlrabi|Large Artichoke|Large Asparagus|Large Barley|Large Bean|Large Beet|Large Bell Pepper|Large Bok Choy|Large Broccoli|" +
+                "Large Cabbage|Large Cantaloupe|Large Carrot|Large Cauliflower|Large Celery|Large Cherry Tomato|Large Chili Pepper|Large Corn|Large Cucumber|" +
+                "Large Dinosaur Kale|Large Eggplant|Large Garlic|Large Ginger|Large Gourd|Large Herb|Large Honeydew Melon|Large Hops|Large Icy Root|" +
+                "Large Jalapeno Pepper|Large Kale|Large Kohlrabi|Large Lettuce|Large Millet|Large Oats|Large Onion|Large Pea|Large Potato|Large Pumpkin|Large Radish|" +
+                "Large Rhubarb|Large Rice|Large Rye|Large Spinach|Large Squash|Large Strawberry|Large Sunflower|Large Sweet Potato|Large Tomato|Large Turnip|" +
+                "Large Watermelon|Large Wheat|Large Wild Root|Large Zucchini|Millet|Oats|Pea|Pumpkin|Radish|Rhubarb|Rice|Rye|Small Artichoke|Small Asparagus|" +
+                "Small Barley|Small Bean|Small Beet|Small Bell Pepper|Small Bok Choy|Small Broccoli|Small Cabbage|Small Cantaloupe|Small Carrot|Small Cauliflower|" +
+                "Small Celery|Small Cherry Tomato|Small Chili Pepper|Small Corn|Small Cucumber|Small Dinosaur Kale|Small Eggplant|Small Garlic|Small Ginger|Small Gourd|" +
+                "Small Herb|Small Honeydew Melon|Small Hops|Small Icy Root|Small Jalapeno Pepper|Small Kale|Small Kohlrabi|Small Lettuce|Small Millet|Small Oats|" +
+                "Small Onion|Small Pea|Small Potato|Small Pumpkin|Small Radish|Small Rhubarb|Small Rice|Small Rye|Small Spinach|Small Squash|Small Strawberry|" +
+                "Small Sunflower|Small Sweet Potato|Small Tomato|Small Turnip|Small Watermelon|Small Wheat|Small Wild Root|Small Zucchini|Spinach|Squash|Sweet Potato|" +
+                "Watermelon|Wheat|Wild Root").Split('|'));
+            Fill(inv.Return_Collectionist_ListOf_Mushrooms(), ("Agaric Mushroom|Aglow Mushroom|Amethyst Deciever Mushroom|Bleeding Tooth Mushroom|Bluecap Mushroom|Brain Mushroom|Chanterelle Mushroom|" +
+                "Clamshell Mushroom|Common Mushroom|Devil Cigar Mushroom|Dog Stinkhorn Mushroom|Enoki Mushroom|False Morel Mushroom|Fly Agaric Mushroom|Fool's Mushroom|" +
+                "Hedgehog Mushroom|Indigo Milkcap Mushroom|Lantern Mushroom|Lawyer's Wig Mushroom|Lions Mane Mushroom|Maitake Mushroom|Milkcap Mushrooms|Morel Mushroom|" +
+                "Ocher Mushroom|Oyster Mushroom|Periwinkle Mushrooms|Portabello Mushroom|Puffball Mushroom|Red Button Mushrooms|Scarlet Caterpilarclub|" +
+                "Shitake Mushrooms|Stinkhorn Mushroom|Toadstool Mushroom|Truffles|Turkey Tail Mushroom|Veiled Lady Mushroom|White Button Mushrooms|Wood Ear Mushroom").Split('|'));
+            Fill(inv.Return_Collectionist_ListOf_WildHerbs(), ("Arugula|Basil|Bay Leaf|Capers|Chervil|Chives|Cilantro|Clover|Dandylion|Dill|Fiddlehead|Lemongrass|Mint|Mustard|Oregano|Pappylion|Parsley|Rosemary|" +
+                "Saffron|Spearmint|Tarragon|Thyme").Split('|'));
+            Fill(inv.Collectionist_ListOf_MiscFood, ("Angry Slimepop|Bacon|Bagel|Brown Sugar|Bun|Chicken Breast|Chicken Wing|Coffee|Cooked Rice|Cookie|Cooking Oil|Course Salt|Course Sugar|Cracker|Cream|" +
+                "Disturbed Slime Jelly|Disturbed Slime Pizza|Duck Breast|Duck Egg|Ebi Nigiri|Evil Slimepop|Fish Eggs|Flour|Fried Chicken Nigiri|Fried Egg|Fried Eggs|" +
+                "Garburated Food|Green Gumball|Grumpy Slimepop|Gummy Worms|Happy Slime Jelly|Happy Slime Pizza|Happy Slimepop|Hot Sauce|Hotate Nigiri|Ice Cube|" +
+                "Icing Sugar|Ika Nigiri|Ikura Nigiri|Inari Nigiri|Maguro Nigiri|Miners Burger|Mortified Slime Jelly|Mortified Slime Pizza|Noodles|Oyster Sauce|" +
+                "Peanut Butter|Pepper|Prize Gumball|Protein Powder|Raw Chicken Wing|Sad Slime Jelly|Sad Slime Pizza|Sake Nigiri|Salt|Sauce|Sea Urchin|Seasoning|" +
+                "Shocked Slime Jelly|Shocked Slime Pizza|Slime Bulb|Slime Cake|Slime Jelly|Slime Pizza|Slime Pudding|Slimecream|Slimepop|Small Chicken Breast|" +
+                "Sour Cream|Soy Sauce|Sugar|Tako Nigiri|Tamago Nigiri|Toast|Tofu|Toro Nigiri|Tuna|Unagi Nigiri|Vanilla|Vinegar|Yeast").Split('|'));
+            Fill(inv.Collectionist_ListOf_Artisan, ("Beer|Brie Cheese|Butter|Cheddar Cheese|Cheese|Cherry Jam|Cream Cheese|Epoisse Cheese|Feta Cheese|Goat Cheese|Golden Thread|Gouda Cheese|" +
+                "Halloumi Cheese|Honeycomb|Maple Syrup|Mascarpone Cheese|Mayonaise|Mozzarella Cheese|Neufchatel Cheese|Parmesan Cheese|Pecorino Cheese|Raspberry Jam|" +
+                "Ricotta Cheese|Silk Rope|Thread|Wine|Yarn|Yogurt").Split('|'));
+            Fill(inv.Collectionist_ListOf_AnimalRelated, ("Buggy Milk|Delicious Pet Treat|Egg|Feather|Fine Mane Hair|Fur|Gold Buggy Milk|Gold Egg|Gold Horn|Gold Milk|Gold Stone Milk|Gourmet Pet Treat|Horn|" +
+                "Horse Shoe|Large Buggy Milk|Large Egg|Large Feather|Large Horn|Large Horse Shoe|Large Mane Hair|Large Milk|Large Stone Milk|Leather|Lucky Horse Shoe|" +
+                "Mane Hair|Milk|Rainbow Feather|Small Buggy Milk|Small Egg|Small Feather|Small Horn|Small Horse Shoe|Small Mane Hair|Small Milk|Small Stone Milk|" +
+                "Special Feather|Stone Milk|Tasty Pet Treat").Split('|'));
+            Fill(inv.Return_Collectionist_ListOf_FishingBait(), ("Basic Fishing Bait|Bloodworm|Caterpillar|Dung Beetle|Earthworm|Good Fishing Bait|Grasshopper|Juicy Worm|Large Bloodworm|Large Caterpillar|" +
+                "Large Dung Beetle|Large Earthworm|Large Grasshopper|Large Juicy Worm|Large Larva|Large Leech|Large Maggot|Large Mealworm|Large Nightcrawler|" +
+                "Large Red Wiggler|Larva|Leech|Maggot|Mealworm|Nightcrawler|Red Wiggler|Small Bloodworm|Small Caterpillar|Small Dung Beetle|Small Earthworm|" +
+                "Small Grasshopper|Small Juicy Worm|Small Larva|Small Leech|Small Maggot|Small Mealworm|Small Nightcrawler|Small Red Wiggler|Superior Fishing Bait").Split('|'));
+            Fill(inv.Collectionist_ListOf_MiscFishing, ("Nori|Old Boot|Sea Grapes|Sea Moss|Seaweed|Treasure Chest").Split('|'));
+            Fill(inv.Collectionist_ListOf_SoilRelated, ("Brown Compost|Calf Manure|Chick Manure|Chicken Manure|Compost|Cow Manure|Dog Poop|Green Compost|Horse Manure|Poor Compost|Quality Brown Compost|" +
+                "Quality Compost|Quality Green Compost|Special Compost|Vermicompost").Split('|'));
+            Fill(inv.Collectionist_ListOf_Medicine, ("Eye Drops|Medicine|Slime Repelling Shampoo|Tonic").Split('|'));
+            Fill(inv.Collectionist_ListOf_CardPacks, ("Cooking Scratch Card Pack|Mega Card Pack|Mega Cooking Scratch Card Pack|Mega Quest Card Pack|Mega Scratch Card Pack|Rare Card Pack|" +
+                "Rare Cooking Scratch Card Pack|Rare Quest Card Pack|Rare Scratch Card Pack|Uncommon Card Pack|Uncommon Cooking Scratch Card Pack|" +
+                "Uncommon Quest Card Pack|Uncommon Scratch Card Pack").Split('|'));
+            Fill(inv.Return_Collectionist_ListOf_CookingContainers(), ("Bain Marie|Cooking Pot|Crystal Frying Pan|Frying Pan|Fusion Cooker|Pressure Cooker|Sauce Pot|Stove Top Oven|Wok").Split('|'));
+            Fill(inv.Collectionist_ListOf_Misc, ("Arcade Ticket|Beach Villa Warp|Big Crush Boxed Chocolates|Bottled Water|Builder's Voucher|Chocolate Coated Hearts|Cornucopia Fragment 1|" +
+                "Cornucopia Fragment 10|Cornucopia Fragment 11|Cornucopia Fragment 12|Cornucopia Fragment 13|Cornucopia Fragment 14|Cornucopia Fragment 15|" +
+                "Cornucopia Fragment 16|Cornucopia Fragment 2|Cornucopia Fragment 3|Cornucopia Fragment 4|Cornucopia Fragment 5|Cornucopia Fragment 6|" +
+                "Cornucopia Fragment 7|Cornucopia Fragment 8|Cornucopia Fragment 9|Devoted Dark Chocolates|Engagement Ring|Flirtatious Fudge|Gold Arcade Ticket|" +
+                "Green Arcade Ticket|Infatuated Fudge|Love-Struck Bonbons|Mechanical Part|Pine Hideaway Warp|Plastic|Purple Arcade Ticket|Romantic Gift Box|" +
+                "Slime Battery|Soft Plush Bunny|Treehouse Warp").Split('|'));
         }
 
         static GameObject Recipe(GameObject page, string item)

@@ -23,6 +23,7 @@ namespace Host
         static partial void MenusAndInput(string folder, List<string> names);
         static partial void MinesFishingCards(string folder, List<string> names);
         static partial void FarmJobs(string folder, List<string> names);
+        static partial void Crafting(string folder, List<string> names);
 
         public static GameObject Build(string path)
         {
@@ -52,6 +53,7 @@ namespace Host
             var names = new List<string>();
             NewGameClockSave(folder, names); ItemsAndStorage(folder, names); FarmAndWorld(folder, names); NPCs(folder, names); Creatures(folder, names); CookingFishingAuctionCards(folder, names); Minigames(folder, names); MenusAndInput(folder, names); MinesFishingCards(folder, names);
             FarmJobs(folder, names);
+            Crafting(folder, names);
             return names;
         }
     }

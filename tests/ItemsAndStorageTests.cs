@@ -130,11 +130,11 @@ namespace Tests
         /// From the spawn (world generation seeded), twenty pickaxe hits on the rocks south of it: the small rock beside the
         /// player, then from 1.2 steps north of each (where it shows at 953 384) the large rock, a medium and a small one.
         /// </summary>
-        static readonly string[] MineToLevelOne = new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6" }
+        internal static readonly string[] MineToLevelOne = new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6" }
             .Concat(Walk("S", 2.2)).Concat(Hits(12)).Concat(Walk("A", 1.083)).Concat(Walk("W", 0.51)).Concat(Hits(8)).Concat(Walk("D", 0.5)).Concat(Hits(6)).ToArray();
         static IEnumerable<string> Hits(int n) => Enumerable.Repeat(new[] { "mouse 953 384", "click", "wait 0.6" }, n).SelectMany(l => l);
         const string Crafting = "Inventory Canvas/Crafting Menu/";
-        static readonly string[] CraftFurnace = { "mouse Zones/Farm Zone/Crafting Station/Sprite", "wait 0.2", "click", "wait 0.5",
+        internal static readonly string[] CraftFurnace = { "mouse Zones/Farm Zone/Crafting Station/Sprite", "wait 0.2", "click", "wait 0.5",
             "mouse " + Crafting + "Mining Tab", "click", "mouse " + Crafting + "Mining Recipes/Furnace Blueprint", "click", "wait 0.2",
             "mouse " + Crafting + "Selected Recipe/Craft", "click", "wait 2", "screen", "mouse " + Crafting + "Close", "click", "wait 0.5" };
 

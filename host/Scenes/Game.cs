@@ -62,6 +62,7 @@ namespace Host
             FarmJobs(inv);
             FarmTools(inv);
             Shops(inv);
+            CraftingAndCooking(inv);
             // Last: what the world's input reaches and no area above has built.
             WorldInputRest(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
@@ -82,6 +83,7 @@ namespace Host
         static partial void FarmJobs(Inventory inv);
         static partial void FarmTools(Inventory inv);
         static partial void Shops(Inventory inv);
+        static partial void CraftingAndCooking(Inventory inv);
         static partial void WorldInput(Inventory inv);
         static partial void WorldInputRest(Inventory inv);
 

@@ -1,0 +1,52 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class CraftingTests
+    {
+        static Inventory Inv => Object.FindObjectOfType<Inventory>();
+        static IEnumerable<string> Items => Enumerable.Range(0, 11).Select(i => Inv.referenceTo_InventorySlots.transform.GetChild(i).GetComponentInChildren<ItemData>())
+            .Where(d => d != null).Select(d => d.itemName + " x" + d.stackAmt);
+        const string Quest = "Title Canvas/Quest Display/Story Quests/Rows/Quest 1/Step: ";
+
+        [Fact]
+        public void ACraftedFurnacePlacedOnTheFarmRefinesCopperOreOvernightAndRefusesPlantFibre()
+        {
+            // Mining level 1 and the Furnace Blueprint crafted (hotbar: Pickaxe, Sandstone, Coal, two blueprints); a few steps
+            // north-east, the held blueprint placed south of the player; plant fibre refused, four copper ores put in; a night's
+            // sleep in the home, then out of its door and south to the furnace, where its ingot lies.
+            Random.InitState(2);
+            InteractableFixture furnace = null;
+            var fibreRefused = false;
+            var run = Run.Steps(Run.QuietNewGame.Concat(ItemsAndStorageTests.MineToLevelOne).Concat(Run.Walk("W", 0.6))
+                .Concat(Run.Cheat("item stone 15")).Concat(Run.Cheat("item coal 3")).Concat(ItemsAndStorageTests.CraftFurnace)
+                .Concat(Run.Walk("D", 0.58)).Concat(Run.Walk("W", 0.6)).Append("screen")
+                .Concat(new[] { "tap Alpha4", "mouse 960 300", "wait 0.5", "click", "wait 1", "screen" })
+                .Concat(Run.Cheat("item plant fibre 1")).Concat(Run.Cheat("item copper ore 4"))
+                .Concat(new[] { "tap Alpha4", "mouse Zones/Farm Zone/SceneData/Furnace/Sprite", "wait 0.5", "click", "wait 0.5", "tap Alpha6", "wait 0.3" })
+                .Concat(Enumerable.Repeat(new[] { "click", "wait 0.5" }, 4).SelectMany(l => l)).Cast<object>()
+                .Append((System.Action)(() =>
+                {
+                    furnace = Object.FindObjectOfType<InteractableFixture>();
+                    fibreRefused = Items.Contains("Plant Fibre x1") && furnace.processingItem && furnace.spawnItemName == "Copper Ingot";
+                }))
+                .Concat(Run.Walk("W", 0.48)).Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4",
+                    "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1", "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6" })
+                .Concat(Run.Walk("S", 1.5)).Append("wait 3").Concat(Run.Walk("S", 1.1)).Append("wait 2"));
+            var screens = run.Output.Split("scene: Game").Skip(1).ToArray();
+            // Crafted: the level's blueprint and the crafted one; the tutorial asks for one to be placed, and once placed, for the furnace's use.
+            Assert.Contains(Quest + "Place Furnace Blueprint from Inventory: 0/1", screens[^2]);
+            Assert.Contains(Quest + "Process 4 Any Stones in Furnace: 0/1", screens[^1]);
+            Assert.Equal("Furnace", furnace.transform.parent.name);
+            Assert.True(fibreRefused);
+            Assert.Contains("Copper Ingot x1", Items);
+            Assert.Equal(new[] { "Furnace Blueprint x1" }, Items.Where(i => i.Contains("Blueprint") || i.Contains("Copper Ore")));
+            Assert.False(furnace.processingItem);
+            Assert.DoesNotContain("Exception", run.Output);
+            Assert.DoesNotContain("Catch Error", run.Output);
+        }
+    }
+}

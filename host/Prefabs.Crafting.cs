@@ -9,10 +9,14 @@ namespace Host
         /// <summary>The machines that the blueprint items name ("Furnace Blueprint" places Fixtures/Furnace).</summary>
         static IEnumerable<string> Machines() => Object.FindObjectOfType<Inventory>(true).Collectionist_ListOf_Blueprints.Select(b => b.Replace(" Blueprint", ""));
 
-        /// <summary>The blueprints' preview sprites, one by each machine's name (the held blueprint shows it where it would stand).</summary>
+        /// <summary>
+        /// The blueprints' preview sprites, one by each machine's name (the held blueprint shows it where it would stand); the
+        /// item icon that the recipe book's page shows in an empty ingredient's place.
+        /// </summary>
         static partial void Crafting(string folder, List<string> names)
         {
             if (folder.TrimEnd('/') == "Environment/Fixture Sprites") names.AddRange(Machines());
+            if (folder.TrimEnd('/') == "Items/InventorySprites/itemSprites") names.Add("Nothing");
         }
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace Host
             names.AddRange(Dishes.Split('|'));
         }
 
-        const string Dishes =
+        internal const string Dishes =
                 "Kawaii Bento Box|Takoyaki|Okonomiyaki|Temaki Roll|Ants on a Log|Coffee Crumb Cake|Potato Salad|Spring Salad|Bagel and Lox|Calamari|Grilled Fish Skewer|" +
                 "Clam Chowder|Honey Muffin|Pineapple Boat Fruit Salad|Schezwan Noodle Sandwich|Thai Green Papaya Salad|Roasted Grape Crostini|Deviled Egg Caviar|" +
                 "Bannock and Raspberry Jam|Tapas|Birthday Cake|Buche de Noel|Giant Cinnamon Roll|Wedding Cake|Wild Mushroom Soup|Hardshell Taco|Greek Salad|Gnocchi|" +

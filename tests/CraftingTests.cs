@@ -48,5 +48,34 @@ namespace Tests
             Assert.DoesNotContain("Exception", run.Output);
             Assert.DoesNotContain("Catch Error", run.Output);
         }
+        const string Cook = "Cooking Canvas/Cooking/";
+        static string Hotbar(int i) => "mouse " + (660 + 60 * i) + " 60";
+
+        /// <summary>
+        /// From the farm, the items given (the pot first, into hotbar slot 1), into the home, the stove's cooking screen: the pot in
+        /// its slot, water let in, the ingredients (slots 2 on) dropped in, heat on until they cook, the drain gives the dish.
+        /// </summary>
+        static IEnumerable<string> CookInTheStove(params string[] items) => items.SelectMany(Run.Cheat)
+            .Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Kitchen Stove/Sprite", "wait 0.5", "click", "wait 1",
+                Hotbar(1), "click", "mouse Cooking Canvas/Cooking Pot Slot/Slot", "click", "wait 0.5", "mouse " + Cook + "Water Tap", "click", "wait 3", "click", "wait 0.5" })
+            .Concat(Enumerable.Range(2, items.Length - 1).SelectMany(i => new[] { Hotbar(i), "click", "wait 0.3", "mouse " + Cook + "Drop Zone", "click", "wait 0.3" }))
+            .Concat(new[] { "mouse " + Cook + "Heat", "click", "wait 30", "mouse " + Cook + "Drain", "click", "wait 1" });
+
+        [Fact]
+        public void ACookedDishInTheRecipeBookOpensItsRecipePage()
+        {
+            // The Spring Salad cooked, the recipe book opened from the cooking screen and the salad's entry (the eighth) clicked.
+            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item lettuce", "item tomato", "item beet", "item apple"))
+                .Concat(new[] { "mouse " + Cook + "Recipe Book", "click", "wait 0.5",
+                    "mouse Cooking Canvas/Recipe Book/Tabs/Contents/Scroll/View/Entries/Recipe Entry(Clone)[7]", "wait 0.3", "click", "wait 0.5", "screen" }).ToArray());
+            var screen = run.Output.Split("scene: Game").Last();
+            Assert.Contains("Cooking Canvas/Recipe Book/Tabs/Recipe/Name: Spring Salad", screen);
+            Assert.Contains("Cooking Canvas/Recipe Book/Tabs/Recipe/Description: A refreshing salad.", screen);
+            var page = Inv.RecipeBook_TabsRef.transform.GetChild(1);
+            Assert.False(Inv.RecipeBook_TabsRef.transform.GetChild(0).gameObject.activeSelf);
+            Assert.Equal(new[] { "Lettuce", "Tomato", "Beet", "Any Fruit" }, page.GetChild(3).GetComponentsInChildren<ItemData>().Select(d => d.itemName).Where(n => n != ""));
+            Assert.True(page.GetChild(10).GetComponent<UnityEngine.UI.Image>().enabled);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -12,21 +12,13 @@ namespace Tests
     /// </summary>
     public class CreaturesTests
     {
-        const string Creation = "Title Canvas/Character Creation/";
         Game game;
         Inventory inv;
-
-        static readonly string[] NewGameLines =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
 
         void NewGame(params string[] then)
         {
             game = new Game(Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), TextWriter.Null);
-            var lines = then.Length == 0 ? NewGameLines.Take(NewGameLines.Length - 1).Append("wait 2") : NewGameLines.Concat(then);
+            var lines = then.Length == 0 ? Run.NewGame.Take(Run.NewGame.Length - 1).Append("wait 2") : Run.NewGame.Concat(then);
             game.Run(new StringReader(string.Join("\n", lines)));
             inv = Object.FindObjectOfType<Inventory>();
         }
@@ -61,7 +53,7 @@ namespace Tests
         [Fact]
         public void OnTheCookingFestivalDayTheAnimalStoresDoorIsLocked()
         {
-            var run = Run.Script(NewGameLines.Concat(ToTheAnimalStore).Append("screen").ToArray());
+            var run = Run.Script(Run.NewGame.Concat(ToTheAnimalStore).Append("screen").ToArray());
             inv = Object.FindObjectOfType<Inventory>();
             Assert.Equal(20, inv.currentZoneNumber);
             Assert.Contains("Locked during Festival.", run.Output);
@@ -82,7 +74,7 @@ namespace Tests
         public void OnDayTwoAChickenBoughtAtTheVeggieBarnFollowsThePlayerHomeAndStaysOnTheFarm()
         {
             const string Shop = "mouse Zones/Shop Zone/Creatures In Scene/";
-            var run = Run.Script(NewGameLines.Concat(SleepToDayTwo).Concat(ToTheAnimalStore).Concat(new[] {
+            var run = Run.Script(Run.NewGame.Concat(SleepToDayTwo).Concat(ToTheAnimalStore).Concat(new[] {
                 "wait 2", Shop + "Chicken/Sprite", "wait 0.5", "click", "wait 1", "screen", "wait 1", Shop + "Cow/Sprite", "wait 0.5", "click", "wait 1",
                 Shop + "Chicken/Sprite", "click", "wait 1", "screen" }).Concat(BackToTheFarm).Concat(new[] { "mouse Following Pets/Chicken/Sprite", "click right", "wait 1" }).ToArray());
             inv = Object.FindObjectOfType<Inventory>();

@@ -2,33 +2,16 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     public class FarmJobsTests
     {
-        const string Settings = "Title Canvas/Settings Menu/";
-        const string Creation = "Title Canvas/Character Creation/";
-        // The cheat console answers only with dialog and ambient sound off (its own gate), set from the title's settings.
-        static readonly string[] QuietNewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
-            "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
-            "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
-        static readonly string[] CheatMoney = { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X",
-            "type money 10000", "tap Return", "wait 1" };
+        static readonly string[] CheatMoney = Cheat("money 10000");
 
         static Run Play(string[] start, params string[] lines) => Run.Script(start.Concat(lines).ToArray());
         static Inventory Inv => Object.FindObjectOfType<Inventory>();
-
-        static readonly string[] NewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
 
         [Fact]
         public void ThePickaxeBreaksTheRockBesideThePlayerIntoStonesAndTrainsMining()
@@ -49,12 +32,7 @@ namespace Tests
         }
 
         /// <summary>Runs the start with the lines in the given data folder (a second run finds the first one's save).</summary>
-        static string Play(string folder, params string[] lines)
-        {
-            var output = new System.IO.StringWriter();
-            new Host.Game(folder, output).Run(new System.IO.StringReader(string.Join("\n", lines)));
-            return output.ToString();
-        }
+        static string Play(string folder, params string[] lines) => Run.Steps(lines, folder).Output;
 
         [Fact]
         public void ToolsRefilledOnLoadTillAndWaterTheSoilAndUntilledGroundStaysDry()
@@ -76,8 +54,6 @@ namespace Tests
             Assert.DoesNotContain("Exception", output);
         }
 
-        static string[] Cheat(string command) => new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type " + command, "tap Return", "wait 1" };
-        static string[] Walk(string key, double seconds) => new[] { "press " + key, "wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture), "release " + key, "wait 0.3" };
         static readonly string[] Sleep = { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
             "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6", "screen" };
 
@@ -123,18 +99,6 @@ namespace Tests
             Assert.DoesNotContain("Exception", output);
         }
 
-        /// <summary>Input lines, and between them readings of the game's state.</summary>
-        sealed class Steps : System.IO.TextReader
-        {
-            readonly System.Collections.Generic.Queue<object> items;
-            public Steps(System.Collections.Generic.IEnumerable<object> items) { this.items = new System.Collections.Generic.Queue<object>(items); }
-            public override string ReadLine()
-            {
-                while (items.Count > 0) { var item = items.Dequeue(); if (item is System.Action act) act(); else return (string)item; }
-                return null;
-            }
-        }
-
         static int[] PotatoesOnTheGround() => Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Select(p => p.GetComponent<ItemData>()).Where(d => d.itemName == "Potato").Select(d => d.stackAmt).ToArray();
         static string[] Hotbar() => Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName + " x" + d.stackAmt).ToArray();
 
@@ -148,13 +112,12 @@ namespace Tests
                 "mouse Inventory Canvas/Inventory/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" }).Cast<object>()
                 .Append((System.Action)(() => (dropped, carried) = (PotatoesOnTheGround(), Hotbar())))
                 .Concat(Walk("S", 0.4)).Append("wait 1");
-            var output = new System.IO.StringWriter();
-            new Host.Game(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N")), output).Run(new Steps(lines));
+            var output = Run.Steps(lines).Output;
             Assert.Equal(new[] { 5 }, dropped);
             Assert.Equal(new[] { "Pickaxe x1" }, carried);
             Assert.Empty(PotatoesOnTheGround());
             Assert.Equal(new[] { "Pickaxe x1", "Potato x5" }, Hotbar());
-            Assert.DoesNotContain("Exception", output.ToString());
+            Assert.DoesNotContain("Exception", output);
         }
 
         [Fact]

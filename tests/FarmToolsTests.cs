@@ -2,22 +2,12 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     public class FarmToolsTests
     {
-        const string Settings = "Title Canvas/Settings Menu/";
-        const string Creation = "Title Canvas/Character Creation/";
-        // The cheat console answers only with dialog and ambient sound off (its own gate), set from the title's settings.
-        static readonly string[] QuietNewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
-            "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
-            "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
-        static string[] Cheat(string command) => new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type " + command, "tap Return", "wait 1" };
         static Inventory Inv => Object.FindObjectOfType<Inventory>();
         const string Log = "mouse Zones/Farm Zone/Small Log/Sprite";
 

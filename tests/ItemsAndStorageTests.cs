@@ -5,30 +5,20 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     public class ItemsAndStorageTests
     {
-        const string Creation = "Title Canvas/Character Creation/";
         // Screen points of the slots (Inventory Canvas): hotbar slot i, shipping bin / fridge / storage shed slot i.
         static string Hotbar(int i) => "mouse " + (660 + 60 * i) + " 60";
         static string Bin(int i) => "mouse " + (30 + 60 * i) + " 940";
         static string Fridge(int i) => "mouse " + (700 + 60 * i) + " 940";
         static string Shed(int i) => "mouse " + (1260 + 60 * i) + " 940";
 
-        const string Settings = "Title Canvas/Settings Menu/";
-        // A new game with dialog and ambient sound off, so that the cheat console answers (its own gate).
-        static readonly string[] QuietNewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
-            "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
-            "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Dale",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
         /// <summary>The cheat console's item command: the items land in the inventory.</summary>
-        static string[] Item(string what) => new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type item " + what, "tap Return", "wait 1" };
-        static string[] Walk(string key, double seconds) => new[] { "press " + key, "wait " + seconds.ToString(System.Globalization.CultureInfo.InvariantCulture), "release " + key, "wait 0.3" };
+        static string[] Item(string what) => Cheat("item " + what);
         /// <summary>From the farm's spawn: logs and stones given, a few steps east, each added to the broken bin by clicking with it in hand (hotbar slots 2 and 3).</summary>
         static readonly string[] RepairBin = Item("log 10").Concat(Item("stone 10")).Concat(Walk("D", 0.5))
             .Concat(new[] { "tap Alpha2", "mouse Zones/Farm Zone/Shipping Bin/Broken Shipping Bin/Sprite", "wait 0.2", "click", "wait 0.5", "tap Alpha3", "wait 0.2", "click", "wait 1" }).ToArray();
@@ -45,24 +35,8 @@ namespace Tests
         /// <summary>Lines with a look at the game's state between them.</summary>
         static (Inventory inv, string output) PlayWithSteps(params object[] steps)
         {
-            var start = steps.Length > 0 && steps[0] as string == QuietNewGame[0] ? new object[0] : new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-                "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Dale",
-                "mouse " + Creation + "New Game", "click", "wait 6" };
-            var output = new StringWriter();
-            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", Guid.NewGuid().ToString("N"));
-            new Host.Game(folder, output).Run(new Steps(start.Concat(steps)));
-            return (Inv, output.ToString());
-        }
-
-        sealed class Steps : TextReader
-        {
-            readonly Queue<object> queue;
-            public Steps(IEnumerable<object> steps) { queue = new Queue<object>(steps); }
-            public override string ReadLine()
-            {
-                while (queue.Count > 0 && queue.Peek() is Action step) { queue.Dequeue(); step(); }
-                return queue.Count > 0 ? (string)queue.Dequeue() : null;
-            }
+            var output = Run.Steps(steps).Output;
+            return (Inv, output);
         }
 
         static string[] Items(GameObject slots) => Enumerable.Range(0, slots.transform.childCount)

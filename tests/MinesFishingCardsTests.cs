@@ -2,20 +2,13 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     /// <summary>The Old Mines, their enemies, the cards and the skills' rule: played from a new game by input lines.</summary>
     public class MinesFishingCardsTests
     {
-        const string Creation = "Title Canvas/Character Creation/";
-
-        static readonly string[] NewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
-
         // West along the farm's path to the Junction, then south down the mines' path and on toward the spawners.
         static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press S", "wait 2.5", "release S", "press W", "wait 1.5", "release W", "wait 1" };
 
@@ -96,12 +89,7 @@ namespace Tests
             Assert.DoesNotContain("Exception", output);
         }
 
-        static string PlayIn(string folder, params string[] lines)
-        {
-            var output = new System.IO.StringWriter();
-            new Host.Game(folder, output).Run(new System.IO.StringReader(string.Join("\n", lines)));
-            return output.ToString();
-        }
+        static string PlayIn(string folder, params string[] lines) => Run.Steps(lines, folder).Output;
 
         /// <summary>
         /// The skill-up rule that the tools' hits rest on: a hit is a tick (two more below level 3, one more at 3), the

@@ -2,6 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     /// <summary>
@@ -11,28 +13,13 @@ namespace Tests
     /// </summary>
     public class MinigamesTests
     {
-        const string Settings = "Title Canvas/Settings Menu/";
-        const string Creation = "Title Canvas/Character Creation/";
         const string Arcade = "Arcade Canvas/";
         const string Hall = "mouse Zones/Shop Zone/The Game Hall/";
-
-        static string[] Cheat(string command) =>
-            new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type " + command, "tap Return", "wait 1" };
-
-        /// <summary>A new game, the cheat console's gate opened in the settings first.</summary>
-        static readonly string[] NewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
-            "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
-            "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
 
         /// <summary>West through the Junction into the town, then a few steps north to the arcade's door.</summary>
         static readonly string[] ToTheArcadeDoor = { "press A", "wait 19", "release A", "wait 1", "press W", "wait 1.2", "release W", "wait 0.5" };
 
-        static readonly string[] IntoTown = NewGame.Concat(Cheat("skipday")).Concat(new[] { "wait 8" }).Concat(Cheat("time 10")).Concat(ToTheArcadeDoor).ToArray();
+        static readonly string[] IntoTown = QuietNewGame.Concat(Cheat("skipday")).Concat(new[] { "wait 8" }).Concat(Cheat("time 10")).Concat(ToTheArcadeDoor).ToArray();
 
         static readonly string[] IntoTheGameHall = IntoTown.Concat(new[] { "mouse Zones/Town Zone/Arcade - Door", "click", "wait 3" }).ToArray();
 
@@ -91,7 +78,7 @@ namespace Tests
         public void TheArcadeIsLockedOnTheFestivalDay()
         {
             // Day 1 is the Cooking Festival's: the town's doors are locked.
-            var run = Run.Script(NewGame.Concat(ToTheArcadeDoor).Concat(new[] { "mouse Zones/Town Zone/Arcade - Door", "click", "wait 1", "screen" }).ToArray());
+            var run = Run.Script(QuietNewGame.Concat(ToTheArcadeDoor).Concat(new[] { "mouse Zones/Town Zone/Arcade - Door", "click", "wait 1", "screen" }).ToArray());
             Assert.Equal(10, Inv.currentZoneNumber);
             Assert.Contains("Locked during Festival.", run.Output);
         }
@@ -184,7 +171,7 @@ namespace Tests
         public void OnTheSpringPlantingFestivalTheSignsYesStartsTheFestivalsCutscene()
         {
             // The cheat console's day 4 sleeps into the festival's morning; its sign stands where the road enters the town.
-            var run = Run.Script(NewGame.Concat(Cheat("day 4")).Concat(new[] { "wait 8", "press A", "wait 19", "release A", "wait 1",
+            var run = Run.Script(QuietNewGame.Concat(Cheat("day 4")).Concat(new[] { "wait 8", "press A", "wait 19", "release A", "wait 1",
                 "mouse Zones/Town Zone/Spring Planting Festival Sign/Spring Planting Festival Sign Fixture", "click", "wait 1", "screen",
                 "mouse Festival Canvas/Spring Planting Festival Confirm/Panel/Yes", "click", "wait 3" }).ToArray());
             Assert.Contains("Today is the Spring Planting Festival at Town", run.Output);

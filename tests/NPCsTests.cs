@@ -2,20 +2,13 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     /// <summary>The ways between zones, the townsfolk and their day: played from a new game by input lines.</summary>
     public class NPCsTests
     {
-        const string Creation = "Title Canvas/Character Creation/";
-
-        static readonly string[] NewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
-
         static Run Play(params string[] lines) => Run.Script(NewGame.Concat(lines).ToArray());
         static Inventory Inv => Object.FindObjectOfType<Inventory>();
 

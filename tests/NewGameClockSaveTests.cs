@@ -11,44 +11,16 @@ namespace Tests
     public class NewGameClockSaveTests
     {
         const string Menu = "Title Canvas/Title Screen/Starting Menu/";
-        const string Creation = "Title Canvas/Character Creation/";
         const string Bed = "Game Canvas/Sleep In Bed/";
 
-        static readonly object[] NewGameLines =
-        {
-            "wait 8", "mouse " + Menu + "Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada",
-            "mouse " + Creation + "Farm Name", "click", "type Acres",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
-
-        /// <summary>Input lines, and between them readings of the game's state (the clock at a moment).</summary>
-        sealed class Steps : TextReader
-        {
-            readonly Queue<object> items;
-            public Steps(IEnumerable<object> items) { this.items = new Queue<object>(items); }
-            public override string ReadLine()
-            {
-                while (items.Count > 0)
-                {
-                    var item = items.Dequeue();
-                    if (item is Action act) act(); else return (string)item;
-                }
-                return null;
-            }
-        }
+        static readonly object[] NewGameLines = Run.NewGame;
 
         static Inventory Inv => UnityEngine.Object.FindObjectOfType<Inventory>();
         // The house's door on the farm, a few steps north of the spawn; the bed in the home.
         static readonly object[] GoHome = { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4" };
         static readonly object[] ClickBed = { "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1" };
 
-        static string Play(string folder, params object[] items)
-        {
-            var output = new StringWriter();
-            new Game(folder, output).Run(new Steps(items));
-            return output.ToString();
-        }
+        static string Play(string folder, params object[] items) => Run.Steps(items, folder).Output;
 
         static object[] Join(params object[][] parts)
         {

@@ -123,12 +123,7 @@ namespace Tests
         }
 
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
-        static string Play(string folder, params string[] lines)
-        {
-            var output = new StringWriter();
-            new Game(folder, output).Run(new StringReader(string.Join("\n", lines)));
-            return output.ToString();
-        }
+        static string Play(string folder, params string[] lines) => Run.Steps(lines, folder).Output;
 
         const string Entries = "Title Canvas/Loading Menu/Save Files/Save File(Clone)";
         static readonly string[] OpenLoadingMenu = { "wait 8", "mouse " + Menu + "Loading Menu", "click", "wait 1" };

@@ -1,40 +1,17 @@
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     public class WorldInputTests
     {
-        const string Creation = "Title Canvas/Character Creation/";
-        static readonly string[] NewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
-
         static Run Play(params string[] lines) => Run.Script(System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Concat(NewGame, lines)));
         static Inventory Inv => Object.FindObjectOfType<Inventory>();
 
         /// <summary>The start run with input lines, reading the game's state where a line is a reading.</summary>
-        static string PlayReading(params object[] items)
-        {
-            var output = new System.IO.StringWriter();
-            var all = new System.Collections.Generic.Queue<object>(System.Linq.Enumerable.Concat(NewGame, items));
-            new Host.Game(new Run().DataFolder, output).Run(new Lines(all));
-            return output.ToString();
-        }
-
-        sealed class Lines : System.IO.TextReader
-        {
-            readonly System.Collections.Generic.Queue<object> items;
-            public Lines(System.Collections.Generic.Queue<object> items) { this.items = items; }
-            public override string ReadLine()
-            {
-                while (items.Count > 0 && items.Peek() is System.Action read) { items.Dequeue(); read(); }
-                return items.Count > 0 ? (string)items.Dequeue() : null;
-            }
-        }
+        static string PlayReading(params object[] items) => Run.Steps(System.Linq.Enumerable.Concat(NewGame, items)).Output;
 
         [Fact]
         public void NumberKeysSelectHotbarSlotsAndIOpensTheBackpackThatEscapeCloses()

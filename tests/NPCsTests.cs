@@ -71,5 +71,73 @@ namespace Tests
             Assert.Equal(0f, sierra.heartLevel);
             Assert.DoesNotContain(Enumerable.Range(0, Inv.referenceTo_InventorySlots.transform.childCount), i => Inv.referenceTo_InventorySlots.transform.GetChild(i).GetComponentInChildren<ItemData>()?.itemName == "Card Pack");
         }
+
+        /// <summary>Day 2 reached from the cheat console (behind its gate), the clock set to 10:00 there.</summary>
+        static readonly string[] DayTwoAtTen = QuietNewGame.Concat(Cheat("day 2")).Append("wait 3").Concat(Cheat("time 10")).ToArray();
+
+        [Fact]
+        public void OnDayTwoAtTenARightClickOnTheTownspersonTheScheduleSendsToTheTownStartsATalk()
+        {
+            // Vincent keeps the taiyaki stand from 9:30 for eight hours; the player walks west from the farm through the Junction.
+            var run = Run.Script(DayTwoAtTen.Concat(Walk("A", 20)).Concat(Walk("A", 3)).Concat(Walk("W", 1.7))
+                .Concat(new[] { "mouse Zones/Town Zone/NPCs In Scene/Vincent/Sprite", "click right", "wait 0.5", "screen" }).ToArray());
+            var vincent = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Vincent");
+            Assert.Equal("Town Zone", vincent.transform.parent.parent.name);
+            Assert.Equal(Inv.Path_TownZone_InsideTaiyakiStand_MustWarpHereCantWalk, vincent.transform.position);
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Vincent", run.Output);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
+        public void OnDayTwoTheGeneralStoresDoorInTheJunctionLeadsInToTsuyoshiBehindTheCounterAndItsWayBackOut()
+        {
+            var run = Run.Script(DayTwoAtTen.Concat(Walk("A", 14.8)).Concat(Walk("W", 2.6)).Concat(Walk("A", 0.4))
+                .Concat(new[] { "mouse Zones/Junction Zone/General Store - Door", "click", "wait 2" }).Concat(Walk("A", 1.5)).Concat(Walk("W", 0.5))
+                .Concat(new[] { "mouse Zones/Shop Zone/NPCs In Scene/Tsuyoshi/Sprite", "click right", "wait 0.5", "screen", "click", "wait 0.5" })
+                .Concat(Walk("D", 1.5)).Concat(Walk("S", 1.5)).Append("wait 2").ToArray());
+            Assert.Contains("Discovered Harold's Store.", run.Output);
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Tsuyoshi", run.Output);
+            // Out again in the Junction, before the store's door.
+            Assert.Equal(5, Inv.currentZoneNumber);
+            Assert.Equal(Inv.Path_JunctionZone_ToGeneralStore, Inv.playerReference.transform.position);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
+        public void SimonsSaveursWayOutLeadsBackToTheTown()
+        {
+            bool inside = false;
+            var run = Run.Steps(NewGame.Concat(new object[] { "press A", "wait 18", "release A", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 2",
+                (System.Action)(() => inside = Inv.InsideSimonsRestaurant && Inv.currentZoneNumber == 210), "press S", "wait 1", "release S", "wait 2" }));
+            Assert.True(inside);
+            Assert.Equal(10, Inv.currentZoneNumber);
+            Assert.True(Inv.ZoneReferences[10].activeSelf);
+            Assert.False(Inv.ZoneReferences[210].activeSelf);
+            // Where the Junction's road comes into the town, a few steps from the door.
+            Assert.Equal(new Vector3(388f, 9.2f, -1.05f), Inv.playerReference.transform.position);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        /// <summary>Each townsperson's favourite gifts, birthday and standing, as the game holds them.</summary>
+        static string Townsfolk() => string.Join("\n", Inv.npcReferencesArray.Where(n => n != null).Select(n => n.GetComponent<NPCStats>())
+            .OrderBy(n => n.name).Select(n => $"{n.name}: {n.favoriteGift1Name}, {n.favoriteGift2Name}, {n.birthdaySeason}/{n.birthdayDay}, {n.relationshipStatus}, {n.homeLocation}"));
+
+        [Fact]
+        public void FavouriteGiftsAndBirthdaysStayTheSameAfterSaveAndContinue()
+        {
+            var folder = new Run().DataFolder;
+            string made = null;
+            Run.Steps(NewGame.Concat(new object[] { (System.Action)(() => made = Townsfolk()), "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4",
+                "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1", "mouse Game Canvas/Sleep In Bed/Save", "click", "wait 12" }), folder);
+            var loading = Run.Steps(new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12" }, folder);
+            Assert.Equal(2, Inv.timeDay);
+            // Every townsperson is single and of the town from the new game on: the load finds none to make up again.
+            Assert.Contains("Eugene: ", made);
+            Assert.DoesNotContain(", , ", made);
+            Assert.All(made.Split('\n'), line => Assert.EndsWith(", Single, Town", line));
+            Assert.Equal(made, Townsfolk());
+            Assert.DoesNotContain("SetAllNPCBirthdaysAndFavoriteItems_Loading_ForMissingNPCs", loading.Output);
+            Assert.DoesNotContain("Exception", loading.Output);
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace Host
             // Outside the arcade, where the town puts the player leaving it (variation 210): a few steps west and north
             // of where the road from the Junction comes into the town (Path_TownZone_ToJunction, 388 9.2 -1.05); the
             // auction house and the racetrack further west along the street.
-            if (inv.Path_TownZone_ToArcade == Vector3.zero) inv.Path_TownZone_ToArcade = new Vector3(380f, 9.2f, 5f);
+            inv.Path_TownZone_ToArcade = new Vector3(380f, 9.2f, 5f);
             var outside = inv.Path_TownZone_ToArcade;
             Door(town, "Arcade", outside + new Vector3(0, 1, 2.5f));
             Door(town, "Auction Building", outside + new Vector3(-10, 1, 2.5f));
@@ -33,6 +33,36 @@ namespace Host
             Racetrack(inv, shop);
             AuctionHouse(inv, shop);
             Festivals(inv);
+            Interiors(inv);
+        }
+
+        /// <summary>
+        /// The shops and halls that the townsfolk's schedules walk into, each behind its door ("&lt;Name&gt; - Door", over
+        /// the spot its schedules walk to outside), the door putting the player where the code says (SetZonePos); the way
+        /// back a WarpWithinZone trigger three steps behind that spot, to the outdoor spot the code keeps for the door
+        /// (the town's ways in without one of their own, Simon's Saveur's among them, lead out to where the Junction's road comes in).
+        /// </summary>
+        static void Interiors(Inventory inv)
+        {
+            foreach (var (name, zone, outside, inZone, inside, back) in new (string, int, Vector3, int, Vector3, int)[]
+            {
+                ("General Store", 5, inv.Path_JunctionZone_ToGeneralStore, 210, inv.Path_GeneralStore_ToJunction, 100),
+                ("Gardening Shop", 5, inv.Path_JunctionZone_ToGardeningShop, 210, inv.Path_GardeningShop_ToJunction, 102),
+                ("Clinic", 5, inv.Path_JunctionZone_ToClinic, 210, new Vector3(261.19f, 10f, -0.41f), 90),
+                ("Bakery", 5, inv.Path_JunctionZone_ToBakery, 210, new Vector3(361.5f, 10f, -0.73f), 130),
+                ("Library", 10, inv.Path_TownZone_ToLibrary, 210, inv.Path_Library_ToTown, 110),
+                ("Community Center", 10, inv.Path_TownZone_ToCommunityCenter, 232, new Vector3(57.26f, 10f, 0.5967f), 50),
+                ("Fish Market", 10, inv.Path_TownZone_ToFishMarket, 210, new Vector3(461f, 10f, -0.35f), 0),
+                ("Japanese Restaurant", 10, inv.Path_TownZone_ToJapaneseRestaurant, 210, new Vector3(561f, 10f, -0.79f), 0),
+                ("Church", 10, inv.Path_TownZone_ToChurch, 210, new Vector3(811f, 10f, -0.35f), 0),
+                ("Bar Hotel", 10, inv.Path_TownZone_ToBar, 210, new Vector3(1211f, 10f, -0.188f), 0),
+                ("Simons Restaurant", 10, Vector3.zero, 210, new Vector3(4004.98f, 10f, 8.6265f), 0),
+            })
+            {
+                // Simon's Saveur's door stands in the town already (host/Scenes/Game.NPCs.cs).
+                if (outside != Vector3.zero) Door(inv.ZoneReferences[zone].transform, name, outside + new Vector3(0, 1, 2.5f));
+                Warp(inv.ZoneReferences[inZone].transform, name + " To " + inv.ZoneReferences[zone].name, inside + new Vector3(0, 0, -3.5f), zone, back);
+            }
         }
 
         /// <summary>

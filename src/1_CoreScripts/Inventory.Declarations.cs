@@ -2602,6 +2602,9 @@ public partial class Inventory
             myStats.favoriteGift1Name = ReturnFavoriteGiftItemName();
             myStats.favoriteGift2Name = ReturnFavoriteGiftItemName();
             TryToRandomizeNPCBirthdayInfo(myStats);
+            myStats.homeLocation = "Town";
+            myStats.relationshipStatus = "Single";
+            myStats.profession = "Job Not Set";
             SetNPCAdditionalInfo(myStats);
 
             myStats.recipe1Unlocked = Testing;

@@ -178,19 +178,9 @@ namespace Tests
         }
 
         [Fact]
-        public void EnoughExpLevelsThePlayerUpWithASkillPoint()
+        public void PoisonTakesTheHpOfAFewTicksUntilItIsRemoved()
         {
             NewGame();
-            int needed = inv.playerExpToLevelUp;
-            inv.PlayerGainExp(needed - 1);
-            Assert.Equal(0, inv.playerLevel);
-            inv.PlayerGainExp(3);
-            Assert.Equal(1, inv.playerLevel);
-            Assert.Equal(2, inv.playerExp);
-            Assert.Equal(102, inv.playerExpToLevelUp);
-            Assert.Equal(1, inv.playerSkillPointsRemaining);
-            Assert.Same(inv.referenceSkillsMenuButtonSprites[1], inv.referenceSkillsMenuButton.GetComponent<UnityEngine.UI.Image>().sprite);
-
             var player = inv.playerReference.GetComponent<playerStats>();
             int hp = player.hp;
             player.CauseStatusEffect("Poisoned");
@@ -199,6 +189,40 @@ namespace Tests
             Assert.InRange(hp - player.hp, 2, 5);
             player.RemoveAllNegativeStatusEffects();
             Assert.False(player.status_poisoned);
+        }
+
+        const string Skills = "Inventory Canvas/Crafting Menu/";
+        /// <summary>Q held on the potatoes (hotbar slot 1) until the eating begins, then the eating's two seconds.</summary>
+        static readonly string[] Eat = { "mouse 720 60", "press Q", "wait 0.1", "release Q", "wait 1.85" };
+
+        /// <summary>
+        /// Two pickaxe hits on the rock beside the player tire it; a potato eaten with Q gives back energy and 2 EXP, which the
+        /// EXP hover shows; 23 more potatoes reach the level's 50 EXP. The level's skill point goes to Critical Hits by a click
+        /// in the skill tree; a second click, with no point left, is refused.
+        /// </summary>
+        [Fact]
+        public void EatingRestoresEnergyAndGivesExpUntilALevelWhoseSkillPointOneClickSpends()
+        {
+            var hover = new System.Collections.Generic.List<string>();
+            System.Action Read() => () => hover.Add(Object.FindObjectOfType<Inventory>().petInformationTextReference0.text);
+            var steps = new System.Collections.Generic.List<object>();
+            steps.AddRange(Run.QuietNewGame.Concat(Run.Cheat("item potato 24")));
+            steps.AddRange(new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6" });
+            foreach (var bar in new[] { "Player Energy", "Player EXP" }) { steps.AddRange(new[] { "mouse Game Canvas/" + bar, "wait 0.2" }); steps.Add(Read()); }
+            steps.AddRange(Eat);
+            foreach (var bar in new[] { "Player Energy", "Player EXP" }) { steps.AddRange(new[] { "mouse Game Canvas/" + bar, "wait 0.2" }); steps.Add(Read()); }
+            steps.AddRange(Enumerable.Repeat(Eat, 23).SelectMany(l => l));
+            steps.AddRange(new[] { "wait 0.5", "tap C", "wait 1", "mouse " + Skills + "Combat Skills Tab", "click", "wait 0.5",
+                "mouse " + Skills + "Combat Skills/Critical Hits", "frames 3", "click", "wait 0.5" });
+            steps.Add((System.Action)(() => { var i = Object.FindObjectOfType<Inventory>(); hover.Add(i.playerSkill_CriticalHits + " " + i.playerSkillPointsRemaining + " " + (i.referenceSkillsMenuButton.GetComponent<UnityEngine.UI.Image>().sprite == i.referenceSkillsMenuButtonSprites[0])); }));
+            steps.AddRange(new[] { "click", "wait 0.5" });
+            var run = Run.Steps(steps);
+            inv = Object.FindObjectOfType<Inventory>();
+            Assert.Equal(new[] { "Energy 98/100", "Exp 2/50", "Energy 100/100", "Exp 4/50", "1 0 True" }, hover);
+            Assert.Equal((1, 0, 102), (inv.playerLevel, inv.playerExp, inv.playerExpToLevelUp));
+            Assert.Equal((1, 0), (inv.playerSkill_CriticalHits, inv.playerSkillPointsRemaining));
+            Assert.Equal(0, inv.ReturnNumberOfItemInInventory("Potato"));
+            Assert.DoesNotContain("Exception", run.Output);
         }
     }
 }

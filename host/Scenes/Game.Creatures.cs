@@ -23,6 +23,16 @@ namespace Host
             inv.SlingshotProjectile_Reference = Engine.BuildAsset(SlingshotProjectile);
             if (inv.referenceSkillsMenuButtonSprites == null || inv.referenceSkillsMenuButtonSprites.Length < 2)
                 inv.referenceSkillsMenuButtonSprites = new[] { (Sprite)Placeholder.Make(typeof(Sprite), "Skills"), (Sprite)Placeholder.Make(typeof(Sprite), "Skills Points") };
+            // The crumbs that eating scatters (the player's, a pet's): their texture's maker on the Inventory object, the effect.
+            inv.gameObject.AddComponent<CrumbTextureConstruction>();
+            inv.CustomCrumbs_Effect_Prefab = Engine.BuildAsset(() => new GameObject("Custom Crumbs", typeof(ParticleSystem), typeof(ParticleSystemRenderer)));
+            // The player's EXP in the game's GUI, below health and energy, which tells its value when hovered.
+            var exp = UI("Player EXP", GameObject.Find("Game Canvas").transform, typeof(UnityEngine.UI.Image));
+            exp.AddComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerExp;
+            ((RectTransform)exp.transform).sizeDelta = new Vector2(50, 50);
+            exp.transform.localPosition = new Vector3(-920, -440, 0);
+            // The player's skill tree as the scene opens it: every skill takes a skill point (no code of the game's opens one).
+            foreach (var f in typeof(Inventory).GetFields().Where(f => f.Name.StartsWith("playerSkill_") && f.Name.EndsWith("_Available"))) f.SetValue(inv, true);
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
             AnimalStore(inv);

@@ -268,5 +268,23 @@ namespace Tests
             Assert.True(inv.GrandpasJournalReference.activeSelf);
             Assert.True(inv.GrandpasOldJournal_TabsRef.transform.GetChild(3).gameObject.activeSelf);
         }
+
+        [Fact]
+        public void OnAFestivalDayTheSignsConfirmAnsweredNoClosesTheMenuAndGivesPlayBack()
+        {
+            // The cheat console's day 4 sleeps into the Spring Planting Festival; its sign stands where the road enters the town.
+            float x = 0;
+            var inv = default(Inventory);
+            var run = Run.Steps(Run.QuietNewGame.Concat(Run.Cheat("day 4")).Concat(new[] { "wait 8", "press A", "wait 19", "release A", "wait 1",
+                "mouse Zones/Town Zone/Spring Planting Festival Sign/Spring Planting Festival Sign Fixture", "click", "wait 1",
+                "mouse Festival Canvas/Spring Planting Festival Confirm/Panel/No", "click", "wait 1" }).Cast<object>()
+                .Append((System.Action)(() => { inv = Object.FindObjectOfType<Inventory>(); x = inv.playerReference.transform.position.x; }))
+                .Concat(Run.Walk("D", 1)));
+            Assert.False(inv.ConfirmYes_SpringPlantingFestivalCutscene_MenuRef.activeSelf);
+            Assert.Equal(Inventory.GameState.NormalGameplay, inv.gameState);
+            Assert.False(inv.InACutscene);
+            Assert.True(inv.playerReference.transform.position.x > x + 1);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

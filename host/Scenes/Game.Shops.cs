@@ -207,7 +207,7 @@ namespace Host
                 bidder.AddComponent<SpriteRenderer>();
                 Text("Name", bidder.transform);
             }
-            inv.ConfirmYesAuctionOffPetSettingsMenuRef = ConfirmMenu(Canvas("Auction Canvas").transform, "Auction Off Pet", auction.YesAuctionOffPet);
+            inv.ConfirmYesAuctionOffPetSettingsMenuRef = ConfirmMenu(Canvas("Auction Canvas").transform, "Auction Off Pet", auction.YesAuctionOffPet, auction.NoAuctionOffPet);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Host
                 if (signField != null) { sign.transform.parent.gameObject.SetActive(false); signField.SetValue(inv, sign.transform.parent.gameObject); }
                 var start = t.GetMethod("StartCutscene_" + key) ?? t.GetMethod("StartCutscene_" + key + "1");
                 var startCutscene = (Action)Delegate.CreateDelegate(typeof(Action), inv, start);
-                var menu = ConfirmMenu(canvas.transform, name, () => { inv.closeAllMenus(true); startCutscene(); });
+                var menu = ConfirmMenu(canvas.transform, name, () => { inv.closeAllMenus(true); startCutscene(); }, () => inv.closeAllMenus(true));
                 t.GetField("ConfirmYes_" + key + "Cutscene_MenuRef").SetValue(inv, menu);
             }
             // What the festivals put away or bring out beside their own objects.
@@ -300,11 +300,11 @@ namespace Host
         /// A confirm menu (closed): its panel (child 0) holds Yes, No, the frame, the title and the question (child 4),
         /// which the code writes.
         /// </summary>
-        static GameObject ConfirmMenu(Transform canvas, string name, Action yes)
+        static GameObject ConfirmMenu(Transform canvas, string name, Action yes, Action no)
         {
             var menu = UI(name + " Confirm", canvas);
             var panel = UI("Panel", menu.transform);
-            ArcadeButtons(panel.transform, ("Yes", yes), ("No", () => menu.SetActive(false)));
+            ArcadeButtons(panel.transform, ("Yes", yes), ("No", no));
             UI("Frame", panel.transform, typeof(Image));
             Label("Title", panel.transform, name);
             UI("Question", panel.transform, typeof(TextMeshProUGUI));

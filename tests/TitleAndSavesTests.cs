@@ -38,6 +38,23 @@ namespace Tests
         }
     
         [Fact]
+        public void DraggingTheHairHueSliderInCreationRecoloursTheHairAndTheSave()
+        {
+            const string Hue = Creation + "Tabs/Hair/Hair Hue/";
+            var run = Run.Script(Lines(OpenCreation, Click(Creation + "Tab Buttons/Hair"), new[] { "mouse " + Hue + "Handle Slide Area/Handle",
+                "press Mouse0", "frames 1", "mouse 990 540", "frames 1", "mouse 1000 540", "frames 1", "release Mouse0", "frames 1", "screen" },
+                NewGame("Ada"), SaveAnywhere));
+            Assert.Contains(Hue + "Value: 90", run.Output);
+            var stats = Inv.playerStatsReference;
+            var hair = Color.HSVToRGB(0.9f, Inv.refToHairSaturationColorSlider.value / 100f, Inv.refToHairLightColorSlider.value / 100f);
+            Assert.Equal(hair.r, stats.hairColorR, 3);
+            Assert.Equal(hair.b, stats.hairColorB, 3);
+            var saved = File.ReadAllText(Path.Combine(run.DataFolder, "FullGlobalGameInformation_0.json"));
+            Assert.Contains("\"hairColorB\":" + stats.hairColorB.ToString("R", System.Globalization.CultureInfo.InvariantCulture), saved);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
         public void SaveAnywhereWritesTheSlotAndRefusesDuringTheIntro()
         {
             var saved = Run.Script(Lines(OpenCreation, NewGame("Ada"), SaveAnywhere, new[] { "screen" }));

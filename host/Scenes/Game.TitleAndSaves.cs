@@ -223,9 +223,11 @@ namespace Host
             {
                 var slider = UI(part + " " + text, parent, typeof(Slider)).GetComponent<Slider>();
                 slider.maxValue = 100;
-                // The bar (child 0) and the fill area with its bar (child 1, its child 0) show the gradient.
+                // The bar (child 0) and the fill area with its bar (child 1, its child 0) show the gradient; the handle slides in its area.
                 UI("Background", slider.transform, typeof(Image));
-                UI("Fill", UI("Fill Area", slider.transform).transform, typeof(Image));
+                slider.fillRect = (RectTransform)UI("Fill", UI("Fill Area", slider.transform).transform, typeof(Image)).transform;
+                slider.handleRect = (RectTransform)UI("Handle", UI("Handle Slide Area", slider.transform).transform, typeof(Image)).transform;
+                slider.handleRect.sizeDelta = new Vector2(20, 20);
                 typeof(Inventory).GetField("refTo" + part + kind + "ColorSlider").SetValue(inv, slider);
                 typeof(Inventory).GetField(part + text + "Value_Text").SetValue(inv, Label("Value", slider.transform, ""));
                 slider.onValueChanged.AddListener(_ => moved());

@@ -147,6 +147,19 @@ namespace Tests
             return output.ToString();
         }
 
+        [Fact]
+        public void TheInventoryKeyReboundToKAndSavedOpensTheInventoryAfterARestartAndContinue()
+        {
+            const string Settings = "Title Canvas/Settings Menu/";
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, Lines(new[] { "wait 8" }, Click(Menu + "Settings"), new[] { "wait 1" }, Click(Settings + "Key Bindings/Inventory/Rebind"),
+                new[] { "wait 0.5", "tap K", "wait 0.5" }, Click(Settings + "Back"), new[] { "wait 1" }, Click(Menu + "Character Selection Screen"),
+                new[] { "wait 1" }, NewGame("Ada"), SaveAnywhere, new[] { "quit" }));
+            var output = Play(folder, Lines(new[] { "wait 8" }, Click(Menu + "Continue Game"), new[] { "wait 12", "tap K", "wait 1" }));
+            Assert.True(Inv.inventoryOpen);
+            Assert.DoesNotContain("Exception", output);
+        }
+
         const string Entries = "Title Canvas/Loading Menu/Save Files/Save File(Clone)";
         static readonly string[] OpenLoadingMenu = { "wait 8", "mouse " + Menu + "Loading Menu", "click", "wait 1" };
 

@@ -1431,6 +1431,9 @@ public partial class SavedGameData : MonoBehaviour
                 }
             }
 
+            savedKeyBindings = loadedData.ArrayOf_Keyboard_Rebinding_EffectivePaths;
+            inv.Loading_SetKeyboard_Bindings(GetArrayOf_Keyboard_Rebinding_EffectivePaths());
+
 
             
         }

@@ -1134,6 +1134,8 @@ public partial class SavedGameData : MonoBehaviour
             GlobalGameInformationToSave1.SavedTimeSinceInSceneArray[i].timeYearSavedCurrent = inv.SavedTimeSinceInSceneArray[i].timeYearSavedCurrent;
         }
 
+        GlobalGameInformationToSave1.ArrayOf_Keyboard_Rebinding_EffectivePaths = inv.Return_Keyboard_EffectivePaths();
+
         CornucopiaFileManager.SaveGameData<GlobalGameInformationToSave>(SkuType, CornucopiaFileManager.DATA_GLOBALGAMEINFORMATION,
                     saveFileNumber, GlobalGameInformationToSave1);
     }

@@ -104,6 +104,8 @@ namespace Tests
             const string Creation = "Title Canvas/Character Creation/";
             var lines = new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
                 "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1",
+                // Y on the title: the menu buttons of play are not there to select.
+                "tap pad:buttonNorth", "wait 0.5",
                 "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
                 "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acres",
                 "mouse " + Creation + "New Game", "click", "wait 8",
@@ -112,8 +114,8 @@ namespace Tests
                 // Y selects the menu buttons (Inventory first); left from the first skips the hidden calendar to the quest toggle.
                 "tap pad:buttonNorth", "wait 0.5", "tap pad:dpad/left", "wait 0.5" }
                 .Concat(A)
-                // Right twice comes round past the calendar to Inventory, which A opens.
-                .Concat(new[] { "tap pad:dpad/right", "wait 0.5", "tap pad:dpad/right", "wait 0.5" }).Concat(A).Append("wait 0.5")
+                // Y ends the selection and Y again starts it at Inventory, which A opens.
+                .Concat(new[] { "tap pad:buttonNorth", "wait 0.5", "tap pad:buttonNorth", "wait 0.5" }).Concat(A).Append("wait 0.5")
                 // In the inventory: the Pickaxe in the first hotbar slot picked up and put two slots to the right; B ends the buttons' selection.
                 .Concat(Tilt("down")).Concat(Tilt("left", 11)).Concat(A).Concat(Tilt("right", 2)).Concat(A)
                 .Concat(new[] { "tap pad:buttonEast", "wait 0.5" });

@@ -132,6 +132,8 @@ namespace Host
         {
             if (inv.mainGUIReference == null) inv.mainGUIReference = UI("Player GUI", GameObject.Find("Game Canvas").transform);
             Button(inv.mainGUIReference.transform, "Settings", () => inv.OpenCloseEscapeSettingsMenu(true));
+            // Off on the title: the game turns the player's GUI on at New Game and Continue.
+            inv.mainGUIReference.SetActive(false);
             Button(inv.SettingsMenu_OnlyForInGame2Ref.transform, "Save", inv.SaveAnywhere);
             // The pet that stopped following for the night: none until one does (a save looks for it to follow again).
             Wire.LeftEmpty.Add("Inventory.PetThatStoppedFollowingOverNightRef");

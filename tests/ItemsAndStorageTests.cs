@@ -104,11 +104,11 @@ namespace Tests
         /// From the spawn (world generation seeded), twenty pickaxe hits on the rocks south of it: the small rock beside the
         /// player, then from 1.2 steps north of each (where it shows at 953 384) the large rock, a medium and a small one.
         /// </summary>
-        static readonly string[] MineToLevelOne = new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6" }
+        internal static readonly string[] MineToLevelOne = new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6" }
             .Concat(Walk("S", 2.2)).Concat(Hits(12)).Concat(Walk("A", 1.083)).Concat(Walk("W", 0.51)).Concat(Hits(8)).Concat(Walk("D", 0.5)).Concat(Hits(6)).ToArray();
         static IEnumerable<string> Hits(int n) => Enumerable.Repeat(new[] { "mouse 953 384", "click", "wait 0.6" }, n).SelectMany(l => l);
         const string Crafting = "Inventory Canvas/Crafting Menu/";
-        static readonly string[] CraftFurnace = { "mouse Zones/Farm Zone/Crafting Station/Sprite", "wait 0.2", "click", "wait 0.5",
+        internal static readonly string[] CraftFurnace = { "mouse Zones/Farm Zone/Crafting Station/Sprite", "wait 0.2", "click", "wait 0.5",
             "mouse " + Crafting + "Mining Tab", "click", "mouse " + Crafting + "Mining Recipes/Furnace Blueprint", "click", "wait 0.2",
             "mouse " + Crafting + "Selected Recipe/Craft", "click", "wait 2", "screen", "mouse " + Crafting + "Close", "click", "wait 0.5" };
 
@@ -148,6 +148,23 @@ namespace Tests
             var entries = inv.RecipeBook_TabsRef.GetComponentsInChildren<RecipeBookHover>();
             Assert.Equal(new[] { "Spring Salad" }, entries.Where(e => e.unlocked).Select(e => e.GetComponent<ItemData>().itemName));
             Assert.Equal(inv.referenceToRecipeListInfo.transform.childCount, entries.Length);
+        }
+
+        [Fact]
+        public void ItemsDroppedFromTheBackpackArePickedUpAndGivenAfterItClosesWithItemsInIt()
+        {
+            // The turnips (hotbar slot 3) put in the backpack's first slot, the potatoes (slot 2) dropped on the ground south of
+            // the player; the backpack closed, a few steps south over them; then the cheat console's items.
+            var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item potato 5")).Concat(Run.Cheat("item turnip 3"))
+                .Concat(new[] { "tap I", "wait 0.5", "mouse 780 60", "click", "wait 0.3", "mouse Inventory Canvas/Inventory Slots/Inventory Slot(Clone)[0]", "click", "wait 0.3",
+                    "mouse 720 60", "click", "wait 0.3", "mouse Inventory Canvas/Inventory/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" })
+                .Concat(Run.Walk("S", 0.4)).Append("wait 1").Concat(Run.Cheat("item stone 5")).ToArray());
+            Assert.False(Inv.inventoryOpen);
+            Assert.Equal(new[] { "Pickaxe x1", "Potato x5", "Stone x5", "Turnip x3" }, Items(Inv.referenceTo_InventorySlots).Where(s => s != ""));
+            Assert.Equal("Turnip", Inv.referenceTo_InventorySlots.transform.GetChild(11).GetComponentInChildren<ItemData>().itemName);
+            Assert.Empty(Inv.referenceToSceneData.GetComponentsInChildren<suctionPickup>().Where(p => p.GetComponent<ItemData>().itemName == "Potato"));
+            Assert.DoesNotContain("Exception", run.Output);
+            Assert.DoesNotContain("Error", run.Output);
         }
     }
 }

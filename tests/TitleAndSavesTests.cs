@@ -38,6 +38,23 @@ namespace Tests
         }
     
         [Fact]
+        public void DraggingTheHairHueSliderInCreationRecoloursTheHairAndTheSave()
+        {
+            const string Hue = Creation + "Tabs/Hair/Hair Hue/";
+            var run = Run.Script(Lines(OpenCreation, Click(Creation + "Tab Buttons/Hair"), new[] { "mouse " + Hue + "Handle Slide Area/Handle",
+                "press Mouse0", "frames 1", "mouse 990 540", "frames 1", "mouse 1000 540", "frames 1", "release Mouse0", "frames 1", "screen" },
+                NewGame("Ada"), SaveAnywhere));
+            Assert.Contains(Hue + "Value: 90", run.Output);
+            var stats = Inv.playerStatsReference;
+            var hair = Color.HSVToRGB(0.9f, Inv.refToHairSaturationColorSlider.value / 100f, Inv.refToHairLightColorSlider.value / 100f);
+            Assert.Equal(hair.r, stats.hairColorR, 3);
+            Assert.Equal(hair.b, stats.hairColorB, 3);
+            var saved = File.ReadAllText(Path.Combine(run.DataFolder, "FullGlobalGameInformation_0.json"));
+            Assert.Contains("\"hairColorB\":" + stats.hairColorB.ToString("R", System.Globalization.CultureInfo.InvariantCulture), saved);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
         public void SaveAnywhereWritesTheSlotAndRefusesDuringTheIntro()
         {
             var saved = Run.Script(Lines(OpenCreation, NewGame("Ada"), SaveAnywhere, new[] { "screen" }));
@@ -123,11 +140,19 @@ namespace Tests
         }
 
         /// <summary>A run of the start in a given data folder (to play on with the saves of earlier runs).</summary>
-        static string Play(string folder, params string[] lines)
+        static string Play(string folder, params string[] lines) => Run.Steps(lines, folder).Output;
+
+        [Fact]
+        public void TheInventoryKeyReboundToKAndSavedOpensTheInventoryAfterARestartAndContinue()
         {
-            var output = new StringWriter();
-            new Game(folder, output).Run(new StringReader(string.Join("\n", lines)));
-            return output.ToString();
+            const string Settings = "Title Canvas/Settings Menu/";
+            var folder = Path.Combine(Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            Play(folder, Lines(new[] { "wait 8" }, Click(Menu + "Settings"), new[] { "wait 1" }, Click(Settings + "Key Bindings/Inventory/Rebind"),
+                new[] { "wait 0.5", "tap K", "wait 0.5" }, Click(Settings + "Back"), new[] { "wait 1" }, Click(Menu + "Character Selection Screen"),
+                new[] { "wait 1" }, NewGame("Ada"), SaveAnywhere, new[] { "quit" }));
+            var output = Play(folder, Lines(new[] { "wait 8" }, Click(Menu + "Continue Game"), new[] { "wait 12", "tap K", "wait 1" }));
+            Assert.True(Inv.inventoryOpen);
+            Assert.DoesNotContain("Exception", output);
         }
 
         const string Entries = "Title Canvas/Loading Menu/Save Files/Save File(Clone)";

@@ -78,10 +78,10 @@ namespace Tests
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             PlayIn(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
-            // When the fish bites is random: a fixed seed fixes it (a little under six seconds after the cast).
+            // When the fish bites is random: a fixed seed fixes it (within a second after the cast).
             Random.InitState(3);
             var output = PlayIn(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
-                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 5.95", "click", "wait 2");
+                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 0.6", "click", "wait 2");
             Assert.Contains("Not Using Bait...", output);
             Assert.Single(output.Split('\n'), l => l.StartsWith("Placing Bobber at"));
             Assert.Equal(Inventory.fishingMinigameStates.Playing, Inv.fishingMinigameState);

@@ -139,5 +139,26 @@ namespace Tests
             Assert.DoesNotContain("SetAllNPCBirthdaysAndFavoriteItems_Loading_ForMissingNPCs", loading.Output);
             Assert.DoesNotContain("Exception", loading.Output);
         }
+
+        /// <summary>
+        /// The rule the dating job rests on, with the hearts set in place of the days of gifts that reach them (more in-game
+        /// days than a test's time): a single grown townsperson at four hearts takes Infatuated Fudge and is dating the player.
+        /// </summary>
+        [Fact]
+        public void ASingleTownspersonAtFourHeartsGivenInfatuatedFudgeIsDatingThePlayer()
+        {
+            NPCStats sierra = null;
+            var run = Run.Steps(NewGame.Concat(new object[] { (System.Action)(() =>
+            {
+                sierra = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Sierra");
+                sierra.heartLevel = 4f;
+                sierra.TalkToNPC(true, "Infatuated Fudge");
+            }), "wait 0.5", "screen" }));
+            Assert.Equal("Dating You", sierra.relationshipStatus);
+            Assert.True(sierra.pendingCutscene_Date1);
+            // Dialog 110, the accepted date's answer: the gift is kept, not given back.
+            Assert.DoesNotContain("gave the Gift back!", run.Output);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -78,5 +78,21 @@ namespace Tests
             Assert.Equal(0f, sierra.heartLevel);
             Assert.DoesNotContain(Enumerable.Range(0, Inv.referenceTo_InventorySlots.transform.childCount), i => Inv.referenceTo_InventorySlots.transform.GetChild(i).GetComponentInChildren<ItemData>()?.itemName == "Card Pack");
         }
+
+        [Fact]
+        public void WalkingIntoNaomisStoryTriggerInTheJunctionStartsHerStoryAndBothConversationsRunToTheEnd()
+        {
+            // Into the Junction, round its ways to the Old Mines and back to the farm, east to the rock crack where Naomi's foot is stuck.
+            var run = Play("press A", "wait 10", "release A", "press S", "wait 1", "release S", "press D", "wait 3", "release D",
+                "press S", "wait 8", "release S", "press D", "wait 25.5", "release D", "wait 4", "screen", "click", "wait 3", "click", "wait 3");
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Naomi", run.Output);
+            Assert.True(Inv.completed_Cutscene_NaomiStory1);
+            // Her first conversation's end went on to the second, whose end gives play back.
+            Assert.True(Inv.completed_Cutscene_NaomiStory2);
+            Assert.False(Inv.In_Cutscene_NaomiStory2);
+            Assert.False(Inv.InACutscene);
+            Assert.Equal(50, Inv.gameState);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -62,6 +62,27 @@ namespace Tests
             Assert.True(Inv.currentlyDoingIntro);
         }
 
+        [Fact]
+        public void WithTheIntroOnTheFrozenConversationGoesOnToTheHospitalThenTheTruckStopsAtTheBlockadeAndRufusSetsThePlayerDown()
+        {
+            Random.InitState(1);
+            // A click ends the townsperson's conversation at the ice; the hospital's texts, then the truck's ride; a
+            // click ends Rufus's conversation before the road blockade.
+            var run = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"),
+                new[] { "wait 4", "click", "wait 8", "screen", "wait 46", "screen", "click", "wait 2" }));
+            Assert.Contains("Scene objects/IntroDialogueTextRef: Emerging from the grip of the profound freeze", run.Output);
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Rufus", run.Output);
+            Assert.True(Inv.completed_Cutscene_Intro_0);
+            Assert.Equal(100, Inv.currentZoneNumber);
+            // Out of the truck, behind it, and playing again (the intro goes on).
+            var truck = Inv.introCutsceneTruckRef.transform.position;
+            Assert.InRange(Vector3.Distance(truck + new Vector3(-0.017f, 0f, -3.08f), Inv.playerReference.transform.position), 0f, 0.1f);
+            Assert.Equal(50, Inv.gameState);
+            Assert.False(Inv.InACutscene);
+            Assert.True(Inv.currentlyDoingIntro);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
         static string[] ChooseLanguage(string language) => Lines(Click(Menu + "Settings"), new[] { "wait 1" },
             Click("Title Canvas/Settings Menu/Language"), new[] { "wait 1" }, Click("Title Canvas/Choose Language/Languages/" + language + "/Button"),
             new[] { "wait 1" }, Click("Title Canvas/Choose Language/Back"), new[] { "wait 1" }, Click("Title Canvas/Settings Menu/Back"), new[] { "wait 1" });

@@ -54,7 +54,7 @@ namespace Host
             new GameObject("Item Highlights").AddComponent<ItemHighlightManager>();
 
             // What each area of the game adds to the scene (host/Scenes/Game.<Area>.cs).
-            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv);
+            NewGameClockSave(inv); ItemsAndStorage(inv); FarmAndWorld(inv); ZoneExits(inv); NPCs(inv); Cutscenes(inv);
             Creatures(inv); CookingFishingAuctionCards(inv); Minigames(inv); MenusAndInput(inv);
             WorldInput(inv);
             MinesFishingCards(inv);

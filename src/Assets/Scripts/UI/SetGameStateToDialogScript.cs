@@ -1,7 +1,9 @@
 using UnityEngine;
 
 // A step of a generated conversation (NPCDialog): "Set GameState to Dialog" at its start puts the game into the
-// dialog state; "Set GameState to Playing" at its end gives the game back to the player and lets the NPC go on.
+// dialog state; "Set GameState to Playing" at its end gives the game back to the player, lets the NPC go on and,
+// as the Skip button does, hands on to the cutscene's next step (Inventory.CheckToContinueCutscene); a cutscene
+// whose next step does not take the game again is over.
 public class SetGameStateToDialogScript : MonoBehaviour
 {
     public Inventory inv;
@@ -24,6 +26,11 @@ public class SetGameStateToDialogScript : MonoBehaviour
                 referenceTo_NPCStats.FinishedDialog();
             }
             inv.OnFinishedTalkingToNPC?.Invoke();
+            inv.CheckToContinueCutscene();
+            if (inv.gameState == 50)
+            {
+                inv.InACutscene = false;
+            }
         }
         else
         {

@@ -195,5 +195,22 @@ namespace Tests
             Assert.DoesNotContain("Exception", run.Output);
             Assert.DoesNotContain("Error", run.Output);
         }
+
+        [Fact]
+        public void ClosedStorageTakesNoClickAndAClickOnTheShedOpensIt()
+        {
+            // With nothing open, clicks where the shed's, the shipping bin's and the fridge's first slots show while open;
+            // then a few steps west, a click on the storage shed.
+            bool picked = true;
+            string[] closed = null;
+            var (inv, output) = PlayWithSteps(QuietNewGame.Concat(new[] { Shed(0), "click", "wait 0.3", Bin(0), "click", "wait 0.3", Fridge(0), "click", "wait 0.3" }).Cast<object>()
+                .Append((Action)(() => (picked, closed) = (Inv.itemIsPickedUp, new[] { Items(Inv.StorageBin_InventorySlotsRef)[0], Items(Inv.ShippingBin_InventorySlotsRef)[0], Items(Inv.Fridge_InventorySlotsRef)[0] })))
+                .Concat(Walk("A", 0.8)).Concat(new[] { "mouse Zones/Farm Zone/Storage Shed/Sprite", "wait 0.5", "click", "wait 0.5" }).ToArray());
+            Assert.False(picked);
+            Assert.Equal(new[] { "Dog Food x25", "" }, closed.Take(2));
+            Assert.EndsWith("Soda x1", closed[2]);
+            Assert.True(inv.StorageBinInventoryRef.activeSelf);
+            Assert.DoesNotContain("Exception", output);
+        }
     }
 }

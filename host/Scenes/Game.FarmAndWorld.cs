@@ -66,12 +66,12 @@ namespace Host
             var working = Clickable(bin.transform, "Repaired Shipping Bin", bin.transform.position);
             Walkup(working, "ShippingBin");
             working.SetActive(false);
-            Walkup(Clickable(farm, "Storage Shed", new Vector3(72f, 10.75f, 36f)), "StorageBin");
+            Walkup(Repairable("Storage Shed", farm, new Vector3(72f, 10.75f, 36f), RepairThis.Types.StorageBin), "StorageBin");
 
             // The home: the bed and the fridge in its room, and the way out south of where the door puts the player.
             var home = inv.ZoneReferences[200].transform;
             Clickable(home, "Bed", new Vector3(2510.5f, 10f, 13f)).AddComponent<BedLogic>();
-            Walkup(Clickable(home, "Fridge", new Vector3(2510f, 10f, 10f)), "Fridge");
+            Walkup(Repairable("Fridge", home, new Vector3(2510f, 10f, 10f), RepairThis.Types.Fridge), "Fridge");
             Exit(inv, 200, "To Farm", new Vector3(2513.5f, 10f, 4f), 0, 0);
         }
 

@@ -9,8 +9,7 @@ namespace Host
         /// <summary>
         /// The inventory's canvas: the 11 hotbar slots (the backpack's slots are made by the game from the slot prefab),
         /// the holder of the item on the pointer, and the shipping bin's, fridge's and storage shed's panels with their
-        /// slots; the item and slot prefabs that the game instantiates. The slots stay active when the menus hide the
-        /// inventory and the bins close: the game counts, takes from and sells what they hold (GetComponentInChildren).
+        /// slots inside them (shown and clicked only while the panel is open); the item and slot prefabs that the game instantiates.
         /// </summary>
         static partial void ItemsAndStorage(Inventory inv)
         {
@@ -25,18 +24,18 @@ namespace Host
             inv.informationText2 = UI("Information Text", UI("Information", canvas.transform).transform, typeof(TextMeshPro));
 
             inv.ShippingBinInventoryRef = UI("Shipping Bin Inventory", canvas.transform);
-            inv.ShippingBin_InventorySlotsRef = Slots(UI("Shipping Bin Slots", canvas.transform), "Inventory Slot - Shipping Bin", 33, -930, 400);
+            inv.ShippingBin_InventorySlotsRef = Slots(UI("Shipping Bin Slots", inv.ShippingBinInventoryRef.transform), "Inventory Slot - Shipping Bin", 33, -930, 400);
             inv.ShippingBinTotalValueText = Label("Total Value", inv.ShippingBinInventoryRef.transform, "0");
             inv.ShippingBinInventoryRef.SetActive(false);
 
             inv.FridgeInventoryRef = UI("Fridge Inventory", canvas.transform);
-            inv.Fridge_InventorySlotsRef = Slots(UI("Fridge Slots", canvas.transform), "Inventory Slot - Fridge", 33, -260, 400);
+            inv.Fridge_InventorySlotsRef = Slots(UI("Fridge Slots", inv.FridgeInventoryRef.transform), "Inventory Slot - Fridge", 33, -260, 400);
             inv.FridgeInventoryRef.SetActive(false);
 
             inv.StorageBinInventoryRef = UI("Storage Bin Inventory", canvas.transform);
             var tabs = new GameObject[6];
             for (int i = 0; i < 6; i++)
-                tabs[i] = Slots(UI("Storage Bin Slots " + (i + 1), canvas.transform), "Inventory Slot - Storage Bin", 33, 300, 400);
+                tabs[i] = Slots(UI("Storage Bin Slots " + (i + 1), inv.StorageBinInventoryRef.transform), "Inventory Slot - Storage Bin", 33, 300, 400);
             inv.StorageBin_InventorySlotsRef = tabs[0];
             inv.StorageBin_InventorySlotsRef_Tab2 = tabs[1]; inv.StorageBin_InventorySlotsRef_Tab3 = tabs[2];
             inv.StorageBin_InventorySlotsRef_Tab4 = tabs[3]; inv.StorageBin_InventorySlotsRef_Tab5 = tabs[4];

@@ -40,6 +40,9 @@ namespace Tests
             // Crafted: the level's blueprint and the crafted one; the tutorial asks for one to be placed, and once placed, for the furnace's use.
             Assert.Contains(Quest + "Place Furnace Blueprint from Inventory: 0/1", screens[^2]);
             Assert.Contains(Quest + "Process 4 Any Stones in Furnace: 0/1", screens[^1]);
+            // The pointer over the placed furnace shows what it takes.
+            Assert.Contains("Repairing Information/Line 1: Furnace", screens[^1]);
+            Assert.Contains("Repairing Information/Line 0: Add 4 Stone or Ores to Process.", screens[^1]);
             Assert.Equal("Furnace", furnace.transform.parent.name);
             Assert.True(fibreRefused);
             Assert.Contains("Copper Ingot x1", Items);

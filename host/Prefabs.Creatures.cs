@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Pathfinding;
 using UnityEngine;
 using UnityEngine.StandIn;
@@ -15,6 +16,9 @@ namespace Host
         /// </summary>
         public static GameObject Creature(string path)
         {
+            if (path == "Prefabs/petGUISmall") return PetGUISmall();
+            if (path == "GUI/Pet GUI/Genetic Tree/PetGUISkillTree") return PetSkillTree();
+            if (path == "GUI/Pet GUI/Genetic Tree/PetSkillTreeNode") return PetSkillTreeNode();
             bool pet = path.StartsWith("Creatures/Pets/"), enemy = path.StartsWith("Creatures/Enemies/");
             if (!pet && !enemy) return null;
             // An enemy is built whole: the game asks enemies whether they are spawners (GetComponent<monsterSpawner>).
@@ -55,6 +59,80 @@ namespace Host
                 new GameObject("Wandering Target").transform.SetParent(root.transform, false);
             }
             return root;
+        }
+
+        /// <summary>
+        /// The following pet's small GUI, its children by the indices the code reads: its EXP, energy (2) and health (3)
+        /// bars telling their values when hovered, the background (4), the portrait (5, a click on it stops the following),
+        /// the name (6), the skill tree's and the stats' buttons (7, 8), the target's cancel button (9), the skill point
+        /// icon (12), the sickness bars (14, 15), the mount toggle (26) and the status effects.
+        /// </summary>
+        static GameObject PetGUISmall()
+        {
+            var gui = new GameObject("petGUISmall", typeof(RectTransform));
+            var names = new string[27];
+            names[0] = "Frame"; names[1] = "Exp"; names[2] = "Energy"; names[3] = "Health"; names[4] = "Background"; names[5] = "Portrait"; names[6] = "Name";
+            names[7] = "Skill Tree"; names[8] = "Stats"; names[9] = "Cancel Target"; names[12] = "Skill Point"; names[14] = "Sick Health"; names[15] = "Sick Energy"; names[26] = "Mount";
+            var parts = new GameObject[names.Length];
+            for (int i = 0; i < names.Length; i++)
+            {
+                parts[i] = new GameObject(names[i] ?? "Part " + i, typeof(RectTransform), i == 6 ? typeof(TMPro.TextMeshProUGUI) : typeof(UnityEngine.UI.Image));
+                parts[i].transform.SetParent(gui.transform, false);
+                ((RectTransform)parts[i].transform).sizeDelta = new Vector2(40, 40);
+                parts[i].transform.localPosition = new Vector3(45 * i, 0, 0);
+            }
+            var hovers = new[] { (1, HoveringInformation.TextTypes.DisplayPetExp), (2, HoveringInformation.TextTypes.DisplayPetEnergy), (3, HoveringInformation.TextTypes.DisplayPetHp),
+                (5, HoveringInformation.TextTypes.HoverPetPortrait), (26, HoveringInformation.TextTypes.ToggleMountHover) };
+            foreach (var (i, type) in hovers) parts[i].AddComponent<HoveringInformation>().TextType = type;
+            var window = gui.AddComponent<PetSmallInventoryWindow>();
+            window.GUIEnergyHoverRef = parts[2];
+            window.GUIHealthHoverRef = parts[3];
+            parts[7].AddComponent<S_GUI_SkillTreeButton>();
+            parts[7].AddComponent<UnityEngine.UI.Button>();
+            parts[8].AddComponent<S_GUI_StatsButton>();
+            parts[8].AddComponent<UnityEngine.UI.Button>();
+            gui.AddComponent<PetGUISmallButtons>();
+            new GameObject("Status Effects", typeof(RectTransform)).transform.SetParent(gui.transform, false);
+            return gui;
+        }
+
+        /// <summary>The small pet GUI's clicks, as its prefab's events hold them: the skill tree's and the stats' buttons.</summary>
+        class PetGUISmallButtons : MonoBehaviour
+        {
+            void Awake()
+            {
+                var tree = transform.GetChild(7);
+                tree.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(tree.GetComponent<S_GUI_SkillTreeButton>().ClickedOn);
+                var stats = transform.GetChild(8);
+                stats.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(stats.GetComponent<S_GUI_StatsButton>().ClickedOn);
+            }
+        }
+
+        /// <summary>The pet's skill tree: its portrait (child 0) with the pet's name on it; the nodes are added after.</summary>
+        static GameObject PetSkillTree()
+        {
+            var tree = new GameObject("PetGUISkillTree", typeof(RectTransform));
+            tree.AddComponent<PetInventoryWindow>();
+            var portrait = new GameObject("Portrait", typeof(RectTransform), typeof(UnityEngine.UI.Image));
+            portrait.transform.SetParent(tree.transform, false);
+            new GameObject("Name", typeof(RectTransform), typeof(TMPro.TextMeshProUGUI)).transform.SetParent(portrait.transform, false);
+            return tree;
+        }
+
+        /// <summary>A skill of the pet's tree: its icon (child 0).</summary>
+        static GameObject PetSkillTreeNode()
+        {
+            var node = new GameObject("PetSkillTreeNode", typeof(RectTransform));
+            node.AddComponent<PetSkillTreeNode>();
+            new GameObject("Icon", typeof(RectTransform), typeof(UnityEngine.UI.Image)).transform.SetParent(node.transform, false);
+            return node;
+        }
+
+        /// <summary>The pet skills' icons, one per skill of the trees, and the locked ones' two looks.</summary>
+        static partial void Creatures(string folder, List<string> names)
+        {
+            if (folder.TrimEnd('/') == "GUI/Pet GUI/Genetic Tree/Genetic_Skills")
+                names.AddRange(new[] { "Attack", "Health", "Manure", "Milkable", "Stomp", "Unknown", "Unknown Large" });
         }
     }
 }

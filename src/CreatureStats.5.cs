@@ -232,6 +232,7 @@ public partial class CreatureStats : MonoBehaviour
 				UnityEngine.Debug.LogError("Error instantiating petGUISmall prefab!");
 				return;
 			}
+			referencePetGUISmall.GetComponent<PetSmallInventoryWindow>().petReferenceForThisMenu = gameObject;
 
 			if (inv == null)
 			{

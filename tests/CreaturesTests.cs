@@ -76,7 +76,7 @@ namespace Tests
             const string Shop = "mouse Zones/Shop Zone/Creatures In Scene/";
             var run = Run.Script(Run.NewGame.Concat(SleepToDayTwo).Concat(ToTheAnimalStore).Concat(new[] {
                 "wait 2", Shop + "Chicken/Sprite", "wait 0.5", "click", "wait 1", "screen", "wait 1", Shop + "Cow/Sprite", "wait 0.5", "click", "wait 1",
-                Shop + "Chicken/Sprite", "click", "wait 1", "screen" }).Concat(BackToTheFarm).Concat(new[] { "mouse Following Pets/Chicken/Sprite", "click right", "wait 1" }).ToArray());
+                Shop + "Chicken/Sprite", "click", "wait 1", "screen" }).Concat(BackToTheFarm).Concat(new[] { "mouse Zones/Following Pets/Chicken/Sprite", "click right", "wait 1" }).ToArray());
             inv = Object.FindObjectOfType<Inventory>();
             Assert.Contains("Bought Chicken for $500", run.Output);
             Assert.Contains("Chicken is now following.", run.Output);
@@ -222,6 +222,38 @@ namespace Tests
             Assert.Equal((1, 0, 102), (inv.playerLevel, inv.playerExp, inv.playerExpToLevelUp));
             Assert.Equal((1, 0), (inv.playerSkill_CriticalHits, inv.playerSkillPointsRemaining));
             Assert.Equal(0, inv.ReturnNumberOfItemInInventory("Potato"));
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        const string PetGUI = "mouse Game Canvas/Pet GUI/Small Pet GUI/petGUISmall(Clone)/";
+
+        /// <summary>
+        /// A chicken from the cheat console follows the player after a click; its small GUI tells its health when hovered and
+        /// its skill tree button opens its tree. It follows the player to bed and ages overnight, a day older and hungrier;
+        /// in the morning a carrot fed with Z (hovering the carrots) fills it up and makes it happier.
+        /// </summary>
+        [Fact]
+        public void AChickenFollowingThePlayerAgesOvernightAndAFedCarrotFillsItUp()
+        {
+            CreatureStats chicken = null;
+            var seen = new System.Collections.Generic.List<string>();
+            System.Action Read(System.Func<string> what) => () => seen.Add(what());
+            var steps = new System.Collections.Generic.List<object>();
+            steps.AddRange(Run.QuietNewGame.Concat(Run.Cheat("item carrot 3")).Concat(Run.Cheat("pet chicken")));
+            steps.AddRange(new[] { "mouse Zones/Farm Zone/Creatures In Scene/Chicken(Clone)/Sprite", "wait 0.3", "click", "wait 1", PetGUI + "Health", "wait 0.3" });
+            steps.Add(Read(() => Object.FindObjectOfType<Inventory>().petInformationTextReference0.text));
+            steps.AddRange(new[] { PetGUI + "Skill Tree", "wait 0.3", "click", "wait 1" });
+            steps.Add(Read(() => { chicken = Object.FindObjectOfType<Inventory>().petsReference.GetComponentInChildren<CreatureStats>();
+                return string.Join(",", chicken.referencePetGUISkillTree.GetComponentsInChildren<PetSkillTreeNode>().Select(n => n.skillName).OrderBy(n => n)); }));
+            steps.AddRange(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
+                "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6" });
+            steps.Add(Read(() => chicken.daysAged + " " + chicken.hunger + " " + chicken.happiness + " " + chicken.followingPlayer));
+            steps.AddRange(new[] { "mouse 720 60", "press Z", "wait 0.1", "release Z", "wait 1" });
+            var run = Run.Steps(steps);
+            Assert.Equal(new[] { "Health 4/4", "Attack,Attack,Health,Health,Health,Manure,Milkable,Stomp", "1 2 78 True" }, seen);
+            Assert.Equal((3, 81), (chicken.hunger, chicken.happiness));
+            Assert.Equal(2, Object.FindObjectOfType<Inventory>().ReturnNumberOfItemInInventory("Carrot"));
+            Assert.Equal("Zones", chicken.transform.parent.parent.name);
             Assert.DoesNotContain("Exception", run.Output);
         }
     }

@@ -33,6 +33,11 @@ namespace Host
             exp.transform.localPosition = new Vector3(-920, -440, 0);
             // The player's skill tree as the scene opens it: every skill takes a skill point (no code of the game's opens one).
             foreach (var f in typeof(Inventory).GetFields().Where(f => f.Name.StartsWith("playerSkill_") && f.Name.EndsWith("_Available"))) f.SetValue(inv, true);
+            // The following pet's GUI (off until play turns it on): the holder of its small GUI (child 0); its skill tree's holder.
+            inv.petGUIReference = UI("Pet GUI", GameObject.Find("Game Canvas").transform);
+            UI("Small Pet GUI", inv.petGUIReference.transform).transform.localPosition = new Vector3(-600, 440, 0);
+            inv.petGUIReference.SetActive(false);
+            inv.petGUIReferencePetSkillTreeHolder = UI("Pet Skill Tree", GameObject.Find("Game Canvas").transform);
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
             AnimalStore(inv);

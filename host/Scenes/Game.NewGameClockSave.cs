@@ -36,7 +36,6 @@ namespace Host
             SceneHost.BuildWhenReached(mount);
 
             new GameObject("Game Manager") { tag = "GameManager" }.AddComponent<GameManager>();
-            new GameObject("Following Pets") { tag = "FollowingPets" };
             // The NPCs' task scheduler; Rufus's watering rounds (a scene asset) with no day of showing up set.
             var repathing = new GameObject("Repathing Controller").AddComponent<Obvetor.NPCWalkingUp.RepathingController>();
             repathing.RufusWateringSettings = ScriptableObject.CreateInstance<Obvetor.NPCWalkingUp.RufusWateringSettings>();
@@ -68,6 +67,8 @@ namespace Host
             // The world's zones by their numbers (the numbers the game's zone code uses), each with its holders;
             // the rest of a zone (SceneData, Terrain...) is made as the code reaches it.
             var zones = new GameObject("Zones");
+            // The pets following the player, held in the world beside the zones (a pet's overnight rules read its holder's holder).
+            new GameObject("Following Pets") { tag = "FollowingPets" }.transform.SetParent(zones.transform, false);
             inv.ZoneReferences = new GameObject[1500];
             foreach (var (number, name) in Zones) inv.ZoneReferences[number] = Zone(zones.transform, name);
             inv.NPCsInSceneGameObjectArray = new GameObject[inv.ZoneReferences.Length];

@@ -38,6 +38,8 @@ namespace Host
             UI("Small Pet GUI", inv.petGUIReference.transform).transform.localPosition = new Vector3(-600, 440, 0);
             inv.petGUIReference.SetActive(false);
             inv.petGUIReferencePetSkillTreeHolder = UI("Pet Skill Tree", GameObject.Find("Game Canvas").transform);
+            // Livestock won at the auction or sent home stands in the home zone's creature holder (its barn and coop).
+            inv.CreaturesInSceneRef_ForPlayerHomeZone = inv.ZoneReferences[200].transform.Find("Creatures In Scene").gameObject;
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
             AnimalStore(inv);

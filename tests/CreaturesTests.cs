@@ -229,8 +229,9 @@ namespace Tests
 
         /// <summary>
         /// A chicken from the cheat console follows the player after a click; its small GUI tells its health when hovered and
-        /// its skill tree button opens its tree. It follows the player to bed and ages overnight, a day older and hungrier;
-        /// in the morning a carrot fed with Z (hovering the carrots) fills it up and makes it happier.
+        /// its skill tree button opens its tree. It follows the player to bed and ages overnight, a day older and hungrier,
+        /// and lays a small egg beside the player, who picks it up; in the morning a carrot fed with Z (hovering the carrots)
+        /// fills it up and makes it happier.
         /// </summary>
         [Fact]
         public void AChickenFollowingThePlayerAgesOvernightAndAFedCarrotFillsItUp()
@@ -253,7 +254,9 @@ namespace Tests
             Assert.Equal(new[] { "Health 4/4", "Attack,Attack,Health,Health,Health,Manure,Milkable,Stomp", "1 2 78 True" }, seen);
             Assert.Equal((3, 81), (chicken.hunger, chicken.happiness));
             Assert.Equal(2, Object.FindObjectOfType<Inventory>().ReturnNumberOfItemInInventory("Carrot"));
+            Assert.Equal(1, Object.FindObjectOfType<Inventory>().ReturnNumberOfItemInInventory("Small Egg"));
             Assert.Equal("Zones", chicken.transform.parent.parent.name);
+            Assert.DoesNotContain("does not exist.", run.Output);
             Assert.DoesNotContain("Exception", run.Output);
         }
     }

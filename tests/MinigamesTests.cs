@@ -157,6 +157,38 @@ namespace Tests
             Assert.True(Money <= 10000 - paid);
         }
 
+        /// <summary>Out of the auction house, east and south through the town to the Junction, east onto the farm to the barn's door, and in.</summary>
+        static readonly string[] FromTheAuctionIntoTheBarn =
+        {
+            "press S", "wait 1.5", "release S", "press A", "wait 0.45", "release A", "press S", "wait 0.45", "release S", "wait 1.5",
+            "press D", "wait 1.3", "release D", "press S", "wait 2", "release S", "wait 1.5", "press D", "wait 9", "release D", "wait 1.5",
+            "press D", "wait 8", "release D", "wait 0.5", "mouse Zones/Farm Zone/Barn - Door", "click", "wait 3",
+        };
+
+        /// <summary>
+        /// A male calf won at the auction is sent to the player's barn, in the home zone: walked home through the barn's door,
+        /// the player finds it standing there, and a click on it makes it follow. (The creatures' own System.Random, which
+        /// picks their idle moves, is seeded with UnityEngine's Random so that the same lot comes up.)
+        /// </summary>
+        [Fact]
+        public void ACalfWonAtTheAuctionStandsInTheBarnAndFollowsWhenClicked()
+        {
+            string stood = null;
+            var steps = new System.Collections.Generic.List<object> { (System.Action)(() => creatureAnimation.random = new System.Random(10)) };
+            steps.AddRange(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Append("wait 31").Concat(BidUntilSold.Take(80)).Concat(FromTheAuctionIntoTheBarn).Append("screen"));
+            steps.Add((System.Action)(() => { var calf = Object.FindObjectsOfType<CreatureStats>().Single(c => c.name == "Calf" && c.gender == "Male"); stood = calf.transform.parent.parent.name + " " + calf.transform.position.x; }));
+            steps.AddRange(new[] { "mouse Zones/Player Home Zone/Creatures In Scene/Calf/Sprite", "wait 0.3", "click", "wait 1", "screen" });
+            Random.InitState(10);
+            var run = Run.Steps(steps);
+            Assert.Contains("Calf was sent to your Barn.", run.Output);
+            Assert.Contains("Discovered Your Barn.", run.Output);
+            Assert.Equal(200, Inv.currentZoneNumber);
+            Assert.Matches("^Player Home Zone 12[5-7]\\.", stood);
+            Assert.Contains("Calf is now following.", run.Output);
+            Assert.Equal(Inv.petsReference.transform, Object.FindObjectsOfType<CreatureStats>().Single(c => c.name == "Calf" && c.gender == "Male").transform.parent);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
         [Fact]
         public void ABidBeyondThePlayersGoldIsRefused()
         {

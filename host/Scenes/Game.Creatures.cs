@@ -10,7 +10,7 @@ namespace Host
         /// Pets, livestock and enemies: the holder of the pets following the player; the damage, heal and energy
         /// numbers' textures (0 to 99); the player's animation (frames up to the slingshot's 294) and the slingshot's
         /// stone; the skills button's two looks; the creature prefabs (host/Prefabs.Creatures.cs) before the plain ones;
-        /// the animal store.
+        /// the player's barn; the animal store.
         /// </summary>
         static partial void Creatures(Inventory inv)
         {
@@ -38,8 +38,7 @@ namespace Host
             UI("Small Pet GUI", inv.petGUIReference.transform).transform.localPosition = new Vector3(-600, 440, 0);
             inv.petGUIReference.SetActive(false);
             inv.petGUIReferencePetSkillTreeHolder = UI("Pet Skill Tree", GameObject.Find("Game Canvas").transform);
-            // Livestock won at the auction or sent home stands in the home zone's creature holder (its barn and coop).
-            inv.CreaturesInSceneRef_ForPlayerHomeZone = inv.ZoneReferences[200].transform.Find("Creatures In Scene").gameObject;
+            Barn(inv);
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
             AnimalStore(inv);
@@ -63,6 +62,22 @@ namespace Host
             var animals = inv.ZoneReferences[210].transform.Find("Creatures In Scene");
             ForSale(animals, "Chicken", entrance + new Vector3(-2f, 0, 2.5f), 500);
             ForSale(animals, "Cow", entrance + new Vector3(2f, 0, 2.5f), 1500);
+        }
+
+        /// <summary>
+        /// The player's barn, in the home zone beside the house's rooms (x 105 to 150, where livestock is fed overnight): the
+        /// home zone's creature holder, where livestock won at the auction stands (126.6, 8.3); its floor; the spot its door
+        /// puts the player (2.5 south of where animals called in wander to); the door on the farm east of the house's, the
+        /// spot before it (variation 5) and the way back out south of the barn's spot.
+        /// </summary>
+        static void Barn(Inventory inv)
+        {
+            inv.CreaturesInSceneRef_ForPlayerHomeZone = inv.ZoneReferences[200].transform.Find("Creatures In Scene").gameObject;
+            inv.V3Location_SpawnInsidePlayerBarn = new Vector3(126.6f, 10f, 5.8f);
+            Ground(inv.ZoneReferences[200], new Vector3(127.5f, 9.5f, 7.5f), new Vector3(45, 1, 22));
+            Clickable(inv.ZoneReferences[0].transform, "Barn - Door", new Vector3(81.5f, 10.75f, 39f));
+            inv.V3Location_InFarmNearBarnExit = new Vector3(81.5f, 10.75f, 36f);
+            Exit(inv, 200, "Barn - To Farm", inv.V3Location_SpawnInsidePlayerBarn - new Vector3(0, 0, 6f), 0, 5);
         }
 
         static void ForSale(Transform holder, string kind, Vector3 at, int cost)

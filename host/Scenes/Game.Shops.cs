@@ -202,7 +202,7 @@ namespace Host
             var root = new GameObject("Livestock Auction House");
             root.transform.SetParent(shop, false);
             root.transform.position = spot + new Vector3(0, 2, 5);
-            Warp(root.transform, "To Town", spot + new Vector3(0, -2, -3.5f), 10, 210);
+            Warp(root.transform, "To Town", spot + new Vector3(0, 0, -3.5f), 10, 210);
             var auction = inv.referenceToAuctionLogic = root.AddComponent<AuctionLogic>();
             auction.enabled = false;
             GameObject Part(string name, Transform under)

@@ -80,5 +80,15 @@ namespace Tests
             Assert.True(page.GetChild(10).GetComponent<UnityEngine.UI.Image>().enabled);
             Assert.DoesNotContain("Exception", run.Output);
         }
+
+        [Fact]
+        public void CremeBruleeCooksFromEggCreamSugarAndVanilla()
+        {
+            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item egg", "item cream", "item sugar", "item vanilla")).ToArray());
+            Assert.Equal(new[] { "Pickaxe x1", "Creme Brulee x1", "Card Pack x1" }, Items);
+            Assert.True(Inv.referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>().Single(r => r.recipeName == "Creme Brulee").unlocked);
+            Assert.DoesNotContain("does not exist", run.Output);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -2521,7 +2521,7 @@ public partial class Inventory
         AddDictionaryItemList(itemRules, Collectionist_ListOf_Nuts, "A nut gathered from a tree.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_Mushrooms, "A mushroom found in the wild.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_WildHerbs, "A wild herb.");
-        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscFood, "Something to eat.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscFood, "Something to eat.", true);
         AddDictionaryItemList(itemRules, Collectionist_ListOf_CookedFood, "A cooked dish.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_NormalFish, "A fish.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_RareFish, "A rare fish.");
@@ -2549,7 +2549,8 @@ public partial class Inventory
         Destroy(scratch);
     }
 
-    private void AddDictionaryItemList(ItemData itemRules, List<string> items, string description)
+    // The food lists' items are food (the cooking pot takes them) unless ItemData's rules say otherwise.
+    private void AddDictionaryItemList(ItemData itemRules, List<string> items, string description, bool food = false)
     {
         if (items == null)
             return;
@@ -2561,7 +2562,7 @@ public partial class Inventory
                 continue;
             itemRules.itemName = itemName;
             itemRules.value = 1;
-            itemRules.isFood = false;
+            itemRules.isFood = food;
             itemRules.healHPAmt = 1;
             itemRules.healEnergyAmt = 1;
             itemRules.hasBar = false;

@@ -51,6 +51,7 @@ namespace Tests
             Assert.DoesNotContain("Exception", run.Output);
             Assert.DoesNotContain("Catch Error", run.Output);
         }
+
         const string Cook = "Cooking Canvas/Cooking/";
         static string Hotbar(int i) => "mouse " + (660 + 60 * i) + " 60";
 

@@ -43,7 +43,8 @@ namespace Host
             {
                 root.AddComponent<BeautifulTransitions.Scripts.Transitions.Components.GameObject.TransitionScale>();
                 root.AddComponent<Rigidbody>();
-                root.AddComponent<Rigidbody2D>();
+                // Its 2D body is moved by its path-finding, not by gravity.
+                root.AddComponent<Rigidbody2D>().isKinematic = true;
                 var stats = root.AddComponent<enemyStats>();
                 if (Enum.TryParse<enemyStats.EnemyTypes>(kind, out var type)) stats.EnemyType = type;
                 stats.enemyName = root.name;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.StandIn;
 
@@ -55,10 +56,12 @@ namespace Host
             return root;
         }
 
-        /// <summary>The crops and the days they take to ripen.</summary>
-        static readonly (string, int)[] Crops = { ("Wild Root", 3), ("Beet", 5), ("Onion", 6), ("Turnip", 4), ("Potato", 5), ("Radish", 4),
-            ("Bok Choy", 5), ("Spinach", 4), ("Lettuce", 5), ("Cherry Tomato", 5), ("Bell Pepper", 5), ("Eggplant", 6),
-            ("Herb", 5), ("Hops", 8), ("Artichoke", 6) };
+        /// <summary>The crops that the game's seeds grow into, and the days they take to ripen (as the seeds' dictionary gives them).</summary>
+        static readonly (string, int)[] Crops = ("Wild Root 3|Carrot 4|Potato 5|Onion 6|Turnip 4|Sweet Potato 6|Garlic 5|Radish 4|Beet 5|Ginger 6|Icy Root 4|" +
+            "Bean 4|Cucumber 5|Herb 5|Pea 5|Gourd 5|Asparagus 5|Corn 6|Pumpkin 7|Rhubarb 5|Hops 8|Sunflower 6|Lettuce 5|Celery 6|Broccoli 5|Spinach 4|" +
+            "Bok Choy 5|Cauliflower 5|Kale 4|Cabbage 5|Kohlrabi 5|Dinosaur Kale 6|Tomato 5|Zucchini 5|Bell Pepper 5|Cantaloupe 7|Squash 5|Chili Pepper 5|" +
+            "Watermelon 7|Eggplant 6|Artichoke 6|Cherry Tomato 5|Strawberry 6|Honeydew Melon 7|Jalapeno Pepper 5|Rice 6|Wheat 6|Barley 6|Rye 6|Oats 6|Millet 5")
+            .Split('|').Select(c => (c.Substring(0, c.LastIndexOf(' ')), int.Parse(c.Substring(c.LastIndexOf(' ') + 1)))).ToArray();
 
         /// <summary>The icons of what the crops give, in their sizes (a harvest gives "Small X", "X" or "Large X").</summary>
         static partial void FarmJobs(string folder, System.Collections.Generic.List<string> names)
@@ -68,29 +71,28 @@ namespace Host
         }
 
         /// <summary>
-        /// The crops that seeds grow into (the scene's plant prefabs, "NAME Plant"), each maturing in the days its
-        /// seeds take: child 0 with PlantLogic, its sprite, wind and 2D collider.
+        /// The crops that seeds grow into (the scene's plant prefabs, "NAME Plant", which a save's crops load from
+        /// Resources' Plants/ too), each maturing in the days its seeds take: child 0 with PlantLogic, its sprite, wind
+        /// and 2D collider.
         /// </summary>
-        public static GameObject[] Plants(Transform holder)
+        public static GameObject[] Plants(Transform holder) => Crops.Select(c => { var plant = Plant(c.Item1 + " Plant"); plant.transform.SetParent(holder, false); return plant; }).ToArray();
+
+        public static GameObject Plant(string name)
         {
-            var days = Crops;
+            var days = Crops.FirstOrDefault(c => c.Item1 + " Plant" == name).Item2;
+            if (days == 0) return null;
             fixtureArt ??= Scenes.Art<Sprite>("Fixture Sprite", 12);
-            var plants = new GameObject[days.Length];
-            for (int i = 0; i < days.Length; i++)
-            {
-                var plant = plants[i] = new GameObject(days[i].Item1 + " Plant");
-                plant.transform.SetParent(holder, false);
-                var body = Child(plant, "Sprite");
-                body.AddComponent<SpriteRenderer>();
-                body.AddComponent<Torvatra.WelroRex.SpriteWind>();
-                body.AddComponent<PolygonCollider2D>();
-                var logic = body.AddComponent<PlantLogic>();
-                logic.ageOfMaturityInDays = days[i].Item2;
-                logic.sprite_0 = logic.sprite_1 = logic.sprite_2 = logic.sprite_3 = logic.sprite_4 = logic.sprite_5 = fixtureArt[0];
-                logic.sprite_6 = logic.sprite_7 = logic.sprite_8 = logic.sprite_9 = logic.sprite_10 = fixtureArt[1];
-                logic.sprite_Expired = logic.sprite_Expired2 = fixtureArt[2];
-            }
-            return plants;
+            var plant = new GameObject(name);
+            var body = Child(plant, "Sprite");
+            body.AddComponent<SpriteRenderer>();
+            body.AddComponent<Torvatra.WelroRex.SpriteWind>();
+            body.AddComponent<PolygonCollider2D>();
+            var logic = body.AddComponent<PlantLogic>();
+            logic.ageOfMaturityInDays = days;
+            logic.sprite_0 = logic.sprite_1 = logic.sprite_2 = logic.sprite_3 = logic.sprite_4 = logic.sprite_5 = fixtureArt[0];
+            logic.sprite_6 = logic.sprite_7 = logic.sprite_8 = logic.sprite_9 = logic.sprite_10 = fixtureArt[1];
+            logic.sprite_Expired = logic.sprite_Expired2 = fixtureArt[2];
+            return plant;
         }
 
         /// <summary>The size a fixture's name starts with ("Very Small", "Small Tall", "Medium"...).</summary>

@@ -35,7 +35,7 @@ namespace Tests
         static string Play(string folder, params string[] lines) => Run.Steps(lines, folder).Output;
 
         [Fact]
-        public void ToolsRefilledOnLoadTillAndWaterTheSoilAndUntilledGroundStaysDry()
+        public void ToolsRefilledOnLoadTillAndWaterTheSoilUntilledGroundStaysDryAndThePondRefillsTheCan()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             Play(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
@@ -44,13 +44,39 @@ namespace Tests
             var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12",
                 "press S", "wait 1", "release S", "wait 3",
                 "tap Alpha4", "mouse 960 300", "click", "wait 1.5",
-                "tap Alpha6", "mouse 960 300", "click", "wait 1.5", "mouse 1200 300", "click", "wait 1.5");
+                "tap Alpha6", "mouse 960 300", "click", "wait 1.5", "mouse 1200 300", "click", "wait 1.5",
+                "press S", "wait 0.3", "release S", "wait 0.3", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1.5");
             var grid = Inv.groundGridReference;
             var tilled = Enumerable.Range(0, 128 * 128).Where(i => grid.gridMapSimplifiedTillDepth[i / 128, i % 128] > 0).ToList();
             var watered = Enumerable.Range(0, 128 * 128).Where(i => grid.gridMapSimplifiedWaterAmt[i / 128, i % 128] > 0).ToList();
             Assert.Single(tilled);
             Assert.Equal(tilled, watered);
             Assert.Equal("Watering Can", Inv.hotbarItemName);
+            // The tile's water took one from the can; the pond, clicked with the can a step south, fills it again.
+            var can = Inv.referenceTo_InventorySlots.transform.GetChild(5).GetComponentInChildren<ItemData>();
+            Assert.Equal(can.durabilityAmtMax2, can.durabilityAmt2);
+            Assert.DoesNotContain("Exception", output);
+            // The hoe's stroke clears the soil decal's cell with no error.
+            Assert.DoesNotContain("An error occurred", output);
+        }
+
+        /// <summary>
+        /// A hoe and Carrot Seeds from the cheat console: the tile before the player tilled and sown, the game saved; Continue
+        /// loads the carrot plant back onto the farm.
+        /// </summary>
+        [Fact]
+        public void ACropSownAndSavedIsLoadedBackOnContinue()
+        {
+            var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
+            var sown = Play(folder, QuietNewGame.Concat(Cheat("item hoe 1")).Concat(Cheat("item carrot seeds 3"))
+                .Concat(new[] { "tap Alpha2", "mouse 960 300", "click", "wait 1.5", "tap Alpha3", "click", "wait 1.5",
+                    "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            Assert.Contains("tempVegName: Carrot", sown);
+            var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12");
+            // Continued in the home: the farm's objects wait in its zone until the player walks out.
+            var plant = Assert.Single(Inv.ZoneReferences[0].GetComponentsInChildren<PlantLogic>(true));
+            Assert.Equal("Carrot Plant", plant.transform.parent.name);
+            Assert.Equal(4, plant.ageOfMaturityInDays);
             Assert.DoesNotContain("Exception", output);
         }
 

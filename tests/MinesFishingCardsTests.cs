@@ -71,21 +71,30 @@ namespace Tests
 
         /// <summary>
         /// The Fishing Rod comes with loading a save that lacks it (slot 7); clicked on the farm's ground it casts nothing,
-        /// on the pond it casts; a click while the fish bites hooks it and the fishing game begins with its three bearings.
+        /// on the pond it casts; a click while the fish bites hooks it and the fishing game begins with its three bearings,
+        /// which three clicks on the fishing screen drop onto the bumpers; when they have fallen the catch goes to the inventory.
         /// </summary>
         [Fact]
-        public void TheRodCastsIntoThePondNotOnLandAndAClickOnTheBiteStartsTheFishingGame()
+        public void TheRodCastsIntoThePondNotOnLandAndTheBearingsDroppedOnTheHookedFishLandTheCatch()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             PlayIn(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
-            // When the fish bites is random: a fixed seed fixes it (a little under six seconds after the cast).
+            // When the fish bites and where the bumpers stand are random: a fixed seed fixes them (the bite a little under six seconds after the cast).
             Random.InitState(3);
-            var output = PlayIn(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
-                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 5.95", "click", "wait 2");
+            string hooked = null;
+            int bumped = 0;
+            var output = Run.Steps(new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
+                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 5.95", "click", "wait 2",
+                (System.Action)(() => hooked = Inv.referenceToRemainingBearingsText.text),
+                "mouse 700 1000", "click", "wait 0.5", "mouse 960 1000", "click", "wait 0.5", "mouse 1200 1000", "click", "wait 1.5",
+                (System.Action)(() => bumped = Inv.numberOfBumpersHit), "wait 6" }, folder).Output;
             Assert.Contains("Not Using Bait...", output);
             Assert.Single(output.Split('\n'), l => l.StartsWith("Placing Bobber at"));
-            Assert.Equal(Inventory.fishingMinigameStates.Playing, Inv.fishingMinigameState);
-            Assert.Equal("3 Bearings Remaining", Inv.referenceToRemainingBearingsText.text);
+            Assert.Equal("3 Bearings Remaining", hooked);
+            Assert.True(bumped > 0);
+            Assert.Equal(Inventory.fishingMinigameStates.Nothing, Inv.fishingMinigameState);
+            Assert.NotEqual("", Inv.nameOfRewardItem);
+            Assert.Contains(Inv.nameOfRewardItem, Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName));
             Assert.DoesNotContain("Exception", output);
         }
 

@@ -51,6 +51,8 @@ namespace Host
             soil.transform.position = new Vector3(64f, 10.75f, 64f);
             var decals = soil.AddComponent<Torvatra.WelroRex.DecalManager>();
             (decals.decalWidth, decals.decalLength) = (128f, 128f);
+            // A cell for each of the ground's tiles, which a hoe stroke clears.
+            (decals.soilGridWidth, decals.soilGridLength, decals.shaderData) = (128, 128, new Vector4[128 * 128]);
             // The house's door, north of where the farm puts the player coming out of it (78, 36).
             Clickable(farm, "Home - Door", new Vector3(78.05f, 10.75f, 39f));
             // The shipping bin east of the door, the storage shed west of it: walked up to, their trigger boxes meet the player's range.

@@ -14,7 +14,7 @@ namespace Host
         static partial void FarmJobs(Inventory inv)
         {
             var plain = SceneHost.BuildPrefab;
-            SceneHost.BuildPrefab = path => Prefabs.FarmFixture(path) ?? plain(path);
+            SceneHost.BuildPrefab = path => Prefabs.FarmFixture(path) ?? (path.StartsWith("Plants/") ? Prefabs.Plant(path.Substring(7)) : null) ?? plain(path);
 
             // What the farm's rocks and logs break into (the item lists the scene holds).
             Fill(inv.Collectionist_ListOf_Mining, "Sienna Stone", "Dark Sienna Stone", "Tan Stone", "Sandstone", "Stone");

@@ -170,7 +170,7 @@ namespace Host
 
         /// <summary>
         /// The stove's cooking screen (opened by the home's Kitchen Stove): the pot slot, the pots (each with its water, child
-        /// 0, and steam, child 1), the water tap, the heat and the drain buttons with their indicators, the zone that takes
+        /// 0, steam, child 1, and bottom), the water tap, the heat and the drain buttons with their indicators, the zone that takes
         /// the ingredient on the pointer, the holder of what is in the pot, the water's manager, the recipe book's button;
         /// the recipe book's table of contents; the ingredient's prefab.
         /// </summary>
@@ -190,6 +190,10 @@ namespace Host
                 var pot = inv.referenceTo_ArrayOfCookingPots[i] = UI(Pots[i], pots.transform);
                 UI("Water", pot.transform, typeof(MeshRenderer), typeof(Water2DTool.Water2D_Tool), typeof(Water2DTool.Water2D_Simulation), typeof(Torvatra.WelroRex.CookingWater_Data));
                 UI("Steam", pot.transform, typeof(ParticleSystem), typeof(ParticleSystemRenderer));
+                // Its bottom, under where the ingredients drop in (the ortho camera's view), which holds them.
+                var bottom = UI("Bottom", pot.transform, typeof(BoxCollider2D));
+                bottom.transform.position = new Vector3(0, -2.5f, -43f);
+                bottom.GetComponent<BoxCollider2D>().size = new Vector2(8f, 1f);
                 pot.SetActive(false);
             }
             var water = inv.referenceTo_ArrayOfCookingPots[0].transform;

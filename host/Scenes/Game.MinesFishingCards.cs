@@ -107,14 +107,14 @@ namespace Host
 
         /// <summary>
         /// The farm's pond, a few steps south of the home's door: the water's surface (a trigger box on the Water layer,
-        /// which the watering can and the fishing rod cast at), level with the ground, under its parent with the ripples.
+        /// which the watering can and the fishing rod cast at), a little above the ground (the can fills where the water stands 0.1 over it), under its parent with the ripples.
         /// </summary>
         static void Pond(Inventory inv)
         {
             const int WaterLayer = 4;
             var pond = new GameObject("Pond");
             pond.transform.SetParent(inv.ZoneReferences[0].transform, false);
-            pond.transform.position = new Vector3(78f, 10.8f, 31.5f);
+            pond.transform.position = new Vector3(78f, 10.9f, 30.5f);
             pond.AddComponent<Water2DTool.Water2D_Ripple>();
             var water = new GameObject("Water") { layer = WaterLayer };
             water.transform.SetParent(pond.transform, false);
@@ -129,7 +129,58 @@ namespace Host
             var fishing = UI("Fishing Minigame GUI", Canvas("Fishing Canvas").transform);
             inv.referenceToFishingMinigameGUI = fishing;
             inv.fishingBearingIndicators = Enumerable.Range(0, 5).Select(i => UI("Bearing Indicator " + i, fishing.transform, typeof(Image))).ToArray();
+            // Behind the rest, over the whole screen: a click drops a bearing where the pointer is (no lower than the board's top).
+            var drop = UI("Drop Bearing", fishing.transform, typeof(Image), typeof(Button));
+            drop.transform.SetAsFirstSibling();
+            ((RectTransform)drop.transform).sizeDelta = new Vector2(1920, 1080);
+            drop.GetComponent<Button>().onClick.AddListener(inv.DropBearing);
+            FishingBoard(inv, fishing.transform);
             fishing.SetActive(false);
+        }
+
+        /// <summary>
+        /// The fishing game's board, in the world of the ortho camera (at the origin, 5 units from the middle to the top)
+        /// whose pointer point the bearings drop at: the bearings (a 2D body that falls, and its circle), the spots where
+        /// the bumpers are laid (rows across the middle), the bumpers of each kind (a circle that the bearings strike, with
+        /// BumperHit), the five catchers along the bottom (the catch's picture, child 0, and the RewardDetector trigger
+        /// that counts the bearings in it), the bottom they rest on and the height under which a bearing has stopped.
+        /// </summary>
+        static void FishingBoard(Inventory inv, Transform gui)
+        {
+            GameObject Holder(string name, Vector3 at) { var h = UI(name, gui); h.transform.position = at; return h; }
+            inv.bearingPrefab = Engine.BuildAsset(() => UI("Bearing", null, typeof(Rigidbody2D), typeof(CircleCollider2D)));
+            inv.bearingPrefab.GetComponent<CircleCollider2D>().radius = 0.2f;
+            inv.referenceToFishingMinigameGUIBearings = Holder("Bearings", Vector3.zero);
+            inv.referenceToFishingMinigameGUIBumpers = Holder("Bumpers", Vector3.zero);
+            inv.referenceTo_Fishing_GhostBumpers1 = Holder("Bumper Spots", Vector3.zero);
+            for (int row = 0; row < 3; row++)
+                for (int col = 0; col < 9; col++)
+                    Holder("Spot", new Vector3(-6f + 1.5f * col + 0.75f * (row % 2), 1.5f - 1.5f * row, 0)).transform.SetParent(inv.referenceTo_Fishing_GhostBumpers1.transform, true);
+            GameObject Bumper(string name, BumperHit.rewardTypes type) => Engine.BuildAsset(() =>
+            {
+                var bumper = UI(name, null, typeof(CircleCollider2D));
+                bumper.AddComponent<BumperHit>().rewardType = type;
+                return bumper;
+            });
+            inv.Bumper = Bumper("Aqua Sphere Bumper", BumperHit.rewardTypes.Bumper);
+            inv.circleBumper = Bumper("Circle Bumper", BumperHit.rewardTypes.Nothing);
+            inv.increaseFishSizeBumper = Bumper("Bigger Fish Bumper", BumperHit.rewardTypes.MoreFishSize);
+            inv.decreaseFishSizeBumper = Bumper("Smaller Fish Bumper", BumperHit.rewardTypes.LessFishSize);
+            inv.increaseFishRarityBumper = Bumper("Rarer Fish Bumper", BumperHit.rewardTypes.IncreaseRarity);
+            inv.bonusBearingBumper = Bumper("Bonus Bearing Bumper", BumperHit.rewardTypes.BonusBearing);
+            inv.referenceToFishingMinigameGUICatchers = Holder("Catchers", Vector3.zero);
+            for (int i = 0; i < 5; i++)
+            {
+                var catcher = Holder("Catcher " + i, new Vector3(-7f + 3.5f * i, -4.25f, 0));
+                catcher.transform.SetParent(inv.referenceToFishingMinigameGUICatchers.transform, true);
+                UI("Catch", catcher.transform, typeof(SpriteRenderer));
+                var detector = UI("Detector", catcher.transform, typeof(RewardDetector));
+                var box = detector.AddComponent<BoxCollider2D>();
+                (box.isTrigger, box.size) = (true, new Vector2(3.5f, 1.5f));
+            }
+            // The board's bottom under the catchers, on which the bearings come to rest.
+            Holder("Bottom", new Vector3(0, -5.5f, 0)).AddComponent<BoxCollider2D>().size = new Vector2(40f, 1f);
+            inv.referenceTo_Fishing_StoppedMovingHeight = Holder("Stopped Moving Height", new Vector3(0, -4f, 0));
         }
 
         /// <summary>

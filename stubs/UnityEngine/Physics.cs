@@ -267,7 +267,7 @@ namespace UnityEngine
 
 namespace UnityEngine.StandIn
 {
-    /// <summary>The fixed step's physics: bodies move by velocity, then overlaps send trigger and collision messages.</summary>
+    /// <summary>The fixed step's physics: bodies move by velocity, then overlaps send trigger and collision messages (and stop 2D bodies at solid colliders).</summary>
     public static partial class PhysicsWorld
     {
         static readonly HashSet<(Component, Component)> touching3D = new HashSet<(Component, Component)>();
@@ -317,6 +317,20 @@ namespace UnityEngine.StandIn
                 if (ca.isTrigger || cb.isTrigger) { Send(ca, "OnTrigger" + phase + "2D", cb); Send(cb, "OnTrigger" + phase + "2D", ca); }
                 else { Send(ca, "OnCollision" + phase + "2D", new Collision2D { self = ca, other = cb }); Send(cb, "OnCollision" + phase + "2D", new Collision2D { self = cb, other = ca }); }
             });
+            // A dynamic body does not sink into a solid collider without a body: it is set back on its surface and loses
+            // its speed into it (less either material's bounce).
+            foreach (var (a, b) in now)
+            {
+                Collider2D moving = (Collider2D)a, solid = (Collider2D)b;
+                var rb = moving.attachedRigidbody;
+                if (moving.isTrigger || solid.isTrigger || solid.attachedRigidbody != null || rb.bodyType != RigidbodyType2D.Dynamic || !rb.simulated || moving.destroyed || solid.destroyed) continue;
+                var push = moving.Separation(solid);
+                if (push == Vector2.zero) continue;
+                rb.transform.position += (Vector3)push;
+                var normal = push.normalized;
+                float into = Vector2.Dot(rb.velocity, normal), bounce = Math.Max(moving.sharedMaterial?.bounciness ?? 0, solid.sharedMaterial?.bounciness ?? 0);
+                if (into < 0) rb.velocity -= (1 + bounce) * into * normal;
+            }
         }
 
         static void Dispatch(HashSet<(Component, Component)> touching, HashSet<(Component, Component)> now, Action<Component, Component, string> send)

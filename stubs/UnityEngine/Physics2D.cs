@@ -1,5 +1,6 @@
 // Stand-in for Unity's 2D physics: 2D colliders with shapes in the XY plane, ray, point and overlap queries,
-// and Rigidbody2D moving by its velocity (the fixed-step messages are sent by PhysicsWorld).
+// and Rigidbody2D moving by its velocity, a dynamic one falling by gravity and stopped by solid colliders (the fixed-step
+// messages and the stops are done by PhysicsWorld).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,6 +29,20 @@ namespace UnityEngine
         public virtual bool OverlapPoint(Vector2 p) { var b = bounds; return p.x >= b.min.x && p.x <= b.max.x && p.y >= b.min.y && p.y <= b.max.y; }
         internal virtual bool Overlaps(Collider2D o) { Bounds a = bounds, b = o.bounds; return a.min.x <= b.max.x && a.max.x >= b.min.x && a.min.y <= b.max.y && a.max.y >= b.min.y; }
         public bool IsTouching(Collider2D o) => Live && o.Live && Overlaps(o);
+        /// <summary>How far this shape must move to stand clear of another that it overlaps: two circles apart along their centres, else along the bounds' shallower axis.</summary>
+        internal Vector2 Separation(Collider2D o)
+        {
+            if (this is CircleCollider2D c && o is CircleCollider2D d)
+            {
+                var apart = (Vector2)c.transform.TransformPoint(c.offset) - (Vector2)d.transform.TransformPoint(d.offset);
+                float depth = c.WorldRadius + d.WorldRadius - apart.magnitude;
+                return depth <= 0 ? Vector2.zero : (apart == Vector2.zero ? Vector2.up : apart.normalized) * depth;
+            }
+            Bounds a = bounds, b = o.bounds;
+            float dx = a.center.x < b.center.x ? b.min.x - a.max.x : b.max.x - a.min.x;
+            float dy = a.center.y < b.center.y ? b.min.y - a.max.y : b.max.y - a.min.y;
+            return Math.Abs(dx) < Math.Abs(dy) ? new Vector2(dx, 0) : new Vector2(0, dy);
+        }
         public bool IsTouchingLayers(int mask = -1) => Object.FindObjectsOfType<Collider2D>().Any(c => c != this && (mask & (1 << c.gameObject.layer)) != 0 && IsTouching(c));
         public Vector2 ClosestPoint(Vector2 p) => bounds.ClosestPoint(p);
         public float Distance2D(Vector2 p) => (ClosestPoint(p) - p).magnitude;
@@ -43,7 +58,7 @@ namespace UnityEngine
     {
         public float radius = 0.5f;
         internal override Vector2 LocalSize => Vector2.one * radius * 2;
-        float WorldRadius => radius * Math.Max(Math.Abs(transform.lossyScale.x), Math.Abs(transform.lossyScale.y));
+        internal float WorldRadius => radius * Math.Max(Math.Abs(transform.lossyScale.x), Math.Abs(transform.lossyScale.y));
         public override bool OverlapPoint(Vector2 p) => ((Vector2)transform.TransformPoint(offset) - p).magnitude <= WorldRadius;
         internal override bool Overlaps(Collider2D o) =>
             o is CircleCollider2D c ? ((Vector2)transform.TransformPoint(offset) - (Vector2)c.transform.TransformPoint(c.offset)).magnitude <= WorldRadius + c.WorldRadius
@@ -115,6 +130,7 @@ namespace UnityEngine
         internal void Step(float dt)
         {
             if (!simulated || bodyType != RigidbodyType2D.Dynamic && bodyType != RigidbodyType2D.Kinematic) return;
+            if (bodyType == RigidbodyType2D.Dynamic) velocity += Physics2D.gravity * gravityScale * dt;
             if (drag > 0) velocity *= Math.Max(0, 1 - drag * dt);
             var v = velocity;
             if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) v.x = 0;

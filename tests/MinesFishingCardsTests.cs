@@ -79,12 +79,12 @@ namespace Tests
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             PlayIn(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
-            // When the fish bites and where the bumpers stand are random: a fixed seed fixes them (the bite a little under six seconds after the cast).
+            // When the fish bites and where the bumpers stand are random: a fixed seed fixes them (the bite within a second after the cast).
             Random.InitState(3);
             string hooked = null;
             int bumped = 0;
             var output = Run.Steps(new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
-                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 5.95", "click", "wait 2",
+                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 0.6", "click", "wait 2",
                 (System.Action)(() => hooked = Inv.referenceToRemainingBearingsText.text),
                 "mouse 700 1000", "click", "wait 0.5", "mouse 960 1000", "click", "wait 0.5", "mouse 1200 1000", "click", "wait 1.5",
                 (System.Action)(() => bumped = Inv.numberOfBumpersHit), "wait 6" }, folder).Output;

@@ -139,5 +139,42 @@ namespace Tests
             Assert.DoesNotContain("SetAllNPCBirthdaysAndFavoriteItems_Loading_ForMissingNPCs", loading.Output);
             Assert.DoesNotContain("Exception", loading.Output);
         }
+
+        /// <summary>
+        /// The rule the dating job rests on, with the hearts set in place of the days of gifts that reach them (more in-game
+        /// days than a test's time): a single grown townsperson at four hearts takes Infatuated Fudge and is dating the player.
+        /// </summary>
+        [Fact]
+        public void ASingleTownspersonAtFourHeartsGivenInfatuatedFudgeIsDatingThePlayer()
+        {
+            NPCStats sierra = null;
+            var run = Run.Steps(NewGame.Concat(new object[] { (System.Action)(() =>
+            {
+                sierra = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Sierra");
+                sierra.heartLevel = 4f;
+                sierra.TalkToNPC(true, "Infatuated Fudge");
+            }), "wait 0.5", "screen" }));
+            Assert.Equal("Dating You", sierra.relationshipStatus);
+            Assert.True(sierra.pendingCutscene_Date1);
+            // Dialog 110, the accepted date's answer: the gift is kept, not given back.
+            Assert.DoesNotContain("gave the Gift back!", run.Output);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
+        public void WalkingIntoNaomisStoryTriggerInTheJunctionStartsHerStoryAndBothConversationsRunToTheEnd()
+        {
+            // Into the Junction, round its ways to the Old Mines and back to the farm, east to the rock crack where Naomi's foot is stuck.
+            var run = Play("press A", "wait 10", "release A", "press S", "wait 1", "release S", "press D", "wait 3", "release D",
+                "press S", "wait 8", "release S", "press D", "wait 25.5", "release D", "wait 4", "screen", "click", "wait 3", "click", "wait 3");
+            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Naomi", run.Output);
+            Assert.True(Inv.completed_Cutscene_NaomiStory1);
+            // Her first conversation's end went on to the second, whose end gives play back.
+            Assert.True(Inv.completed_Cutscene_NaomiStory2);
+            Assert.False(Inv.In_Cutscene_NaomiStory2);
+            Assert.False(Inv.InACutscene);
+            Assert.Equal(50, Inv.gameState);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

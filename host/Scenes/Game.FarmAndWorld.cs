@@ -51,6 +51,8 @@ namespace Host
             soil.transform.position = new Vector3(64f, 10.75f, 64f);
             var decals = soil.AddComponent<Torvatra.WelroRex.DecalManager>();
             (decals.decalWidth, decals.decalLength) = (128f, 128f);
+            // A cell for each of the ground's tiles, which a hoe stroke clears.
+            (decals.soilGridWidth, decals.soilGridLength, decals.shaderData) = (128, 128, new Vector4[128 * 128]);
             // The house's door, north of where the farm puts the player coming out of it (78, 36).
             Clickable(farm, "Home - Door", new Vector3(78.05f, 10.75f, 39f));
             // The shipping bin east of the door, the storage shed west of it: walked up to, their trigger boxes meet the player's range.
@@ -66,12 +68,12 @@ namespace Host
             var working = Clickable(bin.transform, "Repaired Shipping Bin", bin.transform.position);
             Walkup(working, "ShippingBin");
             working.SetActive(false);
-            Walkup(Clickable(farm, "Storage Shed", new Vector3(72f, 10.75f, 36f)), "StorageBin");
+            Walkup(Repairable("Storage Shed", farm, new Vector3(72f, 10.75f, 36f), RepairThis.Types.StorageBin), "StorageBin");
 
             // The home: the bed and the fridge in its room, and the way out south of where the door puts the player.
             var home = inv.ZoneReferences[200].transform;
             Clickable(home, "Bed", new Vector3(2510.5f, 10f, 13f)).AddComponent<BedLogic>();
-            Walkup(Clickable(home, "Fridge", new Vector3(2510f, 10f, 10f)), "Fridge");
+            Walkup(Repairable("Fridge", home, new Vector3(2510f, 10f, 10f), RepairThis.Types.Fridge), "Fridge");
             Exit(inv, 200, "To Farm", new Vector3(2513.5f, 10f, 4f), 0, 0);
         }
 

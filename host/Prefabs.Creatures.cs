@@ -42,7 +42,8 @@ namespace Host
             else
             {
                 root.AddComponent<BeautifulTransitions.Scripts.Transitions.Components.GameObject.TransitionScale>();
-                root.AddComponent<Rigidbody>();
+                // Its body is moved by its walker, not by gravity (no ground under it here).
+                root.AddComponent<Rigidbody>().isKinematic = true;
                 root.AddComponent<Rigidbody2D>();
                 var stats = root.AddComponent<enemyStats>();
                 if (Enum.TryParse<enemyStats.EnemyTypes>(kind, out var type)) stats.EnemyType = type;

@@ -77,6 +77,33 @@ namespace Tests
         }
 
         /// <summary>
+        /// A Scratch Card Pack (the cheat console's item, behind its gate) opened with F on the hotbar gives a scratch card
+        /// (seeded here); in the card menu, F held as the pointer comes over its slot uses it, and the scratch card screen
+        /// shows it. The pointer held down over its nine scratch areas and its bonus's scratches them off: its three alike
+        /// pay one of them, its bonus pays.
+        /// </summary>
+        [Fact]
+        public void AScratchCardUsedFromItsSlotIsScratchedOffByThePointerAndPaysWhatItShows()
+        {
+            Random.InitState(4);
+            var areas = Enumerable.Range(0, 9).Select(i => (850 + 110 * (i % 3), 650 - 110 * (i / 3))).Append((1180, 650));
+            var scratch = from a in areas from d in new[] { (-25, -25), (25, -25), (-25, 25), (25, 25) }
+                          from line in new[] { "mouse " + (a.Item1 + d.Item1) + " " + (a.Item2 + d.Item2), "frames 1" } select line;
+            var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item scratch card pack")).Concat(new[] { Hotbar(1), "frames 2", "press F", "wait 0.2", "release F",
+                "wait 1", "tap Y", "wait 1", "press F", "frames 2", "mouse Cards Canvas/Card Slots/Card Slot 0", "wait 0.5", "release F", "wait 1", "screen", "press Mouse0" })
+                .Concat(scratch).Concat(new[] { "release Mouse0", "wait 1" }).ToArray());
+            Assert.Contains("Scratch Card Consumed", run.Output);
+            Assert.True(Inv.referenceToScratchCardMenu.activeSelf);
+            var card = Inv.scratchCardHolderRef.GetComponentInChildren<SetupScratchCard>();
+            Assert.True(card.completedMainScratchCard);
+            Assert.True(card.completedBonusScratchCard);
+            var three = card.mainRewardNames.GroupBy(n => n).Single(g => g.Count() == 3).Key;
+            Assert.Equal(1, Inv.ReturnNumberOfExactItemInInventory(three));
+            Assert.Equal(1, Inv.ReturnNumberOfExactItemInInventory(card.bonusRewardName));
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        /// <summary>
         /// The Fishing Rod comes with loading a save that lacks it (slot 7); clicked on the farm's ground it casts nothing,
         /// on the pond it casts; a click while the fish bites hooks it and the fishing game begins with its three bearings.
         /// </summary>

@@ -96,13 +96,29 @@ namespace Tests
             Assert.Contains("Locked during Festival.", run.Output);
         }
 
+        /// <summary>
+        /// The coin pusher's tray holds rows of tokens up to the pusher's furthest reach, so the pusher alone pays nothing;
+        /// each token dropped ($10) is pushed into the rows, and what is pushed over the front edge falls into the prize
+        /// detector, a ticket a token. The volcano erupts now and then (here, with this seed) and throws its tokens onto the tray.
+        /// </summary>
         [Fact]
-        public void TheCoinPusherCostsTenDollarsAToken()
+        public void TokensDroppedIntoTheCoinPusherPushTokensOverItsEdgeAndEachPaysATicket()
         {
             const string Pusher = "mouse " + Arcade + "Coin Pusher/";
-            Play(7, Hall + "Coin Pusher/Coin Pusher Fixture", "click", "wait 1", Pusher + "Drop Coin", "click", "wait 1", "click", "wait 1");
-            Assert.Equal(480, Money);
-            Assert.True(Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.transform.childCount >= 2);
+            int before = -1, lying = 0;
+            Transform Tokens() => Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.transform;
+            Random.InitState(1);
+            var run = Run.Steps(IntoTheGameHall.Concat(new object[] { Hall + "Coin Pusher/Coin Pusher Fixture", "click", "wait 3",
+                (System.Action)(() => { before = Inv.ArcadeTicketsEarned; lying = Tokens().childCount; }), Pusher + "Drop Coin" })
+                .Concat(Enumerable.Range(0, 8).SelectMany(_ => new[] { "click", "wait 1" })).Concat(new[] { "wait 12" }));
+            var thrown = System.Text.RegularExpressions.Regex.Matches(run.Output, "Shot Angle Power").Count;
+            Assert.Equal(0, before);
+            Assert.Equal(420, Money);
+            Assert.True(thrown > 0);
+            Assert.True(Inv.ArcadeTicketsEarned > 0);
+            Assert.Equal(lying + 8 + thrown - Tokens().childCount, Inv.ArcadeTicketsEarned);
+            Assert.Equal(Inv.ArcadeTicketsEarned, Inv.ReturnNumberOfExactItemInInventory("Arcade Ticket"));
+            Assert.DoesNotContain("Exception", run.Output);
         }
 
         [Fact]
@@ -117,15 +133,29 @@ namespace Tests
         /// <summary>Through the hall's west way into room 2.</summary>
         static readonly string[] IntoRoom2 = { "press A", "wait 1.2", "release A", "wait 3" };
 
+        /// <summary>
+        /// The treasure crane ($150 a round): the pit is filled with prizes as the player comes into the hall (seeded here);
+        /// the main button stops the claw over the middle of the pit, it goes down, closes under what it meets, carries it
+        /// back over the chute and lets go: what falls in is the player's (tickets as tickets). Then the claw is back at the start.
+        /// </summary>
         [Fact]
-        public void TheCraneRoundCosts150AndTheClawGoesRoundBackToTheStart()
+        public void TheCraneRoundCosts150AndWhatTheClawDropsIntoTheChuteIsThePlayers()
         {
             const string Crane = "mouse " + Arcade + "Crane Game/";
-            Play(7, IntoRoom2.Concat(new[] { Hall + "Crane Game/Crane Game Fixture", "click", "wait 1", Crane + "Start", "click", "wait 1",
-                Crane + "Main Button", "click", "wait 1", "click", "wait 1", "click", "wait 15" }).ToArray());
+            CranePrizeInfo[] prizes = null;
+            CraneGameLogic Logic() => Inv.CraneGameRef.GetComponent<CraneGameLogic>();
+            Random.InitState(7);
+            var run = Run.Steps(IntoTheGameHall.Concat(IntoRoom2).Concat(new object[] { Hall + "Crane Game/Crane Game Fixture", "click", "wait 3",
+                (System.Action)(() => prizes = Logic().PrizesRef.GetComponentsInChildren<CranePrizeInfo>()),
+                Crane + "Start", "click", "wait 1", Crane + "Main Button", "click", "wait 2", "click", "wait 1.7", "click", "wait 16" }));
+            var won = prizes.Where(p => p == null).Select(p => p.itemName).ToList();
             Assert.Equal(350, Money);
-            Assert.Equal(0, Inv.CraneGameRef.GetComponent<CraneGameLogic>().GameState);
-            Assert.True(Inv.CraneGameRef.GetComponent<CraneGameLogic>().StartButtonRef.activeSelf);
+            Assert.NotEmpty(won);
+            Assert.Equal(won.Sum(n => n == "Green Arcade Ticket" ? 25 : n == "Purple Arcade Ticket" ? 50 : n == "Gold Arcade Ticket" ? 100 : 0), Inv.ArcadeTicketsEarned);
+            Assert.All(won.Where(n => !n.Contains("Arcade Ticket")), n => Assert.True(Inv.ReturnNumberOfExactItemInInventory(n) >= 1));
+            Assert.Equal(0, Logic().GameState);
+            Assert.True(Logic().StartButtonRef.activeSelf);
+            Assert.DoesNotContain("Exception", run.Output);
         }
 
         [Fact]

@@ -135,7 +135,8 @@ namespace Host
         /// <summary>
         /// The card menu (Y) and its slots, which stay active while the menu hides (the game reads the cards in them with
         /// GetComponentInChildren for the quest display and the bonuses): 24 card slots, the 8 active slots (four bonuses, then four quests that the quest display
-        /// lists from slot 4 on), each slot a CardSlot whose click the scene's pointer-down calls; the holder of the card
+        /// lists from slot 4 on), each slot a CardSlot whose click the scene's pointer-down calls and whose event trigger tells
+        /// it of the pointer's coming and going (OnMouseOver_C, OnMouseExit_C: F held there uses the card); the holder of the card
         /// on the pointer; the card prefab (its active mark, child 0, holds the quest mark); one card picture for each
         /// number ReturnCardImageNumber gives (the pools from 0, 200, 300, 400, 500, 600, 650, 700 and 900 on).
         /// </summary>
@@ -164,6 +165,76 @@ namespace Host
             Fill(inv.Collectionist_ListOf_CardPacks, "Card Pack", "Quest Card Pack", "Scratch Card Pack");
             // The hovered item's box: its background with and without the description lines.
             if (inv.popupBGSprites == null || inv.popupBGSprites.Length < 2) inv.popupBGSprites = Sprites("Popup Background", 2);
+            ScratchCards(inv, canvas.transform);
+        }
+
+        /// <summary>
+        /// The scratch card screen (off until a scratch card is used from a card slot): the holder of the card that CardSlot
+        /// makes from its prefab, over it the holders of the scratch areas over the card's nine rewards and over its bonus.
+        /// A scratch area is a Scratch Card surface of 100 pixels that the held pointer erases (a brush a quarter of it wide), with its progress.
+        /// The cards: the seven of nine rewards and a bonus, and Pick a Shell with its three shells under their covers.
+        /// </summary>
+        static void ScratchCards(Inventory inv, Transform canvas)
+        {
+            var menu = inv.referenceToScratchCardMenu = UI("Scratch Card Menu", canvas);
+            menu.SetActive(false);
+            inv.scratchCardHolderRef = UI("Scratch Card", menu.transform);
+            inv.scratchCardMiniAreasHolderRef = UI("Scratch Areas", menu.transform);
+            inv.scratchCardMiniAreasHolderRef_Bonus = UI("Bonus Scratch Areas", menu.transform);
+            inv.scratchCardMiniAreasHolderRef_Bonus.transform.localPosition = new Vector3(330, 0, 0);
+            inv.MiniScratchAreasPrefabRef = Engine.BuildAsset(() => ScratchAreas("Scratch Areas", 9));
+            inv.MiniScratchAreasPrefabRef_Bonus = Engine.BuildAsset(() => ScratchAreas("Bonus Scratch Areas", 1));
+            foreach (var name in new[] { "DigAndWin", "FunInTheWoods", "FarmingFantasy", "BigHaul", "TropicalEscape", "SnowyParadise", "CornucopiaOfAbundance" })
+                typeof(Inventory).GetField("scratchCardPrefab_" + name).SetValue(inv, Engine.BuildAsset(() => ScratchCardPrefab(name + " Scratch Card", 0)));
+            inv.pickAShellScratchCardPrefab = Engine.BuildAsset(() => ScratchCardPrefab("Pick a Shell Scratch Card", 3));
+            // Which of the nine scratch cards the player has tried.
+            inv.TRYEVERYSCRATCHCARD = new bool[9];
+        }
+
+        /// <summary>Scratch areas in rows of three, 110 pixels apart.</summary>
+        static GameObject ScratchAreas(string name, int n)
+        {
+            var areas = UI(name, null);
+            for (int i = 0; i < n; i++) ScratchArea("Scratch Area " + i, areas.transform, new Vector3(-110 + 110 * (i % 3), 110 - 110 * (i / 3), 0));
+            return areas;
+        }
+
+        static ScratchCardAsset.EraseProgress ScratchArea(string name, Transform under, Vector3 at)
+        {
+            var area = UI(name, under);
+            ((RectTransform)area.transform).sizeDelta = new Vector2(100, 100);
+            area.transform.localPosition = at;
+            var card = area.AddComponent<ScratchCardAsset.ScratchCard>();
+            card.BrushSize = 0.25f;
+            var progress = area.AddComponent<ScratchCardAsset.EraseProgress>();
+            progress.Card = card;
+            var manager = area.AddComponent<ScratchCardAsset.ScratchCardManager>();
+            manager.Card = card;
+            manager.Progress = progress;
+            return progress;
+        }
+
+        /// <summary>A scratch card: its nine rewards' pictures (child 0) and its bonus's; the shells' rewards, covers and marks where it has shells.</summary>
+        static GameObject ScratchCardPrefab(string name, int shells)
+        {
+            var card = UI(name, null);
+            var setup = card.AddComponent<SetupScratchCard>();
+            setup.referenceToMainRewards = UI("Rewards", card.transform);
+            for (int i = 0; i < 9; i++) UI("Reward " + i, setup.referenceToMainRewards.transform, typeof(SpriteRenderer));
+            setup.referenceToBonusReward = UI("Bonus Reward", card.transform, typeof(SpriteRenderer));
+            for (int i = 1; i <= shells; i++)
+            {
+                var shell = UI("Shell " + i, card.transform);
+                shell.transform.localPosition = new Vector3(-220 + 110 * i, -220, 0);
+                var suffix = i == 1 ? "" : i.ToString();
+                var reward = i == 1 ? setup.referenceToBonusReward : UI("Bonus Reward " + i, card.transform, typeof(SpriteRenderer));
+                var mark = UI("Shell Mark " + i, card.transform, typeof(SpriteRenderer));
+                mark.SetActive(false);
+                typeof(SetupScratchCard).GetField("referenceToBonusReward" + suffix).SetValue(setup, reward);
+                typeof(SetupScratchCard).GetField("referenceToBonusScratchCardEraseProgress" + suffix).SetValue(setup, ScratchArea("Cover", shell.transform, Vector3.zero));
+                typeof(SetupScratchCard).GetField("BGOverlaySelection_PickaShell" + i).SetValue(setup, mark.GetComponent<SpriteRenderer>());
+            }
+            return card;
         }
 
         static GameObject CardSlots(Transform menu, string name, int n, bool active, float x, float y)
@@ -179,6 +250,13 @@ namespace Host
                 cardSlot.slotNumber = i;
                 cardSlot.isActiveCardSlot = active;
                 slot.GetComponent<Button>().onClick.AddListener(cardSlot.OnMouseDown_C);
+                var hover = slot.AddComponent<UnityEngine.EventSystems.EventTrigger>();
+                foreach (var (id, call) in new[] { (UnityEngine.EventSystems.EventTriggerType.PointerEnter, (System.Action)cardSlot.OnMouseOver_C), (UnityEngine.EventSystems.EventTriggerType.PointerExit, cardSlot.OnMouseExit_C) })
+                {
+                    var entry = new UnityEngine.EventSystems.EventTrigger.Entry { eventID = id };
+                    entry.callback.AddListener(_ => call());
+                    hover.triggers.Add(entry);
+                }
             }
             return holder;
         }

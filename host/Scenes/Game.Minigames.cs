@@ -107,15 +107,63 @@ namespace Host
             return panel;
         }
 
-        /// <summary>The lava coin pusher: a slider aims the dropper, a button drops a token onto the tokens' tray.</summary>
+        /// <summary>
+        /// The lava coin pusher: a button drops a token from the dropper onto the tray, where the pusher (MoveCoinPusher)
+        /// goes back and forth behind the tokens lying on it; a token or prize pushed over the front edge falls into the
+        /// prize detector below it, which pays it (Inventory.WonPrize). The volcano at the back throws its tokens and
+        /// prizes onto the tray. The machine stands apart from the world, off until the game shows it.
+        /// </summary>
         static GameObject CoinPusher(Transform parent)
         {
             var panel = ArcadePanel("Coin Pusher", parent);
             var pusher = panel.AddComponent<CoinPusherLogic>();
             pusher.DropCoinButtonRef = ArcadeButton(panel.transform, "Drop Coin", pusher.DropCoin);
             ArcadeButtons(panel.transform, ("Close", pusher.CloseMinigame));
+
+            var machine = pusher.game = new GameObject("Coin Pusher Machine");
+            machine.transform.position = new Vector3(0, -500, 0);
+            machine.SetActive(false);
+            var m = machine.transform;
+            pusher.CameraParentRef = Part("Camera Spot", m, new Vector3(0, 5, -7));
+            pusher.CameraParentRef.transform.localRotation = Quaternion.Euler(35, 0, 0);
+            // The tray (its top at height 0, its front edge at z -2) between the side walls; the pusher slides under
+            // the wall that hangs over its back half, which scrapes off what lies on it as it draws back.
+            Part("Tray", m, new Vector3(0, -0.1f, 3.15f), new Vector3(4.2f, 0.2f, 10.3f));
+            Part("Left Wall", m, new Vector3(-2.2f, 3, 3.15f), new Vector3(0.2f, 6, 10.3f));
+            Part("Right Wall", m, new Vector3(2.2f, 3, 3.15f), new Vector3(0.2f, 6, 10.3f));
+            Part("Back Wall", m, new Vector3(0, 3.4f, 4.15f), new Vector3(4.2f, 5.3f, 0.1f));
+            Part("End Wall", m, new Vector3(0, 3, 8.3f), new Vector3(4.2f, 6, 0.1f));
+            // The pusher: its front face goes between z 0 and 4.2 as MoveCoinPusher moves it.
+            pusher.PusherRef = Part("Pusher", Part("Pusher Track", m, new Vector3(0, 0.35f, 4)).transform, Vector3.zero, new Vector3(4.2f, 0.7f, 4));
+            pusher.PusherRef.AddComponent<Rigidbody>().isKinematic = true;
+            machine.AddComponent<MoveCoinPusher>().PusherRef = pusher.PusherRef;
+            // The dropper above the tray in front of the pusher, turned by the aiming slider; the volcano's mouth before the back wall.
+            pusher.CoinDropperOriginRef = Part("Coin Dropper", m, new Vector3(0, 3, 2.5f));
+            pusher.CoinDropperSpawnPointRef = Part("Coin Dropper Spawn Point", pusher.CoinDropperOriginRef.transform, new Vector3(0, 0, -1.5f));
+            pusher.VolcanoOpeningRef = Part("Volcano Opening", m, new Vector3(0, 3.2f, 3.7f));
+            // Below the front edge: what falls there is won.
+            var detector = Part("Prize Detector", m, new Vector3(0, -1.5f, -4), new Vector3(6, 1, 4));
+            detector.GetComponent<BoxCollider>().isTrigger = true;
+            detector.AddComponent<CranePrizeDetector>();
+            // The tokens on the tray: rows in front of the pusher from its furthest reach to the edge.
+            pusher.TokensRef = Part("Tokens", m, Vector3.zero);
+            pusher.CoinPusherTokenPrefab = PusherPiece("Coin Pusher Token", new Vector3(0.7f, 0.2f, 0.7f));
+            pusher.PrizePrefab = PusherPiece("Coin Pusher Prize", new Vector3(0.7f, 0.7f, 0.7f));
+            for (int x = -2; x <= 2; x++)
+                for (int z = 0; z < 3; z++)
+                    UnityEngine.Object.Instantiate(pusher.CoinPusherTokenPrefab, pusher.TokensRef.transform).transform.localPosition = new Vector3(0.7f * x, 0.1f, -0.35f - 0.7f * z);
             return panel;
         }
+
+        /// <summary>A token or prize of the coin pusher: a body under gravity with its shape, its picture, what it pays, tagged as a prize for the detector.</summary>
+        static GameObject PusherPiece(string name, Vector3 size) => Engine.BuildAsset(() =>
+        {
+            var piece = new GameObject(name, typeof(SpriteRenderer)) { tag = "CranePrize" };
+            piece.AddComponent<BoxCollider>().size = size;
+            piece.AddComponent<Rigidbody>();
+            piece.AddComponent<CoinPusherTokenInfo>();
+            return piece;
+        });
 
         /// <summary>The treasure crane: a start button, then one main button that moves, lowers and closes the claw.</summary>
         static GameObject Crane(Transform parent)
@@ -126,14 +174,56 @@ namespace Host
             crane.StartButtonRef = ArcadeButton(panel.transform, "Start", crane.StartGame);
             crane.MainButtonRef = ArcadeButton(panel.transform, "Main Button", crane.PressMainButton);
             ArcadeButtons(panel.transform, ("Close", crane.CloseMinigame));
-            // The prizes piled in the machine, made from one template: its shape and item, its picture.
+            // The prizes piled in the machine, made from one template: its picture, its ball under gravity, its item,
+            // tagged as a prize for the chute's detector.
             var templates = new GameObject("Crane Game Templates");
             templates.SetActive(false);
-            crane.CranePrizePrefab = new GameObject("Crane Prize");
+            crane.CranePrizePrefab = new GameObject("Crane Prize") { tag = "CranePrize" };
             crane.CranePrizePrefab.transform.SetParent(templates.transform, false);
             crane.CranePrizePrefab.AddComponent<SpriteRenderer>();
+            crane.CranePrizePrefab.AddComponent<SphereCollider>().radius = 0.3f;
+            crane.CranePrizePrefab.AddComponent<Rigidbody>();
             crane.CranePrizePrefab.AddComponent<CranePrizeInfo>();
+
+            // The machine, which runs while the game is open (placed apart from the world): the pit the prizes fall
+            // into, the claw at its start (CraneGameLogic's ClawStartOffset) above the chute, whose detector pays what
+            // falls in (Inventory.WonPrize); the lid over the chute while prizes are being put in.
+            var machine = new GameObject("Crane Game Machine").transform;
+            machine.SetParent(panel.transform, false);
+            machine.position = new Vector3(0, -600, 0);
+            crane.CameraParentRef = Part("Camera Spot", machine, new Vector3(0, 4, -9));
+            crane.CameraParentRef.transform.localRotation = Quaternion.Euler(15, 0, 0);
+            Part("Pit Floor", machine, new Vector3(0.1f, -0.7f, -1.5f), new Vector3(6.8f, 0.2f, 3.4f));
+            Part("Pit Front", machine, new Vector3(0.1f, 0.6f, -3.25f), new Vector3(6.8f, 2.4f, 0.1f));
+            Part("Pit Back", machine, new Vector3(0.1f, 2, 0.25f), new Vector3(6.8f, 5.4f, 0.1f));
+            Part("Pit Left", machine, new Vector3(-3.35f, 2, -1.5f), new Vector3(0.1f, 5.4f, 3.4f));
+            Part("Pit Right", machine, new Vector3(3.55f, 2, -1.5f), new Vector3(0.1f, 5.4f, 3.4f));
+            crane.PrizesRef = Part("Prizes", machine, new Vector3(0.2f, 2.3f, -1.5f));
+            var chute = Part("Prize Chute", machine, new Vector3(-1.983f, 0, -4.08f), new Vector3(1.4f, 1, 1.4f));
+            chute.GetComponent<BoxCollider>().isTrigger = true;
+            chute.AddComponent<CranePrizeDetector>();
+            crane.BlocksPrizeSectionRef = Part("Chute Lid", machine, new Vector3(-1.983f, 1, -4.08f), new Vector3(1.6f, 0.1f, 1.6f));
+            crane.BlocksPrizeSectionRef.SetActive(false);
+            // The claw's four fingers (children 0 to 3, turned by the code), each with a knuckle and a tip that close under a prize.
+            crane.ClawRef = Part("Claw", machine, new Vector3(-1.983f, 4.5f, -4.08f));
+            for (int i = 0; i < 4; i++)
+            {
+                var finger = Part("Finger " + i, crane.ClawRef.transform, Vector3.zero);
+                finger.transform.localRotation = Quaternion.Euler(0, 90 * i, 0);
+                Part("Knuckle", finger.transform, new Vector3(0.55f, -0.55f, 0), new Vector3(0.15f, 0.3f, 0.15f));
+                Part("Tip", finger.transform, new Vector3(0.35f, -1, 0), new Vector3(0.3f, 0.12f, 0.3f));
+            }
             return panel;
+        }
+
+        /// <summary>A part of a machine at its place under its holder; a solid box of that size where it has one.</summary>
+        static GameObject Part(string name, Transform under, Vector3 at, Vector3? solid = null)
+        {
+            var go = new GameObject(name);
+            go.transform.SetParent(under, false);
+            go.transform.localPosition = at;
+            if (solid != null) go.AddComponent<BoxCollider>().size = solid.Value;
+            return go;
         }
 
         /// <summary>The chicken dance (the egg festival's and the arcade's): poses slide in from four sides to the middle.</summary>
@@ -156,7 +246,11 @@ namespace Host
             return panel;
         }
 
-        /// <summary>Slime hoops: three slimeballs to throw from the aiming arrow at the net, whose hoop counts the balls through it.</summary>
+        /// <summary>
+        /// Slime hoops: three slimeballs waiting on their rack, thrown at the game's launch speed from the aiming arrow (which
+        /// swings between 15 and 50 degrees) at the net, whose hoop stands where the arc of a throw near 30 degrees comes
+        /// down, and counts the balls through it.
+        /// </summary>
         static GameObject SlimeHoops(Transform parent)
         {
             var panel = ArcadePanel("Slime Hoops", parent);
@@ -164,28 +258,23 @@ namespace Host
             ArcadeButtons(panel.transform, ("Play", () => hoops.SelectGameMode(1)), ("Shoot", hoops.Shoot), ("Close", hoops.CloseMinigame));
             var court = new GameObject("Court").transform;
             court.SetParent(panel.transform, false);
-            GameObject Part(string name, Transform under, Vector3 at)
-            {
-                var go = new GameObject(name);
-                go.transform.SetParent(under, false);
-                go.transform.localPosition = at;
-                return go;
-            }
-            hoops.AimingArrowRef = Part("Aiming Arrow", court, new Vector3(0, -5, -5));
+            hoops.AimingArrowRef = Part("Aiming Arrow", court, new Vector3(0, -1.65f, -5.8f));
             hoops.SlimeballsInPlayRef = Part("Slimeballs", court, Vector3.zero);
             hoops.SlimeballsMovingRef = Part("Slimeballs Moving", court, Vector3.zero);
+            Part("Rack", court, new Vector3(0, -0.3f, 0), new Vector3(1.6f, 0.2f, 0.6f));
             for (int i = 0; i < 3; i++)
             {
-                var ball = Part("Slimeball", hoops.SlimeballsInPlayRef.transform, Vector3.zero);
+                var ball = Part("Slimeball", hoops.SlimeballsInPlayRef.transform, new Vector3(-0.5f + 0.5f * i, 0, 0));
                 ball.tag = "Slimeball";
                 ball.AddComponent<SphereCollider>().radius = 0.2f;
                 ball.AddComponent<Rigidbody>();
             }
-            hoops.Net1Ref = Part("Net", court, Vector3.zero);
+            // The net where the game puts it (0, 0.85, 0), 2.5 above the arrow and 5.8 before it.
+            hoops.Net1Ref = Part("Net", court, new Vector3(0, 0.85f, 0));
             var hoop = Part("Hoop", hoops.Net1Ref.transform, Vector3.zero);
             var box = hoop.AddComponent<BoxCollider>();
             box.isTrigger = true;
-            box.size = new Vector3(2, 1, 20);
+            box.size = new Vector3(2, 0.4f, 1);
             hoop.AddComponent<SlimeballPointDetector>().BasketballLogicRef = hoops;
             return panel;
         }

@@ -127,10 +127,7 @@ namespace Host
             foreach (var name in new[] { "SlimeBossRooster_ProjectileExplodesPrefab", "SlimeBossRooster_ProjectileExplodesPrefab2", "SlimeBossRooster_ProjectileUpPrefab", "SlimeBossRooster_ProjectileUpPrefab2" })
                 if (typeof(Inventory).GetField(name).GetValue(inv) == null) typeof(Inventory).GetField(name).SetValue(inv, Prefab<LavaCrabProjectile>(name));
             inv.storkPrefab ??= Prefab<StorkAI>("Stork");
-            // The minigames' pieces: the coin pusher's tokens and prizes, the chicken dance's faded poses and dancers.
-            var pusher = inv.CoinPusherRef.GetComponent<CoinPusherLogic>();
-            pusher.CoinPusherTokenPrefab ??= Prefab<CoinPusherTokenInfo>("Coin Pusher Token");
-            pusher.PrizePrefab ??= Prefab<CoinPusherTokenInfo>("Coin Pusher Prize");
+            // The minigames' pieces: the chicken dance's faded poses and dancers.
             inv.FadedPoseRef ??= Prefab<FadedPoseScript>("Faded Pose");
             inv.DancingChickenPrefab ??= Prefab<DancingChicken>("Dancing Chicken");
             // The rest of the crafting menu's recipes (on the mining page), which skills and quests unlock.

@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.EventSystems: the EventSystem sends pointer events (enter, exit, down, up, click) to
-// the object under the pointer, bubbling to the nearest handler, and tracks the selected object.
+// the object under the pointer, bubbling to the nearest handler, and tracks the selected object; an EventTrigger
+// calls the callbacks that the scene gives it for the pointer's coming and going.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -87,6 +88,19 @@ namespace UnityEngine.EventSystems
         public Camera enterEventCamera => null;
         public Camera pressEventCamera => null;
         public bool IsPointerMoving() => delta.sqrMagnitude > 0;
+    }
+
+    public enum EventTriggerType { PointerEnter = 0, PointerExit = 1 }
+
+    /// <summary>The scene's event trigger: each entry's callback runs on the pointer event it names.</summary>
+    public partial class EventTrigger : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
+    {
+        [Serializable] public partial class TriggerEvent : Events.UnityEvent<BaseEventData> { }
+        [Serializable] public partial class Entry { public EventTriggerType eventID; public TriggerEvent callback = new TriggerEvent(); }
+        public List<Entry> triggers = new List<Entry>();
+        void Execute(EventTriggerType id, BaseEventData e) { foreach (var t in triggers) if (t.eventID == id) t.callback.Invoke(e); }
+        public virtual void OnPointerEnter(PointerEventData e) => Execute(EventTriggerType.PointerEnter, e);
+        public virtual void OnPointerExit(PointerEventData e) => Execute(EventTriggerType.PointerExit, e);
     }
 
     public abstract partial class BaseInputModule : UIBehaviour { }

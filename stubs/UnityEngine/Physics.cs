@@ -1,6 +1,7 @@
 // Stand-in for Unity's physics (3D and 2D): colliders with shapes, layer masks, ray/sphere/box/overlap queries
 // against those shapes, trigger and collision enter/stay/exit sent from overlaps each fixed step, and
-// rigidbodies moving by their velocity. No solver beyond that.
+// rigidbodies moving by their velocity under gravity, and a simple contact: a moving body's solid collider is pushed
+// out of the solid colliders it overlaps, along the axis of least overlap, with friction. No solver beyond that.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -150,6 +151,7 @@ namespace UnityEngine
         internal void Step(float dt)
         {
             if (isKinematic) return;
+            if (useGravity) velocity += Physics.gravity * dt;
             if (drag > 0) velocity *= Math.Max(0, 1 - drag * dt);
             var v = velocity;
             if ((constraints & RigidbodyConstraints.FreezePositionX) != 0) v.x = 0;
@@ -277,24 +279,74 @@ namespace UnityEngine.StandIn
         internal static void Step3D(float dt)
         {
             foreach (var rb in Object.FindObjectsOfType<Rigidbody>()) rb.Step(dt);
-            var cols = Object.FindObjectsOfType<Collider>().Where(c => c.Live).OrderBy(c => c.attachedRigidbody == null).ToList();
+            var cols = Object.FindObjectsOfType<Collider>().Where(c => c.Live).ToArray();
+            var bodies = cols.Select(c => c.attachedRigidbody).ToArray();
+            var bounds = cols.Select(c => c.bounds).ToArray();
+            var shapes = Enumerable.Range(0, cols.Length).Where(i => !(bodies[i] is null)).ToLookup(i => bodies[i]);
+            for (int pass = 0; pass < 4; pass++)
+                foreach (var (i, j) in Pairs(bounds)) Contact(cols, bodies, bounds, shapes, i, j);
             var now = new HashSet<(Component, Component)>();
-            // Bodies first: a pair without a body on either side touches nothing.
-            for (int i = 0; i < cols.Count && cols[i].attachedRigidbody != null; i++)
-                for (int j = i + 1; j < cols.Count; j++)
-                {
-                    Collider a = cols[i], b = cols[j];
-                    if (a.gameObject == b.gameObject) continue;
-                    if (a.attachedRigidbody != null && a.attachedRigidbody == b.attachedRigidbody) continue;
-                    if (!a.bounds.Intersects(b.bounds)) continue;
-                    now.Add((a, b));
-                }
+            // A pair without a body on either side touches nothing.
+            foreach (var (i, j) in Pairs(bounds))
+            {
+                if (bodies[i] is null && bodies[j] is null) continue;
+                if (ReferenceEquals(cols[i].gameObject, cols[j].gameObject) || ReferenceEquals(bodies[i], bodies[j])) continue;
+                if (!bounds[i].Intersects(bounds[j])) continue;
+                now.Add(i < j ? (cols[i], cols[j]) : (cols[j], cols[i]));
+            }
             Dispatch(touching3D, now, (a, b, phase) =>
             {
                 var ca = (Collider)a; var cb = (Collider)b;
                 if (ca.isTrigger || cb.isTrigger) { Send(ca, "OnTrigger" + phase, cb); Send(cb, "OnTrigger" + phase, ca); }
                 else { Send(ca, "OnCollision" + phase, new Collision { self = ca, other = cb }); Send(cb, "OnCollision" + phase, new Collision { self = cb, other = ca }); }
             });
+        }
+
+        /// <summary>The pairs of boxes that may overlap: those whose spans along x meet.</summary>
+        static IEnumerable<(int, int)> Pairs(Bounds[] bounds)
+        {
+            var order = Enumerable.Range(0, bounds.Length).OrderBy(i => bounds[i].min.x).ToArray();
+            for (int p = 0; p < order.Length; p++)
+                for (int q = p + 1; q < order.Length && bounds[order[q]].min.x <= bounds[order[p]].max.x; q++)
+                    yield return (order[p], order[q]);
+        }
+
+        /// <summary>
+        /// A moving (non-kinematic) body's solid collider that overlaps another solid collider is pushed out along the axis
+        /// of least overlap (two moving bodies share the push by their masses); the velocity into the contact is lost, and
+        /// friction (the materials' dynamic friction, Unity's default 0.6) takes from the velocity along it.
+        /// </summary>
+        static void Contact(Collider[] cols, Rigidbody[] bodies, Bounds[] bounds, ILookup<Rigidbody, int> shapes, int i, int j)
+        {
+            if (!Moving(cols[i], bodies[i])) (i, j) = (j, i);
+            Rigidbody a = bodies[i], b = bodies[j];
+            if (!Moving(cols[i], a) || cols[j].isTrigger || ReferenceEquals(a, b)) return;
+            var d = bounds[i].center - bounds[j].center;
+            var over = bounds[i].extents + bounds[j].extents - BoxCollider.Abs(d);
+            if (over.x <= 1e-6f || over.y <= 1e-6f || over.z <= 1e-6f) return;
+            int k = over.x <= over.y && over.x <= over.z ? 0 : over.y <= over.z ? 1 : 2;
+            var n = Vector3.zero; n[k] = d[k] >= 0 ? 1 : -1;
+            bool moves = Moving(cols[j], b);
+            float share = moves ? b.mass / (a.mass + b.mass) : 1f;
+            Shift(a, n * over[k] * share, shapes, bounds);
+            if (moves) Shift(b, -n * over[k] * (1 - share), shapes, bounds);
+            var rel = a.velocity - (moves ? b.velocity : Vector3.zero);
+            float into = Vector3.Dot(rel, n);
+            if (into >= 0) return;
+            var along = rel - n * into;
+            float friction = ((cols[i].sharedMaterial ?? cols[i].material)?.dynamicFriction ?? 0.6f) / 2 + ((cols[j].sharedMaterial ?? cols[j].material)?.dynamicFriction ?? 0.6f) / 2;
+            var change = -n * into - along * Math.Min(1f, along.magnitude > 0 ? friction * -into / along.magnitude : 0);
+            a.velocity += change * share;
+            if (moves) b.velocity -= change * (1 - share);
+        }
+
+        static bool Moving(Collider c, Rigidbody body) => !(body is null) && !body.isKinematic && !c.isTrigger;
+
+        /// <summary>A body moved out of a contact, and the boxes of its colliders with it.</summary>
+        static void Shift(Rigidbody body, Vector3 by, ILookup<Rigidbody, int> shapes, Bounds[] bounds)
+        {
+            body.transform.position += by;
+            foreach (var i in shapes[body]) bounds[i].center += by;
         }
 
         internal static void Step2D(float dt)

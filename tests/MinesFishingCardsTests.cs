@@ -2,20 +2,13 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
+using static Tests.Run;
+
 namespace Tests
 {
     /// <summary>The Old Mines, their enemies, the cards and the skills' rule: played from a new game by input lines.</summary>
     public class MinesFishingCardsTests
     {
-        const string Creation = "Title Canvas/Character Creation/";
-
-        static readonly string[] NewGame =
-        {
-            "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1",
-            "mouse " + Creation + "Player Name", "click", "type Ada", "mouse " + Creation + "Farm Name", "click", "type Acre",
-            "mouse " + Creation + "New Game", "click", "wait 6",
-        };
-
         // West along the farm's path to the Junction, then south down the mines' path and on toward the spawners.
         static readonly string[] ToTheMines = { "press A", "wait 10", "release A", "wait 1", "press S", "wait 2.5", "release S", "press W", "wait 1.5", "release W", "wait 1" };
 
@@ -112,10 +105,10 @@ namespace Tests
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             PlayIn(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
-            // When the fish bites is random: a fixed seed fixes it (a little under six seconds after the cast).
+            // When the fish bites is random: a fixed seed fixes it (within a second after the cast).
             Random.InitState(3);
             var output = PlayIn(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
-                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 5.95", "click", "wait 2");
+                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 0.6", "click", "wait 2");
             Assert.Contains("Not Using Bait...", output);
             Assert.Single(output.Split('\n'), l => l.StartsWith("Placing Bobber at"));
             Assert.Equal(Inventory.fishingMinigameStates.Playing, Inv.fishingMinigameState);
@@ -123,12 +116,7 @@ namespace Tests
             Assert.DoesNotContain("Exception", output);
         }
 
-        static string PlayIn(string folder, params string[] lines)
-        {
-            var output = new System.IO.StringWriter();
-            new Host.Game(folder, output).Run(new System.IO.StringReader(string.Join("\n", lines)));
-            return output.ToString();
-        }
+        static string PlayIn(string folder, params string[] lines) => Run.Steps(lines, folder).Output;
 
         /// <summary>
         /// The skill-up rule that the tools' hits rest on: a hit is a tick (two more below level 3, one more at 3), the

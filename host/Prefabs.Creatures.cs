@@ -46,8 +46,8 @@ namespace Host
             else
             {
                 root.AddComponent<BeautifulTransitions.Scripts.Transitions.Components.GameObject.TransitionScale>();
-                root.AddComponent<Rigidbody>();
-                // Its 2D body is moved by its path-finding, not by gravity.
+                // Its bodies are moved by its walker and path-finding, not by gravity (no ground under it here).
+                root.AddComponent<Rigidbody>().isKinematic = true;
                 root.AddComponent<Rigidbody2D>().isKinematic = true;
                 var stats = root.AddComponent<enemyStats>();
                 if (Enum.TryParse<enemyStats.EnemyTypes>(kind, out var type)) stats.EnemyType = type;

@@ -38,6 +38,10 @@ namespace Host
                 sprite.AddComponent<BoxCollider2D>();
                 // The animation's slots, as many as the sprite construction fills (up to slot 48).
                 sprite.AddComponent<creatureAnimation>().sprites = new Sprite[49];
+                // For the racetrack: the track's follower, the tilt to the ground and the race's ears, off until a race.
+                root.AddComponent<Dreamteck.Splines.SplineFollower>().enabled = false;
+                root.AddComponent<AlignWithTerrainNormal>().enabled = false;
+                root.AddComponent<AudioListener>().enabled = false;
             }
             else
             {

@@ -68,6 +68,7 @@ namespace Host
             stats.canBuy = true;
             stats.canBuyCost = cost;
             stats.playerOwnsPet = false;
+            animal.GetComponentInChildren<creatureAnimation>().sprites = ArcadeArt(kind, 49);
         }
 
         /// <summary>The slingshot's stone: it flies on; its impact trigger (child 0) sets off its small blast (child 1).</summary>

@@ -63,6 +63,7 @@ namespace Host
             FarmTools(inv);
             Shops(inv);
             CraftingAndCooking(inv);
+            RacingAndFestivals(inv);
             // Last: what the world's input reaches and no area above has built.
             WorldInputRest(inv);
             // After the player's own parts (the sprite is its child 0, the glow light 1, the mount point 2).
@@ -84,6 +85,7 @@ namespace Host
         static partial void FarmTools(Inventory inv);
         static partial void Shops(Inventory inv);
         static partial void CraftingAndCooking(Inventory inv);
+        static partial void RacingAndFestivals(Inventory inv);
         static partial void WorldInput(Inventory inv);
         static partial void WorldInputRest(Inventory inv);
 

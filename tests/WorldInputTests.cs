@@ -33,9 +33,12 @@ namespace Tests
             var run = Play("press D", "wait 1", "release D", "press A", "wait 1", "release A",
                 "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4",
                 "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
-                "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6");
+                "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6",
+                // The next morning: the backpack opened and closed (a pause), then out to the farm, where the night's weeds grow.
+                "tap I", "wait 0.5", "tap Escape", "wait 0.5", "press S", "wait 1", "release S", "wait 3");
             Assert.Equal(2, Inv.timeDay);
             Assert.Equal(6, Inv.timeHour);
+            Assert.Equal(0, Inv.currentZoneNumber);
             Assert.DoesNotContain("Error", run.Output);
             Assert.DoesNotContain("Exception", run.Output);
         }

@@ -11,7 +11,7 @@ public partial class Inventory : MonoBehaviour
 {
     public GameObject[] referenceToArrayOfTelevisions;
     public GameObject referenceToTelevision;
-    List<GameObject> tempScarecrowsInScene;
+    List<GameObject> tempScarecrowsInScene = new List<GameObject>();
 
     public void SpawnItemOnTerrainOnlyForLoading(string spawnName, Vector3 tempVec3, bool spawnInCircleAroundPosition = false, float spawnCircleRadius = 1f, bool suction = false, int stackAmt = 1, int durabilityAmt = 0, int durabilityAmtMax = 0, int durabilityAmt2 = 0, int durabilityAmtMax2 = 0, int fuelAmt = 0, bool atExactPosition = false, string gender = "", float chickenBeakColorR = 1f, float chickenBeakColorG = 1f, float chickenBeakColorB = 1f, float chickenHeadColorR = 1f, float chickenHeadColorG = 1f, float chickenHeadColorB = 1f, float chickenBodyColorR = 1f, float chickenBodyColorG = 1f, float chickenBodyColorB = 1f, float chickenFeetColorR = 1f, float chickenFeetColorG = 1f, float chickenFeetColorB = 1f, int chickenBeakType = 0, int chickenHeadType = 0, int chickenBodyType = 0, int chickenFeetType = 0, float customBounceHeight = 0f, bool hasAlreadyTriedToAutoPickup = false, float SpecialItemValueModifier = 1f)
     {

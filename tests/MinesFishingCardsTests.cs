@@ -41,16 +41,30 @@ namespace Tests
             Assert.True(Inv.playerStatsReference.hp > 0);
         }
 
+        /// <summary>The items that lie in the mines and that the player carries.</summary>
+        static string[] ItemsAbout() => Inv.ZoneReferences[400].GetComponentsInChildren<ItemData>().Concat(Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>()).Select(d => d.itemName).ToArray();
+        static readonly string[] SlimeDrops = { "Slime", "Copper Ore", "Cluster", "Uncommon Cluster", "Wind Crystal", "Retro Cluster", "Rare Cluster" };
+
+        /// <summary>
+        /// The slimes stop two steps from the player, and the pickaxe reaches a step across (five in depth): a step south
+        /// first, so that they come from the north and stand before the player (just below the screen's middle), then the
+        /// pickaxe clicked there until the slime dies and leaves its drop.
+        /// </summary>
         [Fact]
-        public void ThePickaxeClickedOnANearEnemyTakesItsHPUntilItDies()
+        public void ThePickaxeClickedOnASlimeThatCameUpTakesItsHPUntilItDiesAndLeavesItsDrop()
         {
             Random.InitState(5);
-            // Each slime in turn, round after round: those within the pickaxe's reach are hit.
-            var clicks = from round in Enumerable.Range(0, 6) from name in new[] { "Slime", "Rare Slime", "Uncommon Slime" } from k in Enumerable.Range(0, 3)
-                         from line in new[] { "mouse Zones/Spider Caves Zone/Enemies In Scene/" + name + "[" + k + "]/Sprite", "click", "wait 0.3" } select line;
-            Play(new[] { "wait 3" }.Concat(clicks).ToArray());
-            var enemies = Inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>();
-            Assert.True(enemies.Length < 4);
+            var killed = new System.Collections.Generic.HashSet<enemyStats>();
+            string[] before = null;
+            var lines = NewGame.Concat(ToTheMines).Concat(new[] { "wait 1", "press S", "wait 1.2", "release S", "wait 2" }).Cast<object>()
+                .Append((System.Action)(() => before = ItemsAbout()));
+            for (int i = 0; i < 24; i++)
+                lines = lines.Concat(new object[] { "mouse 965 485", "click", "wait 0.4",
+                    (System.Action)(() => killed.UnionWith(Inv.ZoneReferences[400].GetComponentsInChildren<enemyStats>().Where(e => e.enemyAnimationRef.aiState == enemyAnimation.aiStates.Death))) });
+            var run = Run.Steps(lines.Append("wait 1"));
+            Assert.Contains(killed, e => e.enemyName == "Slime");
+            Assert.Contains(ItemsAbout().Except(before), SlimeDrops.Contains);
+            Assert.DoesNotContain("Exception", run.Output);
         }
 
         [Fact]

@@ -4,7 +4,7 @@ public partial class enemyAnimation : MonoBehaviour
 {
     // The states' frames, as enemyStats.combatLogic asks them: an enemy wanders until it has an aggro target, then
     // stands ready (Nothing) for combatLogic to start an attack; an attack lands its hit halfway and ends back in
-    // Nothing; a hit taken stuns it a moment; at death it is removed from its zone.
+    // Nothing; a hit taken stuns it a moment; at death it leaves its drop and is removed from its zone.
     private void FixedUpdate()
     {
         if (inv.paused)
@@ -68,6 +68,7 @@ public partial class enemyAnimation : MonoBehaviour
                 enemyStatsReference.aggroTarget = null;
                 enemyStatsReference.aggroed = false;
                 enemyStatsReference.setAStarPathTarget();
+                DropLoot();
             }
             else if (aiStateCounter >= delayLengthMultiplier * 3)
             {
@@ -95,5 +96,18 @@ public partial class enemyAnimation : MonoBehaviour
         lastPosition = transform.position;
         animationCounter++;
         doRotFrame = true;
+    }
+
+    // What it leaves where it dies: an item from its kind's drop lists (Inventory's Return_<Rarity>_<Kind>_Drop), the rarer lists less often.
+    void DropLoot()
+    {
+        string kind = enemyStatsReference.EnemyType == enemyStats.EnemyTypes.BatEye ? "Bateye" : enemyStatsReference.EnemyType.ToString();
+        int roll = UnityEngine.Random.Range(0, 100);
+        string rarity = roll < 2 ? "VeryRare" : roll < 10 ? "Rare" : roll < 30 ? "Uncommon" : "Common";
+        var dropList = typeof(Inventory).GetMethod("Return_" + rarity + "_" + kind + "_Drop");
+        if (dropList != null)
+        {
+            inv.spawnItemOnTerrainOnly((string)dropList.Invoke(inv, null), transform.parent.position + new Vector3(0f, 1f, 0f), true, 1f);
+        }
     }
 }

@@ -6,6 +6,8 @@ using TMPro;
 // paid out as tickets.
 public class TargetShootingLogic : MonoBehaviour
 {
+    public int TypeOfTargetShooting = 0; // 0 = Target Shooting Arcade Machine, 1 = Festival Target Shooting Arcade Machine
+
     private Inventory inv;
 
     public GameObject CameraParentRef;
@@ -28,6 +30,14 @@ public class TargetShootingLogic : MonoBehaviour
     private int spawnCounter = 0;
     private int spawnDelay = 40; // FixedUpdate steps between targets
     private int timeLimit = 1500; // FixedUpdate steps of play (30 seconds)
+
+    void Awake()
+    {
+        if (TypeOfTargetShooting == 1) // festival, is free
+        {
+            priceToPlay = 0;
+        }
+    }
 
     void Start()
     {

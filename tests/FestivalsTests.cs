@@ -56,5 +56,79 @@ namespace Tests
             else Assert.Equal(1, Inv.ReturnNumberOfExactItemInInventory(PlacePrizes[place]));
             Assert.DoesNotContain("Exception", run.Output);
         }
+
+        /// <summary>Day 2 at 10:00, from where the Junction's road comes into the town to the arcade's door, in, and west into the hall's room 2.</summary>
+        static readonly string[] IntoRoom2 = QuietNewGame.Concat(Cheat("skipday")).Append("wait 8").Concat(Cheat("time 10")).Concat(Cheat("warp 10"))
+            .Concat(new[] { "wait 2", "press A", "wait 1.4", "release A", "press W", "wait 1.4", "release W", "mouse Zones/Town Zone/Arcade - Door", "click", "wait 3",
+                "press A", "wait 1.2", "release A", "wait 3" }).ToArray();
+
+        [Fact]
+        public void TheSnowboardingMachineStartsARunThatDSteersThroughABonusAndWhoseFinishPaysItsTickets()
+        {
+            var run = Script(IntoRoom2.Concat(new[] { "mouse Zones/Shop Zone/The Game Hall/Snowboarding/Snowboarding Fixture", "wait 0.5", "click", "wait 1", "screen",
+                // The first bonus lies two steps right of the fall line: D carves the rider across before it comes.
+                "wait 0.5", "press D", "wait 0.5", "release D", "wait 2", "screen", "wait 5" }).ToArray());
+            Assert.Equal(350, Money);
+            Assert.Contains("Snowboarding Canvas/Score: Score: 0", run.Output);
+            Assert.Contains("Snowboarding Canvas/Score: Score: 1\\nBonus!", run.Output);
+            // Over the finish line: the level closes and its score is paid in tickets.
+            Assert.False(Inv.SnowboardingGameRef.activeSelf);
+            Assert.Equal(1, Inv.ArcadeTicketsEarned);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        const string Spring = "mouse Zones/Town Zone/Spring Planting Festival/";
+        const string Arcade = "mouse Arcade Canvas/";
+
+        /// <summary>
+        /// The Spring Planting Festival's morning (day 4), from where the Junction's road comes into the town west along
+        /// the street and north to the festival's machines.
+        /// </summary>
+        static readonly string[] ToTheSpringFestivalsMachines = QuietNewGame.Concat(Cheat("day 4")).Append("wait 8").Concat(Cheat("warp 10"))
+            .Concat(new[] { "wait 2", "press A", "wait 29.7", "release A", "press W", "wait 3.5", "release W" }).ToArray();
+
+        static string[] Click(string path, double rest = 1) => new[] { path, "wait 0.3", "click", "wait " + rest.ToString(System.Globalization.CultureInfo.InvariantCulture) };
+
+        [Fact]
+        public void OnTheSpringPlantingFestivalItsChopperPickaxePowerAndTargetShootingPlayFreeToTheirResults()
+        {
+            UnityEngine.Random.InitState(3);
+            var tickets = new List<int>();
+            var steps = new List<object>(ToTheSpringFestivalsMachines);
+            // The chopper: the log chopped section by section down to its bomb, ten tickets a section.
+            steps.AddRange(Click(Spring + "Chopper/Chopper Fixture").Concat(Click(Arcade + "Festival Chopper/Start")).Concat(Enumerable.Repeat(Click(Arcade + "Festival Chopper/Chop", 0.5), 9).SelectMany(l => l)));
+            steps.Add("wait 2");
+            steps.Add((Action)(() => tickets.Add(Inv.ArcadeTicketsEarned)));
+            steps.AddRange(Click(Arcade + "Festival Chopper/Close"));
+            // Pickaxe power: one swing before the lights are full ends the round with its score.
+            steps.AddRange(Click(Spring + "Pickaxe Power/Pickaxe Power Fixture").Concat(Click(Arcade + "Festival Pickaxe Power/Start")).Concat(Click(Arcade + "Festival Pickaxe Power/Swing", 2)).Concat(Click(Arcade + "Festival Pickaxe Power/Close")));
+            // Target shooting: two targets shot as they pop up, a ticket each when the time is up.
+            steps.AddRange(Click(Spring + "Target Shooting/Target Shooting Fixture").Concat(Click("mouse Festival Target Shooting/Festival Target Shooting Menu/Start"))
+                .Concat(Click("mouse Festival Target Shooting/Targets/Target(Clone)")).Concat(Click("mouse Festival Target Shooting/Targets/Target(Clone)", 30)).Append("screen"));
+            var run = Steps(steps);
+            Assert.Contains("Today is the Spring Planting Festival at Town", run.Output);
+            Assert.Equal(new[] { 80 }, tickets);
+            Assert.Contains("You scored 0.", run.Output);
+            Assert.Equal(82, Inv.ArcadeTicketsEarned);
+            // All three free.
+            Assert.Equal(500, Money);
+            Assert.DoesNotContain("Exception", run.Output);
+            Assert.DoesNotContain("host: no active object", run.Output);
+        }
+
+        [Fact]
+        public void OnTheChickenFestivalTheEggFestivalsChickenDanceScoresAPerfectPoseAndEndsOnAMiss()
+        {
+            UnityEngine.Random.InitState(7);
+            // Day 6 is the Chicken Festival's, on the other farm; its first pose comes down from the top: Down as it reaches the middle.
+            var run = Script(QuietNewGame.Concat(Cheat("day 6")).Append("wait 8").Concat(Cheat("warp 20")).Append("wait 2")
+                .Concat(Click("mouse Zones/OtherFarm Zone/Chicken Festival/Chicken Dance/Chicken Dance Fixture")).Concat(new[] { Arcade + "Chicken Dance/Start", "click", "wait 3.3", "tap DownArrow", "wait 3", "screen" }).ToArray());
+            Assert.Contains("Today is the Chicken Festival at Town", run.Output);
+            // The perfect pose's three points; the next pose missed takes the time left, and the festival round ends.
+            Assert.Contains("You scored 3.", run.Output);
+            Assert.Equal(0, Inv.ChickenDanceMinigameLogicRef.GameState);
+            Assert.Equal(500, Money);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -9,12 +9,56 @@ namespace Host
     {
         /// <summary>
         /// The game's in-game settings asset (newIngameSettings: the hints' offsets), held by the scene's GameLoopHelper
-        /// as the scene holds it (the race sign's, the interior items' and the bowls' hints read it); the race's GUI.
+        /// as the scene holds it (the race sign's, the interior items' and the bowls' hints read it); the race's GUI; the snowboarding machine.
         /// </summary>
         static partial void RacingAndFestivals(Inventory inv)
         {
             Set(inv.GetComponent<GameLoopHelper>(), "ingameSettings", ScriptableObject.CreateInstance<newIngameSettings>());
             RacingGUI(inv);
+            // The snowboarding machine in the Game Hall's room 2 (the level-2 rooms, where the townsfolk gather near it).
+            Machine(inv.ZoneReferences[210].transform.Find("The Game Hall"), "Snowboarding", RepairThis.Types.Snowboarding, new Vector3(1303.96f, 10f, 11.02f) + new Vector3(0f, 1f, 2f));
+            FestivalMachines(inv);
+        }
+
+        /// <summary>
+        /// The festivals' free machines, among their festival's objects (on only on its day): at the east edge of the
+        /// Spring Planting Festival's grounds in the town (the festival chopper is the one the player's axe chops in the
+        /// town) the chopper with its log, pickaxe power with its lights and rock, target shooting with its targets' stand;
+        /// the egg festival's chicken dance at the Chicken Festival on the other farm.
+        /// </summary>
+        static void FestivalMachines(Inventory inv)
+        {
+            var spring = inv.SpringPlantingFestivalRef.transform;
+            GameObject Part(string name, Transform under, Vector3 at)
+            {
+                var go = new GameObject(name);
+                go.transform.SetParent(under, false);
+                go.transform.position = at;
+                return go;
+            }
+            var chopperAt = new Vector3(206f, 5f, 23f);
+            Machine(spring, "Chopper", RepairThis.Types.Chopper2, chopperAt);
+            var chopper = inv.Chopper2Ref.GetComponent<ChopperLogic>();
+            chopper.TypeOfChopper = 1;
+            chopper.SectionsRef = Part("Log", spring, chopperAt + new Vector3(1.5f, -1f, 0f));
+            chopper.CameraParentRef = Part("Chopper View", spring, chopperAt);
+
+            var pickaxeAt = new Vector3(209f, 5f, 23f);
+            Machine(spring, "Pickaxe Power", RepairThis.Types.PickaxePower2, pickaxeAt);
+            var pickaxe = inv.PickaxePower2Ref.GetComponent<PickaxePowerLogic>();
+            pickaxe.RockHolderRef = Part("Rock", spring, pickaxeAt + new Vector3(1f, -1f, 0f));
+            pickaxe.CameraParentRef = Part("Pickaxe Power View", spring, pickaxeAt);
+            pickaxe.IndicatorLights = Part("Lights", spring, pickaxeAt + new Vector3(0f, 1f, 0.5f));
+            for (int i = 0; i < 10; i++) Part("Light " + i, pickaxe.IndicatorLights.transform, pickaxeAt + new Vector3(0f, 1f + 0.2f * i, 0.5f)).AddComponent<MeshRenderer>();
+
+            var shootingAt = new Vector3(212f, 5f, 23f);
+            Machine(spring, "Target Shooting", RepairThis.Types.TargetShooting2, shootingAt);
+            inv.TargetShooting2Ref.transform.position = shootingAt + new Vector3(0f, 0f, 2f);
+            inv.TargetShooting2LogicRef = inv.TargetShooting2Ref.GetComponent<TargetShootingLogic>();
+            inv.TargetShooting2LogicRef.TypeOfTargetShooting = 1;
+            inv.TargetShooting2LogicRef.CameraParentRef = Part("Target Shooting View", spring, shootingAt);
+
+            Machine(inv.ChickenFestivalRef.transform, "Chicken Dance", RepairThis.Types.ChickenDance, new Vector3(131.5f, 1f, 3.5f));
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Host
             inv.TargetShootingRef = TargetShooting("Target Shooting");
             inv.TargetShootingLogicRef = inv.TargetShootingRef.GetComponent<TargetShootingLogic>();
             inv.ChopperRef = Chopper(canvas.transform);
-            // The festivals' own machines: the Cow Festival's target shooting, the chopper and pickaxe power of the festivals.
+            // The festivals' own machines (standing at the Spring Planting Festival: host/Scenes/Game.Festivals.cs): target shooting, the chopper and pickaxe power.
             inv.TargetShooting2Ref = TargetShooting("Festival Target Shooting");
             inv.Chopper2Ref = Chopper(canvas.transform, "Festival Chopper");
             inv.HungryCowsRef = HungryCows(canvas.transform);
@@ -258,42 +258,56 @@ namespace Host
         }
 
         /// <summary>
-        /// The snowboarding run: its manager, the rider (moving down the slope as the snowboarding level's controller moves it),
-        /// two bonus pickups on the way and the finish line.
+        /// The snowboarding run (off until its machine starts it), far from the zones: its manager, the slope (20 degrees,
+        /// falling toward +z), the rider on it (the Snowboard package's controller: down the fall line, carved across it
+        /// by the player's keys), two bonus pickups to either side of the fall line and the finish line across the slope;
+        /// its score on its own canvas.
         /// </summary>
         static void Snowboarding(Inventory inv)
         {
             var root = new GameObject("Snowboarding");
+            root.transform.position = new Vector3(6000f, 10f, 0f);
             root.SetActive(false);
             inv.SnowboardingGameRef = root;
-            inv.SnowboardingRef = root;
+            var ui = Canvas("Snowboarding Canvas").gameObject;
+            ui.SetActive(false);
+            inv.SnowboardingRef = ui;
             var manager = new GameObject("Snowboarding Manager");
             manager.transform.SetParent(root.transform, false);
             var level = manager.AddComponent<Snowboard.UILevel>();
+            level.m_scoreText = Label("Score", ui.transform, "");
             var logic = manager.AddComponent<SnowboardingLogic>();
             logic.UILevelRef = level;
-            manager.AddComponent<SnowboardingManager>().SnowboardingLogicRef = logic;
-            var start = new GameObject("Start");
-            start.transform.SetParent(root.transform, false);
-            var rider = new GameObject("Snowboarder") { tag = "Player" };
-            rider.transform.SetParent(root.transform, false);
-            rider.AddComponent<BoxCollider>();
-            var body = rider.AddComponent<Rigidbody>();
-            body.useGravity = false;
-            body.velocity = new Vector3(0, 0, 5);
-            foreach (var z in new[] { 5f, 10f })
+            var snowboarding = manager.AddComponent<SnowboardingManager>();
+            snowboarding.SnowboardingLogicRef = logic;
+            var slope = new GameObject("Slope").AddComponent<Snowboard.Slope>();
+            slope.transform.SetParent(root.transform, false);
+            slope.transform.localRotation = Quaternion.Euler(12f, 0f, 0f);
+            GameObject OnTheSnow(string name, float x, float z)
             {
-                var pickup = new GameObject("Bonus");
-                pickup.transform.SetParent(root.transform, false);
-                pickup.transform.localPosition = new Vector3(0, 0, z);
-                pickup.AddComponent<BoxCollider>().isTrigger = true;
-                pickup.AddComponent<SnowboardingObjectTrigger>();
+                var go = new GameObject(name);
+                go.transform.SetParent(root.transform, false);
+                go.transform.position = slope.SurfaceBelow(root.transform.position + new Vector3(x, 0, z));
+                return go;
             }
-            var finish = new GameObject("Finish Line");
-            finish.transform.SetParent(root.transform, false);
-            finish.transform.localPosition = new Vector3(0, 0, 20);
-            finish.AddComponent<BoxCollider>().isTrigger = true;
+            var start = OnTheSnow("Start", 0, 0);
+            var rider = OnTheSnow("Snowboarder", 0, 0);
+            rider.tag = "Player";
+            rider.AddComponent<BoxCollider>();
+            rider.AddComponent<Rigidbody>().useGravity = false;
+            rider.AddComponent<Snowboard.PlayerController>().slope = slope;
+            foreach (var (x, z) in new[] { (2f, 10f), (-2f, 20f) })
+            {
+                var bonus = OnTheSnow("Bonus", x, z);
+                bonus.AddComponent<BoxCollider>().isTrigger = true;
+                bonus.AddComponent<SnowboardingObjectTrigger>();
+            }
+            var finish = OnTheSnow("Finish Line", 0, 40);
+            var line = finish.AddComponent<BoxCollider>();
+            line.isTrigger = true;
+            line.size = new Vector3(40, 6, 1);
             var detector = finish.AddComponent<SnowboardingFinishLineDetector>();
+            detector.SnowboardingManagerRef = snowboarding;
             detector.startPositionRef = start;
             detector.snowboardingPlayerRef = rider;
         }

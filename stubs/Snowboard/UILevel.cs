@@ -1,9 +1,10 @@
+// Stand-in for the snowboarding level's package (namespace Snowboard): the level's score display, which a run
+// starts at zero; the game's SnowboardingLogic adds the bonuses to it.
 using TMPro;
 using UnityEngine;
 
 namespace Snowboard
 {
-    // The snowboarding level's score display: a run starts at zero; bonuses add to the score (SnowboardingLogic).
     public class UILevel : MonoBehaviour
     {
         public int m_levelScore;

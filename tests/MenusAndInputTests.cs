@@ -198,7 +198,7 @@ namespace Tests
             const string Pages = "GrandpasJournalReference/Tabs/";
             Assert.Contains(Pages + "People/People Met: 0/50", screens[0]);
             Assert.Equal(50, Object.FindObjectOfType<Inventory>().GrandpasOldJournal_TabsRef.transform.GetChild(1).GetChild(0).GetChild(0).GetChild(1).childCount);
-            Assert.Contains(Pages + "Collection/Discovered: 0/65", screens[1]);
+            Assert.Contains(Pages + "Collection/Discovered: 0/110", screens[1]);
             Assert.DoesNotContain(Pages + "Skills/", screens[1]);
             Assert.DoesNotContain(Pages + "Collection/", screens[2]);
             Assert.Contains(Pages + "Skills/Player Name: Ada", screens[3]);

@@ -40,6 +40,9 @@ namespace Tests
             // Crafted: the level's blueprint and the crafted one; the tutorial asks for one to be placed, and once placed, for the furnace's use.
             Assert.Contains(Quest + "Place Furnace Blueprint from Inventory: 0/1", screens[^2]);
             Assert.Contains(Quest + "Process 4 Any Stones in Furnace: 0/1", screens[^1]);
+            // The pointer over the placed furnace shows what it takes.
+            Assert.Contains("Repairing Information/Line 1: Furnace", screens[^1]);
+            Assert.Contains("Repairing Information/Line 0: Add 4 Stone or Ores to Process.", screens[^1]);
             Assert.Equal("Furnace", furnace.transform.parent.name);
             Assert.True(fibreRefused);
             Assert.Contains("Copper Ingot x1", Items);
@@ -75,6 +78,16 @@ namespace Tests
             Assert.False(Inv.RecipeBook_TabsRef.transform.GetChild(0).gameObject.activeSelf);
             Assert.Equal(new[] { "Lettuce", "Tomato", "Beet", "Any Fruit" }, page.GetChild(3).GetComponentsInChildren<ItemData>().Select(d => d.itemName).Where(n => n != ""));
             Assert.True(page.GetChild(10).GetComponent<UnityEngine.UI.Image>().enabled);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
+        public void CremeBruleeCooksFromEggCreamSugarAndVanilla()
+        {
+            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item egg", "item cream", "item sugar", "item vanilla")).ToArray());
+            Assert.Equal(new[] { "Pickaxe x1", "Creme Brulee x1", "Card Pack x1" }, Items);
+            Assert.True(Inv.referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>().Single(r => r.recipeName == "Creme Brulee").unlocked);
+            Assert.DoesNotContain("does not exist", run.Output);
             Assert.DoesNotContain("Exception", run.Output);
         }
     }

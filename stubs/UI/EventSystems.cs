@@ -166,7 +166,7 @@ namespace UnityEngine.EventSystems
         public BaseInputModule currentInputModule => GetComponent<BaseInputModule>();
         public bool isFocused => true;
 
-        protected virtual void OnEnable() { if (!systems.Contains(this)) systems.Add(this); }
+        protected virtual void OnEnable() { systems.RemoveAll(s => s == null); if (!systems.Contains(this)) systems.Add(this); }
         protected virtual void OnDisable() => systems.Remove(this);
         protected virtual void Start() { if (firstSelectedGameObject != null && selected == null) SetSelectedGameObject(firstSelectedGameObject); }
 

@@ -141,23 +141,37 @@ namespace Tests
         }
 
         /// <summary>
-        /// The rule the dating job rests on, with the hearts set in place of the days of gifts that reach them (more in-game
-        /// days than a test's time): a single grown townsperson at four hearts takes Infatuated Fudge and is dating the player.
+        /// Eight days at Vincent's taiyaki stand (days 7 to 14, from 10:00, reached by walking west from the farm): each of
+        /// the first seven a talk (+0.1, the first of the day) and a Special Feather, the gift every townsperson gets a
+        /// heart's bonus from (+1, less 0.5 for the feather's low worth); on the eighth he has 4.1 hearts and takes
+        /// Infatuated Fudge. About 2 min 15 s of play (some 2.5 minutes to run).
         /// </summary>
         [Fact]
-        public void ASingleTownspersonAtFourHeartsGivenInfatuatedFudgeIsDatingThePlayer()
+        public void ATownspersonTalkedToAndGivenASpecialFeatherDailyReachesFourHeartsAndDatesThePlayerOnInfatuatedFudge()
         {
-            NPCStats sierra = null;
-            var run = Run.Steps(NewGame.Concat(new object[] { (System.Action)(() =>
-            {
-                sierra = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Sierra");
-                sierra.heartLevel = 4f;
-                sierra.TalkToNPC(true, "Infatuated Fudge");
-            }), "wait 0.5", "screen" }));
-            Assert.Equal("Dating You", sierra.relationshipStatus);
-            Assert.True(sierra.pendingCutscene_Date1);
+            Random.InitState(1);
+            const string Vincent = "mouse Zones/Town Zone/NPCs In Scene/Vincent/Sprite";
+            string[] NextDay = Cheat("skipday").Append("wait 2.6").Concat(Cheat("time 10")).Append("wait 1").ToArray();
+            string[] TalkAndGiveAFeather = { "tap Alpha1", "wait 0.3", Vincent, "click right", "wait 0.5", "click", "wait 0.5",
+                "tap Alpha2", "press Mouse1", "wait 1.6", "release Mouse1", "wait 0.5", "click", "wait 1.5" };
+            var hearts = new System.Collections.Generic.List<float>();
+            System.Action readHearts = () => hearts.Add(Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Vincent").heartLevel);
+            var run = Run.Steps(QuietNewGame.Concat(Cheat("item special feather 7")).Concat(Cheat("item infatuated fudge 1"))
+                .Concat(Cheat("day 7")).Append("wait 2.6").Concat(Cheat("time 10")).Concat(Walk("A", 20)).Concat(Walk("A", 3)).Concat(Walk("W", 1.7))
+                .Concat(Enumerable.Repeat(TalkAndGiveAFeather.Cast<object>().Append(readHearts).Concat(NextDay), 7).SelectMany(l => l))
+                .Concat(new object[] { "tap Alpha3", Vincent, "press Mouse1", "wait 1.6", "release Mouse1", "wait 0.5", "screen", "click", "wait 0.5" }));
+            var vincent = Object.FindObjectsOfType<NPCStats>(true).Single(n => n.name == "Vincent");
+            Assert.Equal(14, Inv.timeDay);
+            // From -0.1 (never met), 0.6 a day: 0.5, 1.1 ... 4.1 after the seventh day.
+            Assert.Equal("0.5 1.1 1.7 2.3 2.9 3.5 4.1", string.Join(" ", hearts.Select(h => h.ToString("0.0###", System.Globalization.CultureInfo.InvariantCulture))));
+            Assert.Equal("Dating You", vincent.relationshipStatus);
+            Assert.True(vincent.pendingCutscene_Date1);
             // Dialog 110, the accepted date's answer: the gift is kept, not given back.
+            var accepted = vincent.GetComponent<NPCDialog>().ListOf_Generic_AcceptedDating_Responses;
+            Assert.Contains(accepted, line => run.Output.Contains("Dialog Canvas/Dialog Panel/Text: " + line));
+            Assert.Contains("Gifted Infatuated Fudge", run.Output);
             Assert.DoesNotContain("gave the Gift back!", run.Output);
+            Assert.Equal(50, Inv.gameState);
             Assert.DoesNotContain("Exception", run.Output);
         }
 

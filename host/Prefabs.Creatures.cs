@@ -42,12 +42,17 @@ namespace Host
                 sprite.AddComponent<BoxCollider2D>();
                 // The animation's slots, as many as the sprite construction fills (up to slot 48).
                 sprite.AddComponent<creatureAnimation>().sprites = new Sprite[49];
+                // For the racetrack: the track's follower, the tilt to the ground and the race's ears, off until a race.
+                root.AddComponent<Dreamteck.Splines.SplineFollower>().enabled = false;
+                root.AddComponent<AlignWithTerrainNormal>().enabled = false;
+                root.AddComponent<AudioListener>().enabled = false;
             }
             else
             {
                 root.AddComponent<BeautifulTransitions.Scripts.Transitions.Components.GameObject.TransitionScale>();
-                root.AddComponent<Rigidbody>();
-                root.AddComponent<Rigidbody2D>();
+                // Its bodies are moved by its walker and path-finding, not by gravity (no ground under it here).
+                root.AddComponent<Rigidbody>().isKinematic = true;
+                root.AddComponent<Rigidbody2D>().isKinematic = true;
                 var stats = root.AddComponent<enemyStats>();
                 if (Enum.TryParse<enemyStats.EnemyTypes>(kind, out var type)) stats.EnemyType = type;
                 stats.enemyName = root.name;

@@ -51,6 +51,7 @@ namespace Tests
             Assert.DoesNotContain("Exception", run.Output);
             Assert.DoesNotContain("Catch Error", run.Output);
         }
+
         const string Cook = "Cooking Canvas/Cooking/";
         static string Hotbar(int i) => "mouse " + (660 + 60 * i) + " 60";
 
@@ -78,6 +79,16 @@ namespace Tests
             Assert.False(Inv.RecipeBook_TabsRef.transform.GetChild(0).gameObject.activeSelf);
             Assert.Equal(new[] { "Lettuce", "Tomato", "Beet", "Any Fruit" }, page.GetChild(3).GetComponentsInChildren<ItemData>().Select(d => d.itemName).Where(n => n != ""));
             Assert.True(page.GetChild(10).GetComponent<UnityEngine.UI.Image>().enabled);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        [Fact]
+        public void CremeBruleeCooksFromEggCreamSugarAndVanilla()
+        {
+            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item egg", "item cream", "item sugar", "item vanilla")).ToArray());
+            Assert.Equal(new[] { "Pickaxe x1", "Creme Brulee x1", "Card Pack x1" }, Items);
+            Assert.True(Inv.referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>().Single(r => r.recipeName == "Creme Brulee").unlocked);
+            Assert.DoesNotContain("does not exist", run.Output);
             Assert.DoesNotContain("Exception", run.Output);
         }
     }

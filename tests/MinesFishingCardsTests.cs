@@ -41,16 +41,30 @@ namespace Tests
             Assert.True(Inv.playerStatsReference.hp > 0);
         }
 
+        /// <summary>The items that lie in the mines and that the player carries.</summary>
+        static string[] ItemsAbout() => Inv.ZoneReferences[400].GetComponentsInChildren<ItemData>().Concat(Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>()).Select(d => d.itemName).ToArray();
+        static readonly string[] SlimeDrops = { "Slime", "Copper Ore", "Cluster", "Uncommon Cluster", "Wind Crystal", "Retro Cluster", "Rare Cluster" };
+
+        /// <summary>
+        /// The slimes stop two steps from the player, and the pickaxe reaches a step across (five in depth): a step south
+        /// first, so that they come from the north and stand before the player (just below the screen's middle), then the
+        /// pickaxe clicked there until the slime dies and leaves its drop.
+        /// </summary>
         [Fact]
-        public void ThePickaxeClickedOnANearEnemyTakesItsHPUntilItDies()
+        public void ThePickaxeClickedOnASlimeThatCameUpTakesItsHPUntilItDiesAndLeavesItsDrop()
         {
             Random.InitState(5);
-            // Each slime in turn, round after round: those within the pickaxe's reach are hit.
-            var clicks = from round in Enumerable.Range(0, 6) from name in new[] { "Slime", "Rare Slime", "Uncommon Slime" } from k in Enumerable.Range(0, 3)
-                         from line in new[] { "mouse Zones/Spider Caves Zone/Enemies In Scene/" + name + "[" + k + "]/Sprite", "click", "wait 0.3" } select line;
-            Play(new[] { "wait 3" }.Concat(clicks).ToArray());
-            var enemies = Inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>();
-            Assert.True(enemies.Length < 4);
+            var killed = new System.Collections.Generic.HashSet<enemyStats>();
+            string[] before = null;
+            var lines = NewGame.Concat(ToTheMines).Concat(new[] { "wait 1", "press S", "wait 1.2", "release S", "wait 2" }).Cast<object>()
+                .Append((System.Action)(() => before = ItemsAbout()));
+            for (int i = 0; i < 24; i++)
+                lines = lines.Concat(new object[] { "mouse 965 485", "click", "wait 0.4",
+                    (System.Action)(() => killed.UnionWith(Inv.ZoneReferences[400].GetComponentsInChildren<enemyStats>().Where(e => e.enemyAnimationRef.aiState == enemyAnimation.aiStates.Death))) });
+            var run = Run.Steps(lines.Append("wait 1"));
+            Assert.Contains(killed, e => e.enemyName == "Slime");
+            Assert.Contains(ItemsAbout().Except(before), SlimeDrops.Contains);
+            Assert.DoesNotContain("Exception", run.Output);
         }
 
         [Fact]
@@ -70,22 +84,58 @@ namespace Tests
         }
 
         /// <summary>
-        /// The Fishing Rod comes with loading a save that lacks it (slot 7); clicked on the farm's ground it casts nothing,
-        /// on the pond it casts; a click while the fish bites hooks it and the fishing game begins with its three bearings.
+        /// A Scratch Card Pack (the cheat console's item, behind its gate) opened with F on the hotbar gives a scratch card
+        /// (seeded here); in the card menu, F held as the pointer comes over its slot uses it, and the scratch card screen
+        /// shows it. The pointer held down over its nine scratch areas and its bonus's scratches them off: its three alike
+        /// pay one of them, its bonus pays.
         /// </summary>
         [Fact]
-        public void TheRodCastsIntoThePondNotOnLandAndAClickOnTheBiteStartsTheFishingGame()
+        public void AScratchCardUsedFromItsSlotIsScratchedOffByThePointerAndPaysWhatItShows()
+        {
+            Random.InitState(4);
+            var areas = Enumerable.Range(0, 9).Select(i => (850 + 110 * (i % 3), 650 - 110 * (i / 3))).Append((1180, 650));
+            var scratch = from a in areas from d in new[] { (-25, -25), (25, -25), (-25, 25), (25, 25) }
+                          from line in new[] { "mouse " + (a.Item1 + d.Item1) + " " + (a.Item2 + d.Item2), "frames 1" } select line;
+            var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item scratch card pack")).Concat(new[] { Hotbar(1), "frames 2", "press F", "wait 0.2", "release F",
+                "wait 1", "tap Y", "wait 1", "press F", "frames 2", "mouse Cards Canvas/Card Slots/Card Slot 0", "wait 0.5", "release F", "wait 1", "screen", "press Mouse0" })
+                .Concat(scratch).Concat(new[] { "release Mouse0", "wait 1" }).ToArray());
+            Assert.Contains("Scratch Card Consumed", run.Output);
+            Assert.True(Inv.referenceToScratchCardMenu.activeSelf);
+            var card = Inv.scratchCardHolderRef.GetComponentInChildren<SetupScratchCard>();
+            Assert.True(card.completedMainScratchCard);
+            Assert.True(card.completedBonusScratchCard);
+            var three = card.mainRewardNames.GroupBy(n => n).Single(g => g.Count() == 3).Key;
+            Assert.Equal(1, Inv.ReturnNumberOfExactItemInInventory(three));
+            Assert.Equal(1, Inv.ReturnNumberOfExactItemInInventory(card.bonusRewardName));
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        /// <summary>
+        /// The Fishing Rod comes with loading a save that lacks it (slot 7); clicked on the farm's ground it casts nothing,
+        /// on the pond it casts; a click while the fish bites hooks it and the fishing game begins with its three bearings,
+        /// which three clicks on the fishing screen drop onto the bumpers; when they have fallen the catch goes to the inventory.
+        /// </summary>
+        [Fact]
+        public void TheRodCastsIntoThePondNotOnLandAndTheBearingsDroppedOnTheHookedFishLandTheCatch()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             PlayIn(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
-            // When the fish bites is random: a fixed seed fixes it (within a second after the cast).
+            // When the fish bites and where the bumpers stand are random: a fixed seed fixes them (the bite within a second after the cast).
             Random.InitState(3);
-            var output = PlayIn(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
-                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 0.6", "click", "wait 2");
+            string hooked = null;
+            int bumped = 0;
+            var output = Run.Steps(new object[] { "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12", "press S", "wait 1", "release S", "wait 3",
+                "tap Alpha7", "mouse 960 600", "click", "wait 1", "mouse Zones/Farm Zone/Pond/Water", "click", "wait 1", "screen", "wait 0.6", "click", "wait 2",
+                (System.Action)(() => hooked = Inv.referenceToRemainingBearingsText.text),
+                "mouse 700 1000", "click", "wait 0.5", "mouse 960 1000", "click", "wait 0.5", "mouse 1200 1000", "click", "wait 1.5",
+                (System.Action)(() => bumped = Inv.numberOfBumpersHit), "wait 6" }, folder).Output;
             Assert.Contains("Not Using Bait...", output);
             Assert.Single(output.Split('\n'), l => l.StartsWith("Placing Bobber at"));
-            Assert.Equal(Inventory.fishingMinigameStates.Playing, Inv.fishingMinigameState);
-            Assert.Equal("3 Bearings Remaining", Inv.referenceToRemainingBearingsText.text);
+            Assert.Equal("3 Bearings Remaining", hooked);
+            Assert.True(bumped > 0);
+            Assert.Equal(Inventory.fishingMinigameStates.Nothing, Inv.fishingMinigameState);
+            Assert.NotEqual("", Inv.nameOfRewardItem);
+            Assert.Contains(Inv.nameOfRewardItem, Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Select(d => d.itemName));
             Assert.DoesNotContain("Exception", output);
         }
 

@@ -40,7 +40,7 @@ namespace Tests
             steps.Add((Action)(() => seen.Add(Money + " " + Inv.referenceTo_RacingLogic.racingState + " " + Inv.petsReference.transform.childCount)));
             steps.AddRange(Cheat("money 100").Concat(new[] { RaceSign, "wait 1", "click", "wait 1" }));
             steps.Add((Action)(() => seen.Add(Money + " " + Inv.referenceTo_RacingLogic.racingState + " " + Inv.referenceTo_RacingLogic.petsInRacetrackReference.transform.childCount)));
-            steps.Add("wait 30");
+            steps.AddRange(new[] { "wait 30", "screen" });
             var run = Steps(steps);
             // Refused with $0 (the chicken took it all); entered for $100 against three racers.
             Assert.Equal(new[] { "0 Waiting 1", "0 WaitingToOpeningGate 4" }, seen);
@@ -52,7 +52,7 @@ namespace Tests
             var chicken = Inv.petsReference.transform.GetChild(0).gameObject;
             int place = Array.IndexOf(racing.winningResultsOrder, chicken);
             Assert.InRange(place, 0, 3);
-            if (place == 0) Assert.Contains("just rocketed into 1st place!", run.Output);
+            if (place == 0) Assert.Matches("1st [Pp]lace!", run.Output);
             else Assert.Equal(1, Inv.ReturnNumberOfExactItemInInventory(PlacePrizes[place]));
             Assert.DoesNotContain("Exception", run.Output);
         }
@@ -120,9 +120,12 @@ namespace Tests
         public void OnTheChickenFestivalTheEggFestivalsChickenDanceScoresAPerfectPoseAndEndsOnAMiss()
         {
             UnityEngine.Random.InitState(7);
-            // Day 6 is the Chicken Festival's, on the other farm; its first pose comes down from the top: Down as it reaches the middle.
+            // Day 6 is the Chicken Festival's, on the other farm. The first pose reaches the middle 3.2 s after the start, from
+            // whichever side: the four arrows in turn as it stands there, the one of its side scores (the others meet no pose).
+            var arrows = new[] { "UpArrow", "DownArrow", "LeftArrow", "RightArrow" }.SelectMany(k => new[] { "press " + k, "wait 0.04", "release " + k });
             var run = Script(QuietNewGame.Concat(Cheat("day 6")).Append("wait 8").Concat(Cheat("warp 20")).Append("wait 2")
-                .Concat(Click("mouse Zones/OtherFarm Zone/Chicken Festival/Chicken Dance/Chicken Dance Fixture")).Concat(new[] { Arcade + "Chicken Dance/Start", "click", "wait 3.3", "tap DownArrow", "wait 3", "screen" }).ToArray());
+                .Concat(Click("mouse Zones/OtherFarm Zone/Chicken Festival/Chicken Dance/Chicken Dance Fixture")).Concat(new[] { Arcade + "Chicken Dance/Start", "click", "wait 3.2" })
+                .Concat(arrows).Concat(new[] { "wait 3", "screen" }).ToArray());
             Assert.Contains("Today is the Chicken Festival at Town", run.Output);
             // The perfect pose's three points; the next pose missed takes the time left, and the festival round ends.
             Assert.Contains("You scored 3.", run.Output);

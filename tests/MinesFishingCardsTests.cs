@@ -80,7 +80,9 @@ namespace Tests
             Assert.True(Inv.CardsMenuReference.activeSelf);
             Assert.Empty(Inv.referenceTo_CardSlots.GetComponentsInChildren<Card>());
             Assert.Equal(card, Inv.referenceTo_ActiveCardSlots.transform.GetChild(0).GetComponentInChildren<Card>().cardName);
-            Assert.Equal(1, typeof(Inventory).GetField("CardBonus_" + card.Replace(" ", "").Replace("'", "")).GetValue(Inv));
+            // An on/off bonus (the movement cards) is switched on; a counting one counts the one card.
+            var bonus = typeof(Inventory).GetField("CardBonus_" + card.Replace(" ", "").Replace("'", ""));
+            Assert.Equal(bonus.FieldType == typeof(bool) ? true : (object)1, bonus.GetValue(Inv));
         }
 
         /// <summary>

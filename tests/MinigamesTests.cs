@@ -87,24 +87,29 @@ namespace Tests
         /// <summary>
         /// The coin pusher's tray holds rows of tokens up to the pusher's furthest reach, so the pusher alone pays nothing;
         /// each token dropped ($10) is pushed into the rows, and what is pushed over the front edge falls into the prize
-        /// detector, a ticket a token. The volcano erupts now and then (with this seed, during these drops) and throws its
-        /// tokens onto the tray, where they count as the dropped ones do.
+        /// detector, a ticket a token. The volcano erupts now and then and throws tokens and prizes onto the tray (or over
+        /// its edge): a token pays a ticket, a green, purple or gold ticket 25, 50 or 100, another prize is an item. Whether
+        /// it erupts, and what it throws, varies with the creatures about the hall, which draw from the same random numbers.
         /// </summary>
         [Fact]
         public void TokensDroppedIntoTheCoinPusherPushTokensOverItsEdgeAndEachPaysATicket()
         {
             const string Pusher = "mouse " + Arcade + "Coin Pusher/";
-            int before = -1, lying = 0;
-            Transform Tokens() => Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.transform;
+            int before = -1;
+            var pieces = new System.Collections.Generic.Dictionary<CoinPusherTokenInfo, string>();
+            // The pieces on the tray, each seen at least once before it can fly or be pushed over the edge (that takes longer than a second).
+            System.Action Look = () => { foreach (var p in Inv.CoinPusherRef.GetComponent<CoinPusherLogic>().TokensRef.GetComponentsInChildren<CoinPusherTokenInfo>()) pieces[p] = p.itemName; };
             Random.InitState(2);
             var run = Run.Steps(IntoTheGameHall.Concat(new object[] { Hall + "Coin Pusher/Coin Pusher Fixture", "click", "wait 3",
-                (System.Action)(() => { before = Inv.ArcadeTicketsEarned; lying = Tokens().childCount; }), Pusher + "Drop Coin" })
-                .Concat(Enumerable.Range(0, 8).SelectMany(_ => new[] { "click", "wait 1" })).Concat(new[] { "wait 12" }));
-            var thrown = System.Text.RegularExpressions.Regex.Matches(run.Output, "Shot Angle Power").Count;
+                (System.Action)(() => before = Inv.ArcadeTicketsEarned), Look, Pusher + "Drop Coin" })
+                .Concat(Enumerable.Range(0, 8).SelectMany(_ => new object[] { "click", "wait 1", Look }))
+                .Concat(Enumerable.Range(0, 12).SelectMany(_ => new object[] { "wait 1", Look })));
+            int Pays(string name) => name == "" ? 1 : name == "Green Arcade Ticket" ? 25 : name == "Purple Arcade Ticket" ? 50 : name == "Gold Arcade Ticket" ? 100 : 0;
+            var won = pieces.Where(p => p.Key == null).Select(p => p.Value).ToList();
             Assert.Equal(0, before);
             Assert.Equal(420, Money);
-            Assert.True(Inv.ArcadeTicketsEarned > 0);
-            Assert.Equal(lying + 8 + thrown - Tokens().childCount, Inv.ArcadeTicketsEarned);
+            Assert.Contains("", won);
+            Assert.Equal(won.Sum(Pays), Inv.ArcadeTicketsEarned);
             Assert.Equal(Inv.ArcadeTicketsEarned, Inv.ReturnNumberOfExactItemInInventory("Arcade Ticket"));
             Assert.DoesNotContain("Exception", run.Output);
         }

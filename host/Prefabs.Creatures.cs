@@ -25,7 +25,9 @@ namespace Host
             var root = pet ? Build(path) : new GameObject(path.Substring(path.LastIndexOf('/') + 1), typeof(RectTransform));
             root.AddComponent<AIPath>();
             root.AddComponent<AIDestinationSetter>();
-            root.AddComponent<SphereCollider>();
+            var body = root.AddComponent<SphereCollider>();
+            // An enemy's body from its feet up: the slingshot aims its stone at its middle, 0.8 above its feet.
+            if (enemy) { body.center = new Vector3(0, 0.8f, 0); body.radius = 0.8f; }
             // The sprite is built whole: a game script asked of it is the one it holds, none is added.
             var sprite = new GameObject("Sprite");
             sprite.transform.SetParent(root.transform, false);

@@ -150,31 +150,22 @@ namespace Tests
         }
 
         [Fact]
-        public void SlingshotHitsLowerAnEnemysHpUntilItDiesAndStatusEffectsChangeDamage()
+        public void StatusEffectsChangeTheDamageAnEnemyTakes()
         {
             Random.InitState(2);
             NewGame(ToTheMines);
-            // Slimes that the Old Mines' spawners made.
-            var slimes = inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>().Where(e => e.name == "Slime").ToArray();
-            var slime = slimes[0];
-            Assert.Equal(enemyStats.EnemyTypes.Slime, slime.EnemyType);
+            // A slime that the Old Mines' spawners made.
+            var slime = inv.ZoneReferences[400].transform.Find("Enemies In Scene").GetComponentsInChildren<enemyStats>().First(e => e.name == "Slime");
             Assert.Equal(10, slime.hp);
-            slime.takeDamageFromPlayer(inv.playerReference, 3);
-            Assert.Equal(7, slime.hp);
-            slime.takeDamageFromPlayer(inv.playerReference, 12);
-            Assert.Equal(0, slime.hp);
-            Assert.Equal(enemyAnimation.aiStates.Death, slime.enemyAnimationRef.aiState);
-
-            var other = slimes[1];
-            other.status_weakness = true;
-            other.hpChange(-2);
-            Assert.Equal(6, other.hp);
-            other.status_weakness = false;
-            other.status_Shield = true;
-            other.hpChange(-2);
-            Assert.Equal(6, other.hp);
-            other.hpChange(30);
-            Assert.Equal(other.hp_max, other.hp);
+            slime.status_weakness = true;
+            slime.hpChange(-2);
+            Assert.Equal(6, slime.hp);
+            slime.status_weakness = false;
+            slime.status_Shield = true;
+            slime.hpChange(-2);
+            Assert.Equal(6, slime.hp);
+            slime.hpChange(30);
+            Assert.Equal(slime.hp_max, slime.hp);
         }
 
         [Fact]

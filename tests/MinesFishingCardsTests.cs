@@ -64,6 +64,36 @@ namespace Tests
             var run = Run.Steps(lines.Append("wait 1"));
             Assert.Contains(killed, e => e.enemyName == "Slime");
             Assert.Contains(ItemsAbout().Except(before), SlimeDrops.Contains);
+            // Each hit that lands charges the pickaxe's special by 1 or 2 TP.
+            Assert.InRange(Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Single(d => d.itemName == "Pickaxe").durabilityAmt, 1, 48);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
+
+        /// <summary>
+        /// The slingshot (no shop sells it: the cheat console's item, behind its gate, with stones) shoots only when charged
+        /// (Tool Special, Left Alt, at 100 TP), and a tool's hit charges whatever the hotbar holds as it lands: with godmode's
+        /// +300 TP (typed in the mines, as godmode triples the walk's speed), the pickaxe swung at the slime that came up and
+        /// the slingshot taken (2) while the swing is in the air. Then
+        /// Left Alt held with the pointer on the slime shoots a stone at it, which kills it and leaves its drop.
+        /// </summary>
+        [Fact]
+        public void TheSlingshotChargedByAPickaxeHitShootsAStoneWhereThePointerAimsAndKillsASlime()
+        {
+            Random.InitState(5);
+            var killed = new System.Collections.Generic.HashSet<enemyStats>();
+            string[] before = null;
+            var lines = QuietNewGame.Concat(Cheat("item slingshot 1")).Concat(Cheat("item stone 5")).Concat(ToTheMines)
+                .Concat(new[] { "wait 1", "press S", "wait 1.2", "release S", "wait 2" }).Concat(Cheat("godmode"))
+                .Concat(new[] { "mouse 965 485", "click", "frames 2", "tap Alpha2", "wait 1" }).Cast<object>()
+                .Append((System.Action)(() => before = ItemsAbout())).Append("press LeftAlt");
+            for (int i = 0; i < 6; i++)
+                lines = lines.Concat(new object[] { "wait 0.25",
+                    (System.Action)(() => killed.UnionWith(Inv.ZoneReferences[400].GetComponentsInChildren<enemyStats>().Where(e => e.enemyAnimationRef.aiState == enemyAnimation.aiStates.Death))) });
+            var run = Run.Steps(lines.Concat(new[] { "release LeftAlt", "wait 1" }));
+            Assert.Contains("Slingshot Projectile Hit Slime", run.Output);
+            Assert.Contains(killed, e => e.enemyName == "Slime");
+            Assert.Contains(ItemsAbout().Except(before), SlimeDrops.Contains);
+            Assert.InRange(Inv.ReturnNumberOfExactItemInInventory("Stone"), 1, 4);
             Assert.DoesNotContain("Exception", run.Output);
         }
 

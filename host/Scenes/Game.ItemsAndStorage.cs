@@ -100,6 +100,8 @@ namespace Host
             UI("Stack Amount", item.transform, typeof(Canvas), typeof(TextMeshProUGUI));
             UI("Bar Back", item.transform, typeof(Image));
             UI("Bar", item.transform, typeof(Image));
+            // The stack's count that the slingshot's shot writes as it takes a stone (ConsumeInventoryItem).
+            UI("Stack Count", item.transform, typeof(MeshRenderer), typeof(TextMeshPro));
             // An item lets the pointer through to its slot, which takes the clicks.
             foreach (var g in item.GetComponentsInChildren<Graphic>(true)) g.raycastTarget = false;
             inv.inventoryItem = item;

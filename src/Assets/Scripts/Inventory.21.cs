@@ -14,8 +14,8 @@ public partial class Inventory : MonoBehaviour
     public bool godmode;
 
 
-    private int bottomRangeOfToolTpIncrease;
-    private int topRangeOfToolTpIncrease;
+    private int bottomRangeOfToolTpIncrease = 1;
+    private int topRangeOfToolTpIncrease = 2;
 
     public string Return_VeryRare_Ogre_Drop()
     {

@@ -31,7 +31,8 @@ namespace UnityEngine.InputSystem
 
     public partial class Keyboard
     {
-        public IReadOnlyList<KeyControl> allKeys =>
+        IReadOnlyList<KeyControl> keys;
+        public IReadOnlyList<KeyControl> allKeys => keys ??=
             ((Key[])Enum.GetValues(typeof(Key))).Where(k => k != Key.None).Distinct().Select(k => this[k]).Select(c => { c.name = InputControlPath.LowerFirst(c.name); return c; }).ToList();
     }
 

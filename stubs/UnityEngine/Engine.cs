@@ -192,9 +192,11 @@ namespace UnityEngine.StandIn
             {
                 SleepActive(go);
                 go.activeSelfState = false;
+                version++;
                 return;
             }
             go.activeSelfState = value;
+            version++;
             if (!before && go.activeInHierarchy && loading == 0) Wake(go);
         }
 
@@ -217,6 +219,7 @@ namespace UnityEngine.StandIn
             bool before = go.activeInHierarchy;
             if (before && !(newParent == null || newParent.gameObject.activeInHierarchy)) SleepActive(go);
             change();
+            version++;
             if (!before && go.activeInHierarchy && loading == 0) Wake(go);
         }
 
@@ -251,6 +254,7 @@ namespace UnityEngine.StandIn
                     objects.Remove(g);
                 }
                 go.transform.DetachFromParent();
+                version++;
             }
             else if (obj is Component c)
             {
@@ -279,7 +283,29 @@ namespace UnityEngine.StandIn
         internal static bool IsInvoking(MonoBehaviour mb, string method) => invokes.Any(i => i.target == mb && (method == null || i.method == method));
 
         // ---- the player loop ----
-        static IEnumerable<Behaviour> Live() => behaviours.ToList().Where(b => !b.destroyed && b.enabledState && b.awoken && b.gameObject.activeInHierarchy);
+        static bool IsLive(Behaviour b) => !b.destroyed && b.enabledState && b.awoken && b.gameObject.activeInHierarchy;
+        // The live behaviours of the last scene version, with their places among all: while nothing changes, a phase walks
+        // only these; once something changes during it, it goes on through all that came after, as they stand then.
+        static Behaviour[] liveAll;
+        static int[] liveIndex;
+        static int liveAt = -1;
+        static IEnumerable<Behaviour> Live()
+        {
+            if (liveAt != version)
+            {
+                liveAll = behaviours.ToArray();
+                liveIndex = Enumerable.Range(0, liveAll.Length).Where(i => IsLive(liveAll[i])).ToArray();
+                liveAt = version;
+            }
+            Behaviour[] all = liveAll; int[] index = liveIndex; int at = liveAt;
+            int from = 0;
+            for (int k = 0; k < index.Length && version == at; k++)
+            {
+                from = index[k] + 1;
+                if (IsLive(all[index[k]])) yield return all[index[k]];
+            }
+            if (version != at) for (int i = from; i < all.Length; i++) if (IsLive(all[i])) yield return all[i];
+        }
 
         static void CallStarts()
         {

@@ -117,7 +117,19 @@ namespace UnityEngine
         public Transform transform => transformRef;
         public GameObject gameObject => this;
         public bool activeSelf => activeSelfState;
-        public bool activeInHierarchy => !destroyed && activeSelfState && !isAsset && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+        // Kept until the scene changes (an active state, a parent, a destruction bumps the engine's version).
+        [NonSerialized] int activeAt = -1;
+        [NonSerialized] bool activeKept;
+        public bool activeInHierarchy
+        {
+            get
+            {
+                if (activeAt == Engine.version) return activeKept;
+                activeKept = !destroyed && activeSelfState && !isAsset && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
+                activeAt = Engine.version;
+                return activeKept;
+            }
+        }
         public Scene scene => transform.root.gameObject.sceneRef;
         public void SetActive(bool value) => Engine.SetActive(this, value);
         public bool CompareTag(string t) => tag == t;

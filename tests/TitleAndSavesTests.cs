@@ -79,24 +79,70 @@ namespace Tests
             Assert.True(Inv.currentlyDoingIntro);
         }
 
+        /// <summary>A tool clicked on an obstacle of the intro's road, some times (until it breaks).</summary>
+        static string[] Hit(string key, string obstacle, int times, string gap) => Lines(new[] { "tap " + key, "mouse Zones/Road Zone/" + obstacle + "/Sprite", "wait 0.2" },
+            Enumerable.Repeat(new[] { "click", "wait " + gap }, times).SelectMany(l => l).ToArray());
+
+        /// <summary>The bombs (in the backpack, the hotbar being full) swapped with the last hotbar slot's item, the backpack opened and closed by I.</summary>
+        static readonly string[] Backpack = Lines(new[] { "tap I", "wait 0.5" }, new[] { "Inventory Slot(Clone)/Magnetic Bomb", "Inventory Slot - Hotbar[10]", "Inventory Slot(Clone)[0]" }
+            .SelectMany(slot => Lines(Click("Inventory Canvas/Inventory Slots/" + slot), new[] { "wait 0.3" })).ToArray(), new[] { "tap I", "wait 0.5" });
+
         [Fact]
-        public void WithTheIntroOnTheFrozenConversationGoesOnToTheHospitalThenTheTruckStopsAtTheBlockadeAndRufusSetsThePlayerDown()
+        public void WithTheIntroOnThePlayerClearsRufussRoadWithHisToolsAndBombsAndPlaysOnTheFarmToASave()
         {
             Random.InitState(1);
+            const string First = "Road Blockade/", Second = "Road Blockade 2/";
+            Vector3 setDown = default, truck = default, onFarm = default;
+            int stateSetDown = 0;
+            var steps = new System.Collections.Generic.List<object>();
             // A click ends the townsperson's conversation at the ice; the hospital's texts, then the truck's ride; a
-            // click ends Rufus's conversation before the road blockade.
-            var run = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"),
+            // click ends Rufus's conversation before the road blockade (his tools), and he sets the player down.
+            steps.AddRange(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"),
                 new[] { "wait 4", "click", "wait 8", "screen", "wait 46", "screen", "click", "wait 2" }));
+            steps.Add((System.Action)(() => (setDown, truck, stateSetDown) = (Inv.playerReference.transform.position, Inv.introCutsceneTruckRef.transform.position, Inv.gameState)));
+            // Up to the first blockade: the hoe on the mound, the scythe on the weeds, the axe on the log, the pickaxe on
+            // the rock (each clicked as often as its HP can take); the last weed cut, Rufus says his piece (a click) and
+            // the player walks back onto the truck.
+            steps.AddRange(Lines(Run.Walk("W", 4), Run.Walk("D", 0.25), Hit("Alpha3", First + "Mound 7", 15, "0.6"),
+                Hit("Alpha2", First + "Big Grass Weed A 1", 1, "0.6"), Hit("Alpha2", First + "Big Grass Weed A 3", 1, "0.6"), Run.Walk("D", 0.34),
+                Hit("Alpha4", First + "Very Small Log 2", 3, "0.8"), Hit("Alpha1", First + "Small Forest Rock 1", 5, "0.8"),
+                Hit("Alpha2", First + "Big Grass Weed A 2", 1, "9"), new[] { "screen", "click", "wait 1" }, Run.Walk("A", 0.5), Run.Walk("S", 3.3),
+                // The truck stops before the second blockade: Rufus's bombs (a click); the bombs moved from the backpack to
+                // the hotbar and clicked there, one dropped among the rocks, and away; Rufus comes back (a click) and the player gets on the truck, which
+                // drives on to the farm.
+                new[] { "wait 17", "screen", "click", "wait 2.5" }, Backpack, Run.Walk("W", 2.2), Run.Walk("D", 0.33),
+                new[] { "mouse Inventory Canvas/Inventory Slots/Inventory Slot - Hotbar/Magnetic Bomb", "click", "wait 0.6",
+                    "mouse Zones/Road Zone/" + Second + "Small Forest Rock 5/Sprite", "wait 0.2", "click" }, Run.Walk("S", 0.6),
+                new[] { "wait 10", "screen", "click", "wait 1" }, Run.Walk("A", 0.3), Run.Walk("S", 1),
+                    // On the farm: Rufus's four last conversations (each when he has walked up), then play.
+                new[] { "wait 14", "screen", "click", "wait 9", "screen", "click", "wait 8", "screen", "click", "wait 6", "screen", "click", "wait 1" }));
+            steps.Add((System.Action)(() => onFarm = Inv.playerReference.transform.position));
+            steps.AddRange(Lines(Run.Walk("S", 0.5), SaveAnywhere, new[] { "screen" }));
+            var run = Run.Steps(steps);
+
             Assert.Contains("Scene objects/IntroDialogueTextRef: Emerging from the grip of the profound freeze", run.Output);
-            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: Rufus", run.Output);
-            Assert.True(Inv.completed_Cutscene_Intro_0);
-            Assert.Equal(100, Inv.currentZoneNumber);
-            // Out of the truck, behind it, and playing again (the intro goes on).
-            var truck = Inv.introCutsceneTruckRef.transform.position;
-            Assert.InRange(Vector3.Distance(truck + new Vector3(-0.017f, 0f, -3.08f), Inv.playerReference.transform.position), 0f, 0.1f);
-            Assert.Equal(50, Inv.gameState);
-            Assert.False(Inv.InACutscene);
-            Assert.True(Inv.currentlyDoingIntro);
+            // Set down behind the truck at the first blockade, and playing there.
+            Assert.InRange(Vector3.Distance(truck + new Vector3(-0.017f, 0f, -3.08f), setDown), 0f, 0.1f);
+            Assert.Equal(50, stateSetDown);
+            // Each of Rufus's eight conversations (51000-51007) was on the screen before its click.
+            Assert.Equal(8, run.Output.Split("Dialog Canvas/Dialog Panel/Speaker: Rufus").Length - 1);
+            Assert.Empty(Inv.introCutsceneRoadBlockadeRef.transform.Cast<Transform>());
+            Assert.Empty(Inv.introCutsceneRoadBlockadeRef2.transform.Cast<Transform>());
+            string Slot(int i) => Inv.referenceTo_InventorySlots.transform.GetChild(i).GetComponentInChildren<ItemData>()?.itemName;
+            Assert.Equal(new[] { "Pickaxe", "Scythe", "Hoe", "Axe", "Watering Can", "Fishing Rod" }, Enumerable.Range(0, 6).Select(Slot));
+            // Three bombs from Rufus, one of them used.
+            Assert.Equal(2, Inv.referenceTo_InventorySlots.GetComponentsInChildren<ItemData>().Single(d => d.itemName == "Magnetic Bomb").stackAmt);
+            // The intro is over: the player plays on the farm, Rufus has gone home to the other farm, and Save writes the slot.
+            Assert.True(Inv.completed_Cutscene_Intro_9);
+            Assert.False(Inv.currentlyDoingIntro);
+            Assert.Equal((0, (int)GlobalState.Maingame), (Inv.currentZoneNumber, Inv.gameState));
+            Assert.True(Inv.playerReference.transform.position.z < onFarm.z - 1f);
+            Assert.Equal("OtherFarm Zone", Inv.ReturnNPCStatsOfSpecificNPC("Rufus").transform.parent.parent.name);
+            Assert.Contains("Hooray! Your game is saved!", run.Output);
+            var saved = File.ReadAllText(Path.Combine(run.DataFolder, "FullGlobalGameInformation_0.json"));
+            Assert.Contains("\"OnThisPlaythroughPlayerDidIntro\":true", saved);
+            Assert.Contains("\"money\":0", saved);
+            Assert.Contains("Magnetic Bomb", File.ReadAllText(Path.Combine(run.DataFolder, "FullInventory_0.json")));
             Assert.DoesNotContain("Exception", run.Output);
         }
 

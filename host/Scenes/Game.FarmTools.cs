@@ -16,7 +16,7 @@ namespace Host
             // A bomb is placed where the pointer's ray meets the ground, and lies there as a live bomb until it explodes.
             if (inv.bombMask == 0) inv.bombMask = inv.terrainMask;
             var plain = SceneHost.BuildPrefab;
-            SceneHost.BuildPrefab = path => path == "Items/Live Bomb" ? LiveBomb(path) : plain(path);
+            SceneHost.BuildPrefab = path => path == "Items/Live Bomb" || path == "Items/Live Magnetic Bomb" ? LiveBomb(path) : plain(path);
 
             HomeFurniture(inv);
         }
@@ -66,10 +66,10 @@ namespace Host
 
         static GameObject LiveBomb(string path)
         {
-            var live = new GameObject("Live Bomb");
+            var live = new GameObject(path.Substring(6));
             live.AddComponent<SpriteRenderer>();
             live.AddComponent<ItemData>();
-            live.AddComponent<bomb>().BombType = bomb.BombTypes.Bomb;
+            live.AddComponent<bomb>().BombType = path.Contains("Magnetic") ? bomb.BombTypes.Magnetic : bomb.BombTypes.Bomb;
             SceneHost.BuildWhenReached(live);
             return live;
         }

@@ -90,12 +90,13 @@ namespace UnityEngine
                 return b;
             }
         }
-        public override bool OverlapPoint(Vector2 wp)
+        /// <summary>Whether the shape holds a point: its points through the transform, onto the XY plane (an object a little turned about Y keeps its shape there).</summary>
+        public override bool OverlapPoint(Vector2 p)
         {
-            var p = (Vector2)transform.InverseTransformPoint(wp) - offset;
+            var w = points.Select(q => (Vector2)transform.TransformPoint(q + offset)).ToArray();
             bool inside = false;
-            for (int i = 0, j = points.Length - 1; i < points.Length; j = i++)
-                if ((points[i].y > p.y) != (points[j].y > p.y) && p.x < (points[j].x - points[i].x) * (p.y - points[i].y) / (points[j].y - points[i].y) + points[i].x) inside = !inside;
+            for (int i = 0, j = w.Length - 1; i < w.Length; j = i++)
+                if ((w[i].y > p.y) != (w[j].y > p.y) && p.x < (w[j].x - w[i].x) * (p.y - w[i].y) / (w[j].y - w[i].y) + w[i].x) inside = !inside;
             return inside;
         }
     }

@@ -100,6 +100,16 @@ public partial class NPCDialog : MonoBehaviour
             AddLineOfDialog(tNPCName, responses[Random.Range(0, responses.Count)]);
         }
 
+        // Rufus on the intro's road: the starting tools at the first blockade (51000), the bombs at the second (51002).
+        if (tNPCName.Equals("Rufus") && dialogNumber == 51000)
+        {
+            AddNPCDialogAction("Starting Tools Gift", tNPCName);
+        }
+        else if (tNPCName.Equals("Rufus") && dialogNumber == 51002)
+        {
+            AddNPCDialogAction("Roadblockade Bombs", tNPCName);
+        }
+
         ActorsAllExit();
     }
 

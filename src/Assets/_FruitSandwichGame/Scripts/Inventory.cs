@@ -557,7 +557,7 @@ public void CheckToContinueCutscene(bool Skipped = false){
 
 			Cutscene_Intro_9_Active = false;
 
-			MakeNPCSwitchToZone("Rufus", "Other Farm Zone", new Vector3(50f, 10f, 50f), true, false, 0, true, false);
+			MakeNPCSwitchToZone("Rufus", "OtherFarm Zone", new Vector3(50f, 10f, 50f), true, false, 0, true, false);
 			StartCoroutine(SetHotBarInfoDelay(0.5f));
 
 		}else if(In_Cutscene_WinterVisitsFarm1){

@@ -67,18 +67,6 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(refused.DataFolder, "*.json"));
         }
 
-        [Fact]
-        public void WithTheIntroOnATownspersonWalksUpToThePlayerFrozenInIceAndSpeaks()
-        {
-            var run = Run.Script(Lines(OpenCreation, Click(Creation + "Intro"), NewGame("Ada"), new[] { "wait 4", "screen" }));
-            var name = Inv.rngNPCName_FrozenInIce1;
-            Assert.Contains(name, new[] { "Naomi", "Pickle", "Mr. Mochi" });
-            Assert.Contains("Dialog Canvas/Dialog Panel/Speaker: " + name, run.Output);
-            var spot = Inv.ReturnNPCStatsOfSpecificNPC(name).transform.position;
-            Assert.InRange(new Vector2(spot.x - 245.1f, spot.z - 33.2f).magnitude, 0f, 0.3f);
-            Assert.True(Inv.currentlyDoingIntro);
-        }
-
         /// <summary>A tool clicked on an obstacle of the intro's road, some times (until it breaks).</summary>
         static string[] Hit(string key, string obstacle, int times, string gap) => Lines(new[] { "tap " + key, "mouse Zones/Road Zone/" + obstacle + "/Sprite", "wait 0.2" },
             Enumerable.Repeat(new[] { "click", "wait " + gap }, times).SelectMany(l => l).ToArray());

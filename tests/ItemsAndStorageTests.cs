@@ -101,11 +101,13 @@ namespace Tests
         }
 
         /// <summary>
-        /// From the spawn (world generation seeded), twenty pickaxe hits on the rocks south of it: the small rock beside the
-        /// player, then from 1.2 steps north of each (where it shows at 953 384) the large rock, a medium and a small one.
+        /// From the spawn (world generation seeded), pickaxe hits on the rocks south of it: the small rock beside the player,
+        /// then from 1.2 steps north of each (where it shows at 953 384) the large rock, a medium, a small and a small tall one,
+        /// and back north. A level takes 17 hits that land; the rocks hold enough for them whatever each hit's random damage.
         /// </summary>
         internal static readonly string[] MineToLevelOne = new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6" }
-            .Concat(Walk("S", 2.2)).Concat(Hits(12)).Concat(Walk("A", 1.083)).Concat(Walk("W", 0.51)).Concat(Hits(8)).Concat(Walk("D", 0.5)).Concat(Hits(6)).ToArray();
+            .Concat(Walk("S", 2.2)).Concat(Hits(12)).Concat(Walk("A", 1.083)).Concat(Walk("W", 0.51)).Concat(Hits(8)).Concat(Walk("D", 0.5)).Concat(Hits(6))
+            .Concat(Walk("S", 0.66)).Concat(Hits(6)).Concat(Walk("W", 0.66)).ToArray();
         static IEnumerable<string> Hits(int n) => Enumerable.Repeat(new[] { "mouse 953 384", "click", "wait 0.6" }, n).SelectMany(l => l);
         const string Crafting = "Inventory Canvas/Crafting Menu/";
         internal static readonly string[] CraftFurnace = { "mouse Zones/Farm Zone/Crafting Station/Sprite", "wait 0.2", "click", "wait 0.5",

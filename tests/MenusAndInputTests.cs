@@ -242,14 +242,16 @@ namespace Tests
         public void TwelveStonesBrokenFromTheFarmsRocksFinishTheTutorialQuestsStepAndShowTheNext()
         {
             // World generation's rocks and their drops are random: a fixed seed places them. The Pickaxe breaks the rock
-            // beside the player, then the farm's Sienna rocks north and west of the house; walking over the drops picks them up.
+            // beside the player, then the farm's Sienna rocks north and west of the house; walking over the drops picks them up
+            // (a broken rock leaves two to four, one of them may be a Sandstone: eight rocks give the twelve stones).
             Random.InitState(2);
             const string Rocks = "SceneData/";
-            var run = OnTheFarm(new string[0], Hit("Small Rock/Rock", 4).Concat(Walk("W", 1)).Concat(Hit(Rocks + "Very Small Sienna Rock 2[4]/Sprite", 3))
-                .Concat(Walk("W", 0.4)).Concat(Walk("D", 0.25)).Concat(Hit(Rocks + "Very Small Sienna Rock 3[6]/Sprite", 3)).Concat(Walk("W", 0.2))
+            var run = OnTheFarm(new string[0], Hit("Small Rock/Rock", 4).Concat(Walk("D", 0.11)).Concat(Walk("W", 1)).Concat(Hit(Rocks + "Very Small Sienna Rock 2[4]/Sprite", 3))
+                .Concat(Walk("W", 0.4)).Concat(Walk("D", 0.14)).Concat(Hit(Rocks + "Very Small Sienna Rock 3[6]/Sprite", 3)).Concat(Walk("W", 0.2))
                 .Concat(Walk("A", 1.84)).Concat(Hit(Rocks + "Very Small Sienna Rock 3[8]/Sprite", 3)).Concat(Walk("S", 0.15))
                 .Concat(Walk("A", 1.33)).Concat(Hit(Rocks + "Small Sienna Rock 7[11]/Sprite", 6)).Concat(Walk("S", 0.15))
-                .Concat(Walk("D", 0.33)).Concat(Hit(Rocks + "Small Sienna Rock 6[3]/Sprite", 6)).Concat(Walk("S", 0.4)).Append("wait 2").Append("screen").ToArray());
+                .Concat(Walk("D", 0.33)).Concat(Hit(Rocks + "Small Sienna Rock 6[3]/Sprite", 6)).Concat(Walk("S", 0.6)).Concat(Walk("A", 0.82)).Concat(Hit(Rocks + "Very Small Sienna Rock 1[0]/Sprite", 3)).Concat(Walk("W", 0.2))
+                .Concat(Hit(Rocks + "Very Small Sienna Rock 3[7]/Sprite", 3)).Concat(Walk("A", 0.14)).Concat(Walk("W", 0.3)).Append("wait 2").Append("screen").ToArray());
             var inv = Object.FindObjectOfType<Inventory>();
             Assert.True(inv.ReturnNumberOfItemInInventory("Stone") >= 12);
             Assert.Equal(1, inv.ReturnNumberOfItemInInventory("Furnace Blueprint"));

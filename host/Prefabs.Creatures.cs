@@ -38,6 +38,8 @@ namespace Host
                 var stats = root.AddComponent<CreatureStats>();
                 if (Enum.TryParse<CreatureStats.CreatureTypes>(kind, out var type)) stats.CreatureType = type;
                 stats.creatureName = root.name;
+                // A new pet's point for its skill tree (a chosen value): the game gives pets no points later (gainExp is empty).
+                stats.skillTreePoints = 1;
                 sprite.AddComponent<SpriteMaker>();
                 sprite.AddComponent<CreatureSpriteConstruction>();
                 // What the pointer's clicks meet (in 2D) to buy, pet or command it.
@@ -126,13 +128,34 @@ namespace Host
             return tree;
         }
 
-        /// <summary>A skill of the pet's tree: its icon (child 0).</summary>
+        /// <summary>A skill of the pet's tree: its icon (child 0, the node's 60 pixels square), the pointer over it and its click.</summary>
         static GameObject PetSkillTreeNode()
         {
             var node = new GameObject("PetSkillTreeNode", typeof(RectTransform));
             node.AddComponent<PetSkillTreeNode>();
-            new GameObject("Icon", typeof(RectTransform), typeof(UnityEngine.UI.Image)).transform.SetParent(node.transform, false);
+            var icon = new GameObject("Icon", typeof(RectTransform), typeof(UnityEngine.UI.Image));
+            icon.transform.SetParent(node.transform, false);
+            ((RectTransform)icon.transform).sizeDelta = new Vector2(60, 60);
+            node.AddComponent<UnityEngine.UI.Button>();
+            node.AddComponent<UnityEngine.EventSystems.EventTrigger>();
+            node.AddComponent<PetSkillTreeNodeEvents>();
             return node;
+        }
+
+        /// <summary>A skill node's events, as its prefab holds them: the pointer entering and leaving it, and its click.</summary>
+        class PetSkillTreeNodeEvents : MonoBehaviour
+        {
+            void Awake()
+            {
+                var node = GetComponent<PetSkillTreeNode>();
+                GetComponent<UnityEngine.UI.Button>().onClick.AddListener(node.ClickedOn);
+                foreach (var (id, call) in new[] { (UnityEngine.EventSystems.EventTriggerType.PointerEnter, (Action)node.setHoverON), (UnityEngine.EventSystems.EventTriggerType.PointerExit, node.setHoverOFF) })
+                {
+                    var entry = new UnityEngine.EventSystems.EventTrigger.Entry { eventID = id };
+                    entry.callback.AddListener(_ => call());
+                    GetComponent<UnityEngine.EventSystems.EventTrigger>().triggers.Add(entry);
+                }
+            }
         }
 
         /// <summary>The pet skills' icons, one per skill of the trees, and the locked ones' two looks.</summary>

@@ -220,7 +220,8 @@ namespace Tests
 
         /// <summary>
         /// A chicken from the cheat console follows the player after a click; its small GUI tells its health when hovered and
-        /// its skill tree button opens its tree. It follows the player to bed and ages overnight, a day older and hungrier,
+        /// its skill tree button opens its tree, where a click on a skill spends its point and the pet keeps that skill unlocked.
+        /// It follows the player to bed and ages overnight, a day older and hungrier,
         /// and lays a small egg beside the player, who picks it up; in the morning a carrot fed with Z (hovering the carrots)
         /// fills it up and makes it happier.
         /// </summary>
@@ -237,12 +238,15 @@ namespace Tests
             steps.AddRange(new[] { PetGUI + "Skill Tree", "wait 0.3", "click", "wait 1" });
             steps.Add(Read(() => { chicken = Object.FindObjectOfType<Inventory>().petsReference.GetComponentInChildren<CreatureStats>();
                 return string.Join(",", chicken.referencePetGUISkillTree.GetComponentsInChildren<PetSkillTreeNode>().Select(n => n.skillName).OrderBy(n => n)); }));
+            steps.AddRange(new[] { "mouse Game Canvas/Pet Skill Tree/PetGUISkillTree(Clone)/PetSkillTreeNode(Clone)", "wait 0.3", "click", "wait 0.5" });
+            steps.Add(Read(() => { var node = chicken.referencePetGUISkillTree.GetComponentInChildren<PetSkillTreeNode>();
+                return chicken.skillTreePoints + " " + node.skillName + " " + node.unlockedSkill + " " + (chicken.skillTreeArray.Single(d => d.unlockedSkill == 1).skillPositionNumber == node.skillPositionNumber); }));
             steps.AddRange(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
                 "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6" });
             steps.Add(Read(() => chicken.daysAged + " " + chicken.hunger + " " + chicken.happiness + " " + chicken.followingPlayer));
             steps.AddRange(new[] { "mouse 720 60", "press Z", "wait 0.1", "release Z", "wait 1" });
             var run = Run.Steps(steps);
-            Assert.Equal(new[] { "Health 4/4", "Attack,Attack,Health,Health,Health,Manure,Milkable,Stomp", "1 2 78 True" }, seen);
+            Assert.Equal(new[] { "Health 4/4", "Attack,Attack,Health,Health,Health,Manure,Milkable,Stomp", "0 Attack 1 True", "1 2 78 True" }, seen);
             Assert.Equal((3, 81), (chicken.hunger, chicken.happiness));
             Assert.Equal(2, Object.FindObjectOfType<Inventory>().ReturnNumberOfItemInInventory("Carrot"));
             Assert.Equal(1, Object.FindObjectOfType<Inventory>().ReturnNumberOfItemInInventory("Small Egg"));

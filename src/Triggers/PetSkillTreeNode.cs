@@ -73,7 +73,7 @@ public class PetSkillTreeNode : MonoBehaviour
                 }
 
                 unlockedSkill = 1;
-                petReferenceLogic.skillTreeArray[skillPositionNumber].unlockedSkill = 1;
+                petReferenceLogic.skillTreeArray.Find(s => s.skillPositionNumber == skillPositionNumber).unlockedSkill = 1;
 
                 // update images of skill node
                 Sprite[] sprites = Resources.LoadAll<Sprite>("GUI/Pet GUI/Genetic Tree/Genetic_Skills/");

@@ -149,12 +149,7 @@ namespace Host
             {
                 var node = GetComponent<PetSkillTreeNode>();
                 GetComponent<UnityEngine.UI.Button>().onClick.AddListener(node.ClickedOn);
-                foreach (var (id, call) in new[] { (UnityEngine.EventSystems.EventTriggerType.PointerEnter, (Action)node.setHoverON), (UnityEngine.EventSystems.EventTriggerType.PointerExit, node.setHoverOFF) })
-                {
-                    var entry = new UnityEngine.EventSystems.EventTrigger.Entry { eventID = id };
-                    entry.callback.AddListener(_ => call());
-                    GetComponent<UnityEngine.EventSystems.EventTrigger>().triggers.Add(entry);
-                }
+                Scenes.Hover(gameObject, node.setHoverON, node.setHoverOFF);
             }
         }
 

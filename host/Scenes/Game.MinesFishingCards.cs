@@ -301,13 +301,7 @@ namespace Host
                 cardSlot.slotNumber = i;
                 cardSlot.isActiveCardSlot = active;
                 slot.GetComponent<Button>().onClick.AddListener(cardSlot.OnMouseDown_C);
-                var hover = slot.AddComponent<UnityEngine.EventSystems.EventTrigger>();
-                foreach (var (id, call) in new[] { (UnityEngine.EventSystems.EventTriggerType.PointerEnter, (System.Action)cardSlot.OnMouseOver_C), (UnityEngine.EventSystems.EventTriggerType.PointerExit, cardSlot.OnMouseExit_C) })
-                {
-                    var entry = new UnityEngine.EventSystems.EventTrigger.Entry { eventID = id };
-                    entry.callback.AddListener(_ => call());
-                    hover.triggers.Add(entry);
-                }
+                Hover(slot, cardSlot.OnMouseOver_C, cardSlot.OnMouseExit_C);
             }
             return holder;
         }

@@ -30,6 +30,18 @@ namespace Host
 
         internal static T Add<T>(GameObject go) where T : Component => go.AddComponent<T>();
 
+        /// <summary>The pointer entering and leaving a UI object, as its EventTrigger's entries call them.</summary>
+        internal static void Hover(GameObject go, Action enter, Action exit)
+        {
+            var hover = go.GetComponent<UnityEngine.EventSystems.EventTrigger>() ?? go.AddComponent<UnityEngine.EventSystems.EventTrigger>();
+            foreach (var (id, call) in new[] { (UnityEngine.EventSystems.EventTriggerType.PointerEnter, enter), (UnityEngine.EventSystems.EventTriggerType.PointerExit, exit) })
+            {
+                var entry = new UnityEngine.EventSystems.EventTrigger.Entry { eventID = id };
+                entry.callback.AddListener(_ => call());
+                hover.triggers.Add(entry);
+            }
+        }
+
         internal static Canvas Canvas(string name)
         {
             var go = UI(name, null, typeof(Canvas), typeof(CanvasScaler));

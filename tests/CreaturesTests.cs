@@ -217,10 +217,13 @@ namespace Tests
         }
 
         const string PetGUI = "mouse Game Canvas/Pet GUI/Small Pet GUI/petGUISmall(Clone)/";
+        const string PetStats = "Game Canvas/Pet Stats/petGUIFull(Clone)/";
 
         /// <summary>
         /// A chicken from the cheat console follows the player after a click; its small GUI tells its health when hovered and
-        /// its skill tree button opens its tree, where a click on a skill spends its point and the pet keeps that skill unlocked.
+        /// its skill tree button opens its tree, where a click on a skill spends its point and the pet keeps that skill unlocked;
+        /// a second click closes the tree. Its stats button opens its stats window with its name, skill levels and hunger (hovered),
+        /// whose close closes it and brings the small GUI back.
         /// It follows the player to bed and ages overnight, a day older and hungrier,
         /// and lays a small egg beside the player, who picks it up; in the morning a carrot fed with Z (hovering the carrots)
         /// fills it up and makes it happier.
@@ -241,12 +244,18 @@ namespace Tests
             steps.AddRange(new[] { "mouse Game Canvas/Pet Skill Tree/PetGUISkillTree(Clone)/PetSkillTreeNode(Clone)", "wait 0.3", "click", "wait 0.5" });
             steps.Add(Read(() => { var node = chicken.referencePetGUISkillTree.GetComponentInChildren<PetSkillTreeNode>();
                 return chicken.skillTreePoints + " " + node.skillName + " " + node.unlockedSkill + " " + (chicken.skillTreeArray.Single(d => d.unlockedSkill == 1).skillPositionNumber == node.skillPositionNumber); }));
+            steps.AddRange(new[] { PetGUI + "Skill Tree", "wait 0.3", "click", "wait 1", PetGUI + "Stats", "wait 0.3", "click", "wait 1",
+                "mouse " + PetStats + "Hunger", "wait 0.3", "screen", "mouse " + PetStats + "Close", "wait 0.3", "click", "wait 1" });
+            steps.Add(Read(() => (chicken.referencePetGUISkillTree == null) + " " + (chicken.referencePetGUILarge == null) + " " + Object.FindObjectOfType<Inventory>().petGUIReference.activeSelf));
             steps.AddRange(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
                 "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6" });
             steps.Add(Read(() => chicken.daysAged + " " + chicken.hunger + " " + chicken.happiness + " " + chicken.followingPlayer));
             steps.AddRange(new[] { "mouse 720 60", "press Z", "wait 0.1", "release Z", "wait 1" });
             var run = Run.Steps(steps);
-            Assert.Equal(new[] { "Health 4/4", "Attack,Attack,Health,Health,Health,Manure,Milkable,Stomp", "0 Attack 1 True", "1 2 78 True" }, seen);
+            Assert.Equal(new[] { "Health 4/4", "Attack,Attack,Health,Health,Health,Manure,Milkable,Stomp", "0 Attack 1 True", "True True True", "1 2 78 True" }, seen);
+            foreach (var shown in new[] { "Name: Chicken", "Skills/Power/Level: 0", "Skills/Speed/Level: 0", "Skills/Skill/Level: 0", "Skills/Bond/Level: 0", "Skills/Racing Rank/Level: 0" })
+                Assert.Contains(PetStats + shown, run.Output);
+            Assert.Contains("petInformationTextReference0: Hunger: 3/3", run.Output);
             Assert.Equal((3, 81), (chicken.hunger, chicken.happiness));
             Assert.Equal(2, Object.FindObjectOfType<Inventory>().ReturnNumberOfItemInInventory("Carrot"));
             Assert.Equal(1, Object.FindObjectOfType<Inventory>().ReturnNumberOfItemInInventory("Small Egg"));

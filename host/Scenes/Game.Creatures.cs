@@ -37,6 +37,11 @@ namespace Host
             inv.petGUIReference = UI("Pet GUI", GameObject.Find("Game Canvas").transform);
             UI("Small Pet GUI", inv.petGUIReference.transform).transform.localPosition = new Vector3(-600, 440, 0);
             inv.petGUIReference.SetActive(false);
+            // The pet's stats window's holder in the game's GUI, and the icons its stats show: gender, happiness, a food not yet found.
+            inv.petGUIReferencePetFullHolder = UI("Pet Stats", GameObject.Find("Game Canvas").transform);
+            inv.CreatureStatsGenderIcons = Sprites("Pet Gender", 2);
+            inv.CreatureStatsHappinessIcons = Sprites("Pet Happiness", 4);
+            inv.CreatureStatsFavoriteDislikedFoodIcons = Sprites("Pet Food", 1);
             inv.petGUIReferencePetSkillTreeHolder = UI("Pet Skill Tree", GameObject.Find("Game Canvas").transform);
             Barn(inv);
             var plain = SceneHost.BuildPrefab;

@@ -40,10 +40,14 @@ namespace Tests
             steps.Add((Action)(() => seen.Add(Money + " " + Inv.referenceTo_RacingLogic.racingState + " " + Inv.petsReference.transform.childCount)));
             steps.AddRange(Cheat("money 100").Concat(new[] { RaceSign, "wait 1", "click", "wait 1" }));
             steps.Add((Action)(() => seen.Add(Money + " " + Inv.referenceTo_RacingLogic.racingState + " " + Inv.referenceTo_RacingLogic.petsInRacetrackReference.transform.childCount)));
-            steps.AddRange(new[] { "wait 30", "screen" });
+            // The gate open, a click on Sprint sets the chicken sprinting.
+            steps.AddRange(new[] { "wait 7", "mouse Racing Canvas/Sprint", "click" });
+            steps.Add((Action)(() => seen.Add(Inv.referenceTo_RacingLogic.yourPetReference.GetComponentInChildren<creatureAnimation>().aiState.ToString())));
+            steps.AddRange(new[] { "wait 23", "screen" });
             var run = Steps(steps);
-            // Refused with $0 (the chicken took it all); entered for $100 against three racers.
-            Assert.Equal(new[] { "0 Waiting 1", "0 WaitingToOpeningGate 4" }, seen);
+            // Refused with $0 (the chicken took it all); entered for $100 against three racers; sprinting on the click, with no pool missing.
+            Assert.Equal(new[] { "0 Waiting 1", "0 WaitingToOpeningGate 4", "Racing_Sprinting" }, seen);
+            Assert.DoesNotContain("No Pooled Item", run.Output);
             Assert.Contains("Setting to raceType: Standard", run.Output);
             Assert.Contains("Ending Race", run.Output);
             var racing = Inv.referenceTo_RacingLogic;

@@ -61,7 +61,7 @@ namespace Host
         }
 
         /// <summary>
-        /// The race's GUI (off until a race): the sprint button with its four frames, the pet's energy bar (child 1 of
+        /// The race's GUI (off until a race): the sprint button (its click sprints the player's pet) with its four frames, the pet's energy bar (child 1 of
         /// the ability GUI), the placings of the first three (each its picture, child 1, and its name, child 4); the
         /// player's ears, which the race hands to the racing pet.
         /// </summary>
@@ -72,6 +72,7 @@ namespace Host
             var sprint = UI("Sprint", canvas, typeof(Image), typeof(Button));
             sprint.SetActive(false);
             racing.SprintingButtonRef = sprint.GetComponent<Button>();
+            racing.SprintingButtonRef.onClick.AddListener(inv.TryToStartSprinting);
             racing.SprintingButtonImageRef = sprint.GetComponent<Image>();
             racing.SprintingIconSprites = ArcadeArt("Sprinting Icon", 4);
             var ability = inv.referenceTo_racingAbilityAndEnergyGUI = UI("Racing Ability And Energy", canvas);
@@ -90,9 +91,10 @@ namespace Host
             }
             placings.SetActive(false);
             if (inv.playerReference.GetComponent<AudioListener>() == null) inv.playerReference.AddComponent<AudioListener>();
-            // The puffs of a sprinting racer, drawn from the scene's pool.
-            if (UnityEngine.Object.FindObjectOfType<PoolingManager>(true) == null) new GameObject("Pooling Manager").AddComponent<PoolingManager>();
-            inv.referenceTo_PetSprintingPuffEffect = UnityEngine.StandIn.Engine.BuildAsset(() => new GameObject("Pet Sprinting Puff", typeof(ParticleSystem), typeof(ParticleSystemRenderer), typeof(DestroyThisAfterTime)));
+            // The puffs of a sprinting racer, drawn from the scene's pool of them (filled at its start).
+            var puff = inv.referenceTo_PetSprintingPuffEffect = UnityEngine.StandIn.Engine.BuildAsset(() => new GameObject("Pet Sprinting Puff", typeof(ParticleSystem), typeof(ParticleSystemRenderer), typeof(DestroyThisAfterTime)));
+            var pooling = UnityEngine.Object.FindObjectOfType<PoolingManager>(true) ?? new GameObject("Pooling Manager").AddComponent<PoolingManager>();
+            Set(pooling, "poolables", new System.Collections.Generic.List<poolIten> { new poolIten { poolName = puff.name, item = puff, PoolNumber = 10 } });
         }
     }
 }

@@ -41,8 +41,8 @@ namespace Tests
                 "mouse " + Settings + "Key Bindings/Map/Rebind", "click", "wait 0.5", "tap Escape", "wait 0.5",
                 // Escape also closes the settings menu: opened again, it shows the keys.
                 "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1", "screen"));
-            Assert.Contains(Settings + "Key Bindings/Inventory/Key: K", run.Output);
-            Assert.Contains(Settings + "Key Bindings/Map/Key: M", run.Output);
+            Assert.Contains(Settings + "Key Bindings/Inventory/NOKey: K", run.Output);
+            Assert.Contains(Settings + "Key Bindings/Map/NOKey: M", run.Output);
         }
 
         static string[] Key(string k) => new[] { "mouse Title Canvas/Onscreen Keyboard/Gamepad Keyboard/" + k, "click", "wait 0.2" };

@@ -143,7 +143,7 @@ namespace Tests
         {
             var run = Run.Script(Lines(new[] { "wait 8" }, ChooseLanguage("French"), new[] { "screen" },
                 Click(Menu + "Character Selection Screen"), new[] { "wait 1", "screen" }, Click(Creation + "Title Screen"), new[] { "wait 1" },
-                ChooseLanguage("English"), new[] { "screen" }));
+                ChooseLanguage("English"), new[] { "screen" }, Click(Menu + "Settings"), new[] { "wait 1", "screen" }));
             var parts = run.Output.Split("scene: Game");
             Assert.Contains(Menu + "Settings/Text: Paramètres", parts[1]);
             Assert.Contains(Menu + "Continue Game/Text: Continuer la partie", parts[1]);
@@ -151,6 +151,11 @@ namespace Tests
             Assert.Contains(Creation + "New Game/Text: Nouvelle partie", parts[2]);
             Assert.Contains(Menu + "Settings/Text: Settings", parts[3]);
             Assert.Contains(Menu + "Continue Game/Text: Continue Game", parts[3]);
+            // The texts that the settings write themselves keep their values: each action's key, each quality's level.
+            Assert.Contains("Settings Menu/Key Bindings/Inventory/NOKey: I", parts[4]);
+            Assert.Contains("Settings Menu/Key Bindings/Close/NOKey: Escape", parts[4]);
+            Assert.Contains("Settings Menu/Video/Shadows/NOLabel: Medium", parts[4]);
+            Assert.Contains("Settings Menu/Video/Water/NOLabel: Medium", parts[4]);
         }
 
         [Fact]
@@ -164,7 +169,7 @@ namespace Tests
             Assert.Contains("\"ShadowQuality\":2", saved);
             Assert.Contains("\"isRumbleEnabled\":false", saved);
             var output = Play(folder, "wait 8", "mouse " + Menu + "Settings", "click", "wait 1", "screen");
-            Assert.Contains(Video + "Shadows/Label: High", output);
+            Assert.Contains(Video + "Shadows/NOLabel: High", output);
             Assert.Equal(ShadowResolution.High, QualitySettings.shadowResolution);
             Assert.False(GameSettingsExtention.isRumbleEnable);
         }

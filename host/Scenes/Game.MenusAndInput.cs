@@ -60,7 +60,8 @@ namespace Host
                 events.Calls.Add((action, call));
                 var row = UI(name, bindings.transform).AddComponent<RebindingDisplay>();
                 row.tempInputActionRef = InputActionReference.Create(action);
-                row.bindingDisplayNameText = Label("Key", row.transform, "");
+                // Texts that the game writes itself are named "NO...": the translation manager leaves them alone.
+                row.bindingDisplayNameText = Label("NOKey", row.transform, "");
                 row.startRebindObject = Button(row.transform, "Rebind", row.StartRebinding).gameObject;
                 row.waitingForInputObject = UI("Waiting", row.transform);
                 row.waitingForInputObject.SetActive(false);

@@ -41,13 +41,14 @@ namespace Host
                 ("Water", "WaterQuality_dropdown", new[] { "Low", "Medium", "High" }) })
             {
                 var dropdown = UI(name, video, typeof(Image), typeof(TMPro.TMP_Dropdown)).GetComponent<TMPro.TMP_Dropdown>();
-                dropdown.captionText = Label("Label", dropdown.transform, options[0]);
+                // The caption, which the game writes itself, is named "NO...": the translation manager leaves it alone.
+                dropdown.captionText = Label("NOLabel", dropdown.transform, options[0]);
                 dropdown.options.AddRange(options.Select(o => new TMPro.TMP_Dropdown.OptionData { text = o }));
                 Set(extention, field, dropdown);
             }
             // Resolution and windowed mode, which the game keeps itself (the resolution options it fills from its own list).
             var resolution = UI("Resolution", video, typeof(Image), typeof(TMPro.TMP_Dropdown)).GetComponent<TMPro.TMP_Dropdown>();
-            resolution.captionText = Label("Label", resolution.transform, "");
+            resolution.captionText = Label("NOLabel", resolution.transform, "");
             resolution.onValueChanged.AddListener(_ => inv.DropDownSetScreenResolution());
             inv.ScreenResolutionDropDownRef = resolution;
             inv.titleScreenWindowedButtonImageReference = Button(video, "Windowed", inv.ClickOnTitleScreenWindowedButton).GetComponent<Image>();

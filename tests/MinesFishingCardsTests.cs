@@ -116,10 +116,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// A Scratch Card Pack (the cheat console's item, behind its gate) opened with F on the hotbar gives a scratch card
-        /// (seeded here); in the card menu, F held as the pointer comes over its slot uses it, and the scratch card screen
-        /// shows it. The pointer held down over its nine scratch areas and its bonus's scratches them off: its three alike
-        /// pay one of them, its bonus pays.
+        /// A Scratch Card Pack and a Cooking Scratch Card Pack (the cheat console's items, behind its gate) opened with F on the
+        /// hotbar give a scratch card (seeded here) and a Cooking Recipe card; in the card menu, F held as the pointer comes over
+        /// a slot uses its card, and the scratch card screen shows it. The recipe card's cover scratched off by the held pointer
+        /// unlocks its recipe; Escape leaves the screen and Y opens the card menu again. The other card's nine scratch areas and
+        /// its bonus's scratched off: its three alike pay one of them, its bonus pays.
         /// </summary>
         [Fact]
         public void AScratchCardUsedFromItsSlotIsScratchedOffByThePointerAndPaysWhatItShows()
@@ -128,9 +129,14 @@ namespace Tests
             var areas = Enumerable.Range(0, 9).Select(i => (850 + 110 * (i % 3), 650 - 110 * (i / 3))).Append((1180, 650));
             var scratch = from a in areas from d in new[] { (-25, -25), (25, -25), (-25, 25), (25, 25) }
                           from line in new[] { "mouse " + (a.Item1 + d.Item1) + " " + (a.Item2 + d.Item2), "frames 1" } select line;
-            var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item scratch card pack")).Concat(new[] { Hotbar(1), "frames 2", "press F", "wait 0.2", "release F",
-                "wait 1", "tap Y", "wait 1", "press F", "frames 2", "mouse Cards Canvas/Card Slots/Card Slot 0", "wait 0.5", "release F", "wait 1", "screen", "press Mouse0" })
-                .Concat(scratch).Concat(new[] { "release Mouse0", "wait 1" }).ToArray());
+            var cover = from y in new[] { 507, 540, 573 } from x in new[] { 927, 960, 993 } from line in new[] { "mouse " + x + " " + y, "frames 1" } select line;
+            string[] Use(int slot) => new[] { "press F", "frames 2", "mouse Cards Canvas/Card Slots/Card Slot " + slot, "wait 0.5", "release F", "wait 1", "press Mouse0" };
+            var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item scratch card pack")).Concat(Run.Cheat("item cooking scratch card pack"))
+                .Concat(new[] { Hotbar(1), "frames 2", "press F", "wait 0.2", "release F", "wait 1", Hotbar(2), "frames 2", "press F", "wait 0.2", "release F",
+                "wait 1", "tap Y", "wait 1" }).Concat(Use(1)).Concat(cover).Concat(new[] { "release Mouse0", "wait 1", "screen", "tap Escape", "wait 1", "tap Y", "wait 1" })
+                .Concat(Use(0)).Concat(scratch).Concat(new[] { "release Mouse0", "wait 1" }).ToArray());
+            var recipe = System.Text.RegularExpressions.Regex.Match(run.Output, @"Unlocked Cooking Recipe: (.+)").Groups[1].Value;
+            Assert.True(Inv.referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>().Single(r => r.recipeName == recipe).unlocked);
             Assert.Contains("Scratch Card Consumed", run.Output);
             Assert.True(Inv.referenceToScratchCardMenu.activeSelf);
             var card = Inv.scratchCardHolderRef.GetComponentInChildren<SetupScratchCard>();

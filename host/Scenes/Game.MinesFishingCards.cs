@@ -223,7 +223,8 @@ namespace Host
         /// The scratch card screen (off until a scratch card is used from a card slot): the holder of the card that CardSlot
         /// makes from its prefab, over it the holders of the scratch areas over the card's nine rewards and over its bonus.
         /// A scratch area is a Scratch Card surface of 100 pixels that the held pointer erases (a brush a quarter of it wide), with its progress.
-        /// The cards: the seven of nine rewards and a bonus, and Pick a Shell with its three shells under their covers.
+        /// The cards: the seven of nine rewards and a bonus, Pick a Shell with its three shells under their covers, and the
+        /// Cooking Recipe card with its one recipe under a cover and a bonus.
         /// </summary>
         static void ScratchCards(Inventory inv, Transform canvas)
         {
@@ -236,8 +237,9 @@ namespace Host
             inv.MiniScratchAreasPrefabRef = Engine.BuildAsset(() => ScratchAreas("Scratch Areas", 9));
             inv.MiniScratchAreasPrefabRef_Bonus = Engine.BuildAsset(() => ScratchAreas("Bonus Scratch Areas", 1));
             foreach (var name in new[] { "DigAndWin", "FunInTheWoods", "FarmingFantasy", "BigHaul", "TropicalEscape", "SnowyParadise", "CornucopiaOfAbundance" })
-                typeof(Inventory).GetField("scratchCardPrefab_" + name).SetValue(inv, Engine.BuildAsset(() => ScratchCardPrefab(name + " Scratch Card", 0)));
-            inv.pickAShellScratchCardPrefab = Engine.BuildAsset(() => ScratchCardPrefab("Pick a Shell Scratch Card", 3));
+                typeof(Inventory).GetField("scratchCardPrefab_" + name).SetValue(inv, Engine.BuildAsset(() => ScratchCardPrefab(name + " Scratch Card", 9, 0)));
+            inv.pickAShellScratchCardPrefab = Engine.BuildAsset(() => ScratchCardPrefab("Pick a Shell Scratch Card", 9, 3));
+            inv.recipeScratchCardPrefab = Engine.BuildAsset(() => ScratchCardPrefab("Cooking Recipe Scratch Card", 1, 0));
             // Which of the nine scratch cards the player has tried.
             inv.TRYEVERYSCRATCHCARD = new bool[9];
         }
@@ -265,13 +267,17 @@ namespace Host
             return progress;
         }
 
-        /// <summary>A scratch card: its nine rewards' pictures (child 0) and its bonus's; the shells' rewards, covers and marks where it has shells.</summary>
-        static GameObject ScratchCardPrefab(string name, int shells)
+        /// <summary>
+        /// A scratch card: its rewards' pictures (child 0; one alone lies under its own cover) and its bonus's; the shells'
+        /// rewards, covers and marks where it has shells.
+        /// </summary>
+        static GameObject ScratchCardPrefab(string name, int rewards, int shells)
         {
             var card = UI(name, null);
             var setup = card.AddComponent<SetupScratchCard>();
             setup.referenceToMainRewards = UI("Rewards", card.transform);
-            for (int i = 0; i < 9; i++) UI("Reward " + i, setup.referenceToMainRewards.transform, typeof(SpriteRenderer));
+            for (int i = 0; i < rewards; i++) UI("Reward " + i, setup.referenceToMainRewards.transform, typeof(SpriteRenderer));
+            if (rewards == 1) setup.referenceToMainScratchCardEraseProgress = ScratchArea("Cover", setup.referenceToMainRewards.transform, Vector3.zero);
             setup.referenceToBonusReward = UI("Bonus Reward", card.transform, typeof(SpriteRenderer));
             for (int i = 1; i <= shells; i++)
             {

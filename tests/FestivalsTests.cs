@@ -36,14 +36,17 @@ namespace Tests
         {
             UnityEngine.Random.InitState(5);
             var seen = new List<string>();
-            var steps = new List<object>(WithAChicken.Concat(ToTheRacetrack).Concat(new[] { RaceSign, "wait 1", "click", "wait 1" }));
+            var steps = new List<object>(WithAChicken.Concat(ToTheRacetrack).Concat(new[] { RaceSign, "wait 1", "screen", "click", "wait 1" }));
             steps.Add((Action)(() => seen.Add(Money + " " + Inv.referenceTo_RacingLogic.racingState + " " + Inv.petsReference.transform.childCount)));
-            steps.AddRange(Cheat("money 100").Concat(new[] { RaceSign, "wait 1", "click", "wait 1" }));
+            steps.AddRange(Cheat("money 100").Concat(new[] { RaceSign, "wait 1", "screen", "click", "wait 1" }));
             steps.Add((Action)(() => seen.Add(Money + " " + Inv.referenceTo_RacingLogic.racingState + " " + Inv.referenceTo_RacingLogic.petsInRacetrackReference.transform.childCount)));
             steps.AddRange(new[] { "wait 30", "screen" });
             var run = Steps(steps);
             // Refused with $0 (the chicken took it all); entered for $100 against three racers.
             Assert.Equal(new[] { "0 Waiting 1", "0 WaitingToOpeningGate 4" }, seen);
+            // The sign's hint beside it, by the money held.
+            Assert.Contains("Dynamic Hint 0/Text: Enter Standard Race Requires $100", run.Output);
+            Assert.Contains("Dynamic Hint 0/Text: Enter Standard Race for $100", run.Output);
             Assert.Contains("Setting to raceType: Standard", run.Output);
             Assert.Contains("Ending Race", run.Output);
             var racing = Inv.referenceTo_RacingLogic;

@@ -152,6 +152,7 @@ namespace Host
             open.OnDown = new UnityEngine.Events.UnityEvent();
             open.OnDown.AddListener(() => { inv.SetAsActive_OnScreenKeyboard(); manager.OnStartInput(inv.PlayerName_Ref); });
             GamepadMenus(inv, canvas, manager);
+            Hints(inv);
 
             // The player stands on the ground (a scene value that no code sets), which the menus' key bindings ask.
             var walk = inv.charAnimationReference != null ? inv.charAnimationReference : inv.playerReference.GetComponentInChildren<CharAnimation>(true);
@@ -323,6 +324,31 @@ namespace Host
                 Set(input, field, hint.GetComponent<Image>());
             }
             row.SetActive(true);
+        }
+
+        /// <summary>
+        /// The hints beside what the pointer is on (InputUtility.DisplayPopup, e.g. the race sign's "Enter Standard Race
+        /// for $100"), on the player's GUI: OnScreenControllerSprites with its dynamic hints (two, as a hint and its
+        /// second, DisplayPopup2, show together), each off until shown, with its key picture, action icon and text.
+        /// The scene's GameLoopHelper holds the main camera, from whose view a hint finds its object on the screen.
+        /// </summary>
+        static void Hints(Inventory inv)
+        {
+            var sprites = UI("On Screen Controller Sprites", inv.mainGUIReference.transform).AddComponent<OnScreenControllerSprites>();
+            Set(inv.GetComponent<GameLoopHelper>(), "mainCam", inv.cam);
+            var hints = new System.Collections.Generic.List<SingleControllerIcon>();
+            for (int i = 0; i < 2; i++)
+            {
+                var hint = UI("Dynamic Hint " + i, sprites.transform).AddComponent<SingleControllerIcon>();
+                Set(hint, "ControllerKeyIcon", UI("Key", hint.transform, typeof(Image)).GetComponent<Image>());
+                Set(hint, "ActionIcon", UI("Icon", hint.transform, typeof(Image)).GetComponent<Image>());
+                Set(hint, "text", Label("Text", hint.transform, ""));
+                // Drawn beside the pointer's object, they take no pointer: a click still reaches the object.
+                foreach (var graphic in hint.GetComponentsInChildren<Graphic>()) graphic.raycastTarget = false;
+                hint.gameObject.SetActive(false);
+                hints.Add(hint);
+            }
+            Set(sprites, "DynamicHints", hints);
         }
 
         static void Set(object target, string field, object value) =>

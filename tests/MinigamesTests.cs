@@ -195,35 +195,40 @@ namespace Tests
             Assert.True(Money <= 10000 - paid);
         }
 
-        /// <summary>Out of the auction house, east and south through the town to the Junction, east onto the farm to the barn's door, and in.</summary>
-        static readonly string[] FromTheAuctionIntoTheBarn =
+        /// <summary>Out of the auction house, east and south through the town to the Junction, east onto the farm.</summary>
+        static readonly string[] FromTheAuctionOntoTheFarm =
         {
             "press S", "wait 1.5", "release S", "press A", "wait 0.45", "release A", "press S", "wait 0.45", "release S", "wait 1.5",
             "press D", "wait 1.3", "release D", "press S", "wait 2", "release S", "wait 1.5", "press D", "wait 9", "release D", "wait 1.5",
-            "press D", "wait 8", "release D", "wait 0.5", "mouse Zones/Farm Zone/Barn - Door", "click", "wait 3",
         };
 
         /// <summary>
-        /// A male calf won at the auction is sent to the player's barn, in the home zone: walked home through the barn's door,
-        /// the player finds it standing there, and a click on it makes it follow. (The creatures' own System.Random, which
-        /// picks their idle moves, is seeded with UnityEngine's Random so that the same lot comes up.)
+        /// Livestock won at the auction is sent to the player's building for it, in the home zone (a calf to the barn, a chick
+        /// to the chicken coop): walked home east on the farm to that building's door (the barn's east of the house's, the
+        /// coop's west of it) and through it, the player finds it standing there, and a click on it makes it follow. (The
+        /// creatures' own System.Random, which picks their idle moves, is seeded with UnityEngine's Random so that the same
+        /// lot comes up.)
         /// </summary>
-        [Fact]
-        public void ACalfWonAtTheAuctionStandsInTheBarnAndFollowsWhenClicked()
+        [Theory]
+        [InlineData(10, "Calf", "Male", "Barn", "8", "12[5-7]")]
+        [InlineData(5, "Chick", "Female", "Chicken Coop", "6.85", "(69|7[01])")]
+        public void LivestockWonAtTheAuctionStandsInItsBuildingAndFollowsWhenClicked(int seed, string lot, string gender, string building, string east, string x)
         {
             string stood = null;
-            var steps = new System.Collections.Generic.List<object> { (System.Action)(() => creatureAnimation.random = new System.Random(10)) };
-            steps.AddRange(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Append("wait 31").Concat(BidUntilSold.Take(80)).Concat(FromTheAuctionIntoTheBarn).Append("screen"));
-            steps.Add((System.Action)(() => { var calf = Object.FindObjectsOfType<CreatureStats>().Single(c => c.name == "Calf" && c.gender == "Male"); stood = calf.transform.parent.parent.name + " " + calf.transform.position.x; }));
-            steps.AddRange(new[] { "mouse Zones/Player Home Zone/Creatures In Scene/Calf/Sprite", "wait 0.3", "click", "wait 1", "screen" });
-            Random.InitState(10);
+            CreatureStats Won() => Object.FindObjectsOfType<CreatureStats>().Single(c => c.name == lot && c.gender == gender);
+            var steps = new System.Collections.Generic.List<object> { (System.Action)(() => creatureAnimation.random = new System.Random(seed)) };
+            steps.AddRange(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Append("wait 31").Concat(BidUntilSold.Take(80)).Concat(FromTheAuctionOntoTheFarm)
+                .Concat(new[] { "press D", "wait " + east, "release D", "wait 0.5", "mouse Zones/Farm Zone/" + building + " - Door", "click", "wait 3", "screen" }));
+            steps.Add((System.Action)(() => stood = Won().transform.parent.parent.name + " " + Won().transform.position.x));
+            steps.AddRange(new[] { "mouse Zones/Player Home Zone/Creatures In Scene/" + lot + "/Sprite", "wait 0.3", "click", "wait 1", "screen" });
+            Random.InitState(seed);
             var run = Run.Steps(steps);
-            Assert.Contains("Calf was sent to your Barn.", run.Output);
-            Assert.Contains("Discovered Your Barn.", run.Output);
+            Assert.Contains(lot + " was sent to your " + building + ".", run.Output);
+            Assert.Contains("Discovered Your " + building + ".", run.Output);
             Assert.Equal(200, Inv.currentZoneNumber);
-            Assert.Matches("^Player Home Zone 12[5-7]\\.", stood);
-            Assert.Contains("Calf is now following.", run.Output);
-            Assert.Equal(Inv.petsReference.transform, Object.FindObjectsOfType<CreatureStats>().Single(c => c.name == "Calf" && c.gender == "Male").transform.parent);
+            Assert.Matches("^Player Home Zone " + x + "\\.", stood);
+            Assert.Contains(lot + " is now following.", run.Output);
+            Assert.Equal(Inv.petsReference.transform, Won().transform.parent);
             Assert.DoesNotContain("Exception", run.Output);
         }
 

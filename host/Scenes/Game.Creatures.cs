@@ -10,7 +10,7 @@ namespace Host
         /// Pets, livestock and enemies: the holder of the pets following the player; the damage, heal and energy
         /// numbers' textures (0 to 99); the player's animation (frames up to the slingshot's 294) and the slingshot's
         /// stone; the skills button's two looks; the creature prefabs (host/Prefabs.Creatures.cs) before the plain ones;
-        /// the player's barn; the animal store.
+        /// the player's barn and chicken coop; the animal store.
         /// </summary>
         static partial void Creatures(Inventory inv)
         {
@@ -38,7 +38,7 @@ namespace Host
             UI("Small Pet GUI", inv.petGUIReference.transform).transform.localPosition = new Vector3(-600, 440, 0);
             inv.petGUIReference.SetActive(false);
             inv.petGUIReferencePetSkillTreeHolder = UI("Pet Skill Tree", GameObject.Find("Game Canvas").transform);
-            Barn(inv);
+            BarnAndCoop(inv);
             var plain = SceneHost.BuildPrefab;
             SceneHost.BuildPrefab = path => Prefabs.Creature(path) ?? plain(path);
             AnimalStore(inv);
@@ -65,19 +65,29 @@ namespace Host
         }
 
         /// <summary>
-        /// The player's barn, in the home zone beside the house's rooms (x 105 to 150, where livestock is fed overnight): the
-        /// home zone's creature holder, where livestock won at the auction stands (126.6, 8.3); its floor; the spot its door
-        /// puts the player (2.5 south of where animals called in wander to); the door on the farm east of the house's, the
-        /// spot before it (variation 5) and the way back out south of the barn's spot.
+        /// The player's barn and chicken coop, in the home zone beside the house's rooms (where livestock is fed overnight:
+        /// the barn x 105 to 150, the coop x 62.7 to 85): the home zone's creature holder, where livestock won at the auction
+        /// stands (the barn's at 126.6, 8.3, the coop's at 70.6, 7.17); their floors; the spot each door puts the player
+        /// (2.5 south of where animals called in wander to); the doors on the farm east and west of the house's, the spots
+        /// before them (variations 5 and 11) and the ways back out south of the buildings' spots.
         /// </summary>
-        static void Barn(Inventory inv)
+        static void BarnAndCoop(Inventory inv)
         {
             inv.CreaturesInSceneRef_ForPlayerHomeZone = inv.ZoneReferences[200].transform.Find("Creatures In Scene").gameObject;
             inv.V3Location_SpawnInsidePlayerBarn = new Vector3(126.6f, 10f, 5.8f);
-            Ground(inv.ZoneReferences[200], new Vector3(127.5f, 9.5f, 7.5f), new Vector3(45, 1, 22));
-            Clickable(inv.ZoneReferences[0].transform, "Barn - Door", new Vector3(81.5f, 10.75f, 39f));
             inv.V3Location_InFarmNearBarnExit = new Vector3(81.5f, 10.75f, 36f);
-            Exit(inv, 200, "Barn - To Farm", inv.V3Location_SpawnInsidePlayerBarn - new Vector3(0, 0, 6f), 0, 5);
+            Outbuilding(inv, "Barn", inv.V3Location_SpawnInsidePlayerBarn, 105f, 150f, inv.V3Location_InFarmNearBarnExit, 5);
+            inv.V3Location_SpawnInsidePlayerChickenCoop = new Vector3(70.6f, 10f, 4.67f);
+            inv.V3Location_InFarmNearCoopExit = new Vector3(74.5f, 10.75f, 36f);
+            Outbuilding(inv, "Chicken Coop", inv.V3Location_SpawnInsidePlayerChickenCoop, 62.7f, 85f, inv.V3Location_InFarmNearCoopExit, 11);
+        }
+
+        /// <summary>A building of the farm's inside the home zone: its floor from x west to east, its door on the farm north of the spot before it, the way back.</summary>
+        static void Outbuilding(Inventory inv, string name, Vector3 inside, float west, float east, Vector3 nearExit, int variation)
+        {
+            Ground(inv.ZoneReferences[200], new Vector3((west + east) / 2, 9.5f, inside.z + 1.7f), new Vector3(east - west, 1, 22));
+            Clickable(inv.ZoneReferences[0].transform, name + " - Door", nearExit + new Vector3(0, 0, 3f));
+            Exit(inv, 200, name + " - To Farm", inside - new Vector3(0, 0, 6f), 0, variation);
         }
 
         static void ForSale(Transform holder, string kind, Vector3 at, int cost)

@@ -91,5 +91,30 @@ namespace Tests
             Assert.DoesNotContain("does not exist", run.Output);
             Assert.DoesNotContain("Exception", run.Output);
         }
+
+        [Fact]
+        public void AFortuneCookieHandedInOnTheCookingFestivalDayIsJudgedTheWinnerOfItsAsianCuisineTheme()
+        {
+            // A Fortune Cookie cooked (a cookie is food, which the festival takes), the cooking screen closed; the cheat console's
+            // day 1 sleeps into the festival's morning; from the town into Simon's Saveur, the cookie (hotbar slot 2) handed in at
+            // the submission table, then the festival sign's Yes starts the judging.
+            Random.InitState(3);
+            const string Festival = "mouse Zones/Shop Zone/Cooking Festival";
+            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item egg", "item vanilla", "item flour", "item sugar", "item salt"))
+                .Concat(new[] { "tap Escape", "wait 2" }).Concat(Run.Cheat("day 1")).Append("wait 8").Concat(Run.Cheat("warp 10"))
+                .Concat(new[] { "wait 2", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 3", "tap Alpha2",
+                    Festival + "/Cooking Festival Submission/Cooking Festival Submission Fixture", "wait 0.5", "click", "wait 1",
+                    Festival + " Sign/Cooking Festival Sign Fixture", "wait 0.5", "click", "wait 1", "screen",
+                    "mouse Festival Canvas/Cooking Festival Confirm/Panel/Yes", "click", "wait 3" }).ToArray());
+            Assert.Contains("Today is the Cooking Festival at Simon's Saveur", run.Output);
+            Assert.Contains("Entered Fortune Cookie for Judging.", run.Output);
+            Assert.Contains("Cooking Festival Confirm/Panel/Question: Are you ready to start the Cooking Competition?", run.Output);
+            // The year's theme is the first, Asian Cuisine: the cookie wins, set out beside two of the theme's other dishes, and Simon comes to judge.
+            Assert.True(Inv.WonCookingFestival);
+            Assert.Equal(new[] { "Pho", "Sticky Rice", "Fortune Cookie" },
+                new[] { Inv.CookingCompetitor1_Food, Inv.CookingCompetitor2_Food, Inv.CookingCompetitor3_Food }.Select(d => d.itemName));
+            Assert.Contains("Simon Moving to Specific Location For Cutscene", run.Output);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -303,6 +303,15 @@ namespace Host
                 return dish.AddComponent<ItemData>();
             }
             (inv.CookingCompetitor1_Food, inv.CookingCompetitor2_Food, inv.CookingCompetitor3_Food) = (Dish(1), Dish(2), Dish(3));
+            // The competition's themes (FestivalThemes), each with the dish list of its name that the scene holds (the judge reads
+            // the list, the finalists are drawn from the theme's). Nothing sets the year's theme off the first: the recipe book's Asian dishes.
+            Fill(inv.AsianCuisine, "Kawaii Bento Box", "Takoyaki", "Okonomiyaki", "Temaki Roll", "Schezwan Noodle Sandwich", "Thai Green Papaya Salad",
+                "Teriyaki Jerky", "Kim Chi", "Crab Rangoon", "Stone Pot Bibimbap", "Pho", "Kings Ramen", "Tempura", "Tako Tamago", "Sashimi Platter",
+                "Taiyaki Ice Cream", "Shrimp Lettuce Wrap", "Chicken Curry", "Sticky Rice", "Blossom Rolls", "Zaru Soba", "Gyoza", "Assorted Nigiri Sushi",
+                "Fruit Sando", "Summer Rolls", "Century Egg", "Peking Duck with Five Spice Glaze", "Mochi Ice Cream", "Matcha Milk Bread Turtle",
+                "Squid Ink Ramen", "Killer Ramen", "Fortune Cookie");
+            foreach (var theme in inv.Return_FestivalThemes())
+                inv.themes[theme] = (System.Collections.Generic.List<string>)t.GetField(string.Concat(Array.ConvertAll(theme.Split(' '), w => char.ToUpper(w[0]) + w.Substring(1)))).GetValue(inv);
             inv.ChickenFestivalCutsceneThingyRef = new GameObject("Chicken Festival Stage");
             inv.ChickenFestivalCutsceneThingyRef.transform.SetParent(inv.ChickenFestivalRef.transform.parent, false);
             inv.ChickenFestivalCutsceneThingyRef.SetActive(false);

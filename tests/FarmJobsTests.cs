@@ -38,7 +38,7 @@ namespace Tests
         public void ToolsRefilledOnLoadTillAndWaterTheSoilUntilledGroundStaysDryAndThePondRefillsTheCan()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
-            Play(folder, NewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            Play(folder, NewGame.Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
             // Continue Game (in the home, walked out of to the farm): loading hands back the tools the player lacks
             // (Inventory.19), after the pickaxe and the card pack: the Hoe in slot 4, the Watering Can in 6.
             var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12",
@@ -73,7 +73,7 @@ namespace Tests
                     "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
             Assert.Contains("tempVegName: Carrot", sown);
             var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12");
-            // Continued in the home: the farm's objects wait in its zone until the player walks out.
+            // Continued on the farm, where the game was saved: the plant stands in the farm's zone.
             var plant = Assert.Single(Inv.ZoneReferences[0].GetComponentsInChildren<PlantLogic>(true));
             Assert.Equal("Carrot Plant", plant.transform.parent.name);
             Assert.Equal(4, plant.ageOfMaturityInDays);
@@ -110,7 +110,7 @@ namespace Tests
         public void ASeedSownAndWateredGrowsOverItsNightsAndIsHarvestedIntoTheInventory()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
-            Play(folder, QuietNewGame.Concat(new[] { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            Play(folder, QuietNewGame.Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
             var day = new[] { "tap Alpha6", "mouse 960 300", "click", "wait 1.5" }.Concat(Sleep).Concat(Walk("S", 1)).Append("wait 3");
             // The soil's boosts and the scythe's cuts are random: a fixed seed fixes them.
             Random.InitState(3);
@@ -135,7 +135,7 @@ namespace Tests
             string[] carried = null;
             // The potatoes (slot 2) taken on the pointer in the open backpack, clicked onto the ground just south of the player; the backpack closed, a few steps south.
             var lines = QuietNewGame.Concat(Cheat("item potato 5")).Concat(new[] { "tap I", "wait 0.5", "mouse 720 60", "click", "wait 0.3",
-                "mouse Inventory Canvas/Inventory/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" }).Cast<object>()
+                "mouse Inventory Canvas/Inventory/Backpack/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" }).Cast<object>()
                 .Append((System.Action)(() => (dropped, carried) = (PotatoesOnTheGround(), Hotbar())))
                 .Concat(Walk("S", 0.4)).Append("wait 1");
             var output = Run.Steps(lines).Output;

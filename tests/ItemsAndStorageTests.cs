@@ -160,7 +160,7 @@ namespace Tests
             // ingredient, pet produce and a gift that the game's code names.
             var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item potato 5")).Concat(Run.Cheat("item turnip 3"))
                 .Concat(new[] { "tap I", "wait 0.5", "mouse 780 60", "click", "wait 0.3", "mouse Inventory Canvas/Inventory Slots/Inventory Slot(Clone)[0]", "click", "wait 0.3",
-                    "mouse 720 60", "click", "wait 0.3", "mouse Inventory Canvas/Inventory/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" })
+                    "mouse 720 60", "click", "wait 0.3", "mouse Inventory Canvas/Inventory/Backpack/Drop Item On Ground", "click", "wait 0.5", "tap Escape", "wait 0.5" })
                 .Concat(Run.Walk("S", 0.4)).Append("wait 1").Concat(Run.Cheat("item stone 5"))
                 .Concat(Run.Cheat("item sugar 2")).Concat(Run.Cheat("item small egg 1")).Concat(Run.Cheat("item engagement ring 1")).Append("screen").ToArray());
             Assert.False(Inv.inventoryOpen);

@@ -30,12 +30,17 @@ namespace Tests
         [Fact]
         public void AWholeFirstDayPlayedToTheNextMorningPrintsNoError()
         {
-            var run = Play("press D", "wait 1", "release D", "press A", "wait 1", "release A",
+            // The player GUI's Settings button, over the house door, opens the settings alone; closed, the door's click still enters.
+            var run = Play("mouse Game Canvas/Player GUI/Settings", "click", "wait 3", "screen", "mouse Title Canvas/Settings Menu/Back", "click", "wait 1",
+                "press D", "wait 1", "release D", "press A", "wait 1", "release A",
                 "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4",
                 "mouse Zones/Player Home Zone/Bed", "wait 0.2", "click", "wait 1",
                 "mouse Game Canvas/Sleep In Bed/Sleep", "click", "wait 6",
                 // The next morning: the backpack opened and closed (a pause), then out to the farm, where the night's weeds grow.
                 "tap I", "wait 0.5", "tap Escape", "wait 0.5", "press S", "wait 1", "release S", "wait 3");
+            var settings = run.Output.Split("scene: Game")[1];
+            Assert.Contains("Title Canvas/Settings Menu/Back/Text: Back", settings);
+            Assert.DoesNotContain("Discovered Your Home.", settings);
             Assert.Equal(2, Inv.timeDay);
             Assert.Equal(6, Inv.timeHour);
             Assert.Equal(0, Inv.currentZoneNumber);

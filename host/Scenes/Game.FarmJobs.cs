@@ -64,10 +64,12 @@ namespace Host
             var soil = inv.MagnifyingGlassInformationTextReference.transform;
             for (int i = soil.childCount; i < 9; i++) new GameObject("Line " + i, typeof(MeshRenderer), typeof(TMPro.TextMeshPro)).transform.SetParent(soil, false);
 
-            // Behind the open backpack, over the ground around the player: a click there with an item on the pointer
-            // drops it on the ground.
-            var drop = UI("Drop Item On Ground", inv.referenceTo_ScalableInventory.transform, typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
-            drop.transform.SetAsFirstSibling();
+            // Behind the open backpack (its panel, which opening the backpack switches on), over the ground around the
+            // player: a click there with an item on the pointer drops it on the ground.
+            inv.referenceTo_InventoryBackpackGUI = UI("Backpack", inv.referenceTo_ScalableInventory.transform);
+            inv.referenceTo_InventoryBackpackGUI.transform.SetAsFirstSibling();
+            inv.referenceTo_InventoryBackpackGUI.SetActive(false);
+            var drop = UI("Drop Item On Ground", inv.referenceTo_InventoryBackpackGUI.transform, typeof(UnityEngine.UI.Image), typeof(UnityEngine.UI.Button));
             ((RectTransform)drop.transform).sizeDelta = new Vector2(600f, 300f);
             drop.transform.localPosition = new Vector3(0f, -190f, 0f);
             drop.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(() => { if (inv.itemIsPickedUp) inv.DropItemOnGround(inv.referenceTo_PickedUpInventoryHolder.GetComponentInChildren<ItemData>()); });

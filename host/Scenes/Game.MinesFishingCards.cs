@@ -295,6 +295,8 @@ namespace Host
             for (int i = 0; i < n; i++)
             {
                 var slot = UI((active ? "Active Card Slot " : "Card Slot ") + i, holder.transform, typeof(Image), typeof(Button));
+                // Off the UI layer: active while the menu hides, the slots must not keep the world's clicks (UITest).
+                slot.layer = 0;
                 ((RectTransform)slot.transform).sizeDelta = new Vector2(80, 100);
                 slot.transform.localPosition = new Vector3(110 * (i % 8), -110 * (i / 8), 0);
                 var cardSlot = slot.AddComponent<CardSlot>();

@@ -13,6 +13,9 @@ namespace Host
         /// <summary>Scene 1: the game's one big scene, opening on the title screen.</summary>
         static void Game()
         {
+            // Beside the EventSystem, the game's UITest tells the world's clicks whether the pointer is over the GUI
+            // (Inventory.OverUI); made first, it answers before they read it in each frame.
+            new GameObject("EventSystem", typeof(EventSystem), typeof(UITest));
             var inventory = new GameObject("Inventory") { tag = "Inventory" };
             inventory.AddComponent<GameLoopHelper>();
             var inv = inventory.AddComponent<Inventory>();
@@ -26,7 +29,6 @@ namespace Host
             SceneHost.BuildWhenReached(audio);
             audio.AddComponent<AudioScript>();
 
-            new GameObject("EventSystem").AddComponent<EventSystem>();
             // The game's one input reader (NewInputSecondAttempt.inst): keys, mouse and gamepad as the game reads them.
             new GameObject("Input").AddComponent<NewInputSecondAttempt>();
 

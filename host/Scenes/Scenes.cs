@@ -19,10 +19,10 @@ namespace Host
             }
         }
 
-        /// <summary>A UI object under a parent, with a RectTransform.</summary>
+        /// <summary>A UI object under a parent, with a RectTransform, on Unity's UI layer.</summary>
         internal static GameObject UI(string name, Transform parent, params Type[] components)
         {
-            var go = new GameObject(name, typeof(RectTransform));
+            var go = new GameObject(name, typeof(RectTransform)) { layer = LayerMask.NameToLayer("UI") };
             go.transform.SetParent(parent, false);
             foreach (var c in components) go.AddComponent(c);
             return go;

@@ -180,10 +180,10 @@ namespace Tests
         [Fact]
         public void AtTheAuctionHouseBBidsAndTheWonLotIsThePlayers()
         {
-            // The creatures about the town draw their wandering from the game's own System.Random: seeded too, so the lot drawn holds whatever ran before.
+            // The creatures about the town draw their wandering from the game's own System.Random: seeded too (once the start has
+            // set the game's statics anew), so the lot drawn holds whatever ran before.
             Random.InitState(3);
-            creatureAnimation.random = new System.Random(3);
-            var run = Run.Script(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen" }).Concat(Enumerable.Range(0, 12).SelectMany(_ => new[] { "wait 2", "screen" })).Concat(BidUntilSold).Concat(new[] { "wait 8", "screen" }).ToArray());
+            var run = Run.Steps(new object[] { (System.Action)(() => creatureAnimation.random = new System.Random(3)) }.Concat(IntoTown.Concat(Cheat("money 9500")).Concat(IntoTheAuctionHouse).Concat(new[] { "wait 7", "screen" }).Concat(Enumerable.Range(0, 12).SelectMany(_ => new[] { "wait 2", "screen" })).Concat(BidUntilSold).Concat(new[] { "wait 8", "screen" })));
             Assert.Equal(210, Inv.currentZoneNumber);
             Assert.Contains("The Next Auction will be starting in 15 Seconds..", run.Output);
             // The townsfolk of age log in as bidders; whether they outbid depends on the lot drawn (none for a lot worth $1).

@@ -38,7 +38,7 @@ namespace Tests
         public void ToolsRefilledOnLoadTillAndWaterTheSoilUntilledGroundStaysDryAndThePondRefillsTheCan()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
-            Play(folder, NewGame.Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            Play(folder, NewGame.Concat(SaveInTheHome).ToArray());
             // Continue Game (in the home, walked out of to the farm): loading hands back the tools the player lacks
             // (Inventory.19), after the pickaxe and the card pack: the Hoe in slot 4, the Watering Can in 6.
             var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12",
@@ -69,8 +69,7 @@ namespace Tests
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             var sown = Play(folder, QuietNewGame.Concat(Cheat("item hoe 1")).Concat(Cheat("item carrot seeds 3"))
-                .Concat(new[] { "tap Alpha2", "mouse 960 300", "click", "wait 1.5", "tap Alpha3", "click", "wait 1.5",
-                    "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+                .Concat(new[] { "tap Alpha2", "mouse 960 300", "click", "wait 1.5", "tap Alpha3", "click", "wait 1.5" }).Concat(Save).ToArray());
             Assert.Contains("tempVegName: Carrot", sown);
             var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12");
             // Continued on the farm, where the game was saved: the plant stands in the farm's zone.
@@ -110,7 +109,7 @@ namespace Tests
         public void ASeedSownAndWateredGrowsOverItsNightsAndIsHarvestedIntoTheInventory()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
-            Play(folder, QuietNewGame.Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            Play(folder, QuietNewGame.Concat(SaveInTheHome).ToArray());
             var day = new[] { "tap Alpha6", "mouse 960 300", "click", "wait 1.5" }.Concat(Sleep).Concat(Walk("S", 1)).Append("wait 3");
             // The soil's boosts and the scythe's cuts are random: a fixed seed fixes them.
             Random.InitState(3);

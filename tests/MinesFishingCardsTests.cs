@@ -157,7 +157,7 @@ namespace Tests
         public void TheRodCastsIntoThePondNotOnLandAndTheBearingsDroppedOnTheHookedFishLandTheCatch()
         {
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
-            PlayIn(folder, NewGame.Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse Title Canvas/Settings Menu/In Game Only/Save", "click", "wait 8" }).ToArray());
+            PlayIn(folder, NewGame.Concat(SaveInTheHome).ToArray());
             // When the fish bites and where the bumpers stand are random: a fixed seed fixes them (the bite within a second after the cast).
             Random.InitState(3);
             string hooked = null;

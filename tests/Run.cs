@@ -34,6 +34,12 @@ namespace Tests
             "mouse " + Settings + "Dialog Audio", "click", "mouse " + Settings + "Ambients Audio", "click", "mouse " + Settings + "Back", "click", "wait 1",
         }.Concat(NewGame.Skip(1)).ToArray();
 
+        /// <summary>Save from the player GUI's settings.</summary>
+        public static readonly string[] Save = { "mouse Game Canvas/Player GUI/Settings", "click", "wait 1", "mouse " + Settings + "In Game Only/Save", "click", "wait 8" };
+
+        /// <summary>Into the house from the farm by its door, then Save there.</summary>
+        public static readonly string[] SaveInTheHome = new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4" }.Concat(Save).ToArray();
+
         /// <summary>A line typed into the cheat console (Z, X and / held together open it).</summary>
         public static string[] Cheat(string command) => new[] { "press Z", "press X", "press Slash", "wait 0.1", "release Slash", "release Z", "release X", "type " + command, "tap Return", "wait 1" };
 

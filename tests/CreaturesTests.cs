@@ -194,6 +194,8 @@ namespace Tests
         [Fact]
         public void EatingRestoresEnergyAndGivesExpUntilALevelWhoseSkillPointOneClickSpends()
         {
+            // A pickaxe hit's damage is random (a critical one too), and a hit of 2 breaks the rock at once: a fixed seed fixes them.
+            Random.InitState(2);
             var hover = new System.Collections.Generic.List<string>();
             System.Action Read() => () => hover.Add(Object.FindObjectOfType<Inventory>().petInformationTextReference0.text);
             var steps = new System.Collections.Generic.List<object>();

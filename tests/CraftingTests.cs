@@ -57,35 +57,62 @@ namespace Tests
 
         /// <summary>
         /// From the farm, the items given (the pot first, into hotbar slot 1), into the home, the stove's cooking screen: the pot in
-        /// its slot, water let in, the ingredients (slots 2 on) dropped in, heat on until they cook, the drain gives the dish.
+        /// its slot, water let in, the ingredients (slots 2 on, each stack of the given size) dropped in, heat on until they cook,
+        /// the drain gives the dish (a dish for each set of ingredients).
         /// </summary>
-        static IEnumerable<string> CookInTheStove(params string[] items) => items.SelectMany(Run.Cheat)
+        static IEnumerable<string> CookInTheStove(int each, params string[] items) => items.SelectMany(Run.Cheat)
             .Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4", "mouse Zones/Player Home Zone/Kitchen Stove/Sprite", "wait 0.5", "click", "wait 1",
                 Hotbar(1), "click", "mouse Cooking Canvas/Cooking Pot Slot/Slot", "click", "wait 0.5", "mouse " + Cook + "Water Tap", "click", "wait 3", "click", "wait 0.5" })
-            .Concat(Enumerable.Range(2, items.Length - 1).SelectMany(i => new[] { Hotbar(i), "click", "wait 0.3", "mouse " + Cook + "Drop Zone", "click", "wait 0.3" }))
+            .Concat(Enumerable.Range(2, items.Length - 1).SelectMany(i => new[] { Hotbar(i), "click", "wait 0.3", "mouse " + Cook + "Drop Zone" }.Concat(Enumerable.Repeat(new[] { "click", "wait 0.3" }, each).SelectMany(l => l))))
             .Concat(new[] { "mouse " + Cook + "Heat", "click", "wait 30", "mouse " + Cook + "Drain", "click", "wait 1" });
 
         [Fact]
-        public void ACookedDishInTheRecipeBookOpensItsRecipePage()
+        public void ACookedSpringSaladOpensItsRecipePageIsEatenAndIsEnteredAtTheCookingFestival()
         {
-            // The Spring Salad cooked, the recipe book opened from the cooking screen and the salad's entry (the eighth) clicked.
-            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item lettuce", "item tomato", "item beet", "item apple"))
+            // Two pickaxe hits on the farm's small rock tire the player (a fixed seed fixes the hits); two Spring Salads cooked, the
+            // recipe book opened from the cooking screen and the salad's entry (the eighth) clicked; the book closed, the salads
+            // (hotbar slot 1) hovered, one eaten with Q and the energy hovered; the cheat console's day 1 sleeps into the Cooking
+            // Festival's morning, and in Simon's Saveur the other salad is handed in at the submission table.
+            Random.InitState(2);
+            string[] ingredients = null;
+            var bookPage = false;
+            var run = Run.Steps(Run.QuietNewGame.Concat(new[] { "mouse Zones/Farm Zone/Small Rock/Rock", "click", "wait 0.6", "click", "wait 0.6", "mouse Game Canvas/Player Energy", "wait 0.2" })
+                .Concat(CookInTheStove(2, "item cooking pot", "item lettuce 2", "item tomato 2", "item beet 2", "item apple 2"))
                 .Concat(new[] { "mouse " + Cook + "Recipe Book", "click", "wait 0.5",
-                    "mouse Cooking Canvas/Recipe Book/Tabs/Contents/Scroll/View/Entries/Recipe Entry(Clone)[7]", "wait 0.3", "click", "wait 0.5", "screen" }).ToArray());
-            var screen = run.Output.Split("scene: Game").Last();
-            Assert.Contains("Cooking Canvas/Recipe Book/Tabs/Recipe/Name: Spring Salad", screen);
-            Assert.Contains("Cooking Canvas/Recipe Book/Tabs/Recipe/Description: A refreshing salad.", screen);
-            var page = Inv.RecipeBook_TabsRef.transform.GetChild(1);
-            Assert.False(Inv.RecipeBook_TabsRef.transform.GetChild(0).gameObject.activeSelf);
-            Assert.Equal(new[] { "Lettuce", "Tomato", "Beet", "Any Fruit" }, page.GetChild(3).GetComponentsInChildren<ItemData>().Select(d => d.itemName).Where(n => n != ""));
-            Assert.True(page.GetChild(10).GetComponent<UnityEngine.UI.Image>().enabled);
+                    "mouse Cooking Canvas/Recipe Book/Tabs/Contents/Scroll/View/Entries/Recipe Entry(Clone)[7]", "wait 0.3", "click", "wait 0.5", "screen" }).Cast<object>()
+                .Append((System.Action)(() =>
+                {
+                    var page = Inv.RecipeBook_TabsRef.transform.GetChild(1);
+                    ingredients = page.GetChild(3).GetComponentsInChildren<ItemData>().Select(d => d.itemName).Where(n => n != "").ToArray();
+                    bookPage = !Inv.RecipeBook_TabsRef.transform.GetChild(0).gameObject.activeSelf && page.GetChild(10).GetComponent<UnityEngine.UI.Image>().enabled;
+                }))
+                .Concat(new[] { "tap Escape", "wait 1", Hotbar(1), "wait 0.3", "screen", "press Q", "wait 0.1", "release Q", "wait 1.85", "mouse Game Canvas/Player Energy", "wait 0.2", "screen" })
+                .Concat(Run.Cheat("day 1")).Append("wait 8").Concat(Run.Cheat("warp 10"))
+                .Concat(new[] { "wait 2", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 3", "tap Alpha2",
+                    "mouse Zones/Shop Zone/Cooking Festival/Cooking Festival Submission/Cooking Festival Submission Fixture", "wait 0.5", "click", "wait 1", "screen" }));
+            var screens = run.Output.Split("scene: Game").Skip(1).ToArray();
+            Assert.Contains("Cooking Canvas/Recipe Book/Tabs/Recipe/Name: Spring Salad", screens[0]);
+            Assert.Contains("Cooking Canvas/Recipe Book/Tabs/Recipe/Description: A refreshing salad.", screens[0]);
+            Assert.Equal(new[] { "Lettuce", "Tomato", "Beet", "Any Fruit" }, ingredients);
+            Assert.True(bookPage);
+            // Hovered, the salad is food with its recipe's description; eaten, one goes and the tired player's energy rises.
+            Assert.Contains("Inventory Canvas/Inventory Slots/Inventory Slot - Hotbar/Spring Salad/Stack Amount: 2", screens[1]);
+            Assert.Contains("Scene objects/informationSubText: A refreshing salad.", screens[1]);
+            Assert.Contains("Scene objects/informationSubTextWithIcon8:          Edible", screens[1]);
+            Assert.Contains("petInformationTextReference0: Energy 98/100", screens[1]);
+            Assert.DoesNotContain("Spring Salad/Stack Amount", screens[2]);
+            Assert.Contains("petInformationTextReference0: Energy 100/100", screens[2]);
+            // The festival takes the other one.
+            Assert.Contains("Entered Spring Salad for Judging.", run.Output);
+            Assert.Equal("Spring Salad", Inv.CookingFestivalRecipeSubmitted);
+            Assert.Equal(0, Inv.ReturnNumberOfItemInInventory("Spring Salad"));
             Assert.DoesNotContain("Exception", run.Output);
         }
 
         [Fact]
         public void CremeBruleeCooksFromEggCreamSugarAndVanilla()
         {
-            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item egg", "item cream", "item sugar", "item vanilla")).ToArray());
+            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove(1, "item cooking pot", "item egg", "item cream", "item sugar", "item vanilla")).ToArray());
             Assert.Equal(new[] { "Pickaxe x1", "Creme Brulee x1", "Card Pack x1" }, Items);
             Assert.True(Inv.referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>().Single(r => r.recipeName == "Creme Brulee").unlocked);
             Assert.DoesNotContain("does not exist", run.Output);
@@ -100,7 +127,7 @@ namespace Tests
             // the submission table, then the festival sign's Yes starts the judging.
             Random.InitState(3);
             const string Festival = "mouse Zones/Shop Zone/Cooking Festival";
-            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove("item cooking pot", "item egg", "item vanilla", "item flour", "item sugar", "item salt"))
+            var run = Run.Script(Run.QuietNewGame.Concat(CookInTheStove(1, "item cooking pot", "item egg", "item vanilla", "item flour", "item sugar", "item salt"))
                 .Concat(new[] { "tap Escape", "wait 2" }).Concat(Run.Cheat("day 1")).Append("wait 8").Concat(Run.Cheat("warp 10"))
                 .Concat(new[] { "wait 2", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 3", "tap Alpha2",
                     Festival + "/Cooking Festival Submission/Cooking Festival Submission Fixture", "wait 0.5", "click", "wait 1",

@@ -2504,7 +2504,8 @@ public partial class Inventory
     public bool zoneHasBodyOfWater;
 
     // Fills itemDictionary (read by ItemData, tooltips and stack limits) with every item that the game's lists name;
-    // each item's value, stack size and food data come from ItemData's own rules for that name.
+    // each item's value, stack size and food data come from ItemData's own rules for that name. The recipe book's dishes come
+    // first, as food with their recipe's description; the book is built for them and emptied again (New Game and load build it).
     public void AddDictionaryItems()
     {
         if (itemDictionary == null)
@@ -2515,6 +2516,12 @@ public partial class Inventory
         ItemData itemRules = scratch.AddComponent<ItemData>();
         itemRules.inv = this;
 
+        SetupRecipeList();
+        foreach (RecipeInfo recipe in referenceToRecipeListInfo.GetComponentsInChildren<RecipeInfo>(true))
+        {
+            AddDictionaryItemList(itemRules, new List<string> { recipe.recipeName }, recipe.description, true);
+            Destroy(recipe.gameObject);
+        }
         AddDictionaryItemList(itemRules, Collectionist_ListOf_VegetableSeeds, "Seeds to plant in tilled soil.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_Vegetables, "A vegetable grown on the farm.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_FruitAndBerries, "Fruit picked fresh.");
@@ -2522,7 +2529,7 @@ public partial class Inventory
         AddDictionaryItemList(itemRules, Collectionist_ListOf_Mushrooms, "A mushroom found in the wild.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_WildHerbs, "A wild herb.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_MiscFood, "Something to eat.", true);
-        AddDictionaryItemList(itemRules, Collectionist_ListOf_CookedFood, "A cooked dish.");
+        AddDictionaryItemList(itemRules, Collectionist_ListOf_CookedFood, "A cooked dish.", true);
         AddDictionaryItemList(itemRules, Collectionist_ListOf_NormalFish, "A fish.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_RareFish, "A rare fish.");
         AddDictionaryItemList(itemRules, Collectionist_ListOf_FishWithWeight, "A fish.");

@@ -22,6 +22,8 @@ namespace Host
             inv.InventoryItemHoldingGameObject = UI("Item Holding", canvas.transform);
             // The hovered item's information box, kept beside the pointer by its parent's rectangle.
             inv.informationText2 = UI("Information Text", UI("Information", canvas.transform).transform, typeof(TextMeshPro));
+            // A text in world space (TextMeshPro, not the GUI's TextMeshProUGUI): the GUI's raycasts pass through it.
+            inv.informationText2.GetComponent<TextMeshPro>().raycastTarget = false;
 
             inv.ShippingBinInventoryRef = UI("Shipping Bin Inventory", canvas.transform);
             inv.ShippingBin_InventorySlotsRef = Slots(UI("Shipping Bin Slots", inv.ShippingBinInventoryRef.transform), "Inventory Slot - Shipping Bin", 33, -930, 400);
@@ -160,6 +162,8 @@ namespace Host
 
             var info = UI("Crafting Information", canvas);
             inv.craftingInformationTextReference = info;
+            // Where the game keeps it (and the pet's hover texts) while nothing is hovered: off the screen.
+            inv.offscreenPos = new Vector2(0, -2000);
             for (int i = 0; i < 5; i++) UI("Line " + i, info.transform, typeof(TextMeshPro));
             menu.SetActive(false);
 

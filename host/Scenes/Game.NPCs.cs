@@ -21,6 +21,8 @@ namespace Host
             vn.AddComponent<VNSceneManager>();
             var ui = vn.AddComponent<UIManager>();
             ui.entire_UI_panel = UI("Dialog Panel", canvas.transform);
+            // Over the top of the screen, clear of the player at the centre.
+            ((RectTransform)ui.entire_UI_panel.transform).anchoredPosition = new Vector2(0, 320);
             ui.speaker_panel = Label("Speaker", ui.entire_UI_panel.transform, "");
             ui.text_panel = Label("Text", ui.entire_UI_panel.transform, "");
             ui.actor_panel = UI("Actors", ui.entire_UI_panel.transform).transform;

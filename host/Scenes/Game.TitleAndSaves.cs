@@ -132,7 +132,8 @@ namespace Host
         static void SaveAnywhere(Inventory inv)
         {
             if (inv.mainGUIReference == null) inv.mainGUIReference = UI("Player GUI", GameObject.Find("Game Canvas").transform);
-            Button(inv.mainGUIReference.transform, "Settings", () => inv.OpenCloseEscapeSettingsMenu(true));
+            // At the screen's top right (beside the quest display's toggle), clear of the player at the centre.
+            ((RectTransform)Button(inv.mainGUIReference.transform, "Settings", () => inv.OpenCloseEscapeSettingsMenu(true)).transform).anchoredPosition = new Vector2(790, 490);
             // Off on the title: the game turns the player's GUI on at New Game and Continue.
             inv.mainGUIReference.SetActive(false);
             Button(inv.SettingsMenu_OnlyForInGame2Ref.transform, "Save", inv.SaveAnywhere);

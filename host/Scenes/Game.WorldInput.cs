@@ -90,15 +90,6 @@ namespace Host
             inv.repairingInformationTextReference ??= TopInfo<GUITopInfoLogic>("Repairing Information");
             inv.repairingInformationTextReference2 ??= TopInfo<GUITopInfoLogic>("Repairing Information 2");
             inv.MagnifyingGlassInformationTextReference ??= TopInfo<GUITopLogicMagnifyingGlass>("Magnifying Glass Information");
-            // The player's HP and energy bars show their numbers while hovered.
-            if (inv.playerHPHoveringInfoRef == null)
-            {
-                var bars = Canvas("Player Bars Canvas");
-                inv.playerHPHoveringInfoRef = UI("HP Bar", bars.transform, typeof(Image), typeof(HoveringInformation));
-                inv.playerHPHoveringInfoRef.GetComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerHp;
-                inv.playerEnergyHoveringInfoRef = UI("Energy Bar", bars.transform, typeof(Image), typeof(HoveringInformation));
-                inv.playerEnergyHoveringInfoRef.GetComponent<HoveringInformation>().TextType = HoveringInformation.TextTypes.DisplayPlayerEnergy;
-            }
         }
 
         /// <summary>After every area: the objects and prefabs that the world's clicks, keys and hovering reach and that no area has built.</summary>

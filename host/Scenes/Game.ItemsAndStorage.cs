@@ -22,8 +22,6 @@ namespace Host
             inv.InventoryItemHoldingGameObject = UI("Item Holding", canvas.transform);
             // The hovered item's information box, kept beside the pointer by its parent's rectangle.
             inv.informationText2 = UI("Information Text", UI("Information", canvas.transform).transform, typeof(TextMeshPro));
-            // A text in world space (TextMeshPro, not the GUI's TextMeshProUGUI): the GUI's raycasts pass through it.
-            inv.informationText2.GetComponent<TextMeshPro>().raycastTarget = false;
 
             inv.ShippingBinInventoryRef = UI("Shipping Bin Inventory", canvas.transform);
             inv.ShippingBin_InventorySlotsRef = Slots(UI("Shipping Bin Slots", inv.ShippingBinInventoryRef.transform), "Inventory Slot - Shipping Bin", 33, -930, 400);

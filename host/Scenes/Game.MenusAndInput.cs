@@ -87,7 +87,7 @@ namespace Host
 
             // The camera's post-processing, whose effects the settings turn on and off.
             if (inv.cam == null) inv.cam = Camera.main;
-            var volume = inv.cam.GetComponent<PostProcessVolume>() ?? inv.cam.gameObject.AddComponent<PostProcessVolume>();
+            var volume = inv.cam.GetComponent<PostProcessVolume>() is var found && found != null ? found : inv.cam.gameObject.AddComponent<PostProcessVolume>();
             if (inv.cam.GetComponent<PostProcessLayer>() == null) inv.cam.gameObject.AddComponent<PostProcessLayer>();
             volume.sharedProfile = ScriptableObject.CreateInstance<PostProcessProfile>();
             volume.sharedProfile.AddSettings<DepthOfField>(); volume.sharedProfile.AddSettings<Bloom>();

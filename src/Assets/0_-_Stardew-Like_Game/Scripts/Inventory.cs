@@ -561,7 +561,7 @@ public partial class Inventory : MonoBehaviour
             selectedInventoryItemReference.SetAsItemIsPickedUp();
             // set the parent to the picked up inventory transform
             newItem.transform.SetParent(referenceTo_PickedUpInventoryHolder.transform);
-            newItem.GetComponentInChildren<TextMeshPro>().text = " ";
+            newItem.GetComponentInChildren<TextMeshProUGUI>().text = " ";
 
             // Delete item from the ground
             Destroy(tGameObject);

@@ -104,7 +104,8 @@ public partial class Inventory : MonoBehaviour {
 								}
 								referenceAudioScript.PlaySFX("Cow Kicks Slime");
 								addPopUpToList("Confused", 1, specialCase: true, TRRef.T("You attacked") + " " + pet.creatureName + TRRef.T("."));
-								playerStatsReference.gainHP(-damage);
+								pet.takeDamageFromStatusEffect(damage, isCrit: false);
+								return;
 							}
 						}
 					} else if (confusionRoll == 1) {

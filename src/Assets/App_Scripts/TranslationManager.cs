@@ -786,6 +786,7 @@ public class TranslationManager : MonoBehaviour
             if (translationEntry.TryGetValue(LanguageSymbols[(int)currentLanguage], out translation))
             {
                 DoTranslationLogic(translation, textComponent, forceAlignment, alignment);
+                if (currentLanguage.Equals(Language.Arabic)) translation = FixArabicText(translation);
                 LogDebug("Translation found: '" + translation + "'.");
                 return translation;
             }
@@ -841,6 +842,7 @@ public class TranslationManager : MonoBehaviour
             if (translationEntry.TryGetValue(LanguageSymbols[(int)currentLanguage], out translation))
             {
                 DoTranslationLogic(translation, textComponent, forceAlignment, alignment);
+                if (currentLanguage.Equals(Language.Arabic)) translation = FixArabicText(translation);
                 LogDebug("Translation found: '" + translation + "'.");
                 return translation;
             }
@@ -1023,6 +1025,7 @@ public class TranslationManager : MonoBehaviour
             if (translationEntry.TryGetValue(LanguageSymbols[(int)currentLanguage], out translation))
             {
                 DoTranslationLogic(translation, textComponent, forceAlignment, alignment);
+                if (currentLanguage.Equals(Language.Arabic)) translation = FixArabicText(translation);
                 translation = RemoveInvalidTags(translation);
                 LogDebug("Translation found: '" + translation + "'.");
                 return translation;
@@ -1079,6 +1082,7 @@ public class TranslationManager : MonoBehaviour
             if (translationEntry.TryGetValue(LanguageSymbols[(int)currentLanguage], out translation))
             {
                 DoTranslationLogic(translation, textComponent, forceAlignment, alignment);
+                if (currentLanguage.Equals(Language.Arabic)) translation = FixArabicText(translation);
                 translation = RemoveInvalidTags(translation);
                 LogDebug("Translation found: '" + translation + "'.");
                 return translation;

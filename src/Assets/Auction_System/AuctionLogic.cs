@@ -954,7 +954,7 @@ public class AuctionLogic : MonoBehaviour
 
 
         //Check who won!
-        if (lastNPCName.Equals("") && lastBidType != 2 && playerListedAuctionItem == false)
+        if (lastNPCName.Equals("") && lastBidType != 2)
         {
             if (AuctionType == 0)
             {

@@ -104,7 +104,7 @@ public partial class Inventory : MonoBehaviour
     {
         GameObject newEnemy = Instantiate(Spawn.Load("Creatures/Enemies/" + tEnemyName) as GameObject,
             tV3, Quaternion.identity, transform);
-        newEnemy.GetComponent<enemyStats>().wanderingCenterPoint = transform.position;
+        newEnemy.GetComponent<enemyStats>().wanderingCenterPoint = tV3;
 
         newEnemy.name = newEnemy.GetComponent<enemyStats>().enemyName;
 

@@ -211,17 +211,17 @@ public partial class Inventory : MonoBehaviour
                 {
                     if (clickDelayCounter > clickDelayCounterDelay)
                     {
-                        SlimeHoopsRef.GetComponentInChildren<BasketballLogic>().CloseMinigame();
+                        if (SlimeHoopsRef.activeSelf) { SlimeHoopsRef.GetComponentInChildren<BasketballLogic>().CloseMinigame(); }
                         SlimeHoopsRef.SetActive(false);
-                        CraneGameRef.GetComponentInChildren<CraneGameLogic>().CloseMinigame();
+                        if (CraneGameRef.activeSelf) { CraneGameRef.GetComponentInChildren<CraneGameLogic>().CloseMinigame(); }
                         CraneGameRef.SetActive(false);
                         CoinPusherLogicRef.CloseMinigame();
                         CoinPusherRef.SetActive(false);
-                        TargetShootingLogicRef.CloseMinigame();
+                        if (TargetShootingRef.activeSelf) { TargetShootingLogicRef.CloseMinigame(); }
                         TargetShootingRef.SetActive(false);
-                        TargetShooting2LogicRef.CloseMinigame();
+                        if (TargetShooting2Ref.activeSelf) { TargetShooting2LogicRef.CloseMinigame(); }
                         TargetShooting2Ref.SetActive(false);
-                        HungryCowsLogicRef.CloseMinigame();
+                        if (HungryCowsRef.activeSelf) { HungryCowsLogicRef.CloseMinigame(); }
                         HungryCowsRef.SetActive(false);
 
                         SetCameraTargetBackToPlayer();

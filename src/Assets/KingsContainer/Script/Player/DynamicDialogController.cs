@@ -243,6 +243,8 @@ public class DynamicDialogController : MonoBehaviour
     public void OnShowGUI(string name, string body, Transform point, NPCDialog.PortraitExpressions expressions, float timer = 0, string optionsOne = "", string optionsTwo = "", Action<bool> response = null)
     {
         isOn = true;
+        isFinishing = false;
+        elapsedTime = 0;
         transform.localScale = Vector3.zero;
         ui.gameObject.SetActive(true);
         MsgBody.text = InsertLineBreaksAtWordBoundary(inv.TRRef.T(body, MsgBody),45);

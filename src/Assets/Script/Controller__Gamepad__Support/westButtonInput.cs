@@ -1463,7 +1463,14 @@ public class westButtonInput : MonoBehaviour
 			}
 			else if (inv.CheckForValidity_CardBonus_StoreDiscount())
 			{
-				num = (int)(num * 0.9f);
+				if (item.itemName.Contains("Sapling") && inv.CardBonus_SaplingsCostLess >= 1)
+				{
+					num = (int)(num * 0.55f);
+				}
+				else
+				{
+					num = (int)(num * 0.9f);
+				}
 			}
 			else if (item.itemName.Contains("Sapling") && inv.CardBonus_SaplingsCostLess >= 1)
 			{

@@ -80,8 +80,11 @@ public partial class enemyStats : MonoBehaviour
     
 
 
+    private float speedMultiplierFromStatus = 1f;
+
     public void setAStarPathTarget()
     {
+      bool speedWasReset = false;
       if (AIDestinationSetterRef == null)
       {
         setReferences();
@@ -92,7 +95,10 @@ public partial class enemyStats : MonoBehaviour
         {
           AIDestinationSetterRef.target = aggroTarget.transform;
           if(!this.name.Contains("Boss"))
+          {
             AIPathRef.maxSpeed = 3.5f; //Always reset on aggro
+            speedWasReset = true;
+          }
           AIPathRef.endReachedDistance = aggroTarget_endReachedDistance;
           AIPathRef.pickNextWaypointDist = enemyAnimationRef.nextWayPointDistance2;
         }
@@ -100,6 +106,7 @@ public partial class enemyStats : MonoBehaviour
         {
           AIDestinationSetterRef.target = wanderingTarget.transform;
           AIPathRef.maxSpeed = 1f;
+          speedWasReset = true;
           AIPathRef.endReachedDistance = wanderingTarget_endReachedDistance;
           AIPathRef.pickNextWaypointDist = enemyAnimationRef.nextWayPointDistance;
         }
@@ -109,10 +116,14 @@ public partial class enemyStats : MonoBehaviour
         }
 
         //Slow or haste will happen here, so actual speed is dynamic and slow can wear off etc...
+        if (!speedWasReset)
+          AIPathRef.maxSpeed /= speedMultiplierFromStatus;
+        speedMultiplierFromStatus = 1f;
         if (status_slowed)
-          AIPathRef.maxSpeed *= .5f;
+          speedMultiplierFromStatus = .5f;
         else if (status_haste)
-          AIPathRef.maxSpeed *= 1.5f;
+          speedMultiplierFromStatus = 1.5f;
+        AIPathRef.maxSpeed *= speedMultiplierFromStatus;
       }
 
     }
@@ -253,6 +264,8 @@ public partial class enemyStats : MonoBehaviour
           change = Random.Range(change, change + 2);
           
         }
+        if (inv.CardBonus_CriticalHitDamage >= 1 & crit && change < 0)
+            change = (int)(change * 1.5f);
         if (change <= 0)
         {
             if (showVisuals)
@@ -262,7 +275,7 @@ public partial class enemyStats : MonoBehaviour
                 if (inv.CardBonus_CriticalHitDamage >= 1 & crit)
                 {
                     inv.addPopUpToList("Card Pack", 1, true, "Critical Hit Damage.", true, 215);
-                    inv.AddDamageEffect(inv.savedInteractionGameObject_Combat, Mathf.Abs((int)(change*1.5f)), 2);
+                    inv.AddDamageEffect(inv.savedInteractionGameObject_Combat, Mathf.Abs(change), 2);
                 }
                 else
                 {

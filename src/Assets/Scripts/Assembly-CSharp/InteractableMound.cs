@@ -336,7 +336,7 @@ public class InteractableMound : MonoBehaviour
 			this.SpawnBombDrops();
 			this.SetRockStateBomb(num);
 		}
-		if (this.stagehp <= 0)
+		if (this.stagehp <= 0 && !this.destroyThis)
 		{
 			this.DestroyThisRock();
 		}

@@ -36,6 +36,7 @@ public class BumperHit : MonoBehaviour
                 stayCounter++;
                 if (stayCounter >= 120)
                 {
+                    stayCounter = 0;
                     inv.fishSize += (rewardAmt / 2);
 
                     NormalizeFishSize();

@@ -26,10 +26,11 @@ public class CookingIngredient : MonoBehaviour
         }
 
 
-        if (GetComponent<RectTransform>().position.y < -200)
+        if (enabled && GetComponent<RectTransform>().position.y < -200)
         {
 
             inv.AddItemToInventory(GetComponent<ItemData>().itemName, 1, "", 0, 0, 0, 0, 0, "", 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 0, 0, 0, 0, false, true, 0, false, 1.0f);
+            enabled = false;
             Destroy(gameObject);
         }
     }
@@ -53,6 +54,7 @@ public class CookingIngredient : MonoBehaviour
                    inv.TRRef.T("Created", true) + " " + inv.TRRef.T(go2.GetComponent<ItemData>().itemName, true));
 
 
+        enabled = false;
         Destroy(gameObject);
     }
 }

@@ -393,6 +393,11 @@ public partial class CreatureStats : MonoBehaviour
                     matingTarget = creaturesInSceneReference.transform.GetChild(i).transform.gameObject;
                     creaturesInSceneReference.transform.GetChild(i).transform.gameObject.GetComponent<CreatureStats>().matingTarget = transform.gameObject;
                 }
+
+                if (matingTarget == tempCheckStats.gameObject)
+                {
+                    break;
+                }
             }
         }
     }

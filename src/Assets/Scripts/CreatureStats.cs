@@ -91,14 +91,14 @@ public partial class CreatureStats : MonoBehaviour
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
             GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
-            inv.AOE_Damage_ToEnemies(transform.position, 25, 4.0f, "Poisoned");
+            inv.AOE_Damage_ToEnemies(enemyTarget.transform.position, 25, 4.0f, "Poisoned");
         }
         else if (PetSpecialAttackAbility_Name.Equals("Inky Strike"))
         {
             inv.addPopUpToList(PetSpecialAttackAbility_Name, 1, true, creatureName + " " + inv.TRRef.T("used their", true) + " " + inv.TRRef.T(PetSpecialAttackAbility_Name) + " " + inv.TRRef.T("Ability on the") + " " + enemyTarget.name + inv.TRRef.T("!"), true, 300);
 
             GameObject g = (GameObject)Instantiate(Spawn.Load("Effects/Pets/EnemyAbility/" + PetSpecialAttackAbility_Name), enemyTarget.transform.position + new Vector3(0, 0, 0), Quaternion.identity);
-            inv.AOE_Damage_ToEnemies(transform.position, 25, 4.0f, "Blinded");
+            inv.AOE_Damage_ToEnemies(enemyTarget.transform.position, 25, 4.0f, "Blinded");
         }
         else if (PetSpecialAttackAbility_Name.Equals("Rocket Claw"))
         {

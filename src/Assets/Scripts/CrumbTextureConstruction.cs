@@ -93,7 +93,10 @@ public class CrumbTextureConstruction : MonoBehaviour
         float destA = notA * dest.a;
         UnityEngine.Color inversed = dest * destA; //multiplied by mask
         UnityEngine.Color overlay = src * a;
-        return inversed + overlay;
+        float outA = a + destA;
+        UnityEngine.Color result = (inversed + overlay) / outA;
+        result.a = outA;
+        return result;
     }
 
     UnityEngine.Color ApplyColorToPixel(UnityEngine.Color pixel, UnityEngine.Color applyColor)

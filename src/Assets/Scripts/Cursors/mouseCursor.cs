@@ -37,6 +37,7 @@ public class mouseCursor : MonoBehaviour
     // Update is called once per frame
     void LateUpdate()
     {
+        if (UnityEngine.InputSystem.Mouse.current == null) return;
         Vector2 screenPos = OrthoCameraRef.ScreenToWorldPoint(
     new UnityEngine.Vector2(UnityEngine.InputSystem.Mouse.current.position.x.ReadValue(), UnityEngine.InputSystem.Mouse.current.position.y.ReadValue()));
             /* Sets the Cursor's position to the mouse input position. */

@@ -24,6 +24,6 @@ public class Fading : MonoBehaviour
 
     public void FadeIn() {
         fadeDir = 1;
-        alpha = 1;
+        alpha = 0;
     }
 }

@@ -95,7 +95,7 @@ public partial class PlayerSpriteConstruction : MonoBehaviour
 				else
 				{
 					this.tempBackHair = this.tempHair;
-					this.hasBackHair = false;
+					this.hasBackHair = this.inv.playerStatsReference.hairType == 8 || this.inv.playerStatsReference.hairType == 10;
 				}
 				if (this.inv.playerStatsReference.hairType == maleHairOffset || this.inv.playerStatsReference.hairType == maleHairOffset + 2 || this.inv.playerStatsReference.hairType == maleHairOffset + 3 || this.inv.playerStatsReference.hairType == maleHairOffset + 4 || this.inv.playerStatsReference.hairType == maleHairOffset + 6 || this.inv.playerStatsReference.hairType == maleHairOffset + 9 || this.inv.playerStatsReference.hairType == maleHairOffset + 10 || this.inv.playerStatsReference.hairType == maleHairOffset + 11)
 				{

@@ -3,7 +3,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.InputSystem;
 using UnityEngine.UI;
 
-public class FishingMinigameWindow : MonoBehaviour
+public class FishingMinigameWindow : MonoBehaviour, IBeginDragHandler, IDragHandler, IPointerDownHandler
 {
     public Inventory inv;
     private Camera cam;

@@ -250,9 +250,9 @@ public class craftingSlot : MonoBehaviour
     {
         for (int i = 0; i < inv.slotAmount; i++)
         {
-            if (inv.slots[i].transform.childCount > 0)
+            if (inv.slots[i].transform.childCount > 0 && inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().stackAmt > 0)
             {
-                if (craftingReq1Name == inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName)
+                if (craftingReq1Name == "Stone" ? ListOf_StonesForCrafting.Contains(inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName) : craftingReq1Name == inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName)
                 {
                     if(amtMat1Used < craftingReq1Amt)
                     {
@@ -277,7 +277,7 @@ public class craftingSlot : MonoBehaviour
                         }
                     }
                 }
-                else if (craftingReq2Name == inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName)
+                else if (craftingReq2Name == "Stone" ? ListOf_StonesForCrafting.Contains(inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName) : craftingReq2Name == inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName)
                 {
                     if (amtMat2Used < craftingReq2Amt)
                     {
@@ -302,7 +302,7 @@ public class craftingSlot : MonoBehaviour
                         }
                     }
                 }
-                else if (craftingReq3Name == inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName)
+                else if (craftingReq3Name == "Stone" ? ListOf_StonesForCrafting.Contains(inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName) : craftingReq3Name == inv.slots[i].transform.GetChild(0).GetComponent<ItemData>().itemName)
                 {
                     if (amtMat3Used < craftingReq3Amt)
                     {

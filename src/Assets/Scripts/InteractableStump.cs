@@ -1371,6 +1371,7 @@ public class InteractableStump : MonoBehaviour
                     {
                         inv.spawnItemOnTerrainOnly(fruitType, explosionPosDir + new Vector3(0, 2f, 0), true, localSpawnRadius);
                     };
+                    numberOfFruitRipe = 0;
                 }
             }
         }

@@ -131,7 +131,7 @@ public partial class Inventory : MonoBehaviour
                             if (DialogPortrait_Sprites[tNPCSpriteIndex] != null) { tFeatureSprites = DialogPortrait_Sprites; } else { tFeatureSprites = DialogPortrait_Sprites_V2; }
                         }
                         tNPCObject.transform.GetChild(0).GetComponent<Image>().sprite = tFeatureSprites[tNPCSpriteIndex];
-                        tNPCObject.transform.GetChild(0).GetComponent<Image>().color = Color.white;
+                        tNPCObject.transform.GetChild(0).GetComponent<Image>().color = tNPCRef.playerHasMet ? Color.white : Color.black;
                     }
                     catch (System.Exception ex)
                     {

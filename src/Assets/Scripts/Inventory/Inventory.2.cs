@@ -34,6 +34,8 @@ public partial class Inventory : MonoBehaviour {
             
             if (Physics.Raycast(ray, out Cachedhit, 100, tillableSoilMask)) {
                 tempV3 = Cachedhit.point;
+            } else {
+                return;
             }
 
             int gridPosx = (int)Cachedhit.point.x;

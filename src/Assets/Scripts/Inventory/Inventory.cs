@@ -1032,9 +1032,9 @@ public partial class Inventory : MonoBehaviour
 
     public void Reset_SetRepairThisInfo(RepairThis passedInRepairThis, int mat1Amt, int mat2Amt, int mat3Amt)
     {
-        passedInRepairThis.requiredRepairMaterial1Amt = 0;
-        passedInRepairThis.requiredRepairMaterial2Amt = 0;
-        passedInRepairThis.requiredRepairMaterial3Amt = 0;
+        passedInRepairThis.requiredRepairMaterial1Amt = mat1Amt;
+        passedInRepairThis.requiredRepairMaterial2Amt = mat2Amt;
+        passedInRepairThis.requiredRepairMaterial3Amt = mat3Amt;
         passedInRepairThis.repaired = false;
     }
     

@@ -1582,11 +1582,13 @@ public partial class PlayerMouseInteractions : MonoBehaviour
                                                             {
                                                                 inv.addPopUpToList("Vincent", 1, true, inv.TRRef.TRCS("The Taiyaki Stand is Closed on", true) + " " + inv.TRRef.TRCS(inv.dayOfTheWeek_Full, true), true, 215);
                                                                 inv.clickDelayCounter = 0;
+                                                                break;
                                                             }
                                                             else if (!inv.TaiyakiStand_Hours_Array[inv.timeHour])
                                                             {
                                                                 inv.addPopUpToList("Vincent", 1, true, inv.TRRef.TRCS("The Taiyaki Stand is Open from", true) + " " + inv.TaiyakiStand_OpeningTime + inv.TRRef.TRCS("am, to", true) + " " + (inv.TaiyakiStand_ClosingTime - 12) + inv.TRRef.TRCS("pm.", true), true, 215);
                                                                 inv.clickDelayCounter = 0;
+                                                                break;
                                                             }
                                                         }
                                                         // backpack upgrade 1
@@ -1805,7 +1807,7 @@ public partial class PlayerMouseInteractions : MonoBehaviour
 
                                                                     if (inv.CardBonus_SmallRefundOnAllPurchases >= 1)
                                                                     {
-                                                                        int tempRefundAmount = (int)(hits[i].transform.GetComponentInParent<ItemData>().price * Random.Range(0.05f, 0.1f) * (amountOfItemsBought));
+                                                                        int tempRefundAmount = (int)(hits[i].transform.GetComponentInParent<ItemData>().price * Random.Range(0.05f, 0.1f));
                                                                         if (tempRefundAmount < 1)
                                                                         {
                                                                             tempRefundAmount = 1;
@@ -2455,7 +2457,7 @@ public partial class PlayerMouseInteractions : MonoBehaviour
                             if (inv.isPressed_CommandPet)
                             {
                                 inv.isPressed_CommandPet = false;
-                                if ((hits[i].transform.parent.GetComponent<enemyStats>()) && !inv.mountedPet)
+                                if (hits[i].transform.parent != null && (hits[i].transform.parent.GetComponent<enemyStats>()) && !inv.mountedPet)
                                 {
                                     if (inv.clickDelayCounter > inv.clickDelayCounterDelay)
                                     {
@@ -2618,7 +2620,7 @@ public partial class PlayerMouseInteractions : MonoBehaviour
                                     }
                                 }
                             }
-                            else if (hits[i].transform.parent.GetComponent<enemyStats>() && !inv.mountedPet)
+                            else if (hits[i].transform.parent != null && hits[i].transform.parent.GetComponent<enemyStats>() && !inv.mountedPet)
                             {
                                 if (inv.clickDelayCounter > inv.clickDelayCounterDelay)
                                 {

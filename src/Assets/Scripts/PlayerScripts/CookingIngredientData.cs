@@ -18,6 +18,7 @@ namespace Torvatra.WelroRex
         private float timeToCook = 25f;
         private float timeToBurn = 75f;
         public bool isBurnt;
+        private bool isCooked;
 
         //For Checking For Shopping Recipe Udpdate
         public bool checkingRecipeAdded;
@@ -54,7 +55,7 @@ namespace Torvatra.WelroRex
             }
 
             //After timeToCook * 2 the ingredient turns into cooked food
-            if (!MoveObjectsRef.clickedOn && timePassed >= (timeToCook*2) && !itemData.cookingCombined)
+            if (!MoveObjectsRef.clickedOn && timePassed >= (timeToCook*2) && !itemData.cookingCombined && !isCooked)
             {
                 //Create Cooked Food Here
                 if (itemData.itemName.Equals("Bread"))
@@ -225,6 +226,7 @@ namespace Torvatra.WelroRex
                 toastData.cookedAmt = 40; 
                 inv.addPopUpToList(toastData.itemName, 1, true, "Created " + toastData.itemName, false, 215);
             }
+            isCooked = true;
             UnityEngine.Object.Destroy(gameObject);
         }
     }

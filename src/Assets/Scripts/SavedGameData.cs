@@ -451,6 +451,10 @@ public partial class SavedGameData : MonoBehaviour
                         }
                     }
                 }
+                else
+                {
+                    accumulativeChildCount--;
+                }
             }
         }
 

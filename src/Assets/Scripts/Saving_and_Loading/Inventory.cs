@@ -66,7 +66,7 @@ public partial class Inventory : MonoBehaviour
             item.transform.GetComponent<ItemData>().stackAmt = 1;
             item.transform.parent = referenceToSceneData.transform;
             item.name = d.itemName;            
-        }else if(d.itemName.Contains("Dynamite")){
+        }else if(d.itemName.Contains("Dynamite") && !d.itemName.Contains("Magnetic Dynamite")){
             GameObject item = (GameObject)Instantiate(Spawn.Load("Items/Live Dynamite"), spawnV3, Quaternion.identity);
             item.transform.GetComponent<ItemData>().itemName = "Live Dynamite";
             item.transform.GetComponent<ItemData>().stackAmt = 1;

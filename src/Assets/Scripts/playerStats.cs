@@ -275,6 +275,7 @@ public class playerStats : MonoBehaviour
         status_confused = false;
         status_petrified = false;
         status_chilled = false;
+        UpdateSlowHasteAdjustment();
     }
 
     public void RemoveAllStatusEffects()
@@ -1538,7 +1539,7 @@ public class playerStats : MonoBehaviour
 
         energy--;
         updateEnergyDisplayGUI();
-        if (energy <= -15 && !playerIsInProcessOfDying)
+        if (energy <= -15 && !playerIsInProcessOfDying && !playerIsInProcessOfPassingOut)
         {
             StartCoroutine(RanOutOfEnergy(5.0f));
         }
@@ -1575,6 +1576,7 @@ public class playerStats : MonoBehaviour
 
 
         yield return new WaitForSeconds(1.3f);
+        playerIsInProcessOfPassingOut = false;
     }
 
     public void PlayerCollapsedOfExhaustion()

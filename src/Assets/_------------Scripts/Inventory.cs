@@ -763,7 +763,7 @@ public partial class Inventory : MonoBehaviour
 
                 NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Happy, "Naomi", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddLineOfDialog("Brianna", "<bounce>Great!</bounce> Put on this blindfold and I'll lead you home...", true, CustomChildPosition);
+                NPCDialogRef.AddLineOfDialog("Naomi", "<bounce>Great!</bounce> Put on this blindfold and I'll lead you home...", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
             }
             else if (dialogChoiceNumber == 2)
@@ -772,7 +772,7 @@ public partial class Inventory : MonoBehaviour
 
                 NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Surprised, "Naomi", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddLineOfDialog("Brianna", "*Gulps* <shake>I hope you're feeling brave!</shake> Now just put on this blindfold and I'll lead you home...", true, CustomChildPosition);
+                NPCDialogRef.AddLineOfDialog("Naomi", "*Gulps* <shake>I hope you're feeling brave!</shake> Now just put on this blindfold and I'll lead you home...", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();
             }
             else if (dialogChoiceNumber == 3)
@@ -781,7 +781,7 @@ public partial class Inventory : MonoBehaviour
 
                 NPCDialogRef.AddSetPortraitExpression(NPCDialog.PortraitExpressions.Angry, "Naomi", true, CustomChildPosition);
                 CustomChildPosition++;
-                NPCDialogRef.AddLineOfDialog("Brianna", "<bounce><shake><red>Hmmmf!</red> *Presses a button on a remote control*</shake></bounce>", true, CustomChildPosition);
+                NPCDialogRef.AddLineOfDialog("Naomi", "<bounce><shake><red>Hmmmf!</red> *Presses a button on a remote control*</shake></bounce>", true, CustomChildPosition);
                 CustomChildPosition++;
                 NPCDialogRef.AddNPCDialogAction_WithinResponse("Naomi Presses Remote Control SFX", "Aderly", true, CustomChildPosition);
                 DefaultConversationsRef.transform.GetChild(0).transform.GetComponent<ConversationManager>().ResetNodesAfterAddingMore();

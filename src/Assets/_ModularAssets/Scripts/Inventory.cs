@@ -632,6 +632,10 @@ public partial class Inventory : MonoBehaviour
                         {
                             groundGridReference.gridMapSimplifiedSandLevels[x, z]++;
                         }
+                        else
+                        {
+                            break;
+                        }
 
                         int getRandomLess = Random.Range(0, 2);
                         if (getRandomLess == 0)

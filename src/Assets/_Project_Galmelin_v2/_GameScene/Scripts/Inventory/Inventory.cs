@@ -352,7 +352,7 @@ public partial class Inventory : MonoBehaviour
             if (inAuction)
             {
                 addPopUpToList("Player Face", 1, true, "I can't leave while Auction is in progress..", true, 215, false);
-                yield return null;
+                yield break;
             }
 
 

@@ -143,6 +143,7 @@ public class bomb : MonoBehaviour
             if (detonateBombCounter >= (int)(fuseTimerSeconds * 60) && !isCutsceneDynamite)
             {
                 Explode();
+                enabled = false;
             }
         }
     }

@@ -71,9 +71,15 @@ public class DetectLava : MonoBehaviour
     }
     private void OnTriggerExit(Collider other)
     {
-        inv.inLava = false;
-        inv.inWaterPlayerWalkingSpeedMultiplier = 1;
-        inv.UpdatePlayerMovementSpeed();
+        if (other.gameObject.name.Contains("Lava") && !other.gameObject.name.Contains("Boss"))
+        {
+            inv.inLava = false;
+        }
+        else if (other.gameObject.name.Contains("Water"))
+        {
+            inv.inWaterPlayerWalkingSpeedMultiplier = 1;
+            inv.UpdatePlayerMovementSpeed();
+        }
     }
     private void OnTriggerStay(Collider other)
     {

@@ -51,6 +51,7 @@ public class FireplaceLogic : MonoBehaviour
             else if (repairThisReference.fuelAmt >= 20)
             {
                 ps_largeFire.gameObject.SetActive(true);
+                ps_veryLargeFire.gameObject.SetActive(false);
 
 
                 lightReference.intensity = 1.1f - inv.sunIntensity;
@@ -59,6 +60,8 @@ public class FireplaceLogic : MonoBehaviour
             else
             {
                 ps_smallFire.gameObject.SetActive(true);
+                ps_largeFire.gameObject.SetActive(false);
+                ps_veryLargeFire.gameObject.SetActive(false);
 
                 lightReference.intensity = 0.3f + ((repairThisReference.fuelAmt / 20f) * 0.7f) - inv.sunIntensity;
                 lightReference.range = 10;

@@ -1868,7 +1868,7 @@ public partial class RepairThis : MonoBehaviour
 									inv.clickDelayCounter = 0;
 									inv.PlayerInputControllerRef.ManuallyTurnOffButtonsHeldDown();
 								}
-								else
+								else if (this.raceType < RacingLogic.raceTypes.Training_Pulling_FlatGround)
                                 {
 									inv.playerReference.GetComponent<playerStats>().addMoney(-costToRaceOrTrain);
 

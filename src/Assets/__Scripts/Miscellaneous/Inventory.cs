@@ -26,20 +26,21 @@ public partial class Inventory : MonoBehaviour
 			//Fall: Clear 20%, Cloudy: 40%, rainy: 15%, snowy: 25%
 			//Winter(SUNNY): Sunny: 10%, Heatstroke: 20%, Extreme Snow: 50%, Sandstorm: 20% 
 			var weatherFixer = 0;
+			var weatherRoll = Random.Range(0, 100);
 			if (newDayCurrentSeason == 0) // Spring
 			{
 				//Clear 40%
-				if (Random.Range(0, 100) <= 40)
+				if (weatherRoll < 40)
 				{
 					weatherFixer = 0;
 				}
 				//Cloudy: 25%
-				if (Random.Range(0, 100) <= 25)
+				else if (weatherRoll < 65)
 				{
 					weatherFixer = 1;
 				}
 				//rainy: 20%
-				if (Random.Range(0, 100) <= 20)
+				else if (weatherRoll < 85)
 				{
 					weatherFixer = 2;
 					//THUNDER: 15%
@@ -49,7 +50,7 @@ public partial class Inventory : MonoBehaviour
 					}
 				}
 				//snowy: 15%
-				if (Random.Range(0, 100) <= 15)
+				else
 				{
 					weatherFixer = 3;
 					//FLURRY: 5%
@@ -62,17 +63,17 @@ public partial class Inventory : MonoBehaviour
 			} else if (newDayCurrentSeason == 1)// Summer
 			{
 				//Clear 60%
-				if (Random.Range(0, 100) <= 60)
+				if (weatherRoll < 60)
 				{
 					weatherFixer = 0;
 				}
 				//Cloudy: 10%
-				if (Random.Range(0, 100) <= 10)
+				else if (weatherRoll < 70)
 				{
 					weatherFixer = 1;
 				}
 				//rainy: 20%
-				if (Random.Range(0, 100) <= 20)
+				else if (weatherRoll < 90)
 				{
 					weatherFixer = 2;
 					//THUNDER: 35%
@@ -82,7 +83,7 @@ public partial class Inventory : MonoBehaviour
 					}
 				}
 				//snowy: 5%
-				if (Random.Range(0, 100) <= 5)
+				else if (weatherRoll < 95)
 				{
 					weatherFixer = 3;
 					//FLURRY: 15%
@@ -92,24 +93,24 @@ public partial class Inventory : MonoBehaviour
 					}
 				}
 				//Sandstorm : 5%
-				if (Random.Range(0, 100) <= 5)
+				else
 				{
 					weatherFixer = 23;
 				}
 			}else if (newDayCurrentSeason == 2) // Fall
 			{
 				//Clear 20%
-				if (Random.Range(0, 100) <= 20)
+				if (weatherRoll < 20)
 				{
 					weatherFixer = 0;
 				}
 				//Cloudy: 40%
-				if (Random.Range(0, 100) <= 40)
+				else if (weatherRoll < 60)
 				{
 					weatherFixer = 1;
 				}
 				//rainy: 15%
-				if (Random.Range(0, 100) <= 15)
+				else if (weatherRoll < 75)
 				{
 					weatherFixer = 2;
 					//THUNDER: 20%
@@ -119,7 +120,7 @@ public partial class Inventory : MonoBehaviour
 					}
 				}
 				//snowy: 25%
-				if (Random.Range(0, 100) <= 25)
+				else
 				{
 					weatherFixer = 3;
 				}
@@ -127,17 +128,17 @@ public partial class Inventory : MonoBehaviour
 			{
 				//SUNNY: 10%
 				weatherFixer = 10;
-				if (Random.Range(0, 100) <= 10)
+				if (weatherRoll < 10)
 				{
 					weatherFixer = 10;
 				}
 				//HEATSTROKE: 20%
-				if (Random.Range(0, 100) <= 20) 
+				else if (weatherRoll < 30)
 				{
 					weatherFixer = 12;
 				}
 				//EXTREME_SNOW: 50%
-				if (Random.Range(0, 100) <= 50)
+				else if (weatherRoll < 80)
 				{
 					weatherFixer = 13;
 					//Blizzard: 20%
@@ -147,7 +148,7 @@ public partial class Inventory : MonoBehaviour
 					}
 				}
 				//SANDSTORM: 20%
-				if (Random.Range(0, 100) <= 20)
+				else
 				{
 					weatherFixer = 11;
 				}

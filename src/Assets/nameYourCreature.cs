@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class nameYourCreature : MonoBehaviour {
     /* Window Management: Drag the Window Around */
-    private Rect windowRect0 = new Rect(Screen.width / 2 - 90, Screen.height / 2 - 90, 180, 180);
+    private Rect windowRect0;
     /* End: Window Management: Drag the Window Around */
 
     private string nameCreature = "";
@@ -10,6 +10,7 @@ public class nameYourCreature : MonoBehaviour {
 
     private void Start()
     {
+        windowRect0 = new Rect(Screen.width / 2 - 90, Screen.height / 2 - 90, 180, 180);
         gameObject.GetComponent<nameYourCreature>().enabled = false;
     }
 

@@ -1378,7 +1378,7 @@ public class creatureAnimation : MonoBehaviour
                     racingEnergyRecoveryCounter += 1;
                     if (inv.CardBonus_RacingRecoverEnergyFaster >= 1)
                     {
-                        racingEnergyRecoveryCounter += 2;
+                        racingEnergyRecoveryCounter -= racingCounter % 2;
                     }
                     if (racingEnergyRecoveryCounter > 20)
                     {

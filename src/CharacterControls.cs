@@ -15,16 +15,20 @@ public class CharacterControls : MonoBehaviour
         spriteRenderer = GetComponent<SpriteRenderer>();
     }
 
+    void FixedUpdate()
+    {
+        //set velocity
+        Vector3 movement = new Vector3(moveHorizontal, 0f, moveVertical);
+        Vector3 newPosition = rb.position + movement * Time.fixedDeltaTime * speed;
+        rb.MovePosition(newPosition);
+    }
+
     // Update is called once per frame
     void Update()
     {
         //get input
         moveHorizontal = Input.GetAxis("Horizontal");
         moveVertical = Input.GetAxis("Vertical") * 1.2f;
-        //set velocity
-        Vector3 movement = new Vector3(moveHorizontal, 0f, moveVertical);
-        Vector3 newPosition = transform.position + movement * Time.deltaTime * speed;
-        rb.MovePosition(newPosition);
         //set direction
         if (moveHorizontal > 0.3f) {
             charAnimation.currentAnimation = "WalkRight";

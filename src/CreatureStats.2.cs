@@ -92,7 +92,7 @@ public partial class CreatureStats : MonoBehaviour
                 {
                     if (gender.Equals("Male"))
                     {
-                        creatureName = "Colt";
+                        if (creatureName.Equals("Colt")) creatureName = "Stallion";
 
                         if (referencePetGUISmall != null)
                         {
@@ -104,7 +104,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                     else
                     {
-                        creatureName = "Filly";
+                        if (creatureName.Equals("Filly")) creatureName = "Mare";
 
                         if (referencePetGUISmall != null)
                         {

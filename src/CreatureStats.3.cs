@@ -96,13 +96,14 @@ public partial class CreatureStats : MonoBehaviour
                 }
 
                 //Generate Baby Genetics
+                string gender_temp = "Female";
                 if (Random.Range(0, 2) == 0) //0 = Mother
                 {
-                    gender = "Female";
+                    gender_temp = "Female";
                 }
                 else //1 == Father
                 {
-                    gender = "Male";
+                    gender_temp = "Male";
                 }
 
 
@@ -1852,13 +1853,14 @@ public partial class CreatureStats : MonoBehaviour
 
 
                 //Generate Baby Genetics
+                string gender_temp = "Female";
                 if (Random.Range(0, 2) == 0) //0 = Mother
                 {
-                    gender = "Female";
+                    gender_temp = "Female";
                 }
                 else //1 == Father
                 {
-                    gender = "Male";
+                    gender_temp = "Male";
                 }
 
 

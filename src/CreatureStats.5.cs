@@ -211,7 +211,7 @@ public partial class CreatureStats : MonoBehaviour
 
 			if (inv?.PetSmallGUIsRef != null)
 			{
-				for (int i = 0; i < inv.PetSmallGUIsRef.transform.childCount; i++)
+				for (int i = inv.PetSmallGUIsRef.transform.childCount - 1; i >= 0; i--)
 				{
 					GameObject childObject = inv.PetSmallGUIsRef.transform.GetChild(i)?.gameObject;
 					if (childObject != null)
@@ -554,7 +554,7 @@ public partial class CreatureStats : MonoBehaviour
 									tempEnemyStats.referenceToAggroTargets.RemoveAt(j);
 									tempEnemyStats.referenceToAggroTargetsDmg.RemoveAt(j);
 
-									if (tempEnemyStats.referenceToAggroTargets.Count > 1)
+									if (tempEnemyStats.referenceToAggroTargets.Count >= 1)
 									{
 										tempEnemyStats.PetTargetAccordingToEnmity();
 									}
@@ -583,7 +583,7 @@ public partial class CreatureStats : MonoBehaviour
 											tempEnemyStats2.referenceToAggroTargets.RemoveAt(k);
 											tempEnemyStats2.referenceToAggroTargetsDmg.RemoveAt(k);
 
-											if (tempEnemyStats2.referenceToAggroTargets.Count > 1)
+											if (tempEnemyStats2.referenceToAggroTargets.Count >= 1)
 											{
 												tempEnemyStats2.PetTargetAccordingToEnmity();
 											}

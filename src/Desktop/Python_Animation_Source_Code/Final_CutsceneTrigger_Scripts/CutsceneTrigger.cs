@@ -3599,7 +3599,9 @@ public class CutsceneTrigger : MonoBehaviour
         if (other.name.Equals("Character"))
         {
             DoTheCode();
-            CheckIf_TheOptionalCutscene_CanBeStarted();
+            inv.CurrentlyWithinOptionalCutsceneRange = false;
+            inv.Last_CutsceneTrigger_Ref = null;
+            inv.OptionalCutscene_StartGUI_IndicatorRef.SetActive(false);
         }
     }
 

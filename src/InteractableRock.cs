@@ -1073,7 +1073,7 @@ public class InteractableRock : MonoBehaviour
 
         hp -= hitAmt;
 
-        if(tempRockDamageOverRemainingHP > 0)
+        if(tempRockDamageOverRemainingHP > 0 && hp > 0)
         {
             LoadRockState(tempRockDamageOverRemainingHP);
         }

@@ -63,10 +63,10 @@ public partial class Inventory : MonoBehaviour
                         else
                         {
                             itemData.stackAmt--;
-                            itemData.gameObject.GetComponentInChildren<TextMeshPro>().text = itemData.stackAmt.ToString();
-                            if (itemData.gameObject.GetComponentInChildren<TextMeshPro>().text == "1")
+                            itemData.gameObject.GetComponentInChildren<TextMeshProUGUI>().text = itemData.stackAmt.ToString();
+                            if (itemData.gameObject.GetComponentInChildren<TextMeshProUGUI>().text == "1")
                             {
-                                itemData.gameObject.GetComponentInChildren<TextMeshPro>().text = "";
+                                itemData.gameObject.GetComponentInChildren<TextMeshProUGUI>().text = "";
                             }
                         }
                     }
@@ -234,7 +234,7 @@ public partial class Inventory : MonoBehaviour
                         {
                             bool flag5 = false;
                             waterHitPoint = new Vector3(0f, 0f, 0f);
-                            if (Physics.Raycast(cam.ScreenPointToRay(new Vector2(Mouse.current.position.x.ReadValue(), Mouse.current.position.y.ReadValue())), out var hitInfo4, 100f, wateringCanAndFishingMask))
+                            if (Physics.Raycast(ray, out var hitInfo4, 100f, wateringCanAndFishingMask))
                             {
                                 flag5 = false;
                                 waterHitPoint = vector;
@@ -303,10 +303,10 @@ public partial class Inventory : MonoBehaviour
                             else
                             {
                                 itemData.stackAmt--;
-                                itemData.gameObject.GetComponentInChildren<TextMeshPro>().text = itemData.stackAmt.ToString();
-                                if (itemData.gameObject.GetComponentInChildren<TextMeshPro>().text == "1")
+                                itemData.gameObject.GetComponentInChildren<TextMeshProUGUI>().text = itemData.stackAmt.ToString();
+                                if (itemData.gameObject.GetComponentInChildren<TextMeshProUGUI>().text == "1")
                                 {
-                                    itemData.gameObject.GetComponentInChildren<TextMeshPro>().text = "";
+                                    itemData.gameObject.GetComponentInChildren<TextMeshProUGUI>().text = "";
                                 }
                             }
                             int num10 = num5;

@@ -334,9 +334,9 @@ public partial class Inventory : MonoBehaviour
                 gameManagerReference.SpawnSpecificTree ("Banana Tree");
 
             gameManagerReference.spawningFixtureXStart = 120;
-            gameManagerReference.spawningFixtureXEnd = 9;
+            gameManagerReference.spawningFixtureXEnd = 196;
 
-            gameManagerReference.spawningFixtureZStart = 196;
+            gameManagerReference.spawningFixtureZStart = 9;
             gameManagerReference.spawningFixtureZEnd = 27;
 
             if (Random.Range(0, 3) == 0)

@@ -279,6 +279,8 @@ public partial class Inventory : MonoBehaviour
                 }
                 else
                 {
+                    statObject.restore(50, 50, 2);
+                    statObject.UpdateCreatureGUI();
                     return;
                 }
 

@@ -379,7 +379,9 @@ public partial class Inventory : MonoBehaviour
         if (hitAmt >= 10 && savedInteractionGameObject.transform.childCount > 1) {
           for (int i = 1; i < savedInteractionGameObject.transform.childCount; i++) {
             if (savedInteractionGameObject.transform.GetChild(i) != null) {
-              savedInteractionGameObject.transform.GetChild(i).GetComponentInChildren<ClickOnBonusOnRock>().increaseVisibility(0.5f);
+              if (savedInteractionGameObject.transform.GetChild(i).GetComponentInChildren<ClickOnBonusOnRock>() != null) {
+                savedInteractionGameObject.transform.GetChild(i).GetComponentInChildren<ClickOnBonusOnRock>().increaseVisibility(0.5f);
+              }
             }
           }
         }

@@ -228,11 +228,11 @@ public partial class Inventory : MonoBehaviour
 
 			if (playerStatsReference.pantsType == 0)
 			{
-				MaleCustomizationOutfitPageType = 1;//Set the male page FOR just this loop as the opposites
+				FemaleCustomizationOutfitPageType = 0;//Set the female page to the pants type
 			}
 			else if (playerStatsReference.pantsType == 1)
 			{
-				MaleCustomizationOutfitPageType = 0;//Set the male page FOR just this loop as the opposites
+				FemaleCustomizationOutfitPageType = 1;//Set the female page to the pants type
 			}
 			Switch_MaleCustomizationOutfitPageTypeRef.SetActive(false);
 			Switch_FemaleCustomizationOutfitPageTypeRef.SetActive(true);

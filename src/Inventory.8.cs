@@ -164,9 +164,11 @@ public partial class Inventory : MonoBehaviour
         STAY_AddNPCLocationToInfoArrayWarp(npcName, tDay, zoneName, setBedroomPoint, false);
 
         CalculateFinalTime(rHour2, rMin2, 1, false);
+        rHour2 = rHour; rMin2 = rMin;
         STAY_AddNPCLocationToInfoArray(npcName, tDay, rHour2, rMin2, zoneName, setBedroomPoint, true);
 
         CalculateFinalTime(rHour2, rMin2, 1, false);
+        rHour2 = rHour; rMin2 = rMin;
         STAY_AddNPCLocationToInfoArray(npcName, tDay, rHour2, rMin2, zoneName, setBedroomPoint, true);
 
         CalculateFinalTime(rHour2, rMin2, 1, false);

@@ -250,6 +250,7 @@ public partial class Inventory : MonoBehaviour {
 		try {
 			if(CanDoInput() && GameHasFocus && referenceTo_InventorySlots.transform.GetChild(hotbarLocation).transform.GetComponentInChildren<ItemData>().durabilityAmt >= 100) {
 				StopAllCoroutines();
+				ReleaseButton_CommandPet();
 				DoForSpecialSnowflakes2 = true;
 				StartCoroutine(PressSPAttackButton_IEnumerator(0.5f));
 			}

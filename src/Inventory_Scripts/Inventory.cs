@@ -503,7 +503,7 @@ public partial class Inventory : MonoBehaviour
         //------------------------WARP BACK INSIDE------------------------
         //Inside, walks to door, walks to bedroom, pauses, then heads back out to the bakery kitchen.
         AddNPCLocationToInfoArray(rName, tDay, rHour, rMin, "Shop Zone", Path_NearDoor_Outside_SierraBedroom, true);
-        AddNPCLocationToInfoArrayWarp(rName, tDay, "Shop Zone", Path_NearDoor_Inside_SierraBedroom, true);
+        AddNPCLocationToInfoArrayWarp(rName, tDay, "NPC Homes2 Zone", Path_NearDoor_Inside_SierraBedroom, true);
         STAY_AddNPCLocationToInfoArray(rName, tDay, rHour, rMin, "NPC Homes2 Zone", Path_ToGatherPointA_Inside_SierraBedroom, true);
         CalculateFinalTime(rHour, rMin, 20);
         AddNPCLocationToInfoArray(rName, tDay, rHour, rMin, "NPC Homes2 Zone", Path_NearDoor_Inside_SierraBedroom, true);
@@ -538,7 +538,7 @@ public partial class Inventory : MonoBehaviour
         AddNPCLocationToInfoArrayWarp(rName, tDay, "Shop Zone", Path_Inside_BakeryKitchen_ToBakery, true);
         AddNPCLocationToInfoArray(rName, tDay, rHour, rMin, "Shop Zone", Path_Inside_BakeryKitchen_ToGatherPointD_BottomOfBedroomStairs, true);
         AddNPCLocationToInfoArray(rName, tDay, rHour, rMin, "Shop Zone", Path_NearDoor_Outside_SierraBedroom, true);
-        AddNPCLocationToInfoArrayWarp(rName, tDay, "Shop Zone", Path_NearDoor_Inside_SierraBedroom, true);
+        AddNPCLocationToInfoArrayWarp(rName, tDay, "NPC Homes2 Zone", Path_NearDoor_Inside_SierraBedroom, true);
         STAY_AddNPCLocationToInfoArray(rName, tDay, rHour, rMin, "NPC Homes2 Zone", Path_ToGatherPointA_Inside_SierraBedroom, true);
     }
 	#endregion

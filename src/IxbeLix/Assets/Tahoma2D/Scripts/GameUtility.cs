@@ -36,7 +36,7 @@ public static class GameUtility
         while (reader.Peek() != -1)
         {
             string line = reader.ReadLine();
-            string[] values = line.Split(splitStr.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] values = line.Split(new string[] { splitStr }, StringSplitOptions.RemoveEmptyEntries);
             result.Add(values);
         }
 

@@ -15,7 +15,6 @@ public partial class SavedGameData : MonoBehaviour
                {
                     GameObject obj = Instantiate(inv.inventoryItem);
                     obj.name = objectToLoad.objects[0].items[0].name;
-                    inv.fishingBaitName = objectToLoad.objects[0].items[0].name;
 
                     ItemData data = obj.GetComponent<ItemData>();
                     data.itemName = objectToLoad.objects[0].items[0].name;

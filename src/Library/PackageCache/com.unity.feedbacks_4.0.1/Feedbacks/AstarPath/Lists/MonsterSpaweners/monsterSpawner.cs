@@ -28,6 +28,7 @@ public class monsterSpawner : MonoBehaviour
         isBasic_FrozenCavesEnemy = false;
         isBasic_ForestCavesEnemy = false;
         isBasic_SpiderEnemy = false;
+        isBasic_SlimeEnemy = false;
     }
 
     void Awake() {

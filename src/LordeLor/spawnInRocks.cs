@@ -58,6 +58,8 @@ public class spawnInRocks : MonoBehaviour
 
     public void spawnBonus(string bonusName)
     {
+        for (int attempt = 0; attempt < 1000; attempt++)
+        {
         Vector3 spawnPos = new Vector3(spawnOrigin.x + Random.Range(-spawnRange, spawnRange), 20, spawnOrigin.y + Random.Range(-spawnRange, spawnRange));
         Vector3 showPos = transform.position;
         bool areAnyNull = false;
@@ -75,9 +77,10 @@ public class spawnInRocks : MonoBehaviour
 
         }
 
-        if (areAnyNull == false)
+        if (areAnyNull == true)
         {
-            spawnBonus(bonusName);
+            return;
+        }
         }
     }
 

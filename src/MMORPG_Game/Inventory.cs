@@ -112,7 +112,7 @@ public partial class Inventory : MonoBehaviour
                                         .GetComponentInChildren<ItemData>().SetDurabilityImage2();
                                     clickDelayCounter = 0;
                                 }
-                                else if (hits[i].transform.parent.name.Contains("Rock"))
+                                else if (hits[i].transform.parent != null && hits[i].transform.parent.name.Contains("Rock"))
                                 {
                                     var digPos = new Vector3(hits[i].transform.position.x,
                                         hits[i].transform.position.y, hits[i].transform.position.z - .15f);
@@ -390,7 +390,7 @@ public partial class Inventory : MonoBehaviour
                                      .GetChild(hotbarLocation).transform
                                      .GetComponentInChildren<ItemData>().durabilityAmt >= 100)
                         {
-                            if (charAnimationReference.doActionHoeAnimation && charAnimationReference.doActionHoeAnimationSpecial && charAnimationReference.doActionHoeMoundAnimation && !charAnimationReference.doActionHoeMoundAnimationSpecial && charAnimationReference.doActionEatingAnimation && ControllerCursor_Script_MouseCursorRef.cursorType == 17)
+                            if (!charAnimationReference.doActionHoeAnimation && !charAnimationReference.doActionHoeAnimationSpecial && !charAnimationReference.doActionHoeMoundAnimation && !charAnimationReference.doActionHoeMoundAnimationSpecial && !charAnimationReference.doActionEatingAnimation && ControllerCursor_Script_MouseCursorRef.cursorType == 17)
                             {
                                 if (hits[i].transform.name.Contains("Bonus"))
                                 {

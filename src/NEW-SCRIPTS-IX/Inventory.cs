@@ -50,8 +50,6 @@ public partial class Inventory : MonoBehaviour {
                 }
         }
 
-        AddingItemToInventoryVariation = 0;
-
         bool alreadyAddedItem = false;
         int maxStackAmt = ReturnMaxStackAmtForItem(tempName);
 

@@ -127,7 +127,7 @@ public class NewInputSecondAttempt : MonoBehaviour
         {
             OnDialogNextDown?.Invoke();
         }
-        if (Gamepad.current.buttonSouth.wasPressedThisFrame)
+        else if (Gamepad.current.buttonSouth.wasPressedThisFrame)
         {
             OnDialogNextDown?.Invoke();
         }
@@ -163,11 +163,6 @@ public class NewInputSecondAttempt : MonoBehaviour
         DepadDirection = dpadDir;
         // fill input variable based on direction
         DepadWithFuctionKeyInput(DepadDirection);
-
-        if (Gamepad.current.buttonNorth.wasPressedThisFrame || Gamepad.current.buttonSouth.wasPressedThisFrame)
-        {
-            OnDialogNextDown?.Invoke();
-        }
     }
 
     public bool GetControllerInput(KeyCode key, out ButtonStatus status)
@@ -179,7 +174,7 @@ public class NewInputSecondAttempt : MonoBehaviour
             status = ButtonStatus.Down;
             hasInput = true;
         }
-        if (Input.GetKey(key))
+        else if (Input.GetKey(key))
         {
             status = ButtonStatus.Press;
             hasInput = true;

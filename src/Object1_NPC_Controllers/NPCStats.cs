@@ -1195,7 +1195,7 @@ public class NPCStats : MonoBehaviour
             }
 
 
-            else if (favoriteGift1Name.Equals(giftName) || favoriteGift2Name.Equals(giftName))
+            if (favoriteGift1Name.Equals(giftName) || favoriteGift2Name.Equals(giftName))
             {
                 amountOfHeartLevelIncrease = 6;
                 inv.referenceAudioScript.PlaySFX("GiftRating6");
@@ -1913,7 +1913,7 @@ public class NPCStats : MonoBehaviour
                                     {
                                         int randomDialogNumber = Random.Range(
                                             500 + 6,
-                                            500 + 6 + amountOfRegularDialogLines - 1
+                                            500 + amountOfRegularDialogLines
                                         );
 
                                         Debug.Log("RAN OUT OF DIALOG - 500 + AmountOfRegularDialogLines" +

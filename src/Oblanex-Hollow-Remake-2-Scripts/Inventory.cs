@@ -190,19 +190,19 @@ public partial class Inventory : MonoBehaviour
         {
             SlotMachineRef.SetActive(false);
 
-            SlotMachineRef.GetComponentInChildren<SlotMachineLogic>().CloseMinigame();
+            SlotMachineRef.GetComponentInChildren<SlotMachineLogic>(true).CloseMinigame();
         }
         else if (PrizeWheelRef.activeSelf == true)
         {
             PrizeWheelRef.SetActive(false);
 
-            PrizeWheelRef.GetComponentInChildren<SpinToWinLogic>().CloseMinigame();
+            PrizeWheelRef.GetComponentInChildren<SpinToWinLogic>(true).CloseMinigame();
         }
         else if (SlimeHoopsRef.activeSelf == true)
         {
             SlimeHoopsRef.SetActive(false);
 
-            SlimeHoopsRef.GetComponentInChildren<BasketballLogic>().CloseMinigame();
+            SlimeHoopsRef.GetComponentInChildren<BasketballLogic>(true).CloseMinigame();
         }
         else if (CoinPusherRef.activeSelf == true)
         {
@@ -214,55 +214,55 @@ public partial class Inventory : MonoBehaviour
         {
             TargetShootingRef.SetActive(false);
 
-            TargetShootingRef.GetComponentInChildren<TargetShootingLogic>().CloseMinigame();
+            TargetShootingRef.GetComponentInChildren<TargetShootingLogic>(true).CloseMinigame();
         }
         else if (TargetShooting2Ref.activeSelf == true)
         {
             TargetShooting2Ref.SetActive(false);
 
-            TargetShooting2Ref.GetComponentInChildren<TargetShootingLogic>().CloseMinigame();
+            TargetShooting2Ref.GetComponentInChildren<TargetShootingLogic>(true).CloseMinigame();
         }
         else if (CraneGameRef.activeSelf == true)
         {
             CraneGameRef.SetActive(false);
 
-            CraneGameRef.GetComponentInChildren<CraneGameLogic>().CloseMinigame();
+            CraneGameRef.GetComponentInChildren<CraneGameLogic>(true).CloseMinigame();
         }
         else if (HungryCowsRef.activeSelf == true)
         {
             HungryCowsRef.SetActive(false);
 
-            HungryCowsRef.GetComponentInChildren<HungryCowsLogic>().CloseMinigame();
+            HungryCowsRef.GetComponentInChildren<HungryCowsLogic>(true).CloseMinigame();
         }
         else if (PickaxePowerRef.activeSelf == true)
         {
             PickaxePowerRef.SetActive(false);
 
-            PickaxePowerRef.GetComponentInChildren<PickaxePowerLogic>().CloseMinigame();
+            PickaxePowerRef.GetComponentInChildren<PickaxePowerLogic>(true).CloseMinigame();
         }
         else if (PickaxePower2Ref.activeSelf == true)
         {
             PickaxePower2Ref.SetActive(false);
 
-            PickaxePower2Ref.GetComponentInChildren<PickaxePowerLogic>().CloseMinigame();
+            PickaxePower2Ref.GetComponentInChildren<PickaxePowerLogic>(true).CloseMinigame();
         }
         else if (ChopperRef.activeSelf == true)
         {
             ChopperRef.SetActive(false);
 
-            ChopperRef.GetComponentInChildren<ChopperLogic>().CloseMinigame();
+            ChopperRef.GetComponentInChildren<ChopperLogic>(true).CloseMinigame();
         }
         else if (Chopper2Ref.activeSelf == true)
         {
             Chopper2Ref.SetActive(false);
 
-            Chopper2Ref.GetComponentInChildren<ChopperLogic>().CloseMinigame();
+            Chopper2Ref.GetComponentInChildren<ChopperLogic>(true).CloseMinigame();
         }
         else if (ChickenDanceMinigameRef.activeSelf == true)
         {
             ChickenDanceMinigameRef.SetActive(false);
 
-            ChickenDanceMinigameRef.GetComponentInChildren<ChickenDanceMinigameLogic>().CloseMinigame();
+            ChickenDanceMinigameRef.GetComponentInChildren<ChickenDanceMinigameLogic>(true).CloseMinigame();
         }
     }
 

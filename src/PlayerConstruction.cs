@@ -60,9 +60,9 @@ public class PlayerConstruction : MonoBehaviour {
 		storageTextureArray[0] = Spawn.Load(texturePaths[0]) as Texture2D;
 
 		storageTextureArray[1] = Spawn.Load(texturePaths[1]) as Texture2D;
-		storageTextureArray[2] = Spawn.Load(texturePaths[Random.Range(200, 201)]) as Texture2D;
+		storageTextureArray[2] = Spawn.Load(texturePaths[Random.Range(200, 202)]) as Texture2D;
 		storageTextureArray[3] = Spawn.Load(texturePaths[3]) as Texture2D;
-		storageTextureArray[4] = Spawn.Load(texturePaths[Random.Range(150, 151)]) as Texture2D;
+		storageTextureArray[4] = Spawn.Load(texturePaths[Random.Range(150, 152)]) as Texture2D;
 		storageTextureArray[5] = Spawn.Load(texturePaths[111]) as Texture2D;
 		storageTextureArray[6] = Spawn.Load(texturePaths[6]) as Texture2D;
 

@@ -2104,7 +2104,6 @@ public class ItemData : MonoBehaviour
             if (durabilityAmt > 0)
             {
                 transform.GetChild(2).GetComponent<Image>().fillAmount = (float)durabilityAmt / (float)durabilityAmtMax;
-                transform.GetChild(2).GetComponent<Image>().fillAmount = 0.5f;
                 transform.GetChild(2).GetComponent<Image>().enabled = true;
                 transform.GetChild(1).GetComponent<Image>().enabled = false;
             }

@@ -30,6 +30,11 @@ public class key : MonoBehaviour
         KeySprite = NormalSprite;
         PressedKeySprite = PressedSprite;
     }
+    private void OnDisable()
+    {
+        ChangeImageSprite(KeySprite);
+        isPressed = false;
+    }
     public void ChangeKeyCap(bool isCap)
     {
         if (!isLetter)
@@ -60,6 +65,7 @@ public class key : MonoBehaviour
             }
             if (!gameObject.activeInHierarchy)
             {
+                isPressed = false;
                 return;
             }
             StartCoroutine(OnKeyPressAnimation());

@@ -140,7 +140,7 @@ public partial class CreatureStats : MonoBehaviour
                 if (distanceToITarget < combatDistance + 0.5f && creatureAnimationRef.moving == false && status_zzz == false && status_petrified == false && status_glitched == false && status_stun == false)
                 {
                     combatDelayCounter++;
-                    if (energy < 0)
+                    if (energy > 0)
                     {
                         timeBetweenAttacks = timeBetweenAttacks_WithEnergy;
                     }

@@ -124,6 +124,12 @@ public partial class Inventory : MonoBehaviour
             float itemHeight = 0.42f;
             tempPos.y = tempPosFinal.y + itemHeight;
             GameObject tempItem = Instantiate((GameObject)Spawn.Load("Items/Default Item"), tempPos, Quaternion.identity);
+            ItemData tempItemData = tempItem.GetComponent<ItemData>();
+            tempItemData.itemName = spawnName;
+            tempItemData.setExtraItemInfo(spawnName);
+            tempItemData.setSprite();
+            tempItem.transform.parent = referenceToSceneData.transform;
+            tempItem.name = spawnName;
 
             tempItem.transform.GetComponent<suctionPickup>().suction = true;
         }

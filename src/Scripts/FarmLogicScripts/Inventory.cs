@@ -161,7 +161,7 @@ public partial class Inventory : MonoBehaviour
 
                         if (tempItemName.Equals("Rooted Seeds"))
                         {
-                            tempVegName = list_Root_Vegetables[UnityEngine.Random.Range(0, 4)];
+                            tempVegName = list_Root_Vegetables[UnityEngine.Random.Range(0, list_Root_Vegetables.Count)];
                         }
                         else if (tempItemName.Equals("Leafy Seeds"))
                         {
@@ -629,6 +629,7 @@ public partial class Inventory : MonoBehaviour
 
 
                 }
+                else return false;
             }
             else
             {
@@ -641,6 +642,7 @@ public partial class Inventory : MonoBehaviour
 
 
                 }
+                else return false;
             }
 
 

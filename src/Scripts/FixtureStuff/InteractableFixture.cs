@@ -2380,7 +2380,7 @@ public class InteractableFixture : MonoBehaviour {
 					spawnItem (spawnItemName);
 				}
 
-				if (amtOfResultsToSpawn == 1) {
+				if (amtOfResultsToSpawn >= 1) {
 					spawnItem (spawnItemName);
 				}
 

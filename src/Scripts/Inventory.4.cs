@@ -396,7 +396,7 @@ public partial class Inventory : MonoBehaviour
         }
 
         List<string> selectedDishes = new List<string>();
-        List<string> themeDishes = themes[theme];
+        List<string> themeDishes = new List<string>(themes[theme]);
 
         // Check if the submittedRecipe is in the themeDishes
         bool foundSubmittedRecipe = themeDishes.Contains(submittedRecipe);
@@ -414,7 +414,7 @@ public partial class Inventory : MonoBehaviour
             themeDishes.RemoveAt(randomIndex);
         }
 
-        // Restore the removed submittedRecipe back into the dictionary
+        // Restore the removed submittedRecipe back into the working list
         if (foundSubmittedRecipe)
         {
             themeDishes.Add(submittedRecipe);

@@ -97,7 +97,7 @@ public partial class Inventory : MonoBehaviour
 
         if (alwaysShow)
         {
-            AddItemToInventory("Arcade Ticket", ticketChangeAmt);
+            AddItemToInventory("Arcade Ticket", ticketChangeAmt + ticketBonus);
             referenceAudioScript.PlaySFX("Arcade Tickets", new Vector3(), 0.5f, 1);
         }
         else if(ticketChangeAmt == 1)
@@ -107,7 +107,7 @@ public partial class Inventory : MonoBehaviour
         }
         else if (ticketChangeAmt > 1)
         {
-            AddItemToInventory("Arcade Ticket", ticketChangeAmt, "Loading");
+            AddItemToInventory("Arcade Ticket", ticketChangeAmt + ticketBonus, "Loading");
             referenceAudioScript.PlaySFX("Arcade Tickets", new Vector3(), 0.5f, 1);
         }
 
@@ -399,6 +399,7 @@ public partial class Inventory : MonoBehaviour
                     {
                         Destroy(referenceTo_InventorySlots.transform.GetChild(i).transform.GetChild(0).gameObject);
                     }
+                    break;
                 }
             }
         }

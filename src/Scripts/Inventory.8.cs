@@ -175,7 +175,8 @@ public partial class Inventory : MonoBehaviour
                 ItemData itemInInventorySlot = referenceTo_InventorySlots.transform.GetChild(i).transform.GetChild(0).GetComponent<ItemData>();
 
                 if (itemInInventorySlot.itemName.Contains(tItemNameToConsume) 
-                    && !itemInInventorySlot.itemName.Contains("Seeds"))
+                    && !itemInInventorySlot.itemName.Contains("Seeds")
+                    && itemInInventorySlot.stackAmt > 0)
                 {
                     if (itemInInventorySlot.itemName.Contains("Small"))
                     {
@@ -186,7 +187,7 @@ public partial class Inventory : MonoBehaviour
                     }
                     else
                     {
-                        lettucePoints = 1;
+                        lettucePoints += 1;
                     }
 
                     itemInInventorySlot.stackAmt--;

@@ -453,6 +453,7 @@ public class MungerCatchController : MonoBehaviour
         item.MungerPickItUp();
         mungerGrabbedBall = mungerAnim.transform.position;
         mungerLastPos = mungerAnim.transform.position;
+        CancelInvoke("startCheckingForMoonWWalkind");
         ChecKForMoonWalkingMunger = false;
         var dis = Vector3.Distance(mungerAnim.transform.position, player.position);
 

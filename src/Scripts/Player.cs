@@ -24,10 +24,10 @@ public class Player : MonoBehaviour
 
 		}
 		
-		x = Input.GetAxis("Horizontal") * Time.deltaTime * movementSpeed;
-    	z = Input.GetAxis("Vertical") * Time.deltaTime * movementSpeed;
+		x = Input.GetAxis("Horizontal") * movementSpeed;
+    	z = Input.GetAxis("Vertical") * movementSpeed;
 
-		gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(x,-z);
+		gameObject.GetComponent<Rigidbody2D>().velocity = new Vector2(x,z);
 		gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(x,z));
 		if(gameObject.GetComponent<Rigidbody2D>().velocity.magnitude > 3f){
 			gameObject.GetComponent<Rigidbody2D>().velocity = gameObject.GetComponent<Rigidbody2D>().velocity.normalized * 3f;

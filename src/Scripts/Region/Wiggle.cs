@@ -40,6 +40,7 @@ public class Wiggle : MonoBehaviour
         counter = 0;
         wiggleDirection = tempWiggleDirection;
         finalCollapseDirection = wiggleDirection;
+        totalWiggles = 0;
 
         if (wiggleDirection == 1)
             axis = new Vector3(0, 0, 1);
@@ -82,6 +83,7 @@ public class Wiggle : MonoBehaviour
             wiggleRange = tempWiggleRange;
             maxWiggles = tempMaxWiggles;
             totalWiggles = 0;
+            this.enabled = true;
         }
     }
 

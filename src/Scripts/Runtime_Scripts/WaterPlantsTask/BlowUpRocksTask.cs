@@ -142,6 +142,7 @@ namespace Obvetor.NPCWalkingUp
             }else if(localNPCState == LocalNPCState.WalkingToRock)
             {
 
+                if (target == null) { controller.OnfinishedTask(); return; }
                 var dist=Vector3.Distance(stats.transform.position, target.position);
 
              

@@ -60,16 +60,16 @@ public partial class NPCDialog : MonoBehaviour
 
             if(inv.playerStatsReference.gender.Equals("Male")){
 
-                string pattern2 = @"\b" + inv.PlayerName + @"\b";
-                text = Regex.Replace(text,pattern2, "<rainb>"+inv.PlayerName+"</rainb>", RegexOptions.IgnoreCase);
+                string pattern2 = @"\b" + Regex.Escape(inv.PlayerName) + @"\b";
+                text = Regex.Replace(text,pattern2, "<rainb>"+inv.PlayerName.Replace("$", "$$")+"</rainb>", RegexOptions.IgnoreCase);
              }
             else if(inv.playerStatsReference.gender.Equals("Female")){
-                string pattern3 = @"\b" + inv.PlayerName + @"\b";
-                text = Regex.Replace(text,pattern3,  "<rainb>"+inv.PlayerName+"</rainb>", RegexOptions.IgnoreCase);
+                string pattern3 = @"\b" + Regex.Escape(inv.PlayerName) + @"\b";
+                text = Regex.Replace(text,pattern3,  "<rainb>"+inv.PlayerName.Replace("$", "$$")+"</rainb>", RegexOptions.IgnoreCase);
             }
             else{
-                string pattern1 = @"\b" + inv.PlayerName + @"\b";
-                text = Regex.Replace(text, pattern1, "<rainb>"+inv.PlayerName+"</rainb>", RegexOptions.IgnoreCase);
+                string pattern1 = @"\b" + Regex.Escape(inv.PlayerName) + @"\b";
+                text = Regex.Replace(text, pattern1, "<rainb>"+inv.PlayerName.Replace("$", "$$")+"</rainb>", RegexOptions.IgnoreCase);
             }
 
 

@@ -171,7 +171,14 @@ public partial class Inventory : MonoBehaviour
         {
             groundGrid Cachedgrid = t.GetComponent<groundGrid>();
             bool isPositionValid = false;
-            if (name.Contains("Large") || name.Contains("Large_FallenStump"))
+            if (name.Contains("Massive"))
+            {
+                if (xPosS - 1 >= 0 && xPosS + 2 < Cachedgrid.w && Cachedgrid.gridMapSimplified[xPosS - 1, zPosS] == false && Cachedgrid.gridMapSimplified[xPosS, zPosS] == false && Cachedgrid.gridMapSimplified[xPosS + 1, zPosS] == false && Cachedgrid.gridMapSimplified[xPosS + 2, zPosS] == false)
+                {
+                    isPositionValid = true;
+                }
+            }
+            else if (name.Contains("Large") || name.Contains("Large_FallenStump"))
             {
                 if (xPosS + 1 < Cachedgrid.w && Cachedgrid.gridMapSimplified[xPosS, zPosS] == false && Cachedgrid.gridMapSimplified[xPosS + 1, zPosS] == false)
                 {

@@ -141,7 +141,7 @@ namespace Torvatra.WelroRex {
                 }
             }
 
-            if (fixtureName.Contains("Television") == true && ghostObject.transform.childCount > 2) {
+            if (fixtureName.Contains("Television") == true && ghostObject.transform.childCount > 3) {
                 ghostObject.transform.GetChild(3).transform.gameObject.SetActive(false);
             }
 
@@ -179,7 +179,7 @@ namespace Torvatra.WelroRex {
             }
 
             if (fixtureName.Contains("Television") == true) {
-                if (ghostObject.transform.childCount > 2) {
+                if (ghostObject.transform.childCount > 3) {
                     ghostObject.transform.GetChild(3).transform.gameObject.SetActive(true);
                 }
             } else if(fixtureName.Contains("Fireplace") == true && !fixtureName.Contains("Pokers")) {

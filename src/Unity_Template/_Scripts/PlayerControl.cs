@@ -22,8 +22,8 @@ public class PlayerControl : MonoBehaviour  {
     // Update is called once per frame
     void Update()
     {
-        x = Input.GetAxis("Horizontal") * movementSpeed * .01f;
-        z = Input.GetAxis("Vertical") * movementSpeed * .01f;
+        x = Input.GetAxis("Horizontal") * movementSpeed * Time.deltaTime;
+        z = Input.GetAxis("Vertical") * movementSpeed * Time.deltaTime;
         transform.Translate(x,0,z);
     }
 }

@@ -479,15 +479,15 @@ public partial class Inventory : MonoBehaviour
         }
         int targetCardImageNumber = 0;
         bool triple120PointBonusCard = false;
-        if (cardList6.Equals(cardName))
+        if (cardList6.Contains(cardName))
         {
             triple120PointBonusCard = true;
         }
-        if (cardList7.Equals(cardName))
+        if (cardList7.Contains(cardName))
         {
             triple120PointBonusCard = true;
         }
-        if (cardList9.Equals(cardName))
+        if (cardList9.Contains(cardName))
         {
             triple120PointBonusCard = true;
         }

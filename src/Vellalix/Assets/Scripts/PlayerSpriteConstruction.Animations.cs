@@ -28,7 +28,7 @@ public partial class PlayerSpriteConstruction : MonoBehaviour
             constructionTextureArray[0] = LayerTexture(0, 0, frame);
             constructionTextureArray[1] = LayerTexture(1000, tempBackpack, frame);
             constructionTextureArray[2] = LayerTexture(0, 0, frame);
-            constructionTextureArray[3] = hasBackHair ? LayerTexture(3000, tempHair, frame) : textureArrayReference[0];
+            constructionTextureArray[3] = hasBackHair ? LayerTexture(3000, tempBackHair, frame) : textureArrayReference[0];
             constructionTextureArray[4] = LayerTexture(0, 0, frame);
             constructionTextureArray[5] = LayerTexture(5000, 0, frame);
             constructionTextureArray[6] = LayerTexture(6000, 0, frame);

@@ -148,6 +148,7 @@ public partial class PlayerSpriteConstruction : MonoBehaviour
             CreateAndSetCharacterLoadingIconImage();
         }
 
+        if (GetComponentInParent<playerStats>() == null) return;
         if (GetComponentInParent<playerStats>().gender.Equals("Male"))
         {
             GetComponentInParent<playerStats>().pantsType = inv.MaleCustomizationOutfitPageType;

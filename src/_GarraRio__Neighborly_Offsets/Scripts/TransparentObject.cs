@@ -31,7 +31,14 @@ public class TransparentObject : MonoBehaviour
     private bool IsPlayerBehindObject()
     {
         Bounds bounds = GetComponent<MeshFilter>().mesh.bounds;
-        if(player.transform.position.z < bounds.max.z)
+        float maxZ = float.MinValue;
+        for (int i = 0; i < 8; i++)
+        {
+            Vector3 sign = new Vector3((i & 1) == 0 ? -1f : 1f, (i & 2) == 0 ? -1f : 1f, (i & 4) == 0 ? -1f : 1f);
+            Vector3 corner = bounds.center + Vector3.Scale(bounds.extents, sign);
+            maxZ = Mathf.Max(maxZ, transform.TransformPoint(corner).z);
+        }
+        if(player.transform.position.z < maxZ)
         {
             return true;
         }

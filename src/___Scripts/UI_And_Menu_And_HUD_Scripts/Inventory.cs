@@ -201,10 +201,10 @@ public partial class Inventory : MonoBehaviour
                 } while (randomNumber2 == randomNumber1);
                 reference_CreatureStats_Passable_PetDebug.CauseStatusEffect(tempString_Buff1, true);
                 reference_CreatureStats_Passable_PetDebug.CauseStatusEffect(tempString_Buff2, true);
-            }
 
-            CreatureStats temporaryVariableReference = petsReference.transform.GetChild(0).GetComponent<CreatureStats>();
-            CreateNewPopup2(petsReference.transform.GetChild(0).transform.gameObject, "BoughtChicken", 1, true, temporaryVariableReference.creatureName + " " + TRRef.T("Gained 2 Random Buffs!", true), true, 215);
+                CreatureStats temporaryVariableReference = petsReference.transform.GetChild(0).GetComponent<CreatureStats>();
+                CreateNewPopup2(petsReference.transform.GetChild(0).transform.gameObject, "BoughtChicken", 1, true, temporaryVariableReference.creatureName + " " + TRRef.T("Gained 2 Random Buffs!", true), true, 215);
+            }
 
         }
         else if (tempBuffNumber == 27) //Spring Planting Festival - Age up all your plants by 1 day
@@ -347,11 +347,13 @@ public partial class Inventory : MonoBehaviour
         }
         else if (tempBuffNumber == 35) //Enlarge Shrink Ray Gun - Enlarge pets
         {
-            reference_CreatureStats_Passable_PetDebug.CauseStatusEffect("Enlarge", true);
+            if (dict_Buff_PetDebug)
+                reference_CreatureStats_Passable_PetDebug.CauseStatusEffect("Enlarge", true);
         }
         else if (tempBuffNumber == 36) //Tiny Transmogrifier
         {
-            reference_CreatureStats_Passable_PetDebug.CauseStatusEffect("Tiny", true);
+            if (dict_Buff_PetDebug)
+                reference_CreatureStats_Passable_PetDebug.CauseStatusEffect("Tiny", true);
         }
         else if (tempBuffNumber == 37) //Bonus Room Appeared
         {

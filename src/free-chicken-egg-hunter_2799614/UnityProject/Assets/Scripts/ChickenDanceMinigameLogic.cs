@@ -402,22 +402,18 @@ public class ChickenDanceMinigameLogic : MonoBehaviour
                 if (Input.GetKey(KeyCode.UpArrow) || Input.GetKey(KeyCode.W) || NewInputSecondAttempt.inst.DepadDirection == Direction.Up)
                 {
                     PressedArrow(0);
-                    return;
                 }
                 else if (Input.GetKey(KeyCode.DownArrow) || Input.GetKey(KeyCode.S) || NewInputSecondAttempt.inst.DepadDirection == Direction.Down)
                 {
                     PressedArrow(1);
-                    return;
                 }
                 else if (Input.GetKey(KeyCode.LeftArrow) || Input.GetKey(KeyCode.A) || NewInputSecondAttempt.inst.DepadDirection == Direction.Left)
                 {
                     PressedArrow(2);
-                    return;
                 }
                 else if (Input.GetKey(KeyCode.RightArrow) || Input.GetKey(KeyCode.D) || NewInputSecondAttempt.inst.DepadDirection == Direction.Right)
                 {
                     PressedArrow(3);
-                    return;
                 }
             }
 

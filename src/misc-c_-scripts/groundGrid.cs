@@ -181,21 +181,21 @@ public class groundGrid : MonoBehaviour
                 {
                     // Assign sand, clay, and silt based on the noise value
                     gridMapSimplifiedSandLevels[i, j] = Random.Range(60, 99);  // More sand at lower noise values
-                    gridMapSimplifiedClayLevels[i, j] = Random.Range(0, 20);  // Less clay
+                    gridMapSimplifiedClayLevels[i, j] = Random.Range(0, Mathf.Min(20, 101 - gridMapSimplifiedSandLevels[i, j]));  // Less clay
                     gridMapSimplifiedSiltLevels[i, j] = 100 - (gridMapSimplifiedSandLevels[i, j] + gridMapSimplifiedClayLevels[i, j]);  // Remainder is silt
                     SetSoilTextureName(i, j);
                 }
                 else if (noiseValue < 66f)
                 {
                     gridMapSimplifiedClayLevels[i, j] = Random.Range(60, 99);  // More clay at higher noise values
-                    gridMapSimplifiedSiltLevels[i, j] = Random.Range(0, 20);  // Less silt
+                    gridMapSimplifiedSiltLevels[i, j] = Random.Range(0, Mathf.Min(20, 101 - gridMapSimplifiedClayLevels[i, j]));  // Less silt
                     gridMapSimplifiedSandLevels[i, j] = 100 - (gridMapSimplifiedClayLevels[i, j] + gridMapSimplifiedSiltLevels[i, j]);
                     SetSoilTextureName(i, j);
                 }
                 else
                 {
                     gridMapSimplifiedSiltLevels[i, j] = Random.Range(60, 99); // silt at high noise values
-                    gridMapSimplifiedClayLevels[i, j] = Random.Range(0, 20);  // Less clay
+                    gridMapSimplifiedClayLevels[i, j] = Random.Range(0, Mathf.Min(20, 101 - gridMapSimplifiedSiltLevels[i, j]));  // Less clay
                     gridMapSimplifiedSandLevels[i, j] = 100 - (gridMapSimplifiedClayLevels[i, j] + gridMapSimplifiedSiltLevels[i, j]);  // Remainder is sand
                     SetSoilTextureName(i, j);
                 }

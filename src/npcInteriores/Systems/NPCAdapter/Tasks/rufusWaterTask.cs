@@ -48,7 +48,7 @@ namespace Obvetor.NPCWalkingUp
                 if (lastDay == inv.timeDay)
                     return;
 
-                if (controller.Season >= rufus.StartingSeason && inv.timeDay >= rufus.StartingDay)
+                if (controller.Season > rufus.StartingSeason || (controller.Season == rufus.StartingSeason && inv.timeDay >= rufus.StartingDay))
                 {
                     if (!rufus.WeekDays.Days[controller.Day].isShowingUp)
                         return;
@@ -111,11 +111,13 @@ namespace Obvetor.NPCWalkingUp
                 if (duration <= controller.Hour * 60 + controller.Minute)
                 {
                     this.stats.IsIgnoringNormalSchedule = false;
+                    localNPCState = LocalNPCState.None;
                 }
 
                 if (Vector3.Distance(stats.transform.position, rufus.initialZonePos) < 1)
                 {
                     this.stats.IsIgnoringNormalSchedule = false;
+                    localNPCState = LocalNPCState.None;
                 }
             }
 
@@ -165,14 +167,15 @@ namespace Obvetor.NPCWalkingUp
             {
                 if (target == null)
                 {
-                    localNPCState = LocalNPCState.Watering;
+                    localNPCState = LocalNPCState.FinishWaterig;
                 }    
-                if (Vector3.Distance(stats.transform.position, target.position) < 1.5f)
+                else if (Vector3.Distance(stats.transform.position, target.position) < 1.5f)
                 {
                     stats.animationRef.ReachedPathingTarget_StopWalking();
                     stats.animationRef.ChangeAIState(npcAnimation.aiStates.Special_Final);
                     localNPCState = LocalNPCState.Watering;
 
+                    WatchPoint = target.position;
                     stats.animationRef.WanderToSpecificSpot(WatchPoint);
                     duration = inv.timeHour * 60 + inv.timeMinute + 3;
                     currentWateredPlantsCounter++;

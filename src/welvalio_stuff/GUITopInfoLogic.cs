@@ -41,7 +41,7 @@ public class GUITopInfoLogic : MonoBehaviour
 
     public void setGUIAsActive()
     {
-        if (this.gameObject.activeSelf == false)
+        if (this.gameObject.activeSelf == false || startInActive)
         {
             transform.gameObject.SetActive(true);
             alpha = 1;

@@ -325,7 +325,7 @@ public partial class Inventory : MonoBehaviour
     {
         List<string> randomNames = new List<string>();
         List<string> names = new List<string>();
-        names = ReturnList_ListOf_NPCNames();
+        names = new List<string>(ReturnList_ListOf_NPCNames());
 
         if (!completed_DefeatedLavaCrabBoss)         //removes names from list the player hasnt met for a more believable cooking festival "interrogation"
         {
@@ -355,7 +355,7 @@ public partial class Inventory : MonoBehaviour
     {
         List<string> randomNames = new List<string>();
         List<string> names = new List<string>();
-        names = ReturnList_ListOf_NPCNames();
+        names = new List<string>(ReturnList_ListOf_NPCNames());
 
         if (!completed_DefeatedLavaCrabBoss)         //removes names from list the player hasnt met for a more believable cooking festival "interrogation"
         {

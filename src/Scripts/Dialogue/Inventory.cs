@@ -296,7 +296,17 @@ public partial class Inventory : MonoBehaviour
             //Prevents spawning on top of an occupied tile
             groundGrid tempGrid = t.GetComponent<groundGrid>();
             bool spawnFixtureInOpenTiles = false;
-            if (name.Contains("Large") || name.Contains("Large_FallenStump"))//If its large, check if right tile is open too
+            if (name.Contains("Massive"))
+            {
+                if (xPosS - 1 >= 0 && xPosS + 2 < tempGrid.w)
+                {
+                    if (!tempGrid.gridMapSimplified[xPosS - 1, zPosS] && !tempGrid.gridMapSimplified[xPosS, zPosS] && !tempGrid.gridMapSimplified[xPosS + 1, zPosS] && !tempGrid.gridMapSimplified[xPosS + 2, zPosS])
+                    {
+                        spawnFixtureInOpenTiles = true;
+                    }
+                }
+            }
+            else if (name.Contains("Large") || name.Contains("Large_FallenStump"))//If its large, check if right tile is open too
             {
                 if (xPosS + 1 < tempGrid.w)
                 {

@@ -338,7 +338,8 @@ public partial class Inventory : MonoBehaviour
         {
             if (referenceTo_InventorySlots.transform.GetChild(x).transform.childCount > 0)
             {
-                if (tItemNameToConsume == referenceTo_InventorySlots.transform.GetChild(x).transform.GetChild(0).GetComponent<ItemData>().itemName)
+                if (tItemNameToConsume == referenceTo_InventorySlots.transform.GetChild(x).transform.GetChild(0).GetComponent<ItemData>().itemName
+                    && referenceTo_InventorySlots.transform.GetChild(x).transform.GetChild(0).GetComponent<ItemData>().stackAmt > 0)
                 {
                     referenceTo_InventorySlots.transform.GetChild(x).transform.GetChild(0).GetComponent<ItemData>().stackAmt -= 1;
 
@@ -354,6 +355,7 @@ public partial class Inventory : MonoBehaviour
                     {
                         Destroy(referenceTo_InventorySlots.transform.GetChild(x).transform.GetChild(0).gameObject);
                     }
+                    break;
                 }
             }
         }

@@ -159,6 +159,8 @@ public class DynamicDialogController : MonoBehaviour
          string optionsOne = "", string optionsTwo = "", Action<bool> response = null)
     {
         isOn = true;
+        isFinishing = false;
+        elapsedTime = 0;
         transform.localScale = Vector3.zero;
         ui.gameObject.SetActive(true);
         MsgBody.text = InsertLineBreaksAtWordBoundary(inv.TRRef.T(body, MsgBody),45);

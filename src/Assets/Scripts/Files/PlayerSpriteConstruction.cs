@@ -219,7 +219,7 @@ public partial class PlayerSpriteConstruction : MonoBehaviour
 				else
 				{
 					this.tempBackHair = this.tempHair;
-					this.hasBackHair = false;
+					this.hasBackHair = playerStatsReferenceTemp.hairType == 8 || playerStatsReferenceTemp.hairType == 10;
 				}
 				if (playerStatsReferenceTemp.hairType == maleHairOffset || playerStatsReferenceTemp.hairType == maleHairOffset + 2 || playerStatsReferenceTemp.hairType == maleHairOffset + 3 || playerStatsReferenceTemp.hairType == maleHairOffset + 4 || playerStatsReferenceTemp.hairType == maleHairOffset + 6 || playerStatsReferenceTemp.hairType == maleHairOffset + 9 || playerStatsReferenceTemp.hairType == maleHairOffset + 10 || playerStatsReferenceTemp.hairType == maleHairOffset + 11)
 				{

@@ -670,6 +670,10 @@ public partial class Inventory : MonoBehaviour
                         {
                             groundGridReference.gridMapSimplifiedClayLevels[x, z]++;
                         }
+                        else
+                        {
+                            break;
+                        }
 
                         int getRandomLess = Random.Range(0, 2);
                         if (getRandomLess == 0)
@@ -703,6 +707,10 @@ public partial class Inventory : MonoBehaviour
                         if (groundGridReference.gridMapSimplifiedSiltLevels[x, z] < 99)
                         {
                             groundGridReference.gridMapSimplifiedSiltLevels[x, z]++;
+                        }
+                        else
+                        {
+                            break;
                         }
 
                         int getRandomLess = Random.Range(0, 2);

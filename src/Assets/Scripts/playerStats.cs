@@ -310,6 +310,7 @@ public class playerStats : MonoBehaviour
         status_petrified = false;
         status_Shield = false;
         status_chilled = false;
+        UpdateSlowHasteAdjustment();
     }
 
     public void UpdateStatusEffect()

@@ -125,10 +125,11 @@ namespace Torvatra.WelroRex
             }
 
             //Check IF Ingredient left the view due to Collider not Stopping it
-            if (((RectTransform)this.GetComponent<RectTransform>()).position.y < -6)
+            if (!isCooked && ((RectTransform)this.GetComponent<RectTransform>()).position.y < -6)
             {
                 ItemData tData = gameObject.GetComponent<ItemData>();
                 this.inv.AddItemToInventory(tData.itemName, 1, "", tData.durabilityAmt, tData.durabilityAmtMax, 0, 0, 0, "", 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 1f, 0, 0, 0, 0, false, true, 0, false, tData.SpecialItemValueModifier);
+                enabled = false;
                 UnityEngine.Object.Destroy(gameObject);
             }
         }

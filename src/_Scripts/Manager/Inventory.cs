@@ -259,19 +259,19 @@ public partial class Inventory : MonoBehaviour
             if (SlotMachineRef.activeSelf == true)
             {
                 SlotMachineRef.SetActive(false);
-                SlotMachineRef.GetComponentInChildren<SlotMachineLogic>().CloseMinigame();
+                SlotMachineRef.GetComponentInChildren<SlotMachineLogic>(true).CloseMinigame();
             }
 
             if (PrizeWheelRef.activeSelf == true)
             {
                 PrizeWheelRef.SetActive(false);
-                PrizeWheelRef.GetComponentInChildren<SpinToWinLogic>().CloseMinigame();
+                PrizeWheelRef.GetComponentInChildren<SpinToWinLogic>(true).CloseMinigame();
             }
 
             if (SlimeHoopsRef.activeSelf == true)
             {
                 SlimeHoopsRef.SetActive(false);
-                SlimeHoopsRef.GetComponentInChildren<BasketballLogic>().CloseMinigame();
+                SlimeHoopsRef.GetComponentInChildren<BasketballLogic>(true).CloseMinigame();
             }
 
             if (CoinPusherRef.activeSelf == true)
@@ -283,56 +283,56 @@ public partial class Inventory : MonoBehaviour
             if (TargetShootingRef.activeSelf == true)
             {
                 TargetShootingRef.SetActive(false);
-                TargetShootingRef.GetComponentInChildren<TargetShootingLogic>().CloseMinigame();
+                TargetShootingRef.GetComponentInChildren<TargetShootingLogic>(true).CloseMinigame();
             }
 
             if (TargetShooting2Ref.activeSelf == true)
             {
                 TargetShooting2Ref.SetActive(false);
-                TargetShooting2Ref.GetComponentInChildren<TargetShootingLogic>().CloseMinigame();
+                TargetShooting2Ref.GetComponentInChildren<TargetShootingLogic>(true).CloseMinigame();
             }
 
 
             if (CraneGameRef.activeSelf == true)
             {
                 CraneGameRef.SetActive(false);
-                CraneGameRef.GetComponentInChildren<CraneGameLogic>().CloseMinigame();
+                CraneGameRef.GetComponentInChildren<CraneGameLogic>(true).CloseMinigame();
             }
 
             if (HungryCowsRef.activeSelf == true)
             {
                 HungryCowsRef.SetActive(false);
-                HungryCowsRef.GetComponentInChildren<HungryCowsLogic>().CloseMinigame();
+                HungryCowsRef.GetComponentInChildren<HungryCowsLogic>(true).CloseMinigame();
             }
 
             if (PickaxePowerRef.activeSelf == true)
             {
                 PickaxePowerRef.SetActive(false);
-                PickaxePowerRef.GetComponentInChildren<PickaxePowerLogic>().CloseMinigame();
+                PickaxePowerRef.GetComponentInChildren<PickaxePowerLogic>(true).CloseMinigame();
             }
 
             if (PickaxePower2Ref.activeSelf == true)
             {
                 PickaxePower2Ref.SetActive(false);
-                PickaxePower2Ref.GetComponentInChildren<PickaxePowerLogic>().CloseMinigame();
+                PickaxePower2Ref.GetComponentInChildren<PickaxePowerLogic>(true).CloseMinigame();
             }
 
             if (ChopperRef.activeSelf == true)
             {
                 ChopperRef.SetActive(false);
-                ChopperRef.GetComponentInChildren<ChopperLogic>().CloseMinigame();
+                ChopperRef.GetComponentInChildren<ChopperLogic>(true).CloseMinigame();
             }
 
             if (Chopper2Ref.activeSelf == true)
             {
                 Chopper2Ref.SetActive(false);
-                Chopper2Ref.GetComponentInChildren<ChopperLogic>().CloseMinigame();
+                Chopper2Ref.GetComponentInChildren<ChopperLogic>(true).CloseMinigame();
             }
 
             if (ChickenDanceMinigameRef.activeSelf == true)
             {
                 ChickenDanceMinigameRef.SetActive(false);
-                ChickenDanceMinigameRef.GetComponentInChildren<ChickenDanceMinigameLogic>().CloseMinigame();
+                ChickenDanceMinigameRef.GetComponentInChildren<ChickenDanceMinigameLogic>(true).CloseMinigame();
             }
 
             if (SnowboardingRef.activeSelf == true)

@@ -60,6 +60,19 @@ namespace Tests
             Assert.Contains("Character Creation/Player Name/PlayerName: Ada", run.Output);
         }
 
+        [Fact]
+        public void ALetterClickedRightBeforeEnterStillTypesWhenTheKeyboardOpensAgain()
+        {
+            // "Ada" with Enter clicked at once after the last A (while that key still shows pressed); the keyboard opened again, "Abe".
+            var script = Then(new[] { "wait 8", "tap pad:buttonSouth", "mouse Title Canvas/Title Screen/Starting Menu/Settings", "click", "wait 1",
+                "mouse " + Settings + "Input Device/3", "click", "mouse " + Settings + "Back", "click", "wait 1",
+                "mouse Title Canvas/Title Screen/Starting Menu/Character Selection Screen", "click", "wait 1", "tap pad:buttonNorth", "wait 1" },
+                Key("A").Concat(Key("D")).Concat(Key("A").Take(2)).Concat(Key("Enter")).Concat(new[] { "wait 1", "tap pad:buttonNorth", "wait 1" })
+                .Concat(Key("A")).Concat(Key("B")).Concat(Key("E")).Concat(Key("Enter")).ToArray());
+            Run.Script(script);
+            Assert.Equal("Abe", Object.FindObjectOfType<Inventory>().PlayerName);
+        }
+
         /// <summary>The left stick tilted N times toward a direction, each tilt one step of the snapping cursor; A pressed.</summary>
         static string[] Tilt(string direction, int times = 1) =>
             Enumerable.Repeat(new[] { "tap pad:leftStick/" + direction, "wait 0.35" }, times).SelectMany(l => l).ToArray();

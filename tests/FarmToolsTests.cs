@@ -56,5 +56,18 @@ namespace Tests
             Assert.False(Inv.referenceTo_ObjectPlacement.ghostObjectSpawned);
             Assert.DoesNotContain("Exception", run.Output);
         }
+
+        /// <summary>In the home, an Interior Chair Blueprint used from a stack of three on the hotbar: edit mode comes on, the chair's ghost is up to be placed, and the slot shows the two left.</summary>
+        [Fact]
+        public void AnInteriorBlueprintUsedFromAStackInTheHomeBringsUpItsGhostAndTheSlotShowsOneLess()
+        {
+            var run = Run.Script(QuietNewGame.Concat(Cheat("item interior chair blueprint 3")).Concat(new[] { "mouse Zones/Farm Zone/Home - Door", "wait 0.2", "click", "wait 4",
+                "tap Alpha2", "mouse 1100 300", "wait 0.3", "click", "wait 1", "screen" }).ToArray());
+            Assert.True(Inv.FurnitureEditMode);
+            Assert.True(Inv.referenceTo_ObjectPlacement.ghostObjectSpawned);
+            Assert.Equal(2, Inv.referenceTo_InventorySlots.transform.GetChild(1).GetComponentInChildren<ItemData>().stackAmt);
+            Assert.Contains("Inventory Slot - Hotbar/Interior Chair Blueprint/Stack Amount: 2\n", run.Output.Replace("\r", ""));
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -129,7 +129,8 @@ namespace Tests
         /// <summary>
         /// The treasure crane ($150 a round): the pit is filled with prizes as the player comes into the hall (seeded here);
         /// the main button stops the claw over the middle of the pit, it goes down, closes under what it meets, carries it
-        /// back over the chute and lets go: what falls in is the player's (tickets as tickets). Then the claw is back at the start.
+        /// back over the chute and lets go: what falls in is the player's (tickets as tickets). Then the claw is back at the start,
+        /// and the close key (Escape) shuts the machine, the other machines being shut already.
         /// </summary>
         [Fact]
         public void TheCraneRoundCosts150AndWhatTheClawDropsIntoTheChuteIsThePlayers()
@@ -140,7 +141,7 @@ namespace Tests
             Random.InitState(7);
             var run = Run.Steps(IntoTheGameHall.Concat(IntoRoom2).Concat(new object[] { Hall + "Crane Game/Crane Game Fixture", "click", "wait 3",
                 (System.Action)(() => prizes = Logic().PrizesRef.GetComponentsInChildren<CranePrizeInfo>()),
-                Crane + "Start", "click", "wait 1", Crane + "Main Button", "click", "wait 2", "click", "wait 1.7", "click", "wait 16" }));
+                Crane + "Start", "click", "wait 1", Crane + "Main Button", "click", "wait 2", "click", "wait 1.7", "click", "wait 16", "tap Escape", "wait 1" }));
             var won = prizes.Where(p => p == null).Select(p => p.itemName).ToList();
             Assert.Equal(350, Money);
             Assert.NotEmpty(won);
@@ -148,6 +149,8 @@ namespace Tests
             Assert.All(won.Where(n => !n.Contains("Arcade Ticket")), n => Assert.True(Inv.ReturnNumberOfExactItemInInventory(n) >= 1));
             Assert.Equal(0, Logic().GameState);
             Assert.True(Logic().StartButtonRef.activeSelf);
+            Assert.False(Inv.CraneGameRef.activeSelf);
+            Assert.Equal(50, Inv.gameState);
             Assert.DoesNotContain("Exception", run.Output);
         }
 

@@ -149,6 +149,24 @@ namespace Tests
             Assert.All(herd, c => Assert.False(c.inHeat));
         }
 
+        /// <summary>
+        /// A cow and a bull from the cheat console, each fed a Kiki Nut with Z while it follows (the cow then left with a right
+        /// click, and the player a step east so that the bull comes apart from it): they mate, and the cow is pregnant and still
+        /// female (the seed makes the calf's sex roll pick the father).
+        /// </summary>
+        [Fact]
+        public void ACowAndABullFedNutsMateAndTheCowStaysFemale()
+        {
+            Random.InitState(6);
+            string[] Fed(string pet) => new[] { "mouse Zones/Farm Zone/Creatures In Scene/" + pet + "(Clone)/Sprite", "wait 0.3", "click", "wait 1", "mouse 720 60", "press Z", "wait 0.1", "release Z", "wait 1" };
+            var run = Run.Script(Run.QuietNewGame.Concat(Run.Cheat("item kiki nut 2")).Concat(Run.Cheat("pet cow")).Concat(Fed("Cow"))
+                .Concat(new[] { "mouse Zones/Following Pets/Cow(Clone)/Sprite", "wait 0.3", "click right", "wait 1" }).Concat(Run.Walk("D", 0.3)).Concat(Run.Cheat("pet bull")).Concat(Fed("Bull")).Append("wait 2").ToArray());
+            var cow = Object.FindObjectsOfType<CreatureStats>().Single(c => c.name == "Cow(Clone)");
+            Assert.Contains("Baby Genetics", run.Output);
+            Assert.True(cow.isPregnant);
+            Assert.Equal("Female", cow.gender);
+        }
+
         [Fact]
         public void StatusEffectsChangeTheDamageAnEnemyTakes()
         {

@@ -140,5 +140,18 @@ namespace Tests
             Assert.Equal(500, Money);
             Assert.DoesNotContain("Exception", run.Output);
         }
+
+        [Fact]
+        public void TheChickenDancesTimerRunsOnWhileAnArrowIsHeldWithNoPoseNear()
+        {
+            UnityEngine.Random.InitState(7);
+            // Up held from the start for 1.5 s: the first pose has come 1.2 s after the start and is still far from the middle.
+            var run = Script(QuietNewGame.Concat(Cheat("day 6")).Append("wait 8").Concat(Cheat("warp 20")).Append("wait 2")
+                .Concat(Click("mouse Zones/OtherFarm Zone/Chicken Festival/Chicken Dance/Chicken Dance Fixture"))
+                .Concat(new[] { Arcade + "Chicken Dance/Start", "click", "press UpArrow", "wait 1.5", "release UpArrow" }).ToArray());
+            Assert.Equal(100, Inv.ChickenDanceMinigameLogicRef.GameState);
+            Assert.Equal(29, Inv.ChickenDanceMinigameLogicRef.SecondsRemaining);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

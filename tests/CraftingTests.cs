@@ -141,6 +141,9 @@ namespace Tests
             Assert.Equal(new[] { "Pho", "Sticky Rice", "Fortune Cookie" },
                 new[] { Inv.CookingCompetitor1_Food, Inv.CookingCompetitor2_Food, Inv.CookingCompetitor3_Food }.Select(d => d.itemName));
             Assert.Contains("Simon Moving to Specific Location For Cutscene", run.Output);
+            // The two dishes drawn to stand beside the cookie stay in the theme's list for the years to come.
+            Assert.Contains(Inv.CookingCompetitor1_Food.itemName, Inv.AsianCuisine);
+            Assert.Contains(Inv.CookingCompetitor2_Food.itemName, Inv.AsianCuisine);
             Assert.DoesNotContain("Exception", run.Output);
         }
     }

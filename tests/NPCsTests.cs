@@ -190,5 +190,20 @@ namespace Tests
             Assert.Equal(50, Inv.gameState);
             Assert.DoesNotContain("Exception", run.Output);
         }
+
+        [Fact]
+        public void RogersFirstCutsceneIsOfferedInsideItsTriggerOnTheMountainAndNoLongerOnceThePlayerWalksOut()
+        {
+            // From where the warp sets the player down on the mountain (68, 0, -0.92), west and north into the trigger (38.8, 72.6).
+            bool offeredInside = false;
+            var run = Run.Steps(QuietNewGame.Concat(Cheat("warp 40")).Append("wait 3").Concat(Walk("A", 4.85)).Concat(Walk("W", 12.2)).Cast<object>()
+                .Append((System.Action)(() => offeredInside = Inv.CurrentlyWithinOptionalCutsceneRange && Inv.OptionalCutscene_StartGUI_IndicatorRef.activeSelf))
+                .Concat(Walk("W", 1.5)).Append("wait 1"));
+            Assert.True(offeredInside);
+            Assert.False(Inv.CurrentlyWithinOptionalCutsceneRange);
+            Assert.Null(Inv.Last_CutsceneTrigger_Ref);
+            Assert.False(Inv.OptionalCutscene_StartGUI_IndicatorRef.activeSelf);
+            Assert.DoesNotContain("Exception", run.Output);
+        }
     }
 }

@@ -133,6 +133,7 @@ namespace Obvetor.NPCWalkingUp
             }else if (localNPCState == LocalNPCState.PreDoing)
             {
 
+                if (target == null) { controller.OnfinishedTask(); return; }
                 if (duration <= controller.ac.Hour * 60 + controller.ac.Minute)
                 {
                     walkToRock();

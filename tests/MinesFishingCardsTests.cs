@@ -100,7 +100,7 @@ namespace Tests
         [Fact]
         public void APackOpenedWithFGivesACardWhoseBonusHoldsOnceTheCardMenuPutsItInAnActiveSlot()
         {
-            Random.InitState(9);
+            Random.InitState(1);
             var run = Play(Hotbar(1), "frames 2", "tap F", "wait 1", "screen", "tap Y", "wait 1",
                 "mouse Cards Canvas/Card Slots/Card Slot 0", "click", "mouse Cards Canvas/Active Card Slots/Active Card Slot 0", "click", "wait 1");
             // Whichever card the pack gives: it sits in the active slot and its own bonus counts it.
@@ -125,7 +125,7 @@ namespace Tests
         [Fact]
         public void AScratchCardUsedFromItsSlotIsScratchedOffByThePointerAndPaysWhatItShows()
         {
-            Random.InitState(4);
+            Random.InitState(1);
             var areas = Enumerable.Range(0, 9).Select(i => (850 + 110 * (i % 3), 650 - 110 * (i / 3))).Append((1180, 650));
             var scratch = from a in areas from d in new[] { (-25, -25), (25, -25), (-25, 25), (25, 25) }
                           from line in new[] { "mouse " + (a.Item1 + d.Item1) + " " + (a.Item2 + d.Item2), "frames 1" } select line;

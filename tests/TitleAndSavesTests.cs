@@ -78,7 +78,7 @@ namespace Tests
         [Fact]
         public void WithTheIntroOnThePlayerClearsRufussRoadWithHisToolsAndBombsAndPlaysOnTheFarmToASave()
         {
-            Random.InitState(1);
+            Random.InitState(2);
             const string First = "Road Blockade/", Second = "Road Blockade 2/";
             Vector3 setDown = default, truck = default, onFarm = default;
             int stateSetDown = 0;

@@ -213,8 +213,8 @@ namespace Tests
         /// lot comes up.)
         /// </summary>
         [Theory]
-        [InlineData(10, "Calf", "Male", "Barn", "8", "12[5-7]")]
-        [InlineData(5, "Chick", "Female", "Chicken Coop", "6.85", "(69|7[01])")]
+        [InlineData(13, "Calf", "Male", "Barn", "8", "12[5-7]")]
+        [InlineData(2, "Chick", "Female", "Chicken Coop", "6.85", "(69|7[01])")]
         public void LivestockWonAtTheAuctionStandsInItsBuildingAndFollowsWhenClicked(int seed, string lot, string gender, string building, string east, string x)
         {
             string stood = null;

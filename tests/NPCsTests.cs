@@ -44,7 +44,7 @@ namespace Tests
         public void InTheFestivalHallARightClickOnATownspersonShowsTheirLineAndAClickEndsIt()
         {
             // The townsfolk's places in the hall are drawn at random: a fixed draw puts Sierra a step from where the player stops.
-            Random.InitState(7);
+            Random.InitState(1);
             var run = Play("press A", "wait 18", "release A", "mouse Zones/Town Zone/Simons Restaurant - Door", "click", "wait 2",
                 "press D", "wait 30.7", "release D", "mouse Zones/Shop Zone/NPCs In Scene/Sierra/Sprite", "click right", "wait 0.5", "screen",
                 "click", "wait 0.5");

@@ -138,7 +138,7 @@ namespace Tests
             Assert.Contains("Cooking Festival Confirm/Panel/Question: Are you ready to start the Cooking Competition?", run.Output);
             // The year's theme is the first, Asian Cuisine: the cookie wins, set out beside two of the theme's other dishes, and Simon comes to judge.
             Assert.True(Inv.WonCookingFestival);
-            Assert.Equal(new[] { "Pho", "Sticky Rice", "Fortune Cookie" },
+            Assert.Equal(new[] { "Squid Ink Ramen", "Okonomiyaki", "Fortune Cookie" },
                 new[] { Inv.CookingCompetitor1_Food, Inv.CookingCompetitor2_Food, Inv.CookingCompetitor3_Food }.Select(d => d.itemName));
             Assert.Contains("Simon Moving to Specific Location For Cutscene", run.Output);
             // The two dishes drawn to stand beside the cookie stay in the theme's list for the years to come.

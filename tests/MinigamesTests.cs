@@ -44,9 +44,9 @@ namespace Tests
             Assert.Contains("referenceToPlayerGUI_CostPerPlayArcade: 10", run.Output);
             Assert.Equal(490, Money);
             var slot = Inv.SlotMachineRef.GetComponent<SlotMachineLogic>();
-            // Stopped (21) and paid as the reels show, or, when the reels gave the bonus, its automatic rounds (spinning 100,
-            // stopping 120, showing a round's result 121). The reels' order is shuffled by the machine's own unseeded System.Random.
-            Assert.Contains(slot.SlotMachineState, new[] { 21, 100, 120, 121 });
+            // Stopped (21) and paid as the reels show, or, when the reels gave the bonus, its automatic rounds (spinning 100, the
+            // lever pulled 110, stopping 120, showing a round's result 121). The reels' order is shuffled by the machine's own unseeded System.Random.
+            Assert.Contains(slot.SlotMachineState, new[] { 21, 100, 110, 120, 121 });
             if (slot.SlotMachineState == 21) Assert.Equal(Paid(slot), Inv.ArcadeTicketsEarned);
         }
 

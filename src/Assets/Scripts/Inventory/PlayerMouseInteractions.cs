@@ -1561,7 +1561,14 @@ public partial class PlayerMouseInteractions : MonoBehaviour
                                                     }
                                                     else if (inv.CheckForValidity_CardBonus_StoreDiscount())
                                                     {
-                                                        finalPrice = (int)(finalPrice * 0.9f);
+                                                        if (hits[i].transform.GetComponentInParent<ItemData>().itemName.Contains("Sapling") && inv.CardBonus_SaplingsCostLess >= 1)
+                                                        {
+                                                            finalPrice = (int)(finalPrice * 0.55f);
+                                                        }
+                                                        else
+                                                        {
+                                                            finalPrice = (int)(finalPrice * 0.9f);
+                                                        }
                                                     }
                                                     else if (hits[i].transform.GetComponentInParent<ItemData>().itemName.Contains("Sapling") && inv.CardBonus_SaplingsCostLess >= 1)
                                                     {
@@ -2836,7 +2843,7 @@ public partial class PlayerMouseInteractions : MonoBehaviour
 
                                                         inv.clickDelayCounter = 0;
                                                     }
-                                                    else if (hits[i].transform.parent.name.Contains("Rock"))
+                                                    else if (hits[i].transform.parent != null && hits[i].transform.parent.name.Contains("Rock"))
                                                     {
                                                         Vector3 temp = new Vector3(hits[i].point.x, hits[i].point.y, hits[i].transform.position.z - 0.15f);
                                                         inv.savedInteractionV3 = temp;

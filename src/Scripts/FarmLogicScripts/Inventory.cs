@@ -828,6 +828,10 @@ public partial class Inventory : MonoBehaviour
 
                 tempV3 = Cachedhit.point;
             }
+            else
+            {
+                return;
+            }
 
             int gridPosXFloor = (int)Cachedhit.point.x;
             int gridPosZFloor = (int)Cachedhit.point.z;

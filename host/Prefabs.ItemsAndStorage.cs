@@ -4,7 +4,7 @@ namespace Host
 {
     public static partial class Prefabs
     {
-        /// <summary>Item icons of the dishes of the game's recipe list (Inventory.10.cs), which the recipe book shows.</summary>
+        /// <summary>Item icons of the dishes of the game's recipe list (Inventory.RecipeList.cs), which the recipe book shows.</summary>
         static partial void ItemsAndStorage(string folder, List<string> names)
         {
             if (folder.TrimEnd('/') != "Items/InventorySprites/itemSprites") return;

@@ -1,4 +1,4 @@
-//Imported by Inventory.9.cs with "using static LanguageTranslation;". Inventory.9.cs uses none of its members, so it declares none.
+//Imported by Inventory.JournalTabs.cs with "using static LanguageTranslation;". Inventory.JournalTabs.cs uses none of its members, so it declares none.
 public static class LanguageTranslation
 {
 }

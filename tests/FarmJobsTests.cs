@@ -40,7 +40,7 @@ namespace Tests
             var folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "cornucopia-tests", System.Guid.NewGuid().ToString("N"));
             Play(folder, NewGame.Concat(SaveInTheHome).ToArray());
             // Continue Game (in the home, walked out of to the farm): loading hands back the tools the player lacks
-            // (Inventory.19), after the pickaxe and the card pack: the Hoe in slot 4, the Watering Can in 6.
+            // (Inventory.LoadGame.cs), after the pickaxe and the card pack: the Hoe in slot 4, the Watering Can in 6.
             var output = Play(folder, "wait 8", "mouse Title Canvas/Title Screen/Starting Menu/Continue Game", "click", "wait 12",
                 "press S", "wait 1", "release S", "wait 3",
                 "tap Alpha4", "mouse 960 300", "click", "wait 1.5",

@@ -1,6 +1,6 @@
 namespace YourCommonTools
 {
-    //Imported by Inventory_Dialogue.cs with "using static YourCommonTools.CleanString;". Inventory_Dialogue.cs uses none of its members, so it declares none.
+    //Imported by Inventory.Walks.NaomiThomasByronEugene.cs with "using static YourCommonTools.CleanString;". Inventory.Walks.NaomiThomasByronEugene.cs uses none of its members, so it declares none.
     public static class CleanString
     {
     }

@@ -1,4 +1,4 @@
-// Stand-in for Input System members that the player and world scripts (part 7) call and the core lacks:
+// Stand-in for Input System members that the player and world scripts call and the core lacks:
 // ButtonControl.IsPressed, InputSystem.ResetDevice.
 using System.Linq;
 using UnityEngine.StandIn;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's Graphics.Blit, as the game's part-10 scripts call it: nothing is drawn.
+// Stand-in for Unity's Graphics.Blit, as the game's CRT screen effect calls it: nothing is drawn.
 namespace UnityEngine
 {
 

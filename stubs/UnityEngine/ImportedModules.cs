@@ -1,5 +1,5 @@
-// Stand-in for Unity modules that parts 8 and 9 of the game's scripts name and the core lacks: the video types
-// (UnityEngine.Video; their members are in part 3's stubs/UnityEngine/Video.cs), and the modules that some
+// Stand-in for Unity modules that the game's scripts name and the core lacks: the video types
+// (UnityEngine.Video; their members are in stubs/UnityEngine/Video.cs), and the modules that some
 // files only import (UIElements, AI, GraphicsBuffer, Unity.Profiling).
 namespace UnityEngine.Video
 {

@@ -1,4 +1,4 @@
-// Stand-in for Unity members that the player and world scripts (part 7) call and the core lacks: particle
+// Stand-in for Unity members that the player and world scripts call and the core lacks: particle
 // system loop and renderer flip, material arrays, a sprite's physics shape, terrain.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for members of Unity's engine (UnityEngine.QualitySettings) that Inventory's pieces of part 2 call:
+// Stand-in for members of Unity's engine (UnityEngine.QualitySettings) that Inventory's video settings call:
 // the settings keep their values; nothing is rendered.
 namespace UnityEngine
 {

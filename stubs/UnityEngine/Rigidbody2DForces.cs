@@ -1,4 +1,4 @@
-// Stand-in for Rigidbody2D members that the cooking pot (part 8) calls and the core lacks: the body's centre of
+// Stand-in for Rigidbody2D members that the cooking pot calls and the core lacks: the body's centre of
 // mass in the world, and a force applied at a point (moving the body; no torque is simulated).
 namespace UnityEngine
 {

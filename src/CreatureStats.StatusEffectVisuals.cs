@@ -52,9 +52,9 @@ public partial class CreatureStats : MonoBehaviour
             //Check what status icons are already there
             for (int j = 0; j < referenceToPetGUISmall_StatusEffects.transform.childCount; j++)
             {
-                StatusIcon stati = referenceToPetGUISmall_StatusEffects.transform.GetChild(j).gameObject.GetComponent<StatusIcon>();
+                StatusIcon existingIcon = referenceToPetGUISmall_StatusEffects.transform.GetChild(j).gameObject.GetComponent<StatusIcon>();
                 //Poisoned
-                if (stati.statusEffectType.Equals("Poisoned"))
+                if (existingIcon.statusEffectType.Equals("Poisoned"))
                 {
                     if (!status_poisoned)
                     {
@@ -66,7 +66,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Slowed
-                else if (stati.statusEffectType.Equals("Slowed"))
+                else if (existingIcon.statusEffectType.Equals("Slowed"))
                 {
                     if (!status_slowed)
                     {
@@ -78,7 +78,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Weakness
-                else if (stati.statusEffectType.Equals("Weakness"))
+                else if (existingIcon.statusEffectType.Equals("Weakness"))
                 {
                     if (!status_weakness)
                     {
@@ -90,7 +90,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Regen
-                else if (stati.statusEffectType.Equals("Regen"))
+                else if (existingIcon.statusEffectType.Equals("Regen"))
                 {
                     if (!status_regen)
                     {
@@ -102,7 +102,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Seeking Love
-                else if (stati.statusEffectType.Equals("Seeking Love"))
+                else if (existingIcon.statusEffectType.Equals("Seeking Love"))
                 {
                     if (!status_seekinglove)
                     {
@@ -114,7 +114,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Blinded
-                else if (stati.statusEffectType.Equals("Blinded"))
+                else if (existingIcon.statusEffectType.Equals("Blinded"))
                 {
                     if (!status_blinded)
                     {
@@ -126,7 +126,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Haste
-                else if (stati.statusEffectType.Equals("Haste"))
+                else if (existingIcon.statusEffectType.Equals("Haste"))
                 {
                     if (!status_haste)
                     {
@@ -138,7 +138,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Zzz
-                else if (stati.statusEffectType.Equals("Zzz"))
+                else if (existingIcon.statusEffectType.Equals("Zzz"))
                 {
                     if (!status_zzz)
                     {
@@ -150,7 +150,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Silenced
-                else if (stati.statusEffectType.Equals("Silenced"))
+                else if (existingIcon.statusEffectType.Equals("Silenced"))
                 {
                     if (!status_silenced)
                     {
@@ -162,7 +162,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Stoneskin
-                else if (stati.statusEffectType.Equals("Stoneskin"))
+                else if (existingIcon.statusEffectType.Equals("Stoneskin"))
                 {
                     if (!status_stoneskin)
                     {
@@ -174,7 +174,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Exp Bonus
-                else if (stati.statusEffectType.Equals("Exp Bonus"))
+                else if (existingIcon.statusEffectType.Equals("Exp Bonus"))
                 {
                     if (!status_expbonus)
                     {
@@ -186,7 +186,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Magic Shield
-                else if (stati.statusEffectType.Equals("Magic Shield"))
+                else if (existingIcon.statusEffectType.Equals("Magic Shield"))
                 {
                     if (!status_magicShield)
                     {
@@ -198,7 +198,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Burning
-                else if (stati.statusEffectType.Equals("Burning"))
+                else if (existingIcon.statusEffectType.Equals("Burning"))
                 {
                     if (!status_burning)
                     {
@@ -210,7 +210,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Attack Bonus
-                else if (stati.statusEffectType.Equals("Attack Bonus"))
+                else if (existingIcon.statusEffectType.Equals("Attack Bonus"))
                 {
                     if (!status_attackbonus)
                     {
@@ -222,7 +222,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Prickly
-                else if (stati.statusEffectType.Equals("Prickly"))
+                else if (existingIcon.statusEffectType.Equals("Prickly"))
                 {
                     if (!status_prickly)
                     {
@@ -234,7 +234,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Hungry
-                else if (stati.statusEffectType.Equals("Hungry"))
+                else if (existingIcon.statusEffectType.Equals("Hungry"))
                 {
                     if (!status_hungry)
                     {
@@ -246,7 +246,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Tiny
-                else if (stati.statusEffectType.Equals("Tiny"))
+                else if (existingIcon.statusEffectType.Equals("Tiny"))
                 {
                     if (!status_tiny)
                     {
@@ -258,7 +258,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Glitched
-                else if (stati.statusEffectType.Equals("Glitched"))
+                else if (existingIcon.statusEffectType.Equals("Glitched"))
                 {
                     if (!status_glitched)
                     {
@@ -270,7 +270,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Confused
-                else if (stati.statusEffectType.Equals("Confused"))
+                else if (existingIcon.statusEffectType.Equals("Confused"))
                 {
                     if (!status_confused)
                     {
@@ -282,7 +282,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Petrified
-                else if (stati.statusEffectType.Equals("Petrified"))
+                else if (existingIcon.statusEffectType.Equals("Petrified"))
                 {
                     if (!status_petrified)
                     {
@@ -294,7 +294,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Shield
-                else if (stati.statusEffectType.Equals("Shield"))
+                else if (existingIcon.statusEffectType.Equals("Shield"))
                 {
                     if (!status_Shield)
                     {
@@ -306,7 +306,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Pregnant
-                else if (stati.statusEffectType.Equals("Pregnant"))
+                else if (existingIcon.statusEffectType.Equals("Pregnant"))
                 {
                     if (!status_pregnant)
                     {
@@ -318,7 +318,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Chilled
-                else if (stati.statusEffectType.Equals("Chilled"))
+                else if (existingIcon.statusEffectType.Equals("Chilled"))
                 {
                     if (!status_chilled)
                     {
@@ -330,7 +330,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Sick
-                else if (stati.statusEffectType.Equals("Sick"))
+                else if (existingIcon.statusEffectType.Equals("Sick"))
                 {
                     if (!status_sick)
                     {
@@ -342,7 +342,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Blaze
-                else if (stati.statusEffectType.Equals("Blaze"))
+                else if (existingIcon.statusEffectType.Equals("Blaze"))
                 {
                     if (!status_blaze)
                     {
@@ -354,7 +354,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Dodge
-                else if (stati.statusEffectType.Equals("Dodge"))
+                else if (existingIcon.statusEffectType.Equals("Dodge"))
                 {
                     if (!status_dodge)
                     {
@@ -366,7 +366,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Stun
-                else if (stati.statusEffectType.Equals("Stun"))
+                else if (existingIcon.statusEffectType.Equals("Stun"))
                 {
                     if (!status_stun)
                     {
@@ -378,7 +378,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Berserk
-                else if (stati.statusEffectType.Equals("Berserk"))
+                else if (existingIcon.statusEffectType.Equals("Berserk"))
                 {
                     if (!status_berserk)
                     {
@@ -390,7 +390,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Enlarge
-                else if (stati.statusEffectType.Equals("Enlarge"))
+                else if (existingIcon.statusEffectType.Equals("Enlarge"))
                 {
                     if (!status_enlarge)
                     {
@@ -402,7 +402,7 @@ public partial class CreatureStats : MonoBehaviour
                     }
                 }
                 //Taunt
-                else if (stati.statusEffectType.Equals("Taunt"))
+                else if (existingIcon.statusEffectType.Equals("Taunt"))
                 {
                     if (!status_taunt)
                     {
@@ -413,7 +413,7 @@ public partial class CreatureStats : MonoBehaviour
                         f30 = true;
                     }
                 }
-                else if (stati.statusEffectType.Equals("Amplify"))
+                else if (existingIcon.statusEffectType.Equals("Amplify"))
                 {
                     if (!status_amplify)
                     {

@@ -266,8 +266,8 @@ public class GameManager : MonoBehaviour
     {
         bool bb = false;
         RaycastHit hit;
-        Ray Envmeray = new Ray(pos, Vector3.down);
-        if (Physics.Raycast(Envmeray, out hit, rayLength, EnivronmentCantSpawnHereMask))
+        Ray environmentRay = new Ray(pos, Vector3.down);
+        if (Physics.Raycast(environmentRay, out hit, rayLength, EnivronmentCantSpawnHereMask))
         {
             bb = true;
             return bb;
@@ -2345,9 +2345,9 @@ public class GameManager : MonoBehaviour
     public void Spawn_SparklingBonusWallRock_ForwardRayCast(Vector3 pos)
     {
         RaycastHit hit;
-        Ray Envmeray = new Ray(pos, Vector3.forward);
+        Ray environmentRay = new Ray(pos, Vector3.forward);
 
-        if (Physics.Raycast(Envmeray, out hit, 150, terrainMask))
+        if (Physics.Raycast(environmentRay, out hit, 150, terrainMask))
         {
             if (Math.Abs(hit.normal.x) < 0.2f && Math.Abs(hit.normal.y) < 0.2f)
             {

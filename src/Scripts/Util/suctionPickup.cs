@@ -24,11 +24,11 @@ public class suctionPickup : MonoBehaviour
     {
         if (suction)
         {
-            Vector3 posya = this.transform.position;
-            posya.x = Mathf.LerpUnclamped(this.transform.position.x, playerReference.transform.position.x, suctionLerpSpeed);
-            posya.y = Mathf.LerpUnclamped(this.transform.position.y, playerReference.transform.position.y+0.3f, suctionLerpSpeed);
-            posya.z = Mathf.LerpUnclamped(this.transform.position.z, playerReference.transform.position.z, suctionLerpSpeed);
-            this.transform.position = posya;
+            Vector3 newPosition = this.transform.position;
+            newPosition.x = Mathf.LerpUnclamped(this.transform.position.x, playerReference.transform.position.x, suctionLerpSpeed);
+            newPosition.y = Mathf.LerpUnclamped(this.transform.position.y, playerReference.transform.position.y+0.3f, suctionLerpSpeed);
+            newPosition.z = Mathf.LerpUnclamped(this.transform.position.z, playerReference.transform.position.z, suctionLerpSpeed);
+            this.transform.position = newPosition;
 
             if (Mathf.Abs(this.transform.position.x - playerReference.transform.position.x) <= suctionDistanceForPlayer 
                 && Mathf.Abs(this.transform.position.z - playerReference.transform.position.z) <= suctionDistanceForPlayer)

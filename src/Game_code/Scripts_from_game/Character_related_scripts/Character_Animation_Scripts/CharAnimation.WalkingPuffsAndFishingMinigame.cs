@@ -120,10 +120,10 @@ public partial class CharAnimation : MonoBehaviour
             {
                 if (inv.doWalkingPuffs) 
                 {
-                    GameObject zhorker=PoolingManager.inst.Instantiate(inv.referenceTo_PlayerSprintingPuffEffect2, gameObject.transform.position+new Vector3(Random.Range(-0.1f, 0.1f), 0f, 0.03f), Quaternion.identity);
+                    GameObject puff=PoolingManager.inst.Instantiate(inv.referenceTo_PlayerSprintingPuffEffect2, gameObject.transform.position+new Vector3(Random.Range(-0.1f, 0.1f), 0f, 0.03f), Quaternion.identity);
                     if (flip_x) 
                     {
-                        zhorker.GetComponent<ParticleSystemRenderer>().flip=new Vector3(1f, 0f, 0f);
+                        puff.GetComponent<ParticleSystemRenderer>().flip=new Vector3(1f, 0f, 0f);
                     }
                 }
             }//sprinting effect==inv.referenceTo_PlayerSprintingPuffEffect2
@@ -131,10 +131,10 @@ public partial class CharAnimation : MonoBehaviour
             {
                 if (inv.doWalkingPuffs) 
                 {
-                    GameObject zhorker=PoolingManager.inst.Instantiate(inv.referenceTo_PlayerSprintingPuffEffect, gameObject.transform.position+new Vector3(Random.Range(-0.1f, 0.1f), 0f, 0.03f), Quaternion.identity);
+                    GameObject puff=PoolingManager.inst.Instantiate(inv.referenceTo_PlayerSprintingPuffEffect, gameObject.transform.position+new Vector3(Random.Range(-0.1f, 0.1f), 0f, 0.03f), Quaternion.identity);
                     if (flip_x) 
                     {
-                        zhorker.GetComponent<ParticleSystemRenderer>().flip=new Vector3(1f, 0f, 0f);
+                        puff.GetComponent<ParticleSystemRenderer>().flip=new Vector3(1f, 0f, 0f);
                     }
                 }
             }//walking effect===inv.referenceTo_PlayerSprintingPuffEffect

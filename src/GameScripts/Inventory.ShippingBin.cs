@@ -361,7 +361,7 @@ public partial class Inventory : MonoBehaviour
         }
 
         ratio = (double)resWidth / (double)resHeight;
-        DoIt2();   
+        ApplyScreenSizeChange();   
         
         
 
@@ -371,7 +371,7 @@ public partial class Inventory : MonoBehaviour
     public IEnumerator SetForScreenRatioDelay_IEnumerator(float delayTime = 1) 
     {
         yield return new WaitForSeconds(delayTime); 
-        DoIt2();       
+        ApplyScreenSizeChange();       
     }
 
     
@@ -385,7 +385,7 @@ public partial class Inventory : MonoBehaviour
 
             ratio = (float)resWidth / (float)resHeight;
 
-            DoIt2();
+            ApplyScreenSizeChange();
         }
 
         public bool windowedMode = false;

@@ -20,7 +20,7 @@ public partial class Inventory : MonoBehaviour
             for (int i = 0; i < itemList.Count; i++)
             {
                 Vector3 startPos = new Vector3(columnX + tcount * slotSpacingX, topY - tyCount * slotSpacingY, 34.5f);
-                DoTheThing(startPos, itemList, i, tSectionNumber);
+                PlaceCompletionistItem(startPos, itemList, i, tSectionNumber);
             }
         }
 
@@ -111,7 +111,7 @@ public partial class Inventory : MonoBehaviour
         }
     }
 
-    private void DoTheThing(Vector3 tStartPos, List<string> tempList, int tListIndex, int tSectionNumber)
+    private void PlaceCompletionistItem(Vector3 tStartPos, List<string> tempList, int tListIndex, int tSectionNumber)
     {
         GameObject completionistItem = Instantiate(inventoryCompletionistItem, Vector3.zero, Quaternion.identity);
         completionistItem.transform.SetParent(GrandpasOldJournal_TabsRef.transform.GetChild(4).GetChild(0).GetChild(0).GetChild(1).GetChild(tSectionNumber));

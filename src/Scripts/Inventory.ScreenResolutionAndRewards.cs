@@ -452,11 +452,11 @@ public partial class Inventory : MonoBehaviour
     {
         if (Screen.width != previousWidth || Screen.height != previousHeight)
         {
-            DoIt2();
+            ApplyScreenSizeChange();
         }
     }
 
-    private void DoIt2()
+    private void ApplyScreenSizeChange()
     {
         // Update the aspect ratio variable
         aspectRatio = (float)Screen.width / (float)Screen.height;

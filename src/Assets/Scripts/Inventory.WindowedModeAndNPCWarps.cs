@@ -135,7 +135,7 @@ public partial class Inventory : MonoBehaviour
 
         referenceAudioScript.PlaySFX("Fishing Plink 1", new Vector3(), 0.5f, 1);
 
-        DoIt2();
+        ApplyScreenSizeChange();
         StartCoroutine(SetForScreenRatioDelay_IEnumerator(1f));
 
         GlobalGameInformationHasChanged = true;

@@ -18,10 +18,10 @@ public class SpottedSteamTrainDetector : MonoBehaviour
 
     private void OnTriggerStay(Collider other)
     {
-        DoIt(other);
+        CountTrainSighting(other);
     }
 
-    void DoIt(Collider other)
+    void CountTrainSighting(Collider other)
     {
         if(wasSpotted == false)
         {

@@ -289,7 +289,7 @@ public class GameManager : MonoBehaviour
 
             if (showSpawnVisualization == true)
             {
-                GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef_Blue, hitMain.point, Quaternion.identity);
+                GameObject fireEffect = Instantiate(inv.TestingSphereRef_Blue, hitMain.point, Quaternion.identity);
                 fireEffect.transform.localScale = new Vector3(0.3f, 1, 0.3f);
             }
             //Ray Top checks
@@ -299,7 +299,7 @@ public class GameManager : MonoBehaviour
             {
                 if (showSpawnVisualization == true)
                 {
-                    GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef_Green, hitTopR.point, Quaternion.identity);
+                    GameObject fireEffect = Instantiate(inv.TestingSphereRef_Green, hitTopR.point, Quaternion.identity);
                     fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                 }
 
@@ -318,7 +318,7 @@ public class GameManager : MonoBehaviour
             {
                 if (showSpawnVisualization == true)
                 {
-                    GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef_Green, hitTopL.point, Quaternion.identity);
+                    GameObject fireEffect = Instantiate(inv.TestingSphereRef_Green, hitTopL.point, Quaternion.identity);
                     fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                 }
 
@@ -337,7 +337,7 @@ public class GameManager : MonoBehaviour
             {
                 if (showSpawnVisualization == true)
                 {
-                    GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef_Green, hitBottomR.point, Quaternion.identity);
+                    GameObject fireEffect = Instantiate(inv.TestingSphereRef_Green, hitBottomR.point, Quaternion.identity);
                     fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                 }
                 float tBotHeight1 = hitBottomR.point.y;
@@ -354,7 +354,7 @@ public class GameManager : MonoBehaviour
             {
                 if (showSpawnVisualization == true)
                 {
-                    GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef_Green, hitBottomL.point, Quaternion.identity);
+                    GameObject fireEffect = Instantiate(inv.TestingSphereRef_Green, hitBottomL.point, Quaternion.identity);
                     fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                 }
                 float tBotHeight2 = hitBottomL.point.y;
@@ -372,7 +372,7 @@ public class GameManager : MonoBehaviour
             {
                 if (showSpawnVisualization == true)
                 {
-                    GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef_Green, hitRight.point, Quaternion.identity);
+                    GameObject fireEffect = Instantiate(inv.TestingSphereRef_Green, hitRight.point, Quaternion.identity);
                     fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                 }
                 float tRight = hitRight.point.y;
@@ -402,7 +402,7 @@ public class GameManager : MonoBehaviour
             {
                 if (showSpawnVisualization == true)
                 {
-                    GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef_Green, hitLeft.point, Quaternion.identity);
+                    GameObject fireEffect = Instantiate(inv.TestingSphereRef_Green, hitLeft.point, Quaternion.identity);
                     fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                 }
                 float tLeft = hitLeft.point.y;
@@ -434,7 +434,7 @@ public class GameManager : MonoBehaviour
                 {
                     if (showSpawnVisualization == true)
                     {
-                        GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef, hitRight2.point, Quaternion.identity);
+                        GameObject fireEffect = Instantiate(inv.TestingSphereRef, hitRight2.point, Quaternion.identity);
                         fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                     }
                     float tRightEx = hitRight2.point.y;
@@ -464,7 +464,7 @@ public class GameManager : MonoBehaviour
                 {
                     if (showSpawnVisualization == true)
                     {
-                        GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef, hitLeft2.point, Quaternion.identity);
+                        GameObject fireEffect = Instantiate(inv.TestingSphereRef, hitLeft2.point, Quaternion.identity);
                         fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                     }
                     float tLeftEx = hitLeft2.point.y;
@@ -496,7 +496,7 @@ public class GameManager : MonoBehaviour
                 {
                     if (showSpawnVisualization == true)
                     {
-                        GameObject fireEffect = (GameObject)Instantiate(inv.TestingSphereRef, hitLeft2.point, Quaternion.identity);
+                        GameObject fireEffect = Instantiate(inv.TestingSphereRef, hitLeft2.point, Quaternion.identity);
                         fireEffect.transform.localScale = new Vector3(0.1f, 1, 0.1f);
                     }
                     float tRightExtreme = hitRightExtreme.point.y;
@@ -2351,7 +2351,7 @@ public class GameManager : MonoBehaviour
         {
             if (Math.Abs(hit.normal.x) < 0.2f && Math.Abs(hit.normal.y) < 0.2f)
             {
-                GameObject tTree = (GameObject)Instantiate(Spawn.Load("Environment/Rocks/Wall Rocks/Sparkling Bonus Wall Rock") as GameObject,
+                GameObject tTree = Instantiate(Spawn.Load("Environment/Rocks/Wall Rocks/Sparkling Bonus Wall Rock") as GameObject,
             hit.point + new Vector3(0f, 0f, -0.2f), Quaternion.identity);
                 tTree.name = "Sparkling Bonus Wall Rock";
                 string tName = "";
@@ -2384,7 +2384,7 @@ public class GameManager : MonoBehaviour
 
     public void Spawn_SparklingBonusWallRock(Vector3 pos)
     {
-        GameObject tTree = (GameObject)Instantiate(Spawn.Load("Environment/Rocks/Sparkling Bonus Wall Rock") as GameObject,
+        GameObject tTree = Instantiate(Spawn.Load("Environment/Rocks/Sparkling Bonus Wall Rock") as GameObject,
             pos + new Vector3(UnityEngine.Random.Range(-0.3f, 0.3f), UnityEngine.Random.Range(-0.3f, 0.3f), -0.1f), Quaternion.identity);
         tTree.name = "Sparkling Bonus Wall Rock";
         string tName = "";
@@ -2415,7 +2415,7 @@ public class GameManager : MonoBehaviour
 
     public void Spawn_SparklingBonusWallRock_Loading(string tName, Vector3 pos)
     {
-        GameObject tTree = (GameObject)Instantiate(Spawn.Load("Environment/Rocks/Wall Rocks/Sparkling Bonus Wall Rock") as GameObject,
+        GameObject tTree = Instantiate(Spawn.Load("Environment/Rocks/Wall Rocks/Sparkling Bonus Wall Rock") as GameObject,
             pos + new Vector3(UnityEngine.Random.Range(-0.3f, 0.3f), UnityEngine.Random.Range(-0.3f, 0.3f), -0.1f), Quaternion.identity);
         tTree.name = "Sparkling Bonus Wall Rock";
 

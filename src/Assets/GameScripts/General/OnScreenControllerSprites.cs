@@ -38,7 +38,7 @@ public class OnScreenControllerSprites : MonoBehaviour
             {
                 if (pair.keyCode == singleController.code.keyCode && pair.content.Equals(singleController.code.content, System.StringComparison.Ordinal))
                 {
-                    if (inv.gameState != (int)Inventory.GameState.Dialog && inv.gameState != (int)Inventory.GameState.BedScene)
+                    if (inv.gameState != Inventory.GameState.Dialog && inv.gameState != Inventory.GameState.BedScene)
                         singleController.UpdateTimer();
                     return;
                 }
@@ -105,13 +105,13 @@ public class OnScreenControllerSprites : MonoBehaviour
                 activeCount++;
                 if (code.keyCode != ControllerKeyType.None && code.keyCode == singleController.code.keyCode && code.content.Equals(singleController.code.content, System.StringComparison.Ordinal))
                 {
-                    if (inv.gameState == (int)Inventory.GameState.BedScene)
+                    if (inv.gameState == Inventory.GameState.BedScene)
                         singleController.UpdateTimer();
                     return;
                 }
                 else if (code.MKKeyCode != KeyCode.None && code.MKKeyCode == singleController.code.MKKeyCode && code.content.Equals(singleController.code.content, System.StringComparison.Ordinal))
                 {
-                    if (inv.gameState == (int)Inventory.GameState.BedScene)
+                    if (inv.gameState == Inventory.GameState.BedScene)
                         singleController.UpdateTimer();
                     return;
                 }

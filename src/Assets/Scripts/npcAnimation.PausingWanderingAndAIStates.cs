@@ -35,7 +35,7 @@ public partial class npcAnimation : MonoBehaviour {
 
 	IEnumerator unpauseNPC_corotine() {
 		yield return null;
-		if (GameUtility.GameState != 50) yield break;
+		if (GameUtility.GameState != GameState.NormalGameplay) yield break;
 		Debug.Log("onUnpause()");
 		if (wasWaliking) {
 			wasWaliking = false;

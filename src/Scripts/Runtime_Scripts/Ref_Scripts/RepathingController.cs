@@ -125,7 +125,7 @@ namespace Obvetor.NPCWalkingUp
 
      
 
-            if (GameUtility.GameState == 50)
+            if (GameUtility.GameState == GameState.NormalGameplay)
                 yield break;
             isPaused = true;
             for (int i = 0; i < NpcControllers.Count; i++)
@@ -152,7 +152,7 @@ namespace Obvetor.NPCWalkingUp
 
             yield return null;
 
-            if (GameUtility.GameState != 50)
+            if (GameUtility.GameState != GameState.NormalGameplay)
                 yield break; 
 
           

@@ -123,7 +123,7 @@ public class DynamicDialogController : MonoBehaviour
 
         if (isOn && !ui.gameObject.activeInHierarchy)
         {
-            if (GameUtility.GameState != 50)
+            if (GameUtility.GameState != GameState.NormalGameplay)
             {
                 yield break;
 

@@ -16,8 +16,7 @@ public static class InGameUitility
 
     public static saveConsoleData loadConsoleData()
     {
-        var data = new saveConsoleData();
-        return data;
+        return new saveConsoleData();
     }
 }
 

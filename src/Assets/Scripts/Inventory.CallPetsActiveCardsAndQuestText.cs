@@ -354,8 +354,7 @@ public partial class Inventory : MonoBehaviour
             int length = endIndex - startIndex;
             if (length > 0)
             {
-                string extractedName = input.Substring(startIndex, length);
-                return extractedName;
+                return input.Substring(startIndex, length);
             }
         }
 

@@ -92,8 +92,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
 
@@ -104,8 +103,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Stone");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Uncommon_FireElemental_Drop()
@@ -115,8 +113,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Cluster");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Rare_FireElemental_Drop()
@@ -128,8 +125,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_VeryRare_FireElemental_Drop()
@@ -141,8 +137,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
 
@@ -152,8 +147,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Stone");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Uncommon_WaterElemental_Drop()
@@ -163,8 +157,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Cluster");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Rare_WaterElemental_Drop()
@@ -175,8 +168,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_VeryRare_WaterElemental_Drop()
@@ -188,8 +180,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Common_WindElemental_Drop()
@@ -198,8 +189,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Stone");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Uncommon_WindElemental_Drop()
@@ -209,8 +199,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Cluster");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Rare_WindElemental_Drop()
@@ -221,8 +210,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_VeryRare_WindElemental_Drop()
@@ -234,8 +222,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Common_EarthElemental_Drop()
@@ -244,8 +231,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Stone");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Uncommon_EarthElemental_Drop()
@@ -255,8 +241,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Cluster");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Rare_EarthElemental_Drop()
@@ -267,8 +252,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_VeryRare_EarthElemental_Drop()
@@ -280,8 +264,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Common_BigSquid_Drop()
@@ -290,8 +273,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Stone");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Uncommon_BigSquid_Drop()
@@ -301,8 +283,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Cluster");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Rare_BigSquid_Drop()
@@ -313,8 +294,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_VeryRare_BigSquid_Drop()
@@ -326,8 +306,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Common_BasicTreeName()
@@ -354,8 +333,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Yew Tree");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Common_SpiderBoss_Drop()
@@ -366,8 +344,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Cluster");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Uncommon_SpiderBoss_Drop()
@@ -378,8 +355,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Large Caterpillar");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_Rare_SpiderBoss_Drop()
@@ -391,8 +367,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Ancient Cluster");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public string Return_VeryRare_SpiderBoss_Drop()
@@ -403,8 +378,7 @@ public partial class Inventory : MonoBehaviour
         tItemToReturn.Add("Worms n Dirt");
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
 
@@ -434,8 +408,7 @@ public partial class Inventory : MonoBehaviour
 
 
         var randindex = UnityEngine.Random.Range(0, tItemToReturn.Count);
-        var rtn = tItemToReturn[randindex];
-        return rtn;
+        return tItemToReturn[randindex];
     }
 
     public bool CheckIfNegativeStatusEffect(string tStatus)

@@ -16,8 +16,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Grass Weed A 7");
         randomization_list.Add("Grass Weed A 8");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeGrassWeedsA()
@@ -28,8 +27,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Big Grass Weed A 3");
         randomization_list.Add("Big Grass Weed A 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_FlowersA()
@@ -45,8 +43,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Flower 8");
         randomization_list.Add("Flower 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_FlowersB()
@@ -86,8 +83,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Flower 41");
         randomization_list.Add("Flower 42");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallForestRock()
@@ -97,8 +93,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Forest Rock 2");
         randomization_list.Add("Very Small Forest Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallForestRock()
@@ -114,8 +109,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Forest Rock 8");
         randomization_list.Add("Small Forest Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallForestRock()
@@ -125,8 +119,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Forest Rock 2");
         randomization_list.Add("Small Tall Forest Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumForestRock()
@@ -137,8 +130,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Forest Rock 3");
         randomization_list.Add("Medium Forest Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeForestRock()
@@ -146,8 +138,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Forest Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallGrayRock()
@@ -157,8 +148,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Gray Rock 2");
         randomization_list.Add("Very Small Gray Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallGrayRock()
@@ -174,8 +164,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Gray Rock 8");
         randomization_list.Add("Small Gray Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallGrayRock()
@@ -185,8 +174,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Gray Rock 2");
         randomization_list.Add("Small Tall Gray Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumGrayRock()
@@ -197,8 +185,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Gray Rock 3");
         randomization_list.Add("Medium Gray Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeGrayRock()
@@ -206,8 +193,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Gray Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallLightGrayRock()
@@ -217,8 +203,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Light Gray Rock 2");
         randomization_list.Add("Very Small Light Gray Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallLightGrayRock()
@@ -234,8 +219,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Light Gray Rock 8");
         randomization_list.Add("Small Light Gray Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallLightGrayRock()
@@ -245,8 +229,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Light Gray Rock 2");
         randomization_list.Add("Small Tall Light Gray Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumLightGrayRock()
@@ -257,8 +240,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Light Gray Rock 3");
         randomization_list.Add("Medium Light Gray Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeLightGrayRock()
@@ -266,8 +248,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Light Gray Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallSiennaRock()
@@ -277,8 +258,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Sienna Rock 2");
         randomization_list.Add("Very Small Sienna Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallSiennaRock()
@@ -294,8 +274,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Sienna Rock 8");
         randomization_list.Add("Small Sienna Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallSiennaRock()
@@ -305,8 +284,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Sienna Rock 2");
         randomization_list.Add("Small Tall Sienna Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumSiennaRock()
@@ -317,8 +295,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Sienna Rock 3");
         randomization_list.Add("Medium Sienna Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeSiennaRock()
@@ -326,8 +303,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Sienna Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallTanRock()
@@ -337,8 +313,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Tan Rock 2");
         randomization_list.Add("Very Small Tan Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTanRock()
@@ -354,8 +329,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tan Rock 8");
         randomization_list.Add("Small Tan Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallTanRock()
@@ -365,8 +339,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Tan Rock 2");
         randomization_list.Add("Small Tall Tan Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumTanRock()
@@ -377,8 +350,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Tan Rock 3");
         randomization_list.Add("Medium Tan Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeTanRock()
@@ -386,8 +358,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Tan Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallWhiteRock()
@@ -397,8 +368,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small White Rock 2");
         randomization_list.Add("Very Small White Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallWhiteRock()
@@ -414,8 +384,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small White Rock 8");
         randomization_list.Add("Small White Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallWhiteRock()
@@ -425,8 +394,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall White Rock 2");
         randomization_list.Add("Small Tall White Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumWhiteRock()
@@ -437,8 +405,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium White Rock 3");
         randomization_list.Add("Medium White Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeWhiteRock()
@@ -446,8 +413,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large White Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallOceanRock()
@@ -455,8 +421,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Very Small Ocean Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallOceanRock()
@@ -467,8 +432,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Ocean Rock 3");
         randomization_list.Add("Small Ocean Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallOceanRock()
@@ -478,8 +442,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Ocean Rock 2");
         randomization_list.Add("Small Tall Ocean Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumOceanRock()
@@ -490,8 +453,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Ocean Rock 3");
         randomization_list.Add("Medium Ocean Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallDarkGrayRock()
@@ -499,8 +461,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Very Small Dark Gray Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallDarkGrayRock()
@@ -510,8 +471,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Dark Gray Rock 2");
         randomization_list.Add("Small Dark Gray Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallDarkGrayRock()
@@ -519,8 +479,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Small Tall Dark Gray Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumDarkGrayRock()
@@ -528,8 +487,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Medium Dark Gray Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallIceRock()
@@ -537,8 +495,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Very Small Ice Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallIceRock()
@@ -548,8 +505,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Ice Rock 2");
         randomization_list.Add("Small Ice Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallIceRock()
@@ -557,8 +513,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Small Tall Ice Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumIceRock()
@@ -566,8 +521,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Medium Ice Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallRedMountainRock()
@@ -577,8 +531,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Red Mountain Rock 2");
         randomization_list.Add("Very Small Red Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallRedMountainRock()
@@ -594,8 +547,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Red Mountain Rock 8");
         randomization_list.Add("Small Red Mountain Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallRedMountainRock()
@@ -605,8 +557,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Red Mountain Rock 2");
         randomization_list.Add("Small Tall Red Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumRedMountainRock()
@@ -617,8 +568,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Red Mountain Rock 3");
         randomization_list.Add("Medium Red Mountain Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeRedMountainRock()
@@ -626,8 +576,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Red Mountain Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SpecialRedMountainRock()
@@ -637,8 +586,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Special Red Mountain Rock 1");
         randomization_list.Add("Medium Special Red Mountain Rock 2");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SpecialRedLavaMountainRock()
@@ -648,8 +596,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Special Red Lava Mountain Rock 1");
         randomization_list.Add("Medium Special Red Lava Mountain Rock 2");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallDarkRedMountainRock()
@@ -659,8 +606,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Dark Red Mountain Rock 2");
         randomization_list.Add("Very Small Dark Red Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallDarkRedMountainRock()
@@ -676,8 +622,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Dark Red Mountain Rock 8");
         randomization_list.Add("Small Dark Red Mountain Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallDarkRedMountainRock()
@@ -687,8 +632,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Dark Red Mountain Rock 2");
         randomization_list.Add("Small Tall Dark Red Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumDarkRedMountainRock()
@@ -699,8 +643,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Dark Red Mountain Rock 3");
         randomization_list.Add("Medium Dark Red Mountain Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeDarkRedMountainRock()
@@ -708,8 +651,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Dark Red Mountain Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallBlackMountainRock()
@@ -719,8 +661,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Black Mountain Rock 2");
         randomization_list.Add("Very Small Black Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallBlackMountainRock()
@@ -736,8 +677,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Black Mountain Rock 8");
         randomization_list.Add("Small Black Mountain Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallBlackMountainRock()
@@ -747,8 +687,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Black Mountain Rock 2");
         randomization_list.Add("Small Tall Black Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_MediumBlackMountainRock()
@@ -759,8 +698,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Black Mountain Rock 3");
         randomization_list.Add("Medium Black Mountain Rock 4");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_LargeBlackMountainRock()
@@ -768,8 +706,7 @@ public partial class Inventory : MonoBehaviour
         List<string> randomization_list = new List<string>();
         randomization_list.Add("Large Black Mountain Rock 1");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SpecialBlackMountainRock()
@@ -779,8 +716,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Special Black Mountain Rock 1");
         randomization_list.Add("Medium Special Black Mountain Rock 2");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SpecialBlackLavaMountainRock()
@@ -790,8 +726,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Medium Special Black Lava Mountain Rock 1");
         randomization_list.Add("Medium Special Black Lava Mountain Rock 2");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_VerySmallMoltenMountainRock()
@@ -801,8 +736,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Very Small Molten Mountain Rock 2");
         randomization_list.Add("Very Small Molten Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallMoltenMountainRock()
@@ -818,8 +752,7 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Molten Mountain Rock 8");
         randomization_list.Add("Small Molten Mountain Rock 9");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 
     public string Return_Environment_SmallTallMoltenMountainRock()
@@ -829,7 +762,6 @@ public partial class Inventory : MonoBehaviour
         randomization_list.Add("Small Tall Molten Mountain Rock 2");
         randomization_list.Add("Small Tall Molten Mountain Rock 3");
         int Random_Num = UnityEngine.Random.Range(0, randomization_list.Count);
-        string returned_string = randomization_list[Random_Num];
-        return returned_string;
+        return randomization_list[Random_Num];
     }
 }

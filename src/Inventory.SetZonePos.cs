@@ -3413,7 +3413,7 @@ public partial class Inventory : MonoBehaviour
 		{
 			if (currentZoneNumber == 1210)
 			{
-				completed_ReachedLevel10OfTheBeachCaves = true;
+				completed_ReachedLevel10OfTheSlimeArea = true;
 				UpdateStoryQuestCardDescription();
 			}
 			if (playerPositionVariation == 0)

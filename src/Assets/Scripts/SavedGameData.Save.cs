@@ -808,7 +808,7 @@ public partial class SavedGameData : MonoBehaviour
         if (savingForSwitchingScene == false && "PlayerHome" == tempName)
         {
             accumulativeChildCount += creaturesInSceneReference.transform.childCount;
-            creaturesInSceneReference = inv.creaturesInSceneReference;
+            creaturesInSceneReference = inv.petsReference;
             for (int i = 0; i < creaturesInSceneReference.transform.childCount; i++)
             {
                 SavedObjectData newObject = new SavedObjectData();

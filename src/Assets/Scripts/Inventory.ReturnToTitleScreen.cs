@@ -272,7 +272,7 @@ public partial class Inventory : MonoBehaviour {
         SetBathHouse_Loading();
 
 
-        MungerWaterBowl = MungerFoodBowlT1;
+        MungerWaterBowl = MungerWaterBowlT1;
         MungerFoodBowl = MungerFoodBowlT1;
 
         WateredYourDogToday = false;

@@ -886,12 +886,12 @@ public partial class Inventory : MonoBehaviour
         if (ShowNPCsOnMap == true)
         {
             SettingsOption_ShowNPCsOnMap_ToggleSettingsMenu.isOn = true;
-            ShowNPCsOnMap = false;
+            ShowNPCsOnMap = true;
         }
         else
         {
             SettingsOption_ShowNPCsOnMap_ToggleSettingsMenu.isOn = false;
-            ShowNPCsOnMap = true;
+            ShowNPCsOnMap = false;
         }
     }
 }

@@ -83,12 +83,12 @@ public partial class CharAnimation : MonoBehaviour
                         if (idleAnimationCounter == 30)
                         {
                             if (inv.handLanternActive == 1) { spriteRendererReference.sprite = sprites[148]; }
-                            else { spriteRendererReference.sprite = sprites[3]; }
+                            else { spriteRendererReference.sprite = sprites[143]; }
                         }
                         else if (idleAnimationCounter >= 60)
                         {
                             if (inv.handLanternActive == 1) { spriteRendererReference.sprite = sprites[145]; }
-                            else { spriteRendererReference.sprite = sprites[0]; }
+                            else { spriteRendererReference.sprite = sprites[140]; }
                             idleAnimationCounter = 0;
                         }
                     }

@@ -39,7 +39,7 @@ public class DynamicDialogController : MonoBehaviour
 
     Transform target;
 
-    float TimeToRead;
+    float TimeToRead = 4;
 
     bool isManual;
 

@@ -431,11 +431,11 @@ public partial class Inventory : MonoBehaviour
 
     public void CharacterSelectionScreen_MakeMale(int sfxType = 0)
     {
-	    playerStatsReference.otherGender = false;
 	    if (playerStatsReference == null)
 	    {
 		    playerStatsReference = playerReference.GetComponent<playerStats>();
 	    }
+	    playerStatsReference.otherGender = false;
 	    playerStatsReference.gender = "Male";
 	    
 	    
@@ -467,12 +467,12 @@ public partial class Inventory : MonoBehaviour
     
     public void CharacterSelectionScreen_MakeMaleButtonOnly()
     {
-	    playerStatsReference.otherGender = false;
 	    
 	    if (playerStatsReference == null)
 	    {
 		    playerStatsReference = playerReference.GetComponent<playerStats>();
 	    }
+	    playerStatsReference.otherGender = false;
 	    playerStatsReference.gender = "Male";
 	    
 	    
@@ -523,12 +523,12 @@ public partial class Inventory : MonoBehaviour
 
     public void CharacterSelectionScreen_MakeFemale(int sfxType = 0)
     {
-	    playerStatsReference.otherGender = false;
 	    
 	    if (playerStatsReference == null)
 	    {
 		    playerStatsReference = playerReference.GetComponent<playerStats>();
 	    }
+	    playerStatsReference.otherGender = false;
 	    playerStatsReference.gender = "Female";
 	    
 	    MovedHairColorSlider(true);
@@ -560,12 +560,12 @@ public partial class Inventory : MonoBehaviour
     
      public void CharacterSelectionScreen_MakeFemaleButtonOnly()
     {
-	    playerStatsReference.otherGender = false;
 	    
 	    if (playerStatsReference == null)
 	    {
 		    playerStatsReference = playerReference.GetComponent<playerStats>();
 	    }
+	    playerStatsReference.otherGender = false;
 	    playerStatsReference.gender = "Female";
 	    
 	    MovedHairColorSlider(true);
@@ -620,12 +620,12 @@ public partial class Inventory : MonoBehaviour
     
     public void CharacterSelectionScreen_MakeMaleOtherButtonOnly()
     {
-	    playerStatsReference.otherGender = true;
 	    
 	    if (playerStatsReference == null)
 	    {
 		    playerStatsReference = playerReference.GetComponent<playerStats>();
 	    }
+	    playerStatsReference.otherGender = true;
 	    playerStatsReference.gender = "Male";
 	    
 	    
@@ -676,12 +676,12 @@ public partial class Inventory : MonoBehaviour
 
     public void CharacterSelectionScreen_MakeFemaleOtherButtonOnly()
     {
-	    playerStatsReference.otherGender = true;
 	    
 	    if (playerStatsReference == null)
 	    {
 		    playerStatsReference = playerReference.GetComponent<playerStats>();
 	    }
+	    playerStatsReference.otherGender = true;
 	    playerStatsReference.gender = "Female";
 	    
 	    MovedHairColorSlider(true);

@@ -432,9 +432,9 @@ public partial class SavedGameData : MonoBehaviour
                                     RepairThis componentReference = saveTransformReference.transform.GetComponentInChildren<RepairThis>();
                                     if (componentReference != null)
                                     {
-                                        objectToSave1.objects[i + accumulativeChildCount].tvTurnedOn = componentReference.tvTurnedOn;
-                                        objectToSave1.objects[i + accumulativeChildCount].currentTelevisionChannel = componentReference.currentTelevisionChannel;
-                                        objectToSave1.objects[i + accumulativeChildCount].turnedOn = componentReference.turnedOn;
+                                        newSubObject.tvTurnedOn = componentReference.tvTurnedOn;
+                                        newSubObject.currentTelevisionChannel = componentReference.currentTelevisionChannel;
+                                        newSubObject.turnedOn = componentReference.turnedOn;
                                     }
                                 }
                                 else if (saveTransformReference.name.Contains("Lamp"))

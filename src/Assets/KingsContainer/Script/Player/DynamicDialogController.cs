@@ -251,6 +251,7 @@ public class DynamicDialogController : MonoBehaviour
         ui.gameObject.SetActive(true);
         MsgBody.text = InsertLineBreaksAtWordBoundary(inv.TRRef.T(body, MsgBody),45);
 
+        isManual = false;
         OptionsOneText.transform.parent.gameObject.SetActive(optionsOne != "");
         OptionsOneText.text = optionsOne;
         OptionsTwoText.transform.parent.gameObject.SetActive(optionsTwo != "");
